@@ -30,7 +30,7 @@ namespace types
 [ParametersAreNonnullByDefault(new object[] { (byte)64, "Ljavax/annotation/ParametersAreNonnullByDefault;" })]
 [CheckReturnValue(new object[] { (byte)64, "Ljavax/annotation/CheckReturnValue;" })]
 [JsonTypeName(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonTypeName;", "value", "UKPostCode" })]
-public sealed class UKPostCode : global::com.draravan.jopt.config.AbstractOptimizationConfig.AbstractUKPostCode
+public sealed class UKPostCode : global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractUKPostCode
 {
 	// Required and never null once built: the builder refuses to build without it, and of() and
 	// withAreaIdent reject null.
@@ -59,7 +59,7 @@ public sealed class UKPostCode : global::com.draravan.jopt.config.AbstractOptimi
 	[JsonDeserialize(new object[] { (byte)64, "Lcom/fasterxml/jackson/databind/annotation/JsonDeserialize;" })]
 	[JsonTypeInfo(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonTypeInfo;", "use", new object[] { (byte)101, "Lcom/fasterxml/jackson/annotation/JsonTypeInfo$Id;", "NONE" } })]
 	[JsonAutoDetect(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonAutoDetect;", "fieldVisibility", new object[] { (byte)101, "Lcom/fasterxml/jackson/annotation/JsonAutoDetect$Visibility;", "NONE" } })]
-	internal sealed class Json : global::com.draravan.jopt.config.AbstractOptimizationConfig.AbstractUKPostCode
+	internal sealed class Json : global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractUKPostCode
 	{
 		[Nullable]
 		internal string areaIdentValue;
@@ -899,7 +899,7 @@ public sealed class UKPostCode : global::com.draravan.jopt.config.AbstractOptimi
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static com.draravan.jopt.config.types.UKPostCode copyOf(global::com.draravan.jopt.config.AbstractOptimizationConfig.AbstractUKPostCode instance)
+	internal static com.draravan.jopt.config.types.UKPostCode copyOf(global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractUKPostCode instance)
 	{
 		// An existing UKPostCode is returned as is, not copied, because instances are immutable.
 		if (instance is global::com.draravan.jopt.config.types.UKPostCode)

@@ -114,7 +114,7 @@ namespace com.draravan.jopt.assessment.costassessor
             }
 
             costAssessorHelper.SetEntityCostAssessor(this);
-            restrictionFilter = new com.draravan.jopt.framework.Combinators.b.RestrictionRegistryImpl();
+            restrictionFilter = new com.draravan.jopt.framework.b.b.RestrictionRegistryImpl();
 
             // Supplied restriction collections replace the defaults entirely rather than being
             // added to them.
@@ -1099,17 +1099,17 @@ namespace com.draravan.jopt.assessment.costassessor
 
             public java.util.function.Predicate and(java.util.function.Predicate other)
             {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
 
             public java.util.function.Predicate negate()
             {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public java.util.function.Predicate or(java.util.function.Predicate other)
             {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
 
@@ -1129,12 +1129,12 @@ namespace com.draravan.jopt.assessment.costassessor
 
             public java.util.function.Function compose(java.util.function.Function other)
             {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return java.util.function.Function.__DefaultMethods.compose(this, other);
             }
 
             public java.util.function.Function andThen(java.util.function.Function other)
             {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
 
@@ -1154,12 +1154,12 @@ namespace com.draravan.jopt.assessment.costassessor
 
             public java.util.function.Function compose(java.util.function.Function other)
             {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return java.util.function.Function.__DefaultMethods.compose(this, other);
             }
 
             public java.util.function.Function andThen(java.util.function.Function other)
             {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
 
@@ -1179,12 +1179,12 @@ namespace com.draravan.jopt.assessment.costassessor
 
             public java.util.function.Function compose(java.util.function.Function other)
             {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return java.util.function.Function.__DefaultMethods.compose(this, other);
             }
 
             public java.util.function.Function andThen(java.util.function.Function other)
             {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
 
@@ -1204,12 +1204,12 @@ namespace com.draravan.jopt.assessment.costassessor
 
             public java.util.function.Function compose(java.util.function.Function other)
             {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return java.util.function.Function.__DefaultMethods.compose(this, other);
             }
 
             public java.util.function.Function andThen(java.util.function.Function other)
             {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
 
@@ -1245,12 +1245,12 @@ namespace com.draravan.jopt.assessment.costassessor
 
             public java.util.function.Function compose(java.util.function.Function other)
             {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return java.util.function.Function.__DefaultMethods.compose(this, other);
             }
 
             public java.util.function.Function andThen(java.util.function.Function other)
             {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
 
@@ -1279,7 +1279,7 @@ namespace com.draravan.jopt.assessment.costassessor
 
             public java.util.function.Consumer andThen(java.util.function.Consumer other)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, other);
             }
         }
 
@@ -1296,7 +1296,7 @@ namespace com.draravan.jopt.assessment.costassessor
 
             public java.util.function.Consumer andThen(java.util.function.Consumer other)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, other);
             }
         }
 
@@ -1313,17 +1313,17 @@ namespace com.draravan.jopt.assessment.costassessor
 
             public java.util.function.Predicate and(java.util.function.Predicate other)
             {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
 
             public java.util.function.Predicate negate()
             {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             public java.util.function.Predicate or(java.util.function.Predicate other)
             {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
 
@@ -1340,12 +1340,12 @@ namespace com.draravan.jopt.assessment.costassessor
 
             public java.util.function.Function compose(java.util.function.Function other)
             {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return java.util.function.Function.__DefaultMethods.compose(this, other);
             }
 
             public java.util.function.Function andThen(java.util.function.Function other)
             {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
 
@@ -1365,7 +1365,7 @@ namespace com.draravan.jopt.assessment.costassessor
 
             public java.util.function.Consumer andThen(java.util.function.Consumer other)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, other);
             }
         }
 
@@ -1385,7 +1385,7 @@ namespace com.draravan.jopt.assessment.costassessor
 
             public java.util.function.Consumer andThen(java.util.function.Consumer other)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, other);
             }
         }
 
@@ -1405,7 +1405,7 @@ namespace com.draravan.jopt.assessment.costassessor
 
             public java.util.function.Consumer andThen(java.util.function.Consumer other)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, other);
             }
         }
 

@@ -25,12 +25,12 @@ namespace com.draravan.jopt.assessment.costassessor
 			long timeMillis = nodeConnection.getTimeMillis(sl2.getCurrentVisitingResource(), of);
 			EvaluatedNodeDataHolder evaluatedNodeDataHolder = new EvaluatedNodeDataHolder();
 			// setIsFirstNode receives isLast and setIsDelocatedIdleTime receives isFirstNode, as
-			// the code has it; changing these flags changes what finishCostCalcToNextNode sees.
+			// the code has it; changing these flags changes what EvaluateArrivalWindow sees.
 			evaluatedNodeDataHolder.setIsFirstNode(num2 != 0);
 			evaluatedNodeDataHolder.setVisitorId(sl2.getCurrentVisitingResource().getId());
 			evaluatedNodeDataHolder.setIsDelocatedIdleTime(num != 0);
 			// ioe1 must be an INode, otherwise the cast throws ClassCastException.
-			return dr1.finishCostCalcToNextNode(ip1, sl2, distanceMeter, timeMillis, ioe3, enodh, (INode)ioe1, evaluatedNodeDataHolder, sl2.getJoinedDetailController().getCurAbsoluteClockTime(), num2 != 0, num3 != 0, true);
+			return dr1.EvaluateArrivalWindow(ip1, sl2, distanceMeter, timeMillis, ioe3, enodh, (INode)ioe1, evaluatedNodeDataHolder, sl2.getJoinedDetailController().getCurAbsoluteClockTime(), num2 != 0, num3 != 0, true);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -35,14 +35,14 @@ namespace com.draravan.jopt.config.convert
                 global::java.util.function.Function a
             )
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function) (object) this, a);
+                return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function) (object) this, a);
             }
 
             public global::java.util.function.Function andThen(
                 global::java.util.function.Function a
             )
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function) (object) this, a);
+                return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function) (object) this, a);
             }
         }
 

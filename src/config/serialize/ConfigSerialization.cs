@@ -25,6 +25,9 @@ namespace com.draravan.jopt.config.serialize
 	[SourceFile(null)]
 	public partial class ConfigSerialization : java.lang.Object
 	{
+		// The one mapper every method of this class uses; built in the static constructor.
+		private static readonly ObjectMapper iwc;
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
 		public static void InitializeStatics()
@@ -155,7 +158,7 @@ namespace com.draravan.jopt.config.serialize
 		/// </summary>
 		static ConfigSerialization()
 		{
-			iwc = new ObjectMapper().registerModule(new GuavaModule()).registerModule(new ParameterNamesModule()).registerModule(new Jdk8Module()).registerModule(new JavaTimeModule()).registerModule(new QuantityJacksonModule()).registerModule(GenericBackwardsCompatibilityDeserializer.asModule()).addHandler(new BackwardsCompatibilityErrorHandler()).configure(SerializationFeature.rtk, false).setSerializationInclusion(JsonInclude.Include.tqi).setSerializationInclusion(JsonInclude.Include.tqj).configure(JsonGenerator.Feature.tvb, true);
+			iwc = new ObjectMapper().registerModule(new GuavaModule()).registerModule(new ParameterNamesModule()).registerModule(new Jdk8Module()).registerModule(new JavaTimeModule()).registerModule(new QuantityJacksonModule()).registerModule(GenericBackwardsCompatibilityDeserializer.asModule()).addHandler(new BackwardsCompatibilityErrorHandler()).configure(SerializationFeature.WRITE_DATES_AS_TIMESTAMPS, false).setSerializationInclusion(JsonInclude.Include.NON_NULL).setSerializationInclusion(JsonInclude.Include.NON_ABSENT).configure(JsonGenerator.Feature.WRITE_BIGDECIMAL_AS_PLAIN, true);
 		}
 	}
 }

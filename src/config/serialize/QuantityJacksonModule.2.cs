@@ -18,8 +18,6 @@ using Object = System.Object;
 using String = System.String;
 namespace com.draravan.jopt.config.serialize
 {
-    [SourceFile(@"jopt-core/src/main/java/com/draravan/jopt/config/serialize/QuantityJacksonModule.java")]
-    [System.Serializable]
     public partial class QuantityJacksonModule : SimpleModule
     {
         [InnerClass(null, Modifiers.Private)]

@@ -48,7 +48,7 @@ namespace com.draravan.jopt.config.types {
         [IKVM.Attributes.Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/AbsoluteNodeColorCapacity;>;")]
         [com.fasterxml.jackson.annotation.JsonPropertyAttribute(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "absoluteNodeColorCapacities" })]
         [IKVM.Attributes.DynamicAnnotationAttribute(new object[] { (byte)64, "Lio/swagger/v3/oas/annotations/media/Schema;", "description", "The absoluteNodeColorCapacities", "name", "absoluteNodeColorCapacities", "requiredMode", new object[] { (byte)101, "Lio/swagger/v3/oas/annotations/media/Schema$RequiredMode;", "REQUIRED" } })]
-        public com.google.common.collect.ImmutableList absoluteNodeColorCapacities() {
+        public override com.google.common.collect.ImmutableList absoluteNodeColorCapacities() {
             return this.capacityList;
         }
 

@@ -1,6 +1,6 @@
 namespace com.draravan.jopt.config.types
 {
-	using JsonIgnoreProperties = com.fasterxml.jackson.annotation.JsonIgnoreProperties;
+	using JsonIgnoreProperties = com.fasterxml.jackson.annotation.JsonIgnorePropertiesAttribute;
 	using ICheckConfigExtension = com.draravan.jopt.config.types.ext.ICheckConfigExtension;
 
 	/// <summary>

@@ -29,6 +29,10 @@ namespace com.draravan.jopt.config.types
     [CheckReturnValue]
     public sealed partial class ConnectionByTime : Config.AbstractConnectionByTime
     {
+        private readonly ImmutableList kjx;
+        private readonly long[] kjy;
+        private readonly double[] kjz;
+
         /// <summary>
         /// This constructor stores the given values without copying them. Callers must pass an
         /// already-immutable list and arrays that nothing else holds or will change. Every caller
@@ -204,7 +208,7 @@ namespace com.draravan.jopt.config.types
 		/// </summary>
 		/// <returns> {@code true} if {@code this} is equal to {@code another} instance </returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override bool Equals([javax.annotation.Nullable]object obj)
+        public override bool equals([javax.annotation.Nullable]object obj)
         {
             if (this == obj)
             {
@@ -218,7 +222,7 @@ namespace com.draravan.jopt.config.types
 		/// </summary>
 		/// <returns> hashCode value </returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override int GetHashCode()
+        public override int hashCode()
         {
             // This is a djb2-style combine. It starts at 5381, and each step computes h*33 + part
             // using int arithmetic that wraps on overflow. The parts are hashed in the same fields
@@ -235,7 +239,7 @@ namespace com.draravan.jopt.config.types
 		/// </summary>
 		/// <returns> A string representation of the value </returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override string ToString()
+        public override string toString()
         {
             // The arrays are turned into text with Arrays.toString, so the output shows element
             // values and not array identity.
@@ -298,6 +302,10 @@ namespace com.draravan.jopt.config.types
         [JsonAutoDetect(fieldVisibility = com.fasterxml.jackson.annotation.JsonAutoDetect.Visibility.__Enum.NONE)]
         internal sealed partial class Json : Config.AbstractConnectionByTime
         {
+            internal IList kkb;
+            internal long[] kkc;
+            internal double[] kkd;
+
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal Json()
             {
@@ -344,6 +352,11 @@ namespace com.draravan.jopt.config.types
 
         public sealed partial class Builder
         {
+            private long initBits;
+            private ImmutableList.Builder lwg;
+            private long[] lwh;
+            private double[] lwi;
+
             [MethodImpl(MethodImplOptions.NoInlining)]
             public Builder addAllTimeDefinitions(java.lang.Iterable value)
             {

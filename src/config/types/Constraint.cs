@@ -1,5 +1,4 @@
 using System.Runtime.CompilerServices;
-using ikvm.lang;
 using java.lang;
 using java.util;
 using ikvm.@internal;

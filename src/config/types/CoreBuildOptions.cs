@@ -37,7 +37,7 @@ namespace com.draravan.jopt.config.types
 			"value", 
 			"buildCoreProperties"
 		}), global::IKVM.Attributes.Signature("()Lcom/google/common/collect/ImmutableMap<Ljava/lang/String;Ljava/lang/String;>;")]
-		public global::com.google.common.collect.ImmutableMap buildCoreProperties()
+		public override global::com.google.common.collect.ImmutableMap buildCoreProperties()
 		{
 			return this.CoreProperties;
 		}

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using CheckReturnValue = javax.annotation.CheckReturnValueAttribute;
-using Nullable = javax.annotation.NullableAttribute;
 using ParametersAreNonnullByDefault = javax.annotation.ParametersAreNonnullByDefaultAttribute;
 using Deprecated = java.lang.DeprecatedAttribute;
 using JsonAutoDetect = com.fasterxml.jackson.annotation.JsonAutoDetectAttribute;

@@ -6,12 +6,14 @@ namespace com.draravan.jopt.config.types
 	using ParametersAreNonnullByDefault = javax.annotation.ParametersAreNonnullByDefault;
 	using MoreObjects = com.google.common.@base.MoreObjects;
 	using JsonCreator = com.fasterxml.jackson.annotation.JsonCreator;
-	using JsonProperty = com.fasterxml.jackson.annotation.JsonProperty;
 	using JsonTypeInfo = com.fasterxml.jackson.annotation.JsonTypeInfo;
-	using JsonTypeName = com.fasterxml.jackson.annotation.JsonTypeName;
 	using JsonAutoDetect = com.fasterxml.jackson.annotation.JsonAutoDetect;
-	using JsonDeserialize = com.fasterxml.jackson.databind.annotation.JsonDeserialize;
-	using Schema = io.swagger.v3.oas.annotations.media.Schema;
+	using Schema = global::io.swagger.v3.oas.annotations.media.Schema;
+	using DeprecatedAttribute = java.@lang.DeprecatedAttribute;
+	using global::com.fasterxml.jackson.annotation;
+	using global::com.fasterxml.jackson.databind.annotation;
+	using global::io.swagger.v3.oas.annotations.media;
+	using global::javax.annotation;
 	using Deprecated = java.@lang.Deprecated;
 	using IllegalStateException = java.@lang.IllegalStateException;
 	using UnsupportedOperationException = java.@lang.UnsupportedOperationException;
@@ -68,7 +70,7 @@ namespace com.draravan.jopt.config.types
 			return typeNameValue.Equals(another.typeNameValue);
 		}
 
-		[Schema(description = "The typeName of the object", name = "typeName", requiredMode = io.swagger.v3.oas.annotations.media.Schema.RequiredMode.REQUIRED, defaultValue = "DifferentVisitor", example = "DifferentVisitor"), JsonProperty("typeName")]
+		[Schema(description = "The typeName of the object", name = "typeName", requiredMode = global::io.swagger.v3.oas.annotations.media.Schema.RequiredMode.REQUIRED, defaultValue = "DifferentVisitor", example = "DifferentVisitor"), JsonProperty("typeName")]
 		public override string typeName()
 		{
 			return typeNameValue;
@@ -244,7 +246,7 @@ namespace com.draravan.jopt.config.types
 			internal Json()
 			{
 			}
-			[Schema(description = "The typeName of the object", name = "typeName", requiredMode = io.swagger.v3.oas.annotations.media.Schema.RequiredMode.REQUIRED, defaultValue = "DifferentVisitor", example = "DifferentVisitor"), JsonProperty("typeName")]
+			[Schema(description = "The typeName of the object", name = "typeName", requiredMode = global::io.swagger.v3.oas.annotations.media.Schema.RequiredMode.REQUIRED, defaultValue = "DifferentVisitor", example = "DifferentVisitor"), JsonProperty("typeName")]
 			public void setTypeName(string typeName)
 			{
 				this.typeNameValue = typeName;

@@ -53,6 +53,9 @@ namespace com.draravan.jopt.config.types
 			private global::com.draravan.jopt.config.types.Position toPositionValue;
 
 			[global::javax.annotation.Nullable]
+			private global::com.draravan.jopt.config.types.ConnectionByTime knd;
+
+			[global::javax.annotation.Nullable]
 			private string typeNameValue;
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal Builder(global::com.draravan.jopt.config.types.EdgeElementConnection.BuilderConstructorMarker marker)

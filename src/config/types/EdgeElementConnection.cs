@@ -187,6 +187,9 @@ namespace com.draravan.jopt.config.types
 		[javax.annotation.Nullable]
 		private readonly global::com.draravan.jopt.config.types.Position toPositionValue;
 
+		[javax.annotation.Nullable]
+		private readonly global::com.draravan.jopt.config.types.ConnectionByTime jqp;
+
 		// Never null: it is either checked by the builder or taken from base.typeName() through
 		// requireNonNull.
 		private readonly string typeNameValue;

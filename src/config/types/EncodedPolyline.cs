@@ -6,7 +6,6 @@ using System.Threading;
 using ikvm.@internal;
 using ikvm.runtime;
 
-using ikvm.lang;
 
 namespace com.draravan.jopt.config.types
 {

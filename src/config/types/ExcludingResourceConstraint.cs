@@ -12,7 +12,7 @@ namespace com.draravan.jopt.config.types
         [global::IKVM.Attributes.Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/ResourceWithPriority;>;")]
         [global::com.fasterxml.jackson.annotation.JsonProperty(value = "resources")]
         [global::io.swagger.v3.oas.annotations.media.Schema(description = "The list of resources that should NOT visit a certain node.", name = "resources", requiredMode = global::io.swagger.v3.oas.annotations.media.Schema.RequiredMode.REQUIRED)]
-        public global::com.google.common.collect.ImmutableList resources()
+        public override global::com.google.common.collect.ImmutableList resources()
         {
             return this.resourceList;
         }

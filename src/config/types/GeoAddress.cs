@@ -7,7 +7,7 @@ namespace com.draravan.jopt.config.types
 	[global::IKVM.Attributes.SourceFileAttribute((string)null)]
 	[global::javax.annotation.ParametersAreNonnullByDefaultAttribute(new object[] { (byte)64, "Ljavax/annotation/ParametersAreNonnullByDefault;" })]
 	[global::javax.annotation.CheckReturnValueAttribute(new object[] { (byte)64, "Ljavax/annotation/CheckReturnValue;" })]
-	public sealed class GeoAddress : global::com.draravan.jopt.config.AbstractOptimizationConfig.AbstractGeoAddress
+	public sealed class GeoAddress : global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractGeoAddress
 	{
 		[Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Final)]
 		[global::javax.annotation.NullableAttribute(new object[] { (byte)64, "Ljavax/annotation/Nullable;" })]
@@ -888,7 +888,7 @@ namespace com.draravan.jopt.config.types
 		// An existing GeoAddress is returned as is; it is immutable, so sharing is harmless. Any
 		// other implementation is copied attribute by attribute through its Optional accessors.
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static global::com.draravan.jopt.config.types.GeoAddress copyOf(global::com.draravan.jopt.config.AbstractOptimizationConfig.AbstractGeoAddress instance)
+		internal static global::com.draravan.jopt.config.types.GeoAddress copyOf(global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractGeoAddress instance)
 		{
 			if ((instance is global::com.draravan.jopt.config.types.GeoAddress))
 			{
@@ -914,7 +914,7 @@ namespace com.draravan.jopt.config.types
 		[global::java.lang.DeprecatedAttribute(new object[] { (byte)64, "Ljava/lang/Deprecated;" })]
 		[global::com.fasterxml.jackson.databind.annotation.JsonDeserializeAttribute(new object[] { (byte)64, "Lcom/fasterxml/jackson/databind/annotation/JsonDeserialize;" })]
 		[global::com.fasterxml.jackson.annotation.JsonAutoDetectAttribute(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonAutoDetect;", "fieldVisibility", new object[] { (byte)101, "Lcom/fasterxml/jackson/annotation/JsonAutoDetect$Visibility;", "NONE" } })]
-		internal sealed class Json : global::com.draravan.jopt.config.AbstractOptimizationConfig.AbstractGeoAddress
+		internal sealed class Json : global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractGeoAddress
 		{
 			[global::IKVM.Attributes.Signature("Ljava/util/Optional<Ljava/lang/String;>;")]
 			[global::javax.annotation.NullableAttribute(new object[] { (byte)64, "Ljavax/annotation/Nullable;" })]

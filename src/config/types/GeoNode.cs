@@ -11,7 +11,6 @@ namespace com.draravan.jopt.config.types
 	using global::io.swagger.v3.oas.annotations.media;
 	using global::java.io;
 	using global::java.lang;
-	using global::java.lang.@ref;
 	using global::java.util;
 	using global::javax.annotation;
 

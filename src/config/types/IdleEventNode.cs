@@ -5,7 +5,7 @@ namespace com.draravan.jopt.config.types
     [global::javax.annotation.ParametersAreNonnullByDefault()]
     [global::javax.annotation.CheckReturnValue()]
     [global::com.fasterxml.jackson.annotation.JsonTypeName(Value="IdleEvent")]
-    public sealed class IdleEventNode : com.draravan.jopt.config.AbstractOptimizationConfig.AbstractIdleEventNode
+    public sealed class IdleEventNode : com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIdleEventNode
     {
         [global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private)]
         [global::javax.annotation.Nullable()]
@@ -45,14 +45,14 @@ namespace com.draravan.jopt.config.types
         /// </summary>
         [global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Synthetic)]
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal IdleEventNode(@global::com.draravan.jopt.config.types.IdleEventNode.Builder builder, @global::com.draravan.jopt.config.types.IdleEventNode.AccessToken token)
+        internal IdleEventNode(global::com.draravan.jopt.config.types.IdleEventNode.Builder builder, global::com.draravan.jopt.config.types.IdleEventNode.AccessToken token)
             : this(builder)
         {
         }
 
         [global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Synthetic | global::IKVM.Attributes.Modifiers.Static)]
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static @global::com.draravan.jopt.config.types.IdleEventNode Canonicalize(@global::com.draravan.jopt.config.types.IdleEventNode instance)
+        internal static global::com.draravan.jopt.config.types.IdleEventNode Canonicalize(global::com.draravan.jopt.config.types.IdleEventNode instance)
         {
             // Canonicalize is a thin entry point for build; all interning happens in validate.
             return validate(instance);
@@ -71,16 +71,16 @@ namespace com.draravan.jopt.config.types
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private IdleEventNode(@global::com.draravan.jopt.config.types.IdleEventNode.Builder builder)
+        private IdleEventNode(global::com.draravan.jopt.config.types.IdleEventNode.Builder builder)
         {
-            this.pillarNodeValue = @global::com.draravan.jopt.config.types.IdleEventNode.Builder.PillarNodeOf(builder);
-            this.masterIdValue = @global::com.draravan.jopt.config.types.IdleEventNode.Builder.MasterIdOf(builder);
-            this.relatedIdValue = @global::com.draravan.jopt.config.types.IdleEventNode.Builder.RelatedIdOf(builder);
-            this.creationTimeStampValue = @global::com.draravan.jopt.config.types.IdleEventNode.Builder.CreationTimeStampOf(builder);
+            this.pillarNodeValue = global::com.draravan.jopt.config.types.IdleEventNode.Builder.PillarNodeOf(builder);
+            this.masterIdValue = global::com.draravan.jopt.config.types.IdleEventNode.Builder.MasterIdOf(builder);
+            this.relatedIdValue = global::com.draravan.jopt.config.types.IdleEventNode.Builder.RelatedIdOf(builder);
+            this.creationTimeStampValue = global::com.draravan.jopt.config.types.IdleEventNode.Builder.CreationTimeStampOf(builder);
             // typeName falls back to base.typeName() only when the builder never set it. An
             // explicitly set typeName is kept even if it differs from the base value. A null
             // fallback fails here with a NullPointerException named "typeName".
-            this.typeNameValue = !@global::com.draravan.jopt.config.types.IdleEventNode.Builder.TypeNameIsSetOf(builder) ? (string)global::java.util.Objects.requireNonNull((object)base.typeName(), "typeName") : @global::com.draravan.jopt.config.types.IdleEventNode.Builder.TypeNameValueOf(builder);
+            this.typeNameValue = !global::com.draravan.jopt.config.types.IdleEventNode.Builder.TypeNameIsSetOf(builder) ? (string)global::java.util.Objects.requireNonNull((object)base.typeName(), "typeName") : global::com.draravan.jopt.config.types.IdleEventNode.Builder.TypeNameValueOf(builder);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -96,14 +96,14 @@ namespace com.draravan.jopt.config.types
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.Signature("(Ljava/util/Optional<+Lcom/draravan/jopt/config/types/PillarType;>;Ljava/util/Optional<Ljava/lang/"
         + "String;>;Ljava/util/Optional<Ljava/lang/String;>;Ljava/util/Optional<Ljava/lang/Long;>;)V")]
-        private IdleEventNode(@global::java.util.Optional pillarOpt, @global::java.util.Optional masterOpt, @global::java.util.Optional relatedOpt, @global::java.util.Optional timeStampOpt)
+        private IdleEventNode(global::java.util.Optional pillarOpt, global::java.util.Optional masterOpt, global::java.util.Optional relatedOpt, global::java.util.Optional timeStampOpt)
         {
             // orElse turns an empty Optional into null, which the accessors later wrap back with
             // Optional.ofNullable.
-            this.pillarNodeValue = (@global::com.draravan.jopt.config.types.PillarType)pillarOpt.orElse(default);
+            this.pillarNodeValue = (global::com.draravan.jopt.config.types.PillarType)pillarOpt.orElse(default);
             this.masterIdValue = (string)masterOpt.orElse(default);
             this.relatedIdValue = (string)relatedOpt.orElse(default);
-            this.creationTimeStampValue = (@global::java.lang.Long)timeStampOpt.orElse(default);
+            this.creationTimeStampValue = (global::java.lang.Long)timeStampOpt.orElse(default);
             this.typeNameValue = (string)global::java.util.Objects.requireNonNull((object)base.typeName(), "typeName");
         }
 
@@ -111,23 +111,23 @@ namespace com.draravan.jopt.config.types
         /// Creates a builder for {@link com.draravan.jopt.config.types.IdleEventNode IdleEventNode}.
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static @global::com.draravan.jopt.config.types.IdleEventNode.Builder builder()
+        public static global::com.draravan.jopt.config.types.IdleEventNode.Builder builder()
         {
             // The null token only selects the internal constructor; the token is never read.
-            return new global::com.draravan.jopt.config.types.IdleEventNode.Builder((@global::com.draravan.jopt.config.types.IdleEventNode.AccessToken)null);
+            return new global::com.draravan.jopt.config.types.IdleEventNode.Builder((global::com.draravan.jopt.config.types.IdleEventNode.AccessToken)null);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private bool equalTo(int unused, @global::com.draravan.jopt.config.types.IdleEventNode another)
+        private bool equalTo(int unused, global::com.draravan.jopt.config.types.IdleEventNode another)
         {
             // Compares by value. Objects.equals treats two nulls as equal for the four optional
             // fields. typeName is compared with String.equals because every constructor path
             // leaves it non-null.
-            return !(!@global::java.util.Objects.equals(this.pillarNodeValue, another.pillarNodeValue) || !@global::java.util.Objects.equals(this.masterIdValue, another.masterIdValue) || !@global::java.util.Objects.equals(this.relatedIdValue, another.relatedIdValue) || !@global::java.util.Objects.equals(this.creationTimeStampValue, another.creationTimeStampValue) || !global::java.lang.String.instancehelper_equals(this.typeNameValue, (object)another.typeNameValue)) ? (bool)true : (bool)false;
+            return !(!global::java.util.Objects.equals(this.pillarNodeValue, another.pillarNodeValue) || !global::java.util.Objects.equals(this.masterIdValue, another.masterIdValue) || !global::java.util.Objects.equals(this.relatedIdValue, another.relatedIdValue) || !global::java.util.Objects.equals(this.creationTimeStampValue, another.creationTimeStampValue) || !global::java.lang.String.instancehelper_equals(this.typeNameValue, (object)another.typeNameValue)) ? (bool)true : (bool)false;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static @global::com.draravan.jopt.config.types.IdleEventNode validate(@global::com.draravan.jopt.config.types.IdleEventNode instance)
+        private static global::com.draravan.jopt.config.types.IdleEventNode validate(global::com.draravan.jopt.config.types.IdleEventNode instance)
         {
             // Returns the shared INSTANCE whenever the candidate matches it field for field, so
             // every empty record built by any route ends up as the same object. The null check
@@ -143,11 +143,11 @@ namespace com.draravan.jopt.config.types
         [global::IKVM.Attributes.Signature("()Ljava/util/Optional<Lcom/draravan/jopt/config/types/PillarType;>;")]
         [global::com.fasterxml.jackson.annotation.JsonProperty(Value="pillarNode")]
         [global::IKVM.Attributes.DynamicAnnotation(new object[] { (byte)64, "Lio/swagger/v3/oas/annotations/media/Schema;", "description", "The pillarNode", "name", "pillarNode", "requiredMode", new object[] { (byte)101, "Lio/swagger/v3/oas/annotations/media/Schema$RequiredMode;", "NOT_REQUIRED" } })]
-        public override @global::java.util.Optional pillarNode()
+        public override global::java.util.Optional pillarNode()
         {
             // The field holds null for "absent", and it is exposed as an Optional so callers never
             // see null.
-            return @global::java.util.Optional.ofNullable(this.pillarNodeValue);
+            return global::java.util.Optional.ofNullable(this.pillarNodeValue);
         }
 
         /// <summary>
@@ -157,9 +157,9 @@ namespace com.draravan.jopt.config.types
         [global::IKVM.Attributes.Signature("()Ljava/util/Optional<Ljava/lang/String;>;")]
         [global::com.fasterxml.jackson.annotation.JsonProperty(Value="masterId")]
         [global::IKVM.Attributes.DynamicAnnotation(new object[] { (byte)64, "Lio/swagger/v3/oas/annotations/media/Schema;", "description", "The masterId", "name", "masterId", "requiredMode", new object[] { (byte)101, "Lio/swagger/v3/oas/annotations/media/Schema$RequiredMode;", "NOT_REQUIRED" } })]
-        public override @global::java.util.Optional masterId()
+        public override global::java.util.Optional masterId()
         {
-            return @global::java.util.Optional.ofNullable(this.masterIdValue);
+            return global::java.util.Optional.ofNullable(this.masterIdValue);
         }
 
         /// <summary>
@@ -169,9 +169,9 @@ namespace com.draravan.jopt.config.types
         [global::IKVM.Attributes.Signature("()Ljava/util/Optional<Ljava/lang/String;>;")]
         [global::com.fasterxml.jackson.annotation.JsonProperty(Value="relatedId")]
         [global::IKVM.Attributes.DynamicAnnotation(new object[] { (byte)64, "Lio/swagger/v3/oas/annotations/media/Schema;", "description", "The relatedId", "name", "relatedId", "requiredMode", new object[] { (byte)101, "Lio/swagger/v3/oas/annotations/media/Schema$RequiredMode;", "NOT_REQUIRED" } })]
-        public override @global::java.util.Optional relatedId()
+        public override global::java.util.Optional relatedId()
         {
-            return @global::java.util.Optional.ofNullable(this.relatedIdValue);
+            return global::java.util.Optional.ofNullable(this.relatedIdValue);
         }
 
         /// <summary>
@@ -181,9 +181,9 @@ namespace com.draravan.jopt.config.types
         [global::IKVM.Attributes.Signature("()Ljava/util/Optional<Ljava/lang/Long;>;")]
         [global::com.fasterxml.jackson.annotation.JsonProperty(Value="creationTimeStamp")]
         [global::IKVM.Attributes.DynamicAnnotation(new object[] { (byte)64, "Lio/swagger/v3/oas/annotations/media/Schema;", "description", "The creationTimeStamp", "name", "creationTimeStamp", "requiredMode", new object[] { (byte)101, "Lio/swagger/v3/oas/annotations/media/Schema$RequiredMode;", "NOT_REQUIRED" } })]
-        public override @global::java.util.Optional creationTimeStamp()
+        public override global::java.util.Optional creationTimeStamp()
         {
-            return @global::java.util.Optional.ofNullable(this.creationTimeStampValue);
+            return global::java.util.Optional.ofNullable(this.creationTimeStampValue);
         }
 
         /// <summary>
@@ -198,7 +198,7 @@ namespace com.draravan.jopt.config.types
 
         /// <summary>
         /// Copy the current immutable object by setting a value for the {@link
-        /// com.draravan.jopt.config.AbstractOptimizationConfig.AbstractIdleEventNode#pillarNode() pillarNode} attribute.  A value strict equality
+        /// com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIdleEventNode#pillarNode() pillarNode} attribute.  A value strict equality
         /// check is used to prevent copying of the same value by returning {@code this}.
         /// 
         /// Accepts a non-null value.
@@ -206,13 +206,13 @@ namespace com.draravan.jopt.config.types
         /// @return A modified copy of {@code this} object
         /// @return modified copy or the same
         /// </summary>
-        /// <seealso cref="com.draravan.jopt.config.AbstractOptimizationConfig.AbstractIdleEventNode.pillarNode() AbstractIdleEventNode.pillarNode()"/>
+        /// <seealso cref="com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIdleEventNode.pillarNode() AbstractIdleEventNode.pillarNode()"/>
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public @global::com.draravan.jopt.config.types.IdleEventNode withPillarNode(@global::com.draravan.jopt.config.types.PillarType pt)
+        public global::com.draravan.jopt.config.types.IdleEventNode withPillarNode(global::com.draravan.jopt.config.types.PillarType pt)
         {
             // Null is rejected before the comparison, so this overload can never clear the
             // attribute; use the Optional overload for that.
-            global::com.draravan.jopt.config.types.PillarType value = (@global::com.draravan.jopt.config.types.PillarType)@global::java.util.Objects.requireNonNull((object)pt, "pillarNode");
+            global::com.draravan.jopt.config.types.PillarType value = (global::com.draravan.jopt.config.types.PillarType)global::java.util.Objects.requireNonNull((object)pt, "pillarNode");
             // This is a reference comparison, not an equals call. An equal but distinct PillarType
             // therefore still produces a copy, although validate may then fold that copy back into
             // INSTANCE.
@@ -223,7 +223,7 @@ namespace com.draravan.jopt.config.types
 
         /// <summary>
         /// Copy the current immutable object by setting a value for the {@link
-        /// com.draravan.jopt.config.AbstractOptimizationConfig.AbstractIdleEventNode#pillarNode() pillarNode} attribute.
+        /// com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIdleEventNode#pillarNode() pillarNode} attribute.
         /// An equality check is used to prevent copying of the same value by returning {@code this}.
         /// A shallow reference equality check is used to prevent copying of the same value by returning {@code this}.
         /// If {@code null} value is provided for the attribute, it will be removed from the built object.
@@ -234,9 +234,9 @@ namespace com.draravan.jopt.config.types
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.Signature("(Ljava/util/Optional<+Lcom/draravan/jopt/config/types/PillarType;>;)Lcom/draravan/jopt/config/types/Id"
         + "leEventNode;")]
-        public @global::com.draravan.jopt.config.types.IdleEventNode withPillarNode(@global::java.util.Optional o)
+        public global::com.draravan.jopt.config.types.IdleEventNode withPillarNode(global::java.util.Optional o)
         {
-            global::com.draravan.jopt.config.types.PillarType value = (@global::com.draravan.jopt.config.types.PillarType)o.orElse(default);
+            global::com.draravan.jopt.config.types.PillarType value = (global::com.draravan.jopt.config.types.PillarType)o.orElse(default);
             // As in the non-Optional overload, this compares by reference. An empty Optional
             // becomes null, so an empty Optional on a record whose pillarNode is already unset
             // returns this.
@@ -247,7 +247,7 @@ namespace com.draravan.jopt.config.types
 
         /// <summary>
         /// Copy the current immutable object by setting a value for the {@link
-        /// com.draravan.jopt.config.AbstractOptimizationConfig.AbstractIdleEventNode#masterId() masterId} attribute.  A value strict equality
+        /// com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIdleEventNode#masterId() masterId} attribute.  A value strict equality
         /// check is used to prevent copying of the same value by returning {@code this}.
         /// 
         /// Accepts a non-null value.
@@ -255,20 +255,20 @@ namespace com.draravan.jopt.config.types
         /// @return A modified copy of {@code this} object
         /// @return modified copy or the same
         /// </summary>
-        /// <seealso cref="com.draravan.jopt.config.AbstractOptimizationConfig.AbstractIdleEventNode.masterId() AbstractIdleEventNode.masterId()"/>
+        /// <seealso cref="com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIdleEventNode.masterId() AbstractIdleEventNode.masterId()"/>
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public @global::com.draravan.jopt.config.types.IdleEventNode withMasterId(string str)
+        public global::com.draravan.jopt.config.types.IdleEventNode withMasterId(string str)
         {
             // Objects.equals makes an equal string return this. A null argument is rejected first.
-            string value = (string)@global::java.util.Objects.requireNonNull((object)str, "masterId");
-            if (@global::java.util.Objects.equals(this.masterIdValue, value))
+            string value = (string)global::java.util.Objects.requireNonNull((object)str, "masterId");
+            if (global::java.util.Objects.equals(this.masterIdValue, value))
                 return this;
             return com.draravan.jopt.config.types.IdleEventNode.validate(new global::com.draravan.jopt.config.types.IdleEventNode(this.pillarNodeValue, value, this.relatedIdValue, this.creationTimeStampValue, this.typeNameValue));
         }
 
         /// <summary>
         /// Copy the current immutable object by setting a value for the {@link
-        /// com.draravan.jopt.config.AbstractOptimizationConfig.AbstractIdleEventNode#masterId() masterId} attribute.
+        /// com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIdleEventNode#masterId() masterId} attribute.
         /// An equality check is used to prevent copying of the same value by returning {@code this}.
         /// If {@code null} value is provided for the attribute, it will be removed from the built object.
         /// @param o the {@code Optional} value for masterId
@@ -277,18 +277,18 @@ namespace com.draravan.jopt.config.types
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/lang/String;>;)Lcom/draravan/jopt/config/types/IdleEventNode;")]
-        public @global::com.draravan.jopt.config.types.IdleEventNode withMasterId(@global::java.util.Optional o)
+        public global::com.draravan.jopt.config.types.IdleEventNode withMasterId(global::java.util.Optional o)
         {
             // An empty Optional clears masterId. If masterId is already unset, this is returned.
             string value = (string)o.orElse(default);
-            if (@global::java.util.Objects.equals(this.masterIdValue, value))
+            if (global::java.util.Objects.equals(this.masterIdValue, value))
                 return this;
             return com.draravan.jopt.config.types.IdleEventNode.validate(new global::com.draravan.jopt.config.types.IdleEventNode(this.pillarNodeValue, value, this.relatedIdValue, this.creationTimeStampValue, this.typeNameValue));
         }
 
         /// <summary>
         /// Copy the current immutable object by setting a value for the {@link
-        /// com.draravan.jopt.config.AbstractOptimizationConfig.AbstractIdleEventNode#relatedId() relatedId} attribute.  A value strict equality
+        /// com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIdleEventNode#relatedId() relatedId} attribute.  A value strict equality
         /// check is used to prevent copying of the same value by returning {@code this}.
         /// 
         /// Accepts a non-null value.
@@ -296,19 +296,19 @@ namespace com.draravan.jopt.config.types
         /// @return A modified copy of {@code this} object
         /// @return modified copy or the same
         /// </summary>
-        /// <seealso cref="com.draravan.jopt.config.AbstractOptimizationConfig.AbstractIdleEventNode.relatedId() AbstractIdleEventNode.relatedId()"/>
+        /// <seealso cref="com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIdleEventNode.relatedId() AbstractIdleEventNode.relatedId()"/>
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public @global::com.draravan.jopt.config.types.IdleEventNode withRelatedId(string str)
+        public global::com.draravan.jopt.config.types.IdleEventNode withRelatedId(string str)
         {
-            string value = (string)@global::java.util.Objects.requireNonNull((object)str, "relatedId");
-            if (@global::java.util.Objects.equals(this.relatedIdValue, value))
+            string value = (string)global::java.util.Objects.requireNonNull((object)str, "relatedId");
+            if (global::java.util.Objects.equals(this.relatedIdValue, value))
                 return this;
             return com.draravan.jopt.config.types.IdleEventNode.validate(new global::com.draravan.jopt.config.types.IdleEventNode(this.pillarNodeValue, this.masterIdValue, value, this.creationTimeStampValue, this.typeNameValue));
         }
 
         /// <summary>
         /// Copy the current immutable object by setting a value for the {@link
-        /// com.draravan.jopt.config.AbstractOptimizationConfig.AbstractIdleEventNode#relatedId() relatedId} attribute.
+        /// com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIdleEventNode#relatedId() relatedId} attribute.
         /// An equality check is used to prevent copying of the same value by returning {@code this}.
         /// If {@code null} value is provided for the attribute, it will be removed from the built object.
         /// @param o the {@code Optional} value for relatedId
@@ -317,17 +317,17 @@ namespace com.draravan.jopt.config.types
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/lang/String;>;)Lcom/draravan/jopt/config/types/IdleEventNode;")]
-        public @global::com.draravan.jopt.config.types.IdleEventNode withRelatedId(@global::java.util.Optional o)
+        public global::com.draravan.jopt.config.types.IdleEventNode withRelatedId(global::java.util.Optional o)
         {
             string value = (string)o.orElse(default);
-            if (@global::java.util.Objects.equals(this.relatedIdValue, value))
+            if (global::java.util.Objects.equals(this.relatedIdValue, value))
                 return this;
             return com.draravan.jopt.config.types.IdleEventNode.validate(new global::com.draravan.jopt.config.types.IdleEventNode(this.pillarNodeValue, this.masterIdValue, value, this.creationTimeStampValue, this.typeNameValue));
         }
 
         /// <summary>
         /// Copy the current immutable object by setting a value for the {@link
-        /// com.draravan.jopt.config.AbstractOptimizationConfig.AbstractIdleEventNode#creationTimeStamp() creationTimeStamp} attribute.  A value
+        /// com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIdleEventNode#creationTimeStamp() creationTimeStamp} attribute.  A value
         /// strict equality check is used to prevent copying of the same value by returning {@code this}.
         /// 
         /// Accepts a non-null value.
@@ -335,21 +335,21 @@ namespace com.draravan.jopt.config.types
         /// @return A modified copy of {@code this} object
         /// @return modified copy or the same
         /// </summary>
-        /// <seealso cref="com.draravan.jopt.config.AbstractOptimizationConfig.AbstractIdleEventNode.creationTimeStamp() AbstractIdleEventNode.creationTimeStamp()"/>
+        /// <seealso cref="com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIdleEventNode.creationTimeStamp() AbstractIdleEventNode.creationTimeStamp()"/>
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public @global::com.draravan.jopt.config.types.IdleEventNode withCreationTimeStamp(long l)
+        public global::com.draravan.jopt.config.types.IdleEventNode withCreationTimeStamp(long l)
         {
             // Compares by value through Objects.equals on the boxed Long, so an equal timestamp
             // returns this.
-            @global::java.lang.Long value = @global::java.lang.Long.valueOf(l);
-            if (@global::java.util.Objects.equals(this.creationTimeStampValue, value))
+            global::java.lang.Long value = global::java.lang.Long.valueOf(l);
+            if (global::java.util.Objects.equals(this.creationTimeStampValue, value))
                 return this;
             return com.draravan.jopt.config.types.IdleEventNode.validate(new global::com.draravan.jopt.config.types.IdleEventNode(this.pillarNodeValue, this.masterIdValue, this.relatedIdValue, value, this.typeNameValue));
         }
 
         /// <summary>
         /// Copy the current immutable object by setting a value for the {@link
-        /// com.draravan.jopt.config.AbstractOptimizationConfig.AbstractIdleEventNode#creationTimeStamp() creationTimeStamp} attribute.
+        /// com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIdleEventNode#creationTimeStamp() creationTimeStamp} attribute.
         /// An equality check is used to prevent copying of the same value by returning {@code this}.
         /// If {@code null} value is provided for the attribute, it will be removed from the built object.
         /// @param o the {@code Optional} value for creationTimeStamp
@@ -358,17 +358,17 @@ namespace com.draravan.jopt.config.types
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/lang/Long;>;)Lcom/draravan/jopt/config/types/IdleEventNode;")]
-        public @global::com.draravan.jopt.config.types.IdleEventNode withCreationTimeStamp(@global::java.util.Optional o)
+        public global::com.draravan.jopt.config.types.IdleEventNode withCreationTimeStamp(global::java.util.Optional o)
         {
-            @global::java.lang.Long value = (@global::java.lang.Long)o.orElse(default);
-            if (@global::java.util.Objects.equals(this.creationTimeStampValue, value))
+            global::java.lang.Long value = (global::java.lang.Long)o.orElse(default);
+            if (global::java.util.Objects.equals(this.creationTimeStampValue, value))
                 return this;
             return com.draravan.jopt.config.types.IdleEventNode.validate(new global::com.draravan.jopt.config.types.IdleEventNode(this.pillarNodeValue, this.masterIdValue, this.relatedIdValue, value, this.typeNameValue));
         }
 
         /// <summary>
         /// Copy the current immutable object by setting a value for the {@link
-        /// com.draravan.jopt.config.AbstractOptimizationConfig.AbstractIdleEventNode#typeName() typeName} attribute.  A value equality
+        /// com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIdleEventNode#typeName() typeName} attribute.  A value equality
         /// check is used to prevent copying of the same value by returning {@code this}.
         /// 
         /// Accepts a non-null value.
@@ -376,13 +376,13 @@ namespace com.draravan.jopt.config.types
         /// @return A modified copy of {@code this} object
         /// @return modified copy or the same
         /// </summary>
-        /// <seealso cref="com.draravan.jopt.config.AbstractOptimizationConfig.AbstractIdleEventNode.typeName() AbstractIdleEventNode.typeName()"/>
+        /// <seealso cref="com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIdleEventNode.typeName() AbstractIdleEventNode.typeName()"/>
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public @global::com.draravan.jopt.config.types.IdleEventNode withTypeName(string str)
+        public global::com.draravan.jopt.config.types.IdleEventNode withTypeName(string str)
         {
             // typeName stays non-null in every instance, so plain String.equals is enough for the
             // comparison.
-            string value = (string)@global::java.util.Objects.requireNonNull((object)str, "typeName");
+            string value = (string)global::java.util.Objects.requireNonNull((object)str, "typeName");
             if (global::java.lang.String.instancehelper_equals(this.typeNameValue, (object)value))
                 return this;
             return com.draravan.jopt.config.types.IdleEventNode.validate(new global::com.draravan.jopt.config.types.IdleEventNode(this.pillarNodeValue, this.masterIdValue, this.relatedIdValue, this.creationTimeStampValue, value));
@@ -446,9 +446,9 @@ namespace com.draravan.jopt.config.types
         [global::System.Obsolete]
         [global::java.lang.Deprecated()]
         [global::com.fasterxml.jackson.annotation.JsonCreator(Mode=global::com.fasterxml.jackson.annotation.JsonCreator.Mode.DELEGATING)]
-        internal static @global::com.draravan.jopt.config.types.IdleEventNode fromJson(@global::com.draravan.jopt.config.types.IdleEventNode.Json json)
+        internal static global::com.draravan.jopt.config.types.IdleEventNode fromJson(global::com.draravan.jopt.config.types.IdleEventNode.Json json)
         {
-            @global::com.draravan.jopt.config.types.IdleEventNode.Builder builder = com.draravan.jopt.config.types.IdleEventNode.builder();
+            global::com.draravan.jopt.config.types.IdleEventNode.Builder builder = com.draravan.jopt.config.types.IdleEventNode.builder();
             // Only keys actually present are forwarded. An absent key leaves the builder bit
             // clear, so build still applies the typeName default and leaves the optional fields
             // null.
@@ -471,7 +471,7 @@ namespace com.draravan.jopt.config.types
         /// <summary>
         /// Always returns the same shared instance; no new object is created.
         /// </summary>
-        public static @global::com.draravan.jopt.config.types.IdleEventNode of()
+        public static global::com.draravan.jopt.config.types.IdleEventNode of()
         {
             return com.draravan.jopt.config.types.IdleEventNode.INSTANCE;
         }
@@ -487,7 +487,7 @@ namespace com.draravan.jopt.config.types
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.Signature("(Ljava/util/Optional<+Lcom/draravan/jopt/config/types/PillarType;>;Ljava/util/Optional<Ljava/lang/"
         + "String;>;Ljava/util/Optional<Ljava/lang/String;>;Ljava/util/Optional<Ljava/lang/Long;>;)Lcom/draravan/jopt/config/types/IdleEventNode;")]
-        public static @global::com.draravan.jopt.config.types.IdleEventNode of(@global::java.util.Optional o1, @global::java.util.Optional o2, @global::java.util.Optional o3, @global::java.util.Optional o4)
+        public static global::com.draravan.jopt.config.types.IdleEventNode of(global::java.util.Optional o1, global::java.util.Optional o2, global::java.util.Optional o3, global::java.util.Optional o4)
         {
             // Each Optional must be non-null; an empty one leaves its field null. typeName always
             // takes the base default here.
@@ -495,19 +495,19 @@ namespace com.draravan.jopt.config.types
         }
 
         /// <summary>
-        /// Creates an immutable copy of a {@link com.draravan.jopt.config.AbstractOptimizationConfig.AbstractIdleEventNode} value.
+        /// Creates an immutable copy of a {@link com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIdleEventNode} value.
         /// Uses accessors to get values to initialize the new immutable instance.
         /// If an instance is already immutable, it is returned as is.
         /// @param instance The instance to copy
         /// @return A copied immutable IdleEventNode instance
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static @global::com.draravan.jopt.config.types.IdleEventNode copyOf(@global::com.draravan.jopt.config.AbstractOptimizationConfig.AbstractIdleEventNode instance)
+        internal static global::com.draravan.jopt.config.types.IdleEventNode copyOf(global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIdleEventNode instance)
         {
             // An IdleEventNode is already immutable, so it is returned as is with no copy.
             if (instance is com.draravan.jopt.config.types.IdleEventNode)
             {
-                return (@global::com.draravan.jopt.config.types.IdleEventNode)instance;
+                return (global::com.draravan.jopt.config.types.IdleEventNode)instance;
             }
                         // Copies through the accessors. A foreign instance that returns null from
                         // an Optional accessor would fail in orElse inside the builder, and a null
@@ -545,7 +545,7 @@ namespace com.draravan.jopt.config.types
             private const long OPT_BIT_TYPE_NAME = 16L;
             private long optBits;
             [global::javax.annotation.Nullable()]
-            private @global::com.draravan.jopt.config.types.PillarType pillarNodeValue = default;
+            private global::com.draravan.jopt.config.types.PillarType pillarNodeValue = default;
             [global::javax.annotation.Nullable()]
             private string masterIdValue = default;
             [global::javax.annotation.Nullable()]
@@ -605,18 +605,18 @@ namespace com.draravan.jopt.config.types
             }
 
             /// <summary>
-            /// Initializes the value for the {@link com.draravan.jopt.config.AbstractOptimizationConfig.AbstractIdleEventNode#pillarNode() pillarNode}
+            /// Initializes the value for the {@link com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIdleEventNode#pillarNode() pillarNode}
             /// attribute.
             /// @param pt The value for pillarNode
             /// @return {@code this} builder for use in a chained invocation
             /// </summary>
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            public @global::com.draravan.jopt.config.types.IdleEventNode.Builder pillarNode(@global::com.draravan.jopt.config.types.PillarType pt)
+            public global::com.draravan.jopt.config.types.IdleEventNode.Builder pillarNode(global::com.draravan.jopt.config.types.PillarType pt)
             {
                 // The set check runs before the null check. A second call with null therefore
                 // reports "already set" rather than a NullPointerException.
                 checkNotIsSet(this.pillarNodeIsSet(), "pillarNode");
-                this.pillarNodeValue = (@global::com.draravan.jopt.config.types.PillarType)@global::java.util.Objects.requireNonNull((object)pt, "pillarNode");
+                this.pillarNodeValue = (global::com.draravan.jopt.config.types.PillarType)global::java.util.Objects.requireNonNull((object)pt, "pillarNode");
                 // The bit is set even when the stored value came from an empty Optional. In that
                 // case the attribute counts as set while holding null.
                 this.optBits |= OPT_BIT_PILLAR_NODE;
@@ -625,7 +625,7 @@ namespace com.draravan.jopt.config.types
 
             /// <summary>
             /// Initializes the optional value {@link
-            /// com.draravan.jopt.config.AbstractOptimizationConfig.AbstractIdleEventNode#pillarNode() pillarNode} to is.
+            /// com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIdleEventNode#pillarNode() pillarNode} to is.
             /// @param o The value for pillarNode
             /// @return {@code this} builder for use in a chained invocation
             /// </summary>
@@ -633,34 +633,34 @@ namespace com.draravan.jopt.config.types
             [global::IKVM.Attributes.Signature("(Ljava/util/Optional<+Lcom/draravan/jopt/config/types/PillarType;>;)Lcom/draravan/jopt/config/types/I"
             + "dleEventNode$Builder;")]
             [global::com.fasterxml.jackson.annotation.JsonProperty(Value="pillarNode")]
-            public @global::com.draravan.jopt.config.types.IdleEventNode.Builder pillarNode(@global::java.util.Optional o)
+            public global::com.draravan.jopt.config.types.IdleEventNode.Builder pillarNode(global::java.util.Optional o)
             {
                 checkNotIsSet(this.pillarNodeIsSet(), "pillarNode");
                 // An empty Optional stores null, which leaves the attribute absent in the built
                 // record.
-                this.pillarNodeValue = (@global::com.draravan.jopt.config.types.PillarType)o.orElse(default);
+                this.pillarNodeValue = (global::com.draravan.jopt.config.types.PillarType)o.orElse(default);
                 this.optBits |= OPT_BIT_PILLAR_NODE;
                 return this;
             }
 
             /// <summary>
-            /// Initializes the value for the {@link com.draravan.jopt.config.AbstractOptimizationConfig.AbstractIdleEventNode#masterId() masterId}
+            /// Initializes the value for the {@link com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIdleEventNode#masterId() masterId}
             /// attribute.
             /// @param str The value for masterId
             /// @return {@code this} builder for use in a chained invocation
             /// </summary>
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            public @global::com.draravan.jopt.config.types.IdleEventNode.Builder masterId(string str)
+            public global::com.draravan.jopt.config.types.IdleEventNode.Builder masterId(string str)
             {
                 checkNotIsSet(this.masterIdIsSet(), "masterId");
-                this.masterIdValue = (string)@global::java.util.Objects.requireNonNull((object)str, "masterId");
+                this.masterIdValue = (string)global::java.util.Objects.requireNonNull((object)str, "masterId");
                 this.optBits |= OPT_BIT_MASTER_ID;
                 return this;
             }
 
             /// <summary>
             /// Initializes the optional value {@link
-            /// com.draravan.jopt.config.AbstractOptimizationConfig.AbstractIdleEventNode#masterId() masterId} to is.
+            /// com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIdleEventNode#masterId() masterId} to is.
             /// @param o The value for masterId
             /// @return {@code this} builder for use in a chained invocation
             /// </summary>
@@ -668,7 +668,7 @@ namespace com.draravan.jopt.config.types
             [global::IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/lang/String;>;)Lcom/draravan/jopt/config/types/IdleEventNode$Builde"
             + "r;")]
             [global::com.fasterxml.jackson.annotation.JsonProperty(Value="masterId")]
-            public @global::com.draravan.jopt.config.types.IdleEventNode.Builder masterId(@global::java.util.Optional o)
+            public global::com.draravan.jopt.config.types.IdleEventNode.Builder masterId(global::java.util.Optional o)
             {
                 checkNotIsSet(this.masterIdIsSet(), "masterId");
                 this.masterIdValue = (string)o.orElse(default);
@@ -677,23 +677,23 @@ namespace com.draravan.jopt.config.types
             }
 
             /// <summary>
-            /// Initializes the value for the {@link com.draravan.jopt.config.AbstractOptimizationConfig.AbstractIdleEventNode#relatedId() relatedId}
+            /// Initializes the value for the {@link com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIdleEventNode#relatedId() relatedId}
             /// attribute.
             /// @param str The value for relatedId
             /// @return {@code this} builder for use in a chained invocation
             /// </summary>
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            public @global::com.draravan.jopt.config.types.IdleEventNode.Builder relatedId(string str)
+            public global::com.draravan.jopt.config.types.IdleEventNode.Builder relatedId(string str)
             {
                 checkNotIsSet(this.relatedIdIsSet(), "relatedId");
-                this.relatedIdValue = (string)@global::java.util.Objects.requireNonNull((object)str, "relatedId");
+                this.relatedIdValue = (string)global::java.util.Objects.requireNonNull((object)str, "relatedId");
                 this.optBits |= OPT_BIT_RELATED_ID;
                 return this;
             }
 
             /// <summary>
             /// Initializes the optional value {@link
-            /// com.draravan.jopt.config.AbstractOptimizationConfig.AbstractIdleEventNode#relatedId() relatedId} to is.
+            /// com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIdleEventNode#relatedId() relatedId} to is.
             /// @param o The value for relatedId
             /// @return {@code this} builder for use in a chained invocation
             /// </summary>
@@ -701,7 +701,7 @@ namespace com.draravan.jopt.config.types
             [global::IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/lang/String;>;)Lcom/draravan/jopt/config/types/IdleEventNode$Builde"
             + "r;")]
             [global::com.fasterxml.jackson.annotation.JsonProperty(Value="relatedId")]
-            public @global::com.draravan.jopt.config.types.IdleEventNode.Builder relatedId(@global::java.util.Optional o)
+            public global::com.draravan.jopt.config.types.IdleEventNode.Builder relatedId(global::java.util.Optional o)
             {
                 checkNotIsSet(this.relatedIdIsSet(), "relatedId");
                 this.relatedIdValue = (string)o.orElse(default);
@@ -710,50 +710,50 @@ namespace com.draravan.jopt.config.types
             }
 
             /// <summary>
-            /// Initializes the value for the {@link com.draravan.jopt.config.AbstractOptimizationConfig.AbstractIdleEventNode#creationTimeStamp()
+            /// Initializes the value for the {@link com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIdleEventNode#creationTimeStamp()
             /// creationTimeStamp} attribute.
             /// @param l The value for creationTimeStamp
             /// @return {@code this} builder for use in a chained invocation
             /// </summary>
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            public @global::com.draravan.jopt.config.types.IdleEventNode.Builder creationTimeStamp(long l)
+            public global::com.draravan.jopt.config.types.IdleEventNode.Builder creationTimeStamp(long l)
             {
                 checkNotIsSet(this.creationTimeStampIsSet(), "creationTimeStamp");
                 // Boxed with Long.valueOf so the field can hold null when no timestamp is given.
-                this.creationTimeStampValue = @global::java.lang.Long.valueOf(l);
+                this.creationTimeStampValue = global::java.lang.Long.valueOf(l);
                 this.optBits |= OPT_BIT_CREATION_TIME_STAMP;
                 return this;
             }
 
             /// <summary>
             /// Initializes the optional value {@link
-            /// com.draravan.jopt.config.AbstractOptimizationConfig.AbstractIdleEventNode#creationTimeStamp() creationTimeStamp} to is.
+            /// com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIdleEventNode#creationTimeStamp() creationTimeStamp} to is.
             /// @param o The value for creationTimeStamp
             /// @return {@code this} builder for use in a chained invocation
             /// </summary>
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [global::IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/lang/Long;>;)Lcom/draravan/jopt/config/types/IdleEventNode$Builder;")]
             [global::com.fasterxml.jackson.annotation.JsonProperty(Value="creationTimeStamp")]
-            public @global::com.draravan.jopt.config.types.IdleEventNode.Builder creationTimeStamp(@global::java.util.Optional o)
+            public global::com.draravan.jopt.config.types.IdleEventNode.Builder creationTimeStamp(global::java.util.Optional o)
             {
                 checkNotIsSet(this.creationTimeStampIsSet(), "creationTimeStamp");
-                this.creationTimeStampValue = (@global::java.lang.Long)o.orElse(default);
+                this.creationTimeStampValue = (global::java.lang.Long)o.orElse(default);
                 this.optBits |= OPT_BIT_CREATION_TIME_STAMP;
                 return this;
             }
 
             /// <summary>
-            /// Initializes the value for the {@link com.draravan.jopt.config.AbstractOptimizationConfig.AbstractIdleEventNode#typeName() typeName}
+            /// Initializes the value for the {@link com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIdleEventNode#typeName() typeName}
             /// attribute.
             /// @param str The value for typeName
             /// @return {@code this} builder for use in a chained invocation
             /// </summary>
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [global::com.fasterxml.jackson.annotation.JsonProperty(Value="typeName")]
-            public @global::com.draravan.jopt.config.types.IdleEventNode.Builder typeName(string str)
+            public global::com.draravan.jopt.config.types.IdleEventNode.Builder typeName(string str)
             {
                 checkNotIsSet(this.typeNameIsSet(), "typeName");
-                this.typeNameValue = (string)@global::java.util.Objects.requireNonNull((object)str, "typeName");
+                this.typeNameValue = (string)global::java.util.Objects.requireNonNull((object)str, "typeName");
                 this.optBits |= OPT_BIT_TYPE_NAME;
                 return this;
             }
@@ -764,7 +764,7 @@ namespace com.draravan.jopt.config.types
             /// @return built immutable instance
             /// </summary>
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            public @global::com.draravan.jopt.config.types.IdleEventNode build()
+            public global::com.draravan.jopt.config.types.IdleEventNode build()
             {
                 // Every built record goes through Canonicalize, so a builder with nothing set
                 // returns the shared INSTANCE rather than a new object.
@@ -772,38 +772,38 @@ namespace com.draravan.jopt.config.types
             }
 
             [global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Synthetic | global::IKVM.Attributes.Modifiers.Static)]
-            internal static @global::com.draravan.jopt.config.types.PillarType PillarNodeOf(@global::com.draravan.jopt.config.types.IdleEventNode.Builder builder)
+            internal static global::com.draravan.jopt.config.types.PillarType PillarNodeOf(global::com.draravan.jopt.config.types.IdleEventNode.Builder builder)
             {
                 return builder.pillarNodeValue;
             }
 
             [global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Synthetic | global::IKVM.Attributes.Modifiers.Static)]
-            internal static string MasterIdOf(@global::com.draravan.jopt.config.types.IdleEventNode.Builder builder)
+            internal static string MasterIdOf(global::com.draravan.jopt.config.types.IdleEventNode.Builder builder)
             {
                 return builder.masterIdValue;
             }
 
             [global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Synthetic | global::IKVM.Attributes.Modifiers.Static)]
-            internal static string RelatedIdOf(@global::com.draravan.jopt.config.types.IdleEventNode.Builder builder)
+            internal static string RelatedIdOf(global::com.draravan.jopt.config.types.IdleEventNode.Builder builder)
             {
                 return builder.relatedIdValue;
             }
 
             [global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Synthetic | global::IKVM.Attributes.Modifiers.Static)]
-            internal static @global::java.lang.Long CreationTimeStampOf(@global::com.draravan.jopt.config.types.IdleEventNode.Builder builder)
+            internal static global::java.lang.Long CreationTimeStampOf(global::com.draravan.jopt.config.types.IdleEventNode.Builder builder)
             {
                 return builder.creationTimeStampValue;
             }
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Synthetic | global::IKVM.Attributes.Modifiers.Static)]
-            internal static bool TypeNameIsSetOf(@global::com.draravan.jopt.config.types.IdleEventNode.Builder builder)
+            internal static bool TypeNameIsSetOf(global::com.draravan.jopt.config.types.IdleEventNode.Builder builder)
             {
                 return builder.typeNameIsSet();
             }
 
             [global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Synthetic | global::IKVM.Attributes.Modifiers.Static)]
-            internal static string TypeNameValueOf(@global::com.draravan.jopt.config.types.IdleEventNode.Builder builder)
+            internal static string TypeNameValueOf(global::com.draravan.jopt.config.types.IdleEventNode.Builder builder)
             {
                 return builder.typeNameValue;
             }
@@ -814,7 +814,7 @@ namespace com.draravan.jopt.config.types
             /// </summary>
             [global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Synthetic)]
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal Builder(@global::com.draravan.jopt.config.types.IdleEventNode.AccessToken token)
+            internal Builder(global::com.draravan.jopt.config.types.IdleEventNode.AccessToken token)
             : this()
             {
             }
@@ -830,23 +830,23 @@ namespace com.draravan.jopt.config.types
         [global::com.fasterxml.jackson.annotation.JsonTypeInfo(Use=global::com.fasterxml.jackson.annotation.JsonTypeInfo.Id.NONE)]
         [global::com.fasterxml.jackson.annotation.JsonAutoDetect(FieldVisibility=global::com.fasterxml.jackson.annotation.JsonAutoDetect.Visibility.NONE)]
         [global::com.fasterxml.jackson.databind.annotation.JsonDeserialize]
-        internal sealed class Json : com.draravan.jopt.config.AbstractOptimizationConfig.AbstractIdleEventNode
+        internal sealed class Json : com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractIdleEventNode
         {
             [global::IKVM.Attributes.Signature("Ljava/util/Optional<Lcom/draravan/jopt/config/types/PillarType;>;")]
             [global::javax.annotation.Nullable()]
-            internal @global::java.util.Optional pillarNodeOptional;
+            internal global::java.util.Optional pillarNodeOptional;
             internal bool pillarNodeIsSet;
             [global::IKVM.Attributes.Signature("Ljava/util/Optional<Ljava/lang/String;>;")]
             [global::javax.annotation.Nullable()]
-            internal @global::java.util.Optional masterIdOptional;
+            internal global::java.util.Optional masterIdOptional;
             internal bool masterIdIsSet;
             [global::IKVM.Attributes.Signature("Ljava/util/Optional<Ljava/lang/String;>;")]
             [global::javax.annotation.Nullable()]
-            internal @global::java.util.Optional relatedIdOptional;
+            internal global::java.util.Optional relatedIdOptional;
             internal bool relatedIdIsSet;
             [global::IKVM.Attributes.Signature("Ljava/util/Optional<Ljava/lang/Long;>;")]
             [global::javax.annotation.Nullable()]
-            internal @global::java.util.Optional creationTimeStampOptional;
+            internal global::java.util.Optional creationTimeStampOptional;
             internal bool creationTimeStampIsSet;
             [global::javax.annotation.Nullable()]
             internal string typeNameValue;
@@ -868,7 +868,7 @@ namespace com.draravan.jopt.config.types
             [global::com.fasterxml.jackson.annotation.JsonProperty(Value="pillarNode")]
             [global::IKVM.Attributes.Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/types/PillarType;>;)V")]
             [global::IKVM.Attributes.DynamicAnnotation(new object[] { (byte)64, "Lio/swagger/v3/oas/annotations/media/Schema;", "description", "The pillarNode", "name", "pillarNode", "requiredMode", new object[] { (byte)101, "Lio/swagger/v3/oas/annotations/media/Schema$RequiredMode;", "NOT_REQUIRED" } })]
-            public void setPillarNode(@global::java.util.Optional value)
+            public void setPillarNode(global::java.util.Optional value)
             {
                 this.pillarNodeOptional = value;
                 // Jackson calls this setter only for keys present in the JSON. A JSON null still
@@ -883,7 +883,7 @@ namespace com.draravan.jopt.config.types
             [global::com.fasterxml.jackson.annotation.JsonProperty(Value="masterId")]
             [global::IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/lang/String;>;)V")]
             [global::IKVM.Attributes.DynamicAnnotation(new object[] { (byte)64, "Lio/swagger/v3/oas/annotations/media/Schema;", "description", "The masterId", "name", "masterId", "requiredMode", new object[] { (byte)101, "Lio/swagger/v3/oas/annotations/media/Schema$RequiredMode;", "NOT_REQUIRED" } })]
-            public void setMasterId(@global::java.util.Optional value)
+            public void setMasterId(global::java.util.Optional value)
             {
                 this.masterIdOptional = value;
                 this.masterIdIsSet = !((object)null == value);
@@ -895,7 +895,7 @@ namespace com.draravan.jopt.config.types
             [global::com.fasterxml.jackson.annotation.JsonProperty(Value="relatedId")]
             [global::IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/lang/String;>;)V")]
             [global::IKVM.Attributes.DynamicAnnotation(new object[] { (byte)64, "Lio/swagger/v3/oas/annotations/media/Schema;", "description", "The relatedId", "name", "relatedId", "requiredMode", new object[] { (byte)101, "Lio/swagger/v3/oas/annotations/media/Schema$RequiredMode;", "NOT_REQUIRED" } })]
-            public void setRelatedId(@global::java.util.Optional value)
+            public void setRelatedId(global::java.util.Optional value)
             {
                 this.relatedIdOptional = value;
                 this.relatedIdIsSet = !((object)null == value);
@@ -907,7 +907,7 @@ namespace com.draravan.jopt.config.types
             [global::com.fasterxml.jackson.annotation.JsonProperty(Value="creationTimeStamp")]
             [global::IKVM.Attributes.Signature("(Ljava/util/Optional<Ljava/lang/Long;>;)V")]
             [global::IKVM.Attributes.DynamicAnnotation(new object[] { (byte)64, "Lio/swagger/v3/oas/annotations/media/Schema;", "description", "The creationTimeStamp", "name", "creationTimeStamp", "requiredMode", new object[] { (byte)101, "Lio/swagger/v3/oas/annotations/media/Schema$RequiredMode;", "NOT_REQUIRED" } })]
-            public void setCreationTimeStamp(@global::java.util.Optional value)
+            public void setCreationTimeStamp(global::java.util.Optional value)
             {
                 this.creationTimeStampOptional = value;
                 this.creationTimeStampIsSet = !((object)null == value);
@@ -928,7 +928,7 @@ namespace com.draravan.jopt.config.types
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [global::IKVM.Attributes.Signature("()Ljava/util/Optional<Lcom/draravan/jopt/config/types/PillarType;>;")]
-            public override @global::java.util.Optional pillarNode()
+            public override global::java.util.Optional pillarNode()
             {
                 // Json is only a binding target for Jackson. Its getters are never meant to be
                 // read and throw if called.
@@ -937,21 +937,21 @@ namespace com.draravan.jopt.config.types
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [global::IKVM.Attributes.Signature("()Ljava/util/Optional<Ljava/lang/String;>;")]
-            public override @global::java.util.Optional masterId()
+            public override global::java.util.Optional masterId()
             {
                 throw new global::java.lang.UnsupportedOperationException();
             }
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [global::IKVM.Attributes.Signature("()Ljava/util/Optional<Ljava/lang/String;>;")]
-            public override @global::java.util.Optional relatedId()
+            public override global::java.util.Optional relatedId()
             {
                 throw new global::java.lang.UnsupportedOperationException();
             }
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [global::IKVM.Attributes.Signature("()Ljava/util/Optional<Ljava/lang/Long;>;")]
-            public override @global::java.util.Optional creationTimeStamp()
+            public override global::java.util.Optional creationTimeStamp()
             {
                 throw new global::java.lang.UnsupportedOperationException();
             }

@@ -20,6 +20,24 @@ namespace com.draravan.jopt.config.types
 		{
 		}
 
+		/// <summary>
+		/// One problem per line, each after the separator.
+		/// </summary>
+		public IllegalConfigException(List messages)
+			: base(join(messages))
+		{
+		}
+
+		private static string join(List messages)
+		{
+			string text = "";
+			for (int i = 0; i < messages.size(); i++)
+			{
+				text += SEPERATOR + messages.get(i);
+			}
+			return text;
+		}
+
 		static IllegalConfigException()
 		{
 			// Line break plus "  - " used to list several configuration problems one per line.

@@ -71,7 +71,7 @@ namespace com.draravan.jopt.config.types
 
         [Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/StringIntegerPair;>;")]
         [JsonProperty(value = "pairs")]
-        public ImmutableList pairs()
+        public override ImmutableList pairs()
         {
             // Returns the held list itself. It is immutable, so callers cannot change this item
             // through it.

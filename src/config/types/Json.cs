@@ -8,7 +8,6 @@ using System.Runtime.CompilerServices;
 using System.Security.Permissions;
 using IKVM.Attributes;
 using javax.annotation;
-using ikvm.lang;
 using ikvm.@internal;
 using ikvm.runtime;
 using com.google.common.primitives;

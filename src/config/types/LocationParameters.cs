@@ -9,6 +9,7 @@ namespace com.draravan.jopt.config.types
     using com.fasterxml.jackson.databind.annotation;
     using com.google.common.@base;
     using javax.annotation;
+    using NullableAttribute = javax.annotation.NullableAttribute;
     using java.lang;
     using java.util;
 

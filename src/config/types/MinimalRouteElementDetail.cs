@@ -19,7 +19,7 @@ namespace com.draravan.jopt.config.types {
 			"Lio/swagger/v3/oas/annotations/media/Schema;", 
 			"description", 
 			"The MinimalRouteElementDetail describes the solution for a certain node element."})]
-	public sealed class MinimalRouteElementDetail : global::com.draravan.jopt.config.AbstractOptimizationConfig.AbstractMinimalRouteElementDetail {
+	public sealed class MinimalRouteElementDetail : global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractMinimalRouteElementDetail {
 		
 		[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Final)]
 		private string elementIdValue;
@@ -431,7 +431,7 @@ namespace com.draravan.jopt.config.types {
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static global::com.draravan.jopt.config.types.MinimalRouteElementDetail copyOf(global::com.draravan.jopt.config.AbstractOptimizationConfig.AbstractMinimalRouteElementDetail instance) {
+		internal static global::com.draravan.jopt.config.types.MinimalRouteElementDetail copyOf(global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractMinimalRouteElementDetail instance) {
 			// Already the immutable type, so it is returned as is without copying.
 			if ((object)instance is global::com.draravan.jopt.config.types.MinimalRouteElementDetail) {
 				return (global::com.draravan.jopt.config.types.MinimalRouteElementDetail) (object)instance;
@@ -466,7 +466,7 @@ namespace com.draravan.jopt.config.types {
 						"2-j8-SNAPSHOT-with-dep-pg-legacy, Version=0/0/0/0, Culture=neutral, PublicKey" +
 						"Token=null;", 
 						"NONE"}})]
-		internal sealed class Json : global::com.draravan.jopt.config.AbstractOptimizationConfig.AbstractMinimalRouteElementDetail {
+		internal sealed class Json : global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractMinimalRouteElementDetail {
 			
 			[global::javax.annotation.NullableAttribute(new object[] {
 					((byte)(64)), 
@@ -695,43 +695,36 @@ namespace com.draravan.jopt.config.types {
 			// UnsupportedOperationException.
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public override string elementId() {
-				global::java.lang.Throwable.__n350b49d78442d68bfb57f494();
 				throw new global::java.lang.UnsupportedOperationException();
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public override global::java.time.Instant arrivalTime() {
-				global::java.lang.Throwable.__n350b49d78442d68bfb57f494();
 				throw new global::java.lang.UnsupportedOperationException();
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public override global::java.time.Duration durationTime() {
-				global::java.lang.Throwable.__n350b49d78442d68bfb57f494();
 				throw new global::java.lang.UnsupportedOperationException();
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public override global::java.time.Instant departureTime() {
-				global::java.lang.Throwable.__n350b49d78442d68bfb57f494();
 				throw new global::java.lang.UnsupportedOperationException();
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public override global::java.time.ZoneId zoneId() {
-				global::java.lang.Throwable.__n350b49d78442d68bfb57f494();
 				throw new global::java.lang.UnsupportedOperationException();
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public override string visitorId() {
-				global::java.lang.Throwable.__n350b49d78442d68bfb57f494();
 				throw new global::java.lang.UnsupportedOperationException();
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public override int choosenWorkingHoursIndex() {
-				global::java.lang.Throwable.__n350b49d78442d68bfb57f494();
 				throw new global::java.lang.UnsupportedOperationException();
 			}
 		}
@@ -999,7 +992,6 @@ namespace com.draravan.jopt.config.types {
 				int set = isSet ? 1 : 0;
 				if (set != 0) {
 					string message = global::java.lang.String.instancehelper_concat("Builder of MinimalRouteElementDetail is strict, attribute is already set: ", name);
-					global::java.lang.Throwable.__n350b49d78442d68bfb57f494();
 					throw new global::java.lang.IllegalStateException(message);
 				}
 			}
@@ -1010,7 +1002,6 @@ namespace com.draravan.jopt.config.types {
 				// lists every missing one, not only the first.
 				if (this.initBits != 0L) {
 					string message = this.formatRequiredAttributesMessage();
-					global::java.lang.Throwable.__n350b49d78442d68bfb57f494();
 					throw new global::java.lang.IllegalStateException(message);
 				}
 			}

@@ -71,7 +71,7 @@ namespace com.draravan.jopt.config.types
         [Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/NodeColorCapacity;>;")]
         [com.fasterxml.jackson.annotation.JsonPropertyAttribute(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "nodeColorCapacities" })]
         [DynamicAnnotation(new object[] { (byte)64, "Lio/swagger/v3/oas/annotations/media/Schema;", "description", "The nodeColorCapacities", "name", "nodeColorCapacities", "requiredMode", new object[] { (byte)101, "Lio/swagger/v3/oas/annotations/media/Schema$RequiredMode;", "REQUIRED" } })]
-        public new global::com.google.common.collect.ImmutableList nodeColorCapacities()
+        public override global::com.google.common.collect.ImmutableList nodeColorCapacities()
         {
             return this.nodeColorCapacitiesValue;
         }

@@ -28,7 +28,7 @@ namespace com.draravan.jopt.config.types
         [JsonProperty("relatedNodeIds")]
         [JsonAlias(new string[] { "relatedNodeId" })]
         [JsonFormat(with = new JsonFormat.Feature[] { JsonFormat.Feature.ACCEPT_SINGLE_VALUE_AS_ARRAY })]
-        public ImmutableList relatedNodeIds()
+        public override ImmutableList relatedNodeIds()
         {
             return relatedNodeIds_Renamed;
         }

@@ -9,7 +9,7 @@ namespace com.draravan.jopt.config.types
     using JsonDeserialize = com.fasterxml.jackson.databind.annotation.JsonDeserializeAttribute;
     using JsonProperty = com.fasterxml.jackson.annotation.JsonPropertyAttribute;
     using List = java.util.List;
-    using Nullable = javax.annotation.NullableAttribute;
+    using NullableAttribute = javax.annotation.NullableAttribute;
     using Objects = java.util.Objects;
     using ParametersAreNonnullByDefault = javax.annotation.ParametersAreNonnullByDefaultAttribute;
     using ZoneId = java.time.ZoneId;

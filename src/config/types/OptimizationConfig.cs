@@ -359,7 +359,7 @@ namespace com.draravan.jopt.config.types
 		/// The list of nodes
 		/// </summary>
 		[JsonProperty("nodes")]
-		public ImmutableList nodes() // used for the getter
+		public override ImmutableList nodes() // used for the getter
 		{
 			return _nodes;
 		}
@@ -395,7 +395,7 @@ namespace com.draravan.jopt.config.types
 		/// The list of resoruces
 		/// </summary>
 		[JsonProperty("resources")]
-		public ImmutableList resources() // used for the getter
+		public override ImmutableList resources() // used for the getter
 		{
 			return _resources;
 		}
@@ -426,7 +426,7 @@ namespace com.draravan.jopt.config.types
 		/// The list of relations
 		/// </summary>
 		[JsonProperty("nodeRelations")]
-		public ImmutableList nodeRelations() // used for the getter
+		public override ImmutableList nodeRelations() // used for the getter
 		{
 			return _nodeRelations;
 		}
@@ -457,7 +457,7 @@ namespace com.draravan.jopt.config.types
 		/// The list of connections
 		/// </summary>
 		[JsonProperty("elementConnections")]
-		public ImmutableList elementConnections() // used for the getter
+		public override ImmutableList elementConnections() // used for the getter
 		{
 			return _elementConnections;
 		}

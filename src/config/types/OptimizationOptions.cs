@@ -56,7 +56,7 @@ namespace com.draravan.jopt.config.types
 
     [JsonProperty(new object[] {(byte) 64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "properties"})]
     [Signature("()Lcom/google/common/collect/ImmutableMap<Ljava/lang/String;Ljava/lang/String;>;")]
-    public ImmutableMap properties()
+    public override ImmutableMap properties()
     {
       return this.frozenProperties;
     }

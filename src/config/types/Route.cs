@@ -41,7 +41,7 @@ namespace com.draravan.jopt.config.types
 		[Signature("()Lcom/google/common/collect/ImmutableList<Ljava/lang/String;>;")]
 		[JsonPropertyAttribute(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "optionalOptimizableElementIds" })]
 		[DynamicAnnotation(new object[] { (byte)64, "Lio/swagger/v3/oas/annotations/media/Schema;", "description", "The optionalOptimizableElementIds. The list of optional elements that are part of the route.", "name", "optionalOptimizableElementIds", "requiredMode", new object[] { (byte)101, "Lio/swagger/v3/oas/annotations/media/Schema$RequiredMode;", "REQUIRED" } })]
-		public ImmutableList optionalOptimizableElementIds()
+		public override ImmutableList optionalOptimizableElementIds()
 		{
 			return this.optionalOptimizableElementIdsValue;
 		}
@@ -215,7 +215,7 @@ namespace com.draravan.jopt.config.types
 		[Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/RouteElementDetail;>;")]
 		[JsonPropertyAttribute(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "elementDetails" })]
 		[DynamicAnnotation(new object[] { (byte)64, "Lio/swagger/v3/oas/annotations/media/Schema;", "description", "The elementDetails. The list of details describing the route schedule.", "name", "elementDetails", "requiredMode", new object[] { (byte)101, "Lio/swagger/v3/oas/annotations/media/Schema$RequiredMode;", "REQUIRED" } })]
-		public ImmutableList elementDetails()
+		public override ImmutableList elementDetails()
 		{
 			return this.elementDetailsValue;
 		}
@@ -231,7 +231,7 @@ namespace com.draravan.jopt.config.types
 		[Signature("()Lcom/google/common/collect/ImmutableList<Ljava/lang/String;>;")]
 		[JsonPropertyAttribute(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "nonOptimizableElementIds" })]
 		[DynamicAnnotation(new object[] { (byte)64, "Lio/swagger/v3/oas/annotations/media/Schema;", "description", "The nonOptimizableElementIds. The list of non-optimizable elements that are part of the route.", "name", "nonOptimizableElementIds", "requiredMode", new object[] { (byte)101, "Lio/swagger/v3/oas/annotations/media/Schema$RequiredMode;", "REQUIRED" } })]
-		public ImmutableList nonOptimizableElementIds()
+		public override ImmutableList nonOptimizableElementIds()
 		{
 			return this.nonOptimizableElementIdsValue;
 		}
@@ -248,7 +248,7 @@ namespace com.draravan.jopt.config.types
 		[Signature("()Lcom/google/common/collect/ImmutableList<Ljava/lang/String;>;")]
 		[JsonPropertyAttribute(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "optimizableElementIds" })]
 		[DynamicAnnotation(new object[] { (byte)64, "Lio/swagger/v3/oas/annotations/media/Schema;", "description", "The optimizableElementIds. The list of optimizable elements that are part of the route.", "name", "optimizableElementIds", "requiredMode", new object[] { (byte)101, "Lio/swagger/v3/oas/annotations/media/Schema$RequiredMode;", "REQUIRED" } })]
-		public ImmutableList optimizableElementIds()
+		public override ImmutableList optimizableElementIds()
 		{
 			return this.optimizableElementIdsValue;
 		}
@@ -256,7 +256,7 @@ namespace com.draravan.jopt.config.types
 		[Signature("()Lcom/google/common/collect/ImmutableList<Ljava/lang/String;>;")]
 		[JsonPropertyAttribute(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "pillarElementIds" })]
 		[DynamicAnnotation(new object[] { (byte)64, "Lio/swagger/v3/oas/annotations/media/Schema;", "description", "The pillarElementIds. The list of pillar elements that are part of the route.", "name", "pillarElementIds", "requiredMode", new object[] { (byte)101, "Lio/swagger/v3/oas/annotations/media/Schema$RequiredMode;", "REQUIRED" } })]
-		public ImmutableList pillarElementIds()
+		public override ImmutableList pillarElementIds()
 		{
 			return this.pillarElementIdsValue;
 		}

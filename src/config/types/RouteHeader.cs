@@ -21,9 +21,6 @@ namespace com.draravan.jopt.config.types
 	using JsonAutoDetect = com.fasterxml.jackson.annotation.JsonAutoDetect;
 	using JsonCreator = com.fasterxml.jackson.annotation.JsonCreator;
 	using JsonFormat = com.fasterxml.jackson.annotation.JsonFormat;
-	using JsonIgnoreProperties = com.fasterxml.jackson.annotation.JsonIgnoreProperties;
-	using JsonProperty = com.fasterxml.jackson.annotation.JsonProperty;
-	using JsonDeserialize = com.fasterxml.jackson.databind.annotation.JsonDeserialize;
 
 	/// <summary>
 	/// Immutable implementation of <seealso cref="AbstractOptimizationConfig.AbstractRouteHeader"/>.
@@ -147,7 +144,7 @@ namespace com.draravan.jopt.config.types
 		/// <returns> An immutable list of violations </returns>
 		[IKVM.Attributes.Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/Violation;>;")]
 		[JsonProperty("routeViolations")]
-		public com.google.common.collect.ImmutableList routeViolations()
+		public override com.google.common.collect.ImmutableList routeViolations()
 		{
 			// The returned list is immutable, so callers cannot change the violations of a built
 			// header.
@@ -609,7 +606,7 @@ namespace com.draravan.jopt.config.types
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
 		[JsonProperty("routeViolations")]
 		public java.util.List routeViolationsAsList()
 		{

@@ -10,6 +10,8 @@ namespace com.draravan.jopt.config.types
 	{
 		public sealed partial class Builder : java.lang.Object
 		{
+			private ImmutableList.Builder trips;
+
 			[Modifiers(Modifiers.Synthetic)]
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal Builder(RouteTrip.PrivateConstructorMarker marker)

@@ -26,6 +26,8 @@ namespace com.draravan.jopt.config.types
 		})]
 		internal sealed partial class Json : AbstractOptimizationConfig.AbstractRouteTrip
 		{
+			internal java.util.List lwd;
+
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal Json()
 			{

@@ -13,6 +13,8 @@ namespace com.draravan.jopt.config.types
 	[javax.annotation.CheckReturnValue(new object[] { (byte)64, "Ljavax/annotation/CheckReturnValue;" })]
 	public sealed partial class RouteTrip : AbstractOptimizationConfig.AbstractRouteTrip
 	{
+		private readonly ImmutableList lbc;
+
 		// Routes Builder.build to the private constructor; the marker value is never read, so null
 		// is passed.
 		[Modifiers(Modifiers.Synthetic)]
@@ -84,7 +86,7 @@ namespace com.draravan.jopt.config.types
 			"value",
 			"trips"
 		})]
-		public ImmutableList trips()
+		public override ImmutableList trips()
 		{
 			return this.lbc;
 		}

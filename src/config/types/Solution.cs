@@ -29,7 +29,7 @@ namespace com.draravan.jopt.config.types
         private readonly ImmutableList routesValue;
 
         [JsonProperty("routes")]
-        public ImmutableList routes()
+        public override ImmutableList routes()
         {
 
             return routesValue;

@@ -98,7 +98,7 @@ namespace com.draravan.jopt.config.types
             "jobViolations"})]
         [global::IKVM.Attributes.Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/Violation;>;" +
             "")]
-        public global::com.google.common.collect.ImmutableList jobViolations()
+        public override global::com.google.common.collect.ImmutableList jobViolations()
         {
             // Returns the immutable list itself. Callers cannot change it, and it is never null.
             return this.violations;
@@ -123,7 +123,7 @@ namespace com.draravan.jopt.config.types
             "value",
             "unassignedElementIds"})]
         [global::IKVM.Attributes.Signature("()Lcom/google/common/collect/ImmutableList<Ljava/lang/String;>;")]
-        public global::com.google.common.collect.ImmutableList unassignedElementIds()
+        public override global::com.google.common.collect.ImmutableList unassignedElementIds()
         {
             // Returns the immutable list itself, never null and possibly empty.
             return this.unassignedIds;

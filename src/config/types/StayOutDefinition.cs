@@ -6,7 +6,6 @@ using com.fasterxml.jackson.databind.annotation;
 using com.google.common.@base;
 using IKVM.Attributes;
 using ikvm.@internal;
-using ikvm.lang;
 using java.lang;
 using java.time;
 using java.util;

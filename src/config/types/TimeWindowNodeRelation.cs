@@ -246,7 +246,7 @@ namespace com.draravan.jopt.config.types{
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static global::com.draravan.jopt.config.types.TimeWindowNodeRelation copyOf(global::com.draravan.jopt.config.AbstractOptimizationConfig.AbstractTimeWindowNodeRelation instance){
+    internal static global::com.draravan.jopt.config.types.TimeWindowNodeRelation copyOf(global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractTimeWindowNodeRelation instance){
       // An instance that is already of this type is returned as is, with no copy and no re-check.
       if(instance is global::com.draravan.jopt.config.types.TimeWindowNodeRelation)
       {
@@ -321,7 +321,7 @@ public static new global::com.draravan.jopt.config.types.TimeWindowNodeRelation 
     [global::com.fasterxml.jackson.databind.annotation.JsonDeserializeAttribute]
     [global::com.fasterxml.jackson.annotation.JsonTypeInfoAttribute(use = global::com.fasterxml.jackson.annotation.JsonTypeInfo.Id.__Enum.NONE)]
     [global::com.fasterxml.jackson.annotation.JsonAutoDetectAttribute(fieldVisibility = global::com.fasterxml.jackson.annotation.JsonAutoDetect.Visibility.__Enum.NONE)]
-    internal sealed class Json : global::com.draravan.jopt.config.AbstractOptimizationConfig.AbstractTimeWindowNodeRelation{
+    internal sealed class Json : global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractTimeWindowNodeRelation{
     
       [global::javax.annotation.NullableAttribute]
       internal global::java.time.Duration pendingMinDeviation;

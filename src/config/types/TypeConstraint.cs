@@ -245,7 +245,7 @@ namespace com.draravan.jopt.config.types
 		[JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "typeNames" })]
 		[global::IKVM.Attributes.Signature("()Lcom/google/common/collect/ImmutableList<Ljava/lang/String;>;")]
 		[DynamicAnnotation(new object[] { (byte)64, "Lio/swagger/v3/oas/annotations/media/Schema;", "description", "A list of user-provided type-names. A Contraint type name must match to a Qualification type name to result in a violation free solution.", "name", "typeNames", "requiredMode", new object[] { (byte)101, "Lio/swagger/v3/oas/annotations/media/Schema$RequiredMode;", "REQUIRED" } })]
-		public ImmutableList typeNames()
+		public override ImmutableList typeNames()
 		{
 			return this.typeNameList;
 		}

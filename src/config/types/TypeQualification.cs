@@ -218,7 +218,7 @@ namespace com.draravan.jopt.config.types
 		[Signature("()Lcom/google/common/collect/ImmutableList<Ljava/lang/String;>;")]
 		[DynamicAnnotation(new object[] { (byte)64, "Lio/swagger/v3/oas/annotations/media/Schema;", "description", "A list of user-provided type-names. A Contraint type name must match to a Qualification type name to result in a violation free solution.", "name", "typeNames", "requiredMode", new object[] { (byte)101, "Lio/swagger/v3/oas/annotations/media/Schema$RequiredMode;", "REQUIRED" } })]
 		[JsonProperty(value = "typeNames")]
-		public ImmutableList typeNames()
+		public override ImmutableList typeNames()
 		{
 			return typeNameList;
 		}

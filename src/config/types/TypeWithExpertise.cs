@@ -11,9 +11,8 @@ namespace com.draravan.jopt.config.types
     using com.fasterxml.jackson.databind.annotation;
     using com.google.common.@base;
     using com.google.common.primitives;
-    using io.swagger.v3.oas.annotations.media;
+    using global::io.swagger.v3.oas.annotations.media;
     using javax.annotation;
-    using AbstractOptimizationConfig = com.draravan.jopt.config.AbstractOptimizationConfig;
 
     [ParametersAreNonnullByDefault]
     [CheckReturnValue]

@@ -111,7 +111,7 @@ namespace com.draravan.jopt.config.types
 		[Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/TypeWithExpertise;>;")]
 		[JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "typesWithExpertise" })]
 		[DynamicAnnotation(new object[] { (byte)64, "Lio/swagger/v3/oas/annotations/media/Schema;", "description", "The types with expertise", "name", "typesWithExpertise", "requiredMode", new object[] { (byte)101, "Lio/swagger/v3/oas/annotations/media/Schema$RequiredMode;", "REQUIRED" } })]
-        public ImmutableList typesWithExpertise()
+        public override ImmutableList typesWithExpertise()
 		{
 			return jnz;
 		}

@@ -80,7 +80,7 @@ namespace com.draravan.jopt.config.types
         [DynamicAnnotation(new object[] { (byte)64, "Lio/swagger/v3/oas/annotations/media/Schema;", "description", "A list of user-provided type-names and expertise levels. A Contraint type-name with its required expertise must be fulfill by the type-with-expertise Qualification to result in a violation free solution.", "name", "typesWithExpertise", "requiredMode", new object[] { (byte)101, "Lio/swagger/v3/oas/annotations/media/Schema$RequiredMode;", "REQUIRED" } })]
         [JsonProperty("typesWithExpertise")]
         [Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/TypeWithExpertise;>;")]
-        public ImmutableList typesWithExpertise()
+        public override ImmutableList typesWithExpertise()
         {
             return this.typesWithExpertiseList;
         }

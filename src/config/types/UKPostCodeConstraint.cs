@@ -56,7 +56,7 @@ namespace com.draravan.jopt.config.types
 
         [global::com.fasterxml.jackson.annotation.JsonProperty(@"zoneCodes")]
         [global::io.swagger.v3.oas.annotations.media.Schema(name = @"zoneCodes", description = @"The zoneCodes", requiredMode = (global::io.swagger.v3.oas.annotations.media.Schema.RequiredMode.REQUIRED))]
-        public com.google.common.collect.ImmutableList zoneCodes()
+        public override com.google.common.collect.ImmutableList zoneCodes()
         {
             return zoneCodeList;
         }

@@ -173,7 +173,7 @@ namespace com.draravan.jopt.config.types
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public override bool equals([global::javax.annotation.@Nullable] object obj)
+		public override bool equals([global::javax.annotation.Nullable] object obj)
 		{
 			// Any other type, including a different implementation of the abstract base, is never
 			// equal, even with matching attributes.
@@ -293,16 +293,16 @@ namespace com.draravan.jopt.config.types
 		[global::IKVM.Attributes.SourceFile(null)]
 		internal sealed class Json : AbstractOptimizationConfig.AbstractUKPostCodeQualification
 		{
-			[global::javax.annotation.@Nullable]
+			[global::javax.annotation.Nullable]
 			internal ZoneCodeType code;
 			
 			[global::IKVM.Attributes.Signature("Ljava/util/List<Lcom/draravan/jopt/config/types/ZoneCodeType;>;")]
-			[global::javax.annotation.@Nullable]
+			[global::javax.annotation.Nullable]
 			internal global::java.util.List extraCodes;
 			
 			internal bool myExtraCodesIsSet;
 			
-			[global::javax.annotation.@Nullable]
+			[global::javax.annotation.Nullable]
 			internal string typeNameValue;
 			
 			internal bool typeNameIsSet;
@@ -428,14 +428,14 @@ namespace com.draravan.jopt.config.types
 			
 			private long optBits;
 			
-			[global::javax.annotation.@Nullable]
+			[global::javax.annotation.Nullable]
 			private ZoneCodeType code;
 			
 			[global::IKVM.Attributes.Signature("Ljava/util/List<Lcom/draravan/jopt/config/types/ZoneCodeType;>;")]
-			[global::javax.annotation.@Nullable]
+			[global::javax.annotation.Nullable]
 			private global::java.util.List extraCodes;
 			
-			[global::javax.annotation.@Nullable]
+			[global::javax.annotation.Nullable]
 			private string typeNameValue;
 
 			[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Synthetic)]

@@ -17,7 +17,7 @@ namespace com.draravan.jopt.config.types{
 "Lcom/fasterxml/jackson/annotation/JsonIgnoreProperties;",
 "ignoreUnknown",
 true})]
-public sealed class Violation : com.draravan.jopt.config.AbstractOptimizationConfig.AbstractViolation
+public sealed class Violation : com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractViolation
 {
 
 // Free-form violation value kept as text. The schema example shows a decimal number of minutes for
@@ -266,7 +266,7 @@ public static Violation of(string value, string desc, string category, string at
 // An existing Violation is returned as is, since it is immutable. Any other implementation is
 // rebuilt through the builder, which throws if one of its accessors returns null.
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-internal static Violation copyOf(com.draravan.jopt.config.AbstractOptimizationConfig.AbstractViolation instance)
+internal static Violation copyOf(com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractViolation instance)
 {if(instance is Violation){return(Violation)instance;}return((Violation.Builder)builder()).value(instance.value()).desc(instance.desc()).category(instance.category()).attribute(instance.attribute()).subAttribute(instance.subAttribute()).code(instance.code()).build();}
 
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -299,7 +299,7 @@ new object[] {
 (byte)101,
 "Lcom/fasterxml/jackson/annotation/JsonAutoDetect+Visibility, jopt/core-7/5/2-j8-SNAPSHOT-with-dep-pg-legacy, Version=0/0/0/0, Culture=neutral, PublicKeyToken=null;",
 "NONE"}})]
-internal sealed class Json : com.draravan.jopt.config.AbstractOptimizationConfig.AbstractViolation
+internal sealed class Json : com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractViolation
 {
 // Jackson fills this holder through the setters below. Each field stays null when its key is
 // missing from the input.

@@ -68,7 +68,7 @@ namespace com.draravan.jopt.config.types
 
         [com.fasterxml.jackson.annotation.JsonProperty("zoneCodes")]
         [IKVM.Attributes.DynamicAnnotationAttribute(new object[] { (byte)64, "Lio/swagger/v3/oas/annotations/media/Schema;", "description", "The zoneCodes", "name", "zoneCodes", "requiredMode", new object[] { (byte)101, "Lio/swagger/v3/oas/annotations/media/Schema$RequiredMode;", "REQUIRED" } })]
-        public ImmutableList zoneCodes()
+        public override ImmutableList zoneCodes()
         {
             return zoneCodeList;
         }

@@ -104,13 +104,13 @@ namespace com.draravan.jopt.framework.Combinators
             [SpecialName]
             public Function compose(Function g)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18(this, g);
+                return Function.__DefaultMethods.compose(this, g);
             }
 
             [SpecialName]
             public Function andThen(Function g)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, g);
+                return Function.__DefaultMethods.andThen(this, g);
             }
         }
 
@@ -138,19 +138,19 @@ namespace com.draravan.jopt.framework.Combinators
             [SpecialName]
             public Predicate and(Predicate g)
             {
-                return Predicate.__n25bf7eae7cd432260432898c(this, g);
+                return Predicate.__DefaultMethods.and(this, g);
             }
 
             [SpecialName]
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
 
             [SpecialName]
             public Predicate or(Predicate g)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, g);
+                return Predicate.__DefaultMethods.or(this, g);
             }
         }
 
@@ -229,13 +229,13 @@ namespace com.draravan.jopt.framework.Combinators
             [SpecialName]
             public Function compose(Function g)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18(this, g);
+                return Function.__DefaultMethods.compose(this, g);
             }
 
             [SpecialName]
             public Function andThen(Function g)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, g);
+                return Function.__DefaultMethods.andThen(this, g);
             }
         }
 
@@ -260,19 +260,19 @@ namespace com.draravan.jopt.framework.Combinators
             [SpecialName]
             public Predicate and(Predicate g)
             {
-                return Predicate.__n25bf7eae7cd432260432898c(this, g);
+                return Predicate.__DefaultMethods.and(this, g);
             }
 
             [SpecialName]
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
 
             [SpecialName]
             public Predicate or(Predicate g)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, g);
+                return Predicate.__DefaultMethods.or(this, g);
             }
         }
 
@@ -298,19 +298,19 @@ namespace com.draravan.jopt.framework.Combinators
             [SpecialName]
             public Predicate and(Predicate g)
             {
-                return Predicate.__n25bf7eae7cd432260432898c(this, g);
+                return Predicate.__DefaultMethods.and(this, g);
             }
 
             [SpecialName]
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
 
             [SpecialName]
             public Predicate or(Predicate g)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, g);
+                return Predicate.__DefaultMethods.or(this, g);
             }
         }
 
@@ -346,13 +346,13 @@ namespace com.draravan.jopt.framework.Combinators
             [SpecialName]
             public Function compose(Function g)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18(this, g);
+                return Function.__DefaultMethods.compose(this, g);
             }
 
             [SpecialName]
             public Function andThen(Function g)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, g);
+                return Function.__DefaultMethods.andThen(this, g);
             }
         }
 
@@ -373,19 +373,19 @@ namespace com.draravan.jopt.framework.Combinators
             [SpecialName]
             public Predicate and(Predicate g)
             {
-                return Predicate.__n25bf7eae7cd432260432898c(this, g);
+                return Predicate.__DefaultMethods.and(this, g);
             }
 
             [SpecialName]
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
 
             [SpecialName]
             public Predicate or(Predicate g)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, g);
+                return Predicate.__DefaultMethods.or(this, g);
             }
         }
 
@@ -488,19 +488,19 @@ namespace com.draravan.jopt.framework.Combinators
             [SpecialName]
             public BiPredicate and(BiPredicate g)
             {
-                return BiPredicate.__n25bf7eae7cd432260432898c(this, g);
+                return BiPredicate.__DefaultMethods.and(this, g);
             }
 
             [SpecialName]
             public BiPredicate negate()
             {
-                return BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return BiPredicate.__DefaultMethods.negate(this);
             }
 
             [SpecialName]
             public BiPredicate or(BiPredicate g)
             {
-                return BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, g);
+                return BiPredicate.__DefaultMethods.or(this, g);
             }
         }
 

@@ -19,5 +19,23 @@ namespace com.draravan.jopt.framework.Combinators {
         [global::IKVM.Attributes.SignatureAttribute("<V:Ljava/lang/Object;>(Ljava/util/function/Function<-TR;+TV;>;)Lcom/draravan/" +
             "jopt/framework/Combinators/ITriFunction<TA;TB;TC;TV;>;")]
         global::com.draravan.jopt.framework.Combinators.ITriFunction AndThen(global::java.util.function.Function after);
+
+        // The body of the default AndThen: after is applied to the function's result.
+        public static global::com.draravan.jopt.framework.Combinators.ITriFunction heq(global::com.draravan.jopt.framework.Combinators.ITriFunction function, global::java.util.function.Function after)
+        {
+            global::java.util.Objects.requireNonNull(after);
+            return new ComposedTriFunction(function, after);
+        }
+
+        private sealed class ComposedTriFunction : global::com.draravan.jopt.framework.Combinators.ITriFunction {
+            private readonly global::com.draravan.jopt.framework.Combinators.ITriFunction function;
+            private readonly global::java.util.function.Function after;
+
+            internal ComposedTriFunction(global::com.draravan.jopt.framework.Combinators.ITriFunction function, global::java.util.function.Function after) { this.function = function; this.after = after; }
+
+            public object apply(object first, object second, object third) => after.apply(function.apply(first, second, third));
+
+            public global::com.draravan.jopt.framework.Combinators.ITriFunction AndThen(global::java.util.function.Function next) => heq(this, next);
+        }
     }
 }

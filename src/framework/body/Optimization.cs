@@ -17,7 +17,7 @@ using com.draravan.jopt.member.bucket.entity;
 using com.draravan.jopt.member.bucket.route;
 using com.draravan.jopt.member.bucket.route.controller.detail;
 using com.draravan.jopt.member.unit;
-using com.draravan.jopt.member.unit.a.a;
+using com.draravan.jopt.member.unit.EdgeConnections;
 using com.draravan.jopt.member.unit.filter.auto;
 using com.draravan.jopt.member.unit.filter.auto.reason;
 using com.draravan.jopt.member.unit.node;
@@ -280,7 +280,7 @@ namespace com.draravan.jopt.framework.body
 		{
 			// Legacy matrices are built against the work entity if there is one, otherwise against
 			// the arranger. Either way the resulting connector replaces the current one.
-			if (myMatrixLegacyWrapper.HasMatrices())
+			if (myMatrixLegacyWrapper.IsInitialized())
 			{
 				if (getOptimizationSetup().getPropertyProvider().getWarningStreamer() != null)
 				{
@@ -288,13 +288,13 @@ namespace com.draravan.jopt.framework.body
 				}
 				if (getWorkEntity() != null)
 				{
-					myMatrixLegacyWrapper.Build(getWorkEntity());
-					setNodeConnector(myMatrixLegacyWrapper.GetNodeConnector());
+					myMatrixLegacyWrapper.SetEntity(getWorkEntity());
+					setNodeConnector(myMatrixLegacyWrapper.GetConnector());
 				}
 				else
 				{
-					myMatrixLegacyWrapper.Build(getOptimizationSetup().getEntityArranger());
-					setNodeConnector(myMatrixLegacyWrapper.GetNodeConnector());
+					myMatrixLegacyWrapper.SetEntityArranger(getOptimizationSetup().getEntityArranger());
+					setNodeConnector(myMatrixLegacyWrapper.GetConnector());
 				}
 			}
 		}
@@ -1143,14 +1143,14 @@ namespace com.draravan.jopt.framework.body
 		[DeprecatedAttribute(new object[] { (byte)64, "Ljava/lang/Deprecated;" })]
 		public virtual void addDistanceMatrix(double[][] darr)
 		{
-			myMatrixLegacyWrapper.SetDistanceMatrix(darr);
+			myMatrixLegacyWrapper.SetPrimaryMatrix(darr);
 		}
 
 		[Obsolete]
 		[DeprecatedAttribute(new object[] { (byte)64, "Ljava/lang/Deprecated;" })]
 		public virtual void addTimeMatrix(double[][] darr)
 		{
-			myMatrixLegacyWrapper.SetTimeMatrix(darr);
+			myMatrixLegacyWrapper.SetSecondaryMatrix(darr);
 		}
 
 		[Obsolete]
@@ -1264,7 +1264,7 @@ namespace com.draravan.jopt.framework.body
 
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1284,7 +1284,7 @@ namespace com.draravan.jopt.framework.body
 
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1304,7 +1304,7 @@ namespace com.draravan.jopt.framework.body
 
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1324,7 +1324,7 @@ namespace com.draravan.jopt.framework.body
 
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1341,7 +1341,7 @@ namespace com.draravan.jopt.framework.body
 
 			public BiFunction andThen(Function other)
 			{
-				return BiFunction.__n371e0bbe69d3da72c8a9571a(this, other);
+				return BiFunction.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1361,7 +1361,7 @@ namespace com.draravan.jopt.framework.body
 
 			public BiConsumer andThen(BiConsumer other)
 			{
-				return BiConsumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return BiConsumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1384,7 +1384,7 @@ namespace com.draravan.jopt.framework.body
 
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1404,7 +1404,7 @@ namespace com.draravan.jopt.framework.body
 
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1424,7 +1424,7 @@ namespace com.draravan.jopt.framework.body
 
 			public BiConsumer andThen(BiConsumer other)
 			{
-				return BiConsumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return BiConsumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1444,17 +1444,17 @@ namespace com.draravan.jopt.framework.body
 
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -1474,17 +1474,17 @@ namespace com.draravan.jopt.framework.body
 
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -1501,12 +1501,12 @@ namespace com.draravan.jopt.framework.body
 
 			public Function compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+				return Function.__DefaultMethods.compose(this, other);
 			}
 
 			public Function andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Function.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1526,17 +1526,17 @@ namespace com.draravan.jopt.framework.body
 
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -1553,12 +1553,12 @@ namespace com.draravan.jopt.framework.body
 
 			public Function compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+				return Function.__DefaultMethods.compose(this, other);
 			}
 
 			public Function andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Function.__DefaultMethods.andThen(this, other);
 			}
 		}
 

@@ -263,12 +263,12 @@ namespace com.draravan.jopt.framework.firstentitycreation
 
 			public Function compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+				return Function.__DefaultMethods.compose(this, other);
 			}
 
 			public Function andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Function.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -286,12 +286,12 @@ namespace com.draravan.jopt.framework.firstentitycreation
 
 			public Function compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+				return Function.__DefaultMethods.compose(this, other);
 			}
 
 			public Function andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Function.__DefaultMethods.andThen(this, other);
 			}
 		}
 	}

@@ -168,17 +168,17 @@ namespace com.draravan.jopt.framework.firstentitycreation
 
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -197,12 +197,12 @@ namespace com.draravan.jopt.framework.firstentitycreation
 
 			public Function compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+				return Function.__DefaultMethods.compose(this, other);
 			}
 
 			public Function andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Function.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -220,17 +220,17 @@ namespace com.draravan.jopt.framework.firstentitycreation
 
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -248,17 +248,17 @@ namespace com.draravan.jopt.framework.firstentitycreation
 
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -278,17 +278,17 @@ namespace com.draravan.jopt.framework.firstentitycreation
 
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -306,7 +306,7 @@ namespace com.draravan.jopt.framework.firstentitycreation
 
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -324,7 +324,7 @@ namespace com.draravan.jopt.framework.firstentitycreation
 
 			public Comparator thenComparing(Comparator other)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, other);
+				return Comparator.__DefaultMethods.thenComparing(this, other);
 			}
 
 			public bool equals(object obj)
@@ -334,32 +334,32 @@ namespace com.draravan.jopt.framework.firstentitycreation
 
 			public Comparator reversed()
 			{
-				return Comparator.__n0fc25931f46fc65a052dbe47(this);
+				return Comparator.__DefaultMethods.reversed(this);
 			}
 
 			public Comparator thenComparing(Function keyFunction, Comparator keyComparator)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, keyFunction, keyComparator);
+				return Comparator.__DefaultMethods.thenComparing(this, keyFunction, keyComparator);
 			}
 
 			public Comparator thenComparing(Function keyFunction)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, keyFunction);
+				return Comparator.__DefaultMethods.thenComparing(this, keyFunction);
 			}
 
 			public Comparator thenComparingInt(ToIntFunction keyExtractor)
 			{
-				return Comparator.__nb04b953c84fde04b7646fdaf(this, keyExtractor);
+				return Comparator.__DefaultMethods.thenComparingInt(this, keyExtractor);
 			}
 
 			public Comparator thenComparingLong(ToLongFunction keyExtractor)
 			{
-				return Comparator.__na9863834c1fecd6e3862a9ac(this, keyExtractor);
+				return Comparator.__DefaultMethods.thenComparingLong(this, keyExtractor);
 			}
 
 			public Comparator thenComparingDouble(ToDoubleFunction keyExtractor)
 			{
-				return Comparator.__nf585929e0bbd59de4c59f838(this, keyExtractor);
+				return Comparator.__DefaultMethods.thenComparingDouble(this, keyExtractor);
 			}
 		}
 	}

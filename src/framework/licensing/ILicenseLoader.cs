@@ -6,6 +6,6 @@ namespace com.draravan.jopt.framework.licensing
 	[global::IKVM.Attributes.SourceFile(null)]
 	public interface ILicenseLoader
 	{
-		IRapotLicense LoadLicense(string str);
+		IRapotLicense Resolve(string str);
 	}
 }

@@ -319,17 +319,17 @@ namespace com.draravan.jopt.framework.operators
 
 			public Predicate and(Predicate s)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, s);
+				return Predicate.__DefaultMethods.and(this, s);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate s)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return Predicate.__DefaultMethods.or(this, s);
 			}
 		}
 
@@ -347,12 +347,12 @@ namespace com.draravan.jopt.framework.operators
 
 			public Function compose(Function s)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, s);
+				return Function.__DefaultMethods.compose(this, s);
 			}
 
 			public Function andThen(Function s)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, s);
+				return Function.__DefaultMethods.andThen(this, s);
 			}
 		}
 
@@ -369,17 +369,17 @@ namespace com.draravan.jopt.framework.operators
 
 			public Predicate and(Predicate s)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, s);
+				return Predicate.__DefaultMethods.and(this, s);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate s)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return Predicate.__DefaultMethods.or(this, s);
 			}
 		}
 
@@ -396,17 +396,17 @@ namespace com.draravan.jopt.framework.operators
 
 			public Predicate and(Predicate s)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, s);
+				return Predicate.__DefaultMethods.and(this, s);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate s)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return Predicate.__DefaultMethods.or(this, s);
 			}
 		}
 
@@ -423,17 +423,17 @@ namespace com.draravan.jopt.framework.operators
 
 			public Predicate and(Predicate s)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, s);
+				return Predicate.__DefaultMethods.and(this, s);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate s)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return Predicate.__DefaultMethods.or(this, s);
 			}
 		}
 
@@ -451,12 +451,12 @@ namespace com.draravan.jopt.framework.operators
 
 			public Function compose(Function s)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, s);
+				return Function.__DefaultMethods.compose(this, s);
 			}
 
 			public Function andThen(Function s)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, s);
+				return Function.__DefaultMethods.andThen(this, s);
 			}
 		}
 
@@ -473,17 +473,17 @@ namespace com.draravan.jopt.framework.operators
 
 			public Predicate and(Predicate s)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, s);
+				return Predicate.__DefaultMethods.and(this, s);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate s)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return Predicate.__DefaultMethods.or(this, s);
 			}
 		}
 
@@ -500,17 +500,17 @@ namespace com.draravan.jopt.framework.operators
 
 			public Predicate and(Predicate s)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, s);
+				return Predicate.__DefaultMethods.and(this, s);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate s)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return Predicate.__DefaultMethods.or(this, s);
 			}
 		}
 
@@ -527,17 +527,17 @@ namespace com.draravan.jopt.framework.operators
 
 			public Predicate and(Predicate s)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, s);
+				return Predicate.__DefaultMethods.and(this, s);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate s)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return Predicate.__DefaultMethods.or(this, s);
 			}
 		}
 
@@ -554,17 +554,17 @@ namespace com.draravan.jopt.framework.operators
 
 			public Predicate and(Predicate s)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, s);
+				return Predicate.__DefaultMethods.and(this, s);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate s)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return Predicate.__DefaultMethods.or(this, s);
 			}
 		}
 
@@ -581,17 +581,17 @@ namespace com.draravan.jopt.framework.operators
 
 			public Predicate and(Predicate s)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, s);
+				return Predicate.__DefaultMethods.and(this, s);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate s)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return Predicate.__DefaultMethods.or(this, s);
 			}
 		}
 
@@ -608,17 +608,17 @@ namespace com.draravan.jopt.framework.operators
 
 			public Predicate and(Predicate s)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, s);
+				return Predicate.__DefaultMethods.and(this, s);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate s)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return Predicate.__DefaultMethods.or(this, s);
 			}
 		}
 
@@ -635,12 +635,12 @@ namespace com.draravan.jopt.framework.operators
 
 			public Function compose(Function s)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, s);
+				return Function.__DefaultMethods.compose(this, s);
 			}
 
 			public Function andThen(Function s)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, s);
+				return Function.__DefaultMethods.andThen(this, s);
 			}
 		}
 
@@ -661,17 +661,17 @@ namespace com.draravan.jopt.framework.operators
 
 			public Predicate and(Predicate s)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, s);
+				return Predicate.__DefaultMethods.and(this, s);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate s)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return Predicate.__DefaultMethods.or(this, s);
 			}
 		}
 
@@ -688,17 +688,17 @@ namespace com.draravan.jopt.framework.operators
 
 			public Predicate and(Predicate s)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, s);
+				return Predicate.__DefaultMethods.and(this, s);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate s)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return Predicate.__DefaultMethods.or(this, s);
 			}
 		}
 
@@ -715,17 +715,17 @@ namespace com.draravan.jopt.framework.operators
 
 			public Predicate and(Predicate s)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, s);
+				return Predicate.__DefaultMethods.and(this, s);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate s)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return Predicate.__DefaultMethods.or(this, s);
 			}
 		}
 
@@ -743,17 +743,17 @@ namespace com.draravan.jopt.framework.operators
 
 			public Predicate and(Predicate s)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, s);
+				return Predicate.__DefaultMethods.and(this, s);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate s)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return Predicate.__DefaultMethods.or(this, s);
 			}
 		}
 
@@ -771,17 +771,17 @@ namespace com.draravan.jopt.framework.operators
 
 			public Predicate and(Predicate s)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, s);
+				return Predicate.__DefaultMethods.and(this, s);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate s)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return Predicate.__DefaultMethods.or(this, s);
 			}
 		}
 
@@ -799,17 +799,17 @@ namespace com.draravan.jopt.framework.operators
 
 			public Predicate and(Predicate s)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, s);
+				return Predicate.__DefaultMethods.and(this, s);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate s)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return Predicate.__DefaultMethods.or(this, s);
 			}
 		}
 
@@ -850,17 +850,17 @@ namespace com.draravan.jopt.framework.operators
 
 			public BiPredicate and(BiPredicate s)
 			{
-				return BiPredicate.__n25bf7eae7cd432260432898c(this, s);
+				return BiPredicate.__DefaultMethods.and(this, s);
 			}
 
 			public BiPredicate negate()
 			{
-				return BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+				return BiPredicate.__DefaultMethods.negate(this);
 			}
 
 			public BiPredicate or(BiPredicate s)
 			{
-				return BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return BiPredicate.__DefaultMethods.or(this, s);
 			}
 		}
 
@@ -877,17 +877,17 @@ namespace com.draravan.jopt.framework.operators
 
 			public Predicate and(Predicate s)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, s);
+				return Predicate.__DefaultMethods.and(this, s);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate s)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return Predicate.__DefaultMethods.or(this, s);
 			}
 		}
 
@@ -904,17 +904,17 @@ namespace com.draravan.jopt.framework.operators
 
 			public BiPredicate and(BiPredicate s)
 			{
-				return BiPredicate.__n25bf7eae7cd432260432898c(this, s);
+				return BiPredicate.__DefaultMethods.and(this, s);
 			}
 
 			public BiPredicate negate()
 			{
-				return BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+				return BiPredicate.__DefaultMethods.negate(this);
 			}
 
 			public BiPredicate or(BiPredicate s)
 			{
-				return BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return BiPredicate.__DefaultMethods.or(this, s);
 			}
 		}
 
@@ -931,17 +931,17 @@ namespace com.draravan.jopt.framework.operators
 
 			public BiPredicate and(BiPredicate s)
 			{
-				return BiPredicate.__n25bf7eae7cd432260432898c(this, s);
+				return BiPredicate.__DefaultMethods.and(this, s);
 			}
 
 			public BiPredicate negate()
 			{
-				return BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+				return BiPredicate.__DefaultMethods.negate(this);
 			}
 
 			public BiPredicate or(BiPredicate s)
 			{
-				return BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return BiPredicate.__DefaultMethods.or(this, s);
 			}
 		}
 
@@ -958,17 +958,17 @@ namespace com.draravan.jopt.framework.operators
 
 			public BiPredicate and(BiPredicate s)
 			{
-				return BiPredicate.__n25bf7eae7cd432260432898c(this, s);
+				return BiPredicate.__DefaultMethods.and(this, s);
 			}
 
 			public BiPredicate negate()
 			{
-				return BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+				return BiPredicate.__DefaultMethods.negate(this);
 			}
 
 			public BiPredicate or(BiPredicate s)
 			{
-				return BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return BiPredicate.__DefaultMethods.or(this, s);
 			}
 		}
 
@@ -985,17 +985,17 @@ namespace com.draravan.jopt.framework.operators
 
 			public BiPredicate and(BiPredicate s)
 			{
-				return BiPredicate.__n25bf7eae7cd432260432898c(this, s);
+				return BiPredicate.__DefaultMethods.and(this, s);
 			}
 
 			public BiPredicate negate()
 			{
-				return BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+				return BiPredicate.__DefaultMethods.negate(this);
 			}
 
 			public BiPredicate or(BiPredicate s)
 			{
-				return BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return BiPredicate.__DefaultMethods.or(this, s);
 			}
 		}
 
@@ -1012,17 +1012,17 @@ namespace com.draravan.jopt.framework.operators
 
 			public BiPredicate and(BiPredicate s)
 			{
-				return BiPredicate.__n25bf7eae7cd432260432898c(this, s);
+				return BiPredicate.__DefaultMethods.and(this, s);
 			}
 
 			public BiPredicate negate()
 			{
-				return BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+				return BiPredicate.__DefaultMethods.negate(this);
 			}
 
 			public BiPredicate or(BiPredicate s)
 			{
-				return BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return BiPredicate.__DefaultMethods.or(this, s);
 			}
 		}
 
@@ -1039,17 +1039,17 @@ namespace com.draravan.jopt.framework.operators
 
 			public BiPredicate and(BiPredicate s)
 			{
-				return BiPredicate.__n25bf7eae7cd432260432898c(this, s);
+				return BiPredicate.__DefaultMethods.and(this, s);
 			}
 
 			public BiPredicate negate()
 			{
-				return BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+				return BiPredicate.__DefaultMethods.negate(this);
 			}
 
 			public BiPredicate or(BiPredicate s)
 			{
-				return BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return BiPredicate.__DefaultMethods.or(this, s);
 			}
 		}
 
@@ -1066,17 +1066,17 @@ namespace com.draravan.jopt.framework.operators
 
 			public BiPredicate and(BiPredicate s)
 			{
-				return BiPredicate.__n25bf7eae7cd432260432898c(this, s);
+				return BiPredicate.__DefaultMethods.and(this, s);
 			}
 
 			public BiPredicate negate()
 			{
-				return BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+				return BiPredicate.__DefaultMethods.negate(this);
 			}
 
 			public BiPredicate or(BiPredicate s)
 			{
-				return BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return BiPredicate.__DefaultMethods.or(this, s);
 			}
 		}
 
@@ -1093,17 +1093,17 @@ namespace com.draravan.jopt.framework.operators
 
 			public BiPredicate and(BiPredicate s)
 			{
-				return BiPredicate.__n25bf7eae7cd432260432898c(this, s);
+				return BiPredicate.__DefaultMethods.and(this, s);
 			}
 
 			public BiPredicate negate()
 			{
-				return BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+				return BiPredicate.__DefaultMethods.negate(this);
 			}
 
 			public BiPredicate or(BiPredicate s)
 			{
-				return BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return BiPredicate.__DefaultMethods.or(this, s);
 			}
 		}
 
@@ -1120,17 +1120,17 @@ namespace com.draravan.jopt.framework.operators
 
 			public BiPredicate and(BiPredicate s)
 			{
-				return BiPredicate.__n25bf7eae7cd432260432898c(this, s);
+				return BiPredicate.__DefaultMethods.and(this, s);
 			}
 
 			public BiPredicate negate()
 			{
-				return BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+				return BiPredicate.__DefaultMethods.negate(this);
 			}
 
 			public BiPredicate or(BiPredicate s)
 			{
-				return BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return BiPredicate.__DefaultMethods.or(this, s);
 			}
 		}
 
@@ -1147,17 +1147,17 @@ namespace com.draravan.jopt.framework.operators
 
 			public BiPredicate and(BiPredicate s)
 			{
-				return BiPredicate.__n25bf7eae7cd432260432898c(this, s);
+				return BiPredicate.__DefaultMethods.and(this, s);
 			}
 
 			public BiPredicate negate()
 			{
-				return BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+				return BiPredicate.__DefaultMethods.negate(this);
 			}
 
 			public BiPredicate or(BiPredicate s)
 			{
-				return BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return BiPredicate.__DefaultMethods.or(this, s);
 			}
 		}
 
@@ -1174,17 +1174,17 @@ namespace com.draravan.jopt.framework.operators
 
 			public BiPredicate and(BiPredicate s)
 			{
-				return BiPredicate.__n25bf7eae7cd432260432898c(this, s);
+				return BiPredicate.__DefaultMethods.and(this, s);
 			}
 
 			public BiPredicate negate()
 			{
-				return BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+				return BiPredicate.__DefaultMethods.negate(this);
 			}
 
 			public BiPredicate or(BiPredicate s)
 			{
-				return BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return BiPredicate.__DefaultMethods.or(this, s);
 			}
 		}
 
@@ -1201,17 +1201,17 @@ namespace com.draravan.jopt.framework.operators
 
 			public BiPredicate and(BiPredicate s)
 			{
-				return BiPredicate.__n25bf7eae7cd432260432898c(this, s);
+				return BiPredicate.__DefaultMethods.and(this, s);
 			}
 
 			public BiPredicate negate()
 			{
-				return BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+				return BiPredicate.__DefaultMethods.negate(this);
 			}
 
 			public BiPredicate or(BiPredicate s)
 			{
-				return BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return BiPredicate.__DefaultMethods.or(this, s);
 			}
 		}
 
@@ -1228,17 +1228,17 @@ namespace com.draravan.jopt.framework.operators
 
 			public BiPredicate and(BiPredicate s)
 			{
-				return BiPredicate.__n25bf7eae7cd432260432898c(this, s);
+				return BiPredicate.__DefaultMethods.and(this, s);
 			}
 
 			public BiPredicate negate()
 			{
-				return BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+				return BiPredicate.__DefaultMethods.negate(this);
 			}
 
 			public BiPredicate or(BiPredicate s)
 			{
-				return BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return BiPredicate.__DefaultMethods.or(this, s);
 			}
 		}
 
@@ -1255,17 +1255,17 @@ namespace com.draravan.jopt.framework.operators
 
 			public BiPredicate and(BiPredicate s)
 			{
-				return BiPredicate.__n25bf7eae7cd432260432898c(this, s);
+				return BiPredicate.__DefaultMethods.and(this, s);
 			}
 
 			public BiPredicate negate()
 			{
-				return BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+				return BiPredicate.__DefaultMethods.negate(this);
 			}
 
 			public BiPredicate or(BiPredicate s)
 			{
-				return BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return BiPredicate.__DefaultMethods.or(this, s);
 			}
 		}
 	}

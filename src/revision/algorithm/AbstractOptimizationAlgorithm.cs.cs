@@ -968,7 +968,7 @@ namespace com.draravan.jopt.revision.algorithm
             [SpecialName]
             public Consumer andThen(Consumer after)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, after);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, after);
             }
         }
 
@@ -987,7 +987,7 @@ namespace com.draravan.jopt.revision.algorithm
             [SpecialName]
             public Consumer andThen(Consumer after)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, after);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, after);
             }
         }
 
@@ -1006,7 +1006,7 @@ namespace com.draravan.jopt.revision.algorithm
             [SpecialName]
             public Consumer andThen(Consumer after)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, after);
+                return Consumer.__DefaultMethods.andThen((Consumer)this, after);
             }
         }
 
@@ -1028,19 +1028,19 @@ namespace com.draravan.jopt.revision.algorithm
             [SpecialName]
             public Predicate and(Predicate predicate)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, predicate);
+                return Predicate.__DefaultMethods.and((Predicate)this, predicate);
             }
 
             [SpecialName]
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             [SpecialName]
             public Predicate or(Predicate predicate)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, predicate);
+                return Predicate.__DefaultMethods.or((Predicate)this, predicate);
             }
         }
 
@@ -1062,13 +1062,13 @@ namespace com.draravan.jopt.revision.algorithm
             [SpecialName]
             public Function compose(Function function)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18((Function)this, function);
+                return Function.__DefaultMethods.compose((Function)this, function);
             }
 
             [SpecialName]
             public Function andThen(Function function)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a((Function)this, function);
+                return Function.__DefaultMethods.andThen((Function)this, function);
             }
         }
 
@@ -1090,19 +1090,19 @@ namespace com.draravan.jopt.revision.algorithm
             [SpecialName]
             public Predicate and(Predicate predicate)
             {
-                return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, predicate);
+                return Predicate.__DefaultMethods.and((Predicate)this, predicate);
             }
 
             [SpecialName]
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+                return Predicate.__DefaultMethods.negate((Predicate)this);
             }
 
             [SpecialName]
             public Predicate or(Predicate predicate)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, predicate);
+                return Predicate.__DefaultMethods.or((Predicate)this, predicate);
             }
         }
     }

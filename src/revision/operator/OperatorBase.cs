@@ -117,19 +117,19 @@ namespace com.draravan.jopt.revision.@operator {
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
             #endregion
         }
@@ -149,7 +149,7 @@ namespace com.draravan.jopt.revision.@operator {
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
             {
-                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Consumer.__DefaultMethods.andThen(this, after);
             }
             #endregion
         }
@@ -172,7 +172,7 @@ namespace com.draravan.jopt.revision.@operator {
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
             {
-                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Consumer.__DefaultMethods.andThen(this, after);
             }
             #endregion
         }
@@ -292,19 +292,19 @@ namespace com.draravan.jopt.revision.@operator {
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
             #endregion
         }
@@ -323,7 +323,7 @@ namespace com.draravan.jopt.revision.@operator {
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
             {
-                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Consumer.__DefaultMethods.andThen(this, after);
             }
             #endregion
         }
@@ -345,7 +345,7 @@ namespace com.draravan.jopt.revision.@operator {
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
             {
-                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Consumer.__DefaultMethods.andThen(this, after);
             }
             #endregion
         }

@@ -82,7 +82,7 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 			public Comparator thenComparing(Comparator s)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, s);
+				return Comparator.__DefaultMethods.thenComparing(this, s);
 			}
 
 			public bool equals(object s)
@@ -92,32 +92,32 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 			public Comparator reversed()
 			{
-				return Comparator.__n0fc25931f46fc65a052dbe47(this);
+				return Comparator.__DefaultMethods.reversed(this);
 			}
 
 			public Comparator thenComparing(Function s, Comparator t)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, s, t);
+				return Comparator.__DefaultMethods.thenComparing(this, s, t);
 			}
 
 			public Comparator thenComparing(Function s)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, s);
+				return Comparator.__DefaultMethods.thenComparing(this, s);
 			}
 
 			public Comparator thenComparingInt(ToIntFunction s)
 			{
-				return Comparator.__nb04b953c84fde04b7646fdaf(this, s);
+				return Comparator.__DefaultMethods.thenComparingInt(this, s);
 			}
 
 			public Comparator thenComparingLong(ToLongFunction s)
 			{
-				return Comparator.__na9863834c1fecd6e3862a9ac(this, s);
+				return Comparator.__DefaultMethods.thenComparingLong(this, s);
 			}
 
 			public Comparator thenComparingDouble(ToDoubleFunction s)
 			{
-				return Comparator.__nf585929e0bbd59de4c59f838(this, s);
+				return Comparator.__DefaultMethods.thenComparingDouble(this, s);
 			}
 
 			internal LatestFirstComparer()
@@ -134,7 +134,7 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 			public Comparator thenComparing(Comparator s)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, s);
+				return Comparator.__DefaultMethods.thenComparing(this, s);
 			}
 
 			public bool equals(object s)
@@ -144,32 +144,32 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 			public Comparator reversed()
 			{
-				return Comparator.__n0fc25931f46fc65a052dbe47(this);
+				return Comparator.__DefaultMethods.reversed(this);
 			}
 
 			public Comparator thenComparing(Function s, Comparator t)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, s, t);
+				return Comparator.__DefaultMethods.thenComparing(this, s, t);
 			}
 
 			public Comparator thenComparing(Function s)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, s);
+				return Comparator.__DefaultMethods.thenComparing(this, s);
 			}
 
 			public Comparator thenComparingInt(ToIntFunction s)
 			{
-				return Comparator.__nb04b953c84fde04b7646fdaf(this, s);
+				return Comparator.__DefaultMethods.thenComparingInt(this, s);
 			}
 
 			public Comparator thenComparingLong(ToLongFunction s)
 			{
-				return Comparator.__na9863834c1fecd6e3862a9ac(this, s);
+				return Comparator.__DefaultMethods.thenComparingLong(this, s);
 			}
 
 			public Comparator thenComparingDouble(ToDoubleFunction s)
 			{
-				return Comparator.__nf585929e0bbd59de4c59f838(this, s);
+				return Comparator.__DefaultMethods.thenComparingDouble(this, s);
 			}
 
 			internal EarliestFirstComparer()
@@ -672,7 +672,7 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 						public Consumer andThen(Consumer s)
 						{
-							return Consumer.__n371e0bbe69d3da72c8a9571a(this, s);
+							return Consumer.__DefaultMethods.andThen(this, s);
 						}
 					}
 
@@ -689,12 +689,12 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 						public Function compose(Function s)
 						{
-							return Function.__n67dba47f1395bfb0dcac5b18(this, s);
+							return Function.__DefaultMethods.compose(this, s);
 						}
 
 						public Function andThen(Function s)
 						{
-							return Function.__n371e0bbe69d3da72c8a9571a(this, s);
+							return Function.__DefaultMethods.andThen(this, s);
 						}
 					}
 				}
@@ -712,7 +712,7 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 					public Comparator thenComparing(Comparator s)
 					{
-						return Comparator.__n992a14a2cb15bee3f22bad92(this, s);
+						return Comparator.__DefaultMethods.thenComparing(this, s);
 					}
 
 					public bool equals(object s)
@@ -722,32 +722,32 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 					public Comparator reversed()
 					{
-						return Comparator.__n0fc25931f46fc65a052dbe47(this);
+						return Comparator.__DefaultMethods.reversed(this);
 					}
 
 					public Comparator thenComparing(Function s, Comparator t)
 					{
-						return Comparator.__n992a14a2cb15bee3f22bad92(this, s, t);
+						return Comparator.__DefaultMethods.thenComparing(this, s, t);
 					}
 
 					public Comparator thenComparing(Function s)
 					{
-						return Comparator.__n992a14a2cb15bee3f22bad92(this, s);
+						return Comparator.__DefaultMethods.thenComparing(this, s);
 					}
 
 					public Comparator thenComparingInt(ToIntFunction s)
 					{
-						return Comparator.__nb04b953c84fde04b7646fdaf(this, s);
+						return Comparator.__DefaultMethods.thenComparingInt(this, s);
 					}
 
 					public Comparator thenComparingLong(ToLongFunction s)
 					{
-						return Comparator.__na9863834c1fecd6e3862a9ac(this, s);
+						return Comparator.__DefaultMethods.thenComparingLong(this, s);
 					}
 
 					public Comparator thenComparingDouble(ToDoubleFunction s)
 					{
-						return Comparator.__nf585929e0bbd59de4c59f838(this, s);
+						return Comparator.__DefaultMethods.thenComparingDouble(this, s);
 					}
 				}
 
@@ -764,12 +764,12 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 					public Function compose(Function s)
 					{
-						return Function.__n67dba47f1395bfb0dcac5b18(this, s);
+						return Function.__DefaultMethods.compose(this, s);
 					}
 
 					public Function andThen(Function s)
 					{
-						return Function.__n371e0bbe69d3da72c8a9571a(this, s);
+						return Function.__DefaultMethods.andThen(this, s);
 					}
 				}
 
@@ -789,17 +789,17 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 					public Predicate and(Predicate s)
 					{
-						return Predicate.__n25bf7eae7cd432260432898c(this, s);
+						return Predicate.__DefaultMethods.and(this, s);
 					}
 
 					public Predicate negate()
 					{
-						return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+						return Predicate.__DefaultMethods.negate(this);
 					}
 
 					public Predicate or(Predicate s)
 					{
-						return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+						return Predicate.__DefaultMethods.or(this, s);
 					}
 				}
 
@@ -822,7 +822,7 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 					public Consumer andThen(Consumer s)
 					{
-						return Consumer.__n371e0bbe69d3da72c8a9571a(this, s);
+						return Consumer.__DefaultMethods.andThen(this, s);
 					}
 				}
 
@@ -842,7 +842,7 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 					public Consumer andThen(Consumer s)
 					{
-						return Consumer.__n371e0bbe69d3da72c8a9571a(this, s);
+						return Consumer.__DefaultMethods.andThen(this, s);
 					}
 				}
 
@@ -862,17 +862,17 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 					public Predicate and(Predicate s)
 					{
-						return Predicate.__n25bf7eae7cd432260432898c(this, s);
+						return Predicate.__DefaultMethods.and(this, s);
 					}
 
 					public Predicate negate()
 					{
-						return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+						return Predicate.__DefaultMethods.negate(this);
 					}
 
 					public Predicate or(Predicate s)
 					{
-						return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+						return Predicate.__DefaultMethods.or(this, s);
 					}
 				}
 
@@ -892,7 +892,7 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 					public Consumer andThen(Consumer s)
 					{
-						return Consumer.__n371e0bbe69d3da72c8a9571a(this, s);
+						return Consumer.__DefaultMethods.andThen(this, s);
 					}
 				}
 
@@ -912,7 +912,7 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 					public Consumer andThen(Consumer s)
 					{
-						return Consumer.__n371e0bbe69d3da72c8a9571a(this, s);
+						return Consumer.__DefaultMethods.andThen(this, s);
 					}
 				}
 
@@ -932,7 +932,7 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 					public Consumer andThen(Consumer s)
 					{
-						return Consumer.__n371e0bbe69d3da72c8a9571a(this, s);
+						return Consumer.__DefaultMethods.andThen(this, s);
 					}
 				}
 
@@ -976,17 +976,17 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 					public Predicate and(Predicate s)
 					{
-						return Predicate.__n25bf7eae7cd432260432898c(this, s);
+						return Predicate.__DefaultMethods.and(this, s);
 					}
 
 					public Predicate negate()
 					{
-						return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+						return Predicate.__DefaultMethods.negate(this);
 					}
 
 					public Predicate or(Predicate s)
 					{
-						return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+						return Predicate.__DefaultMethods.or(this, s);
 					}
 				}
 
@@ -1003,12 +1003,12 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 					public Function compose(Function s)
 					{
-						return Function.__n67dba47f1395bfb0dcac5b18(this, s);
+						return Function.__DefaultMethods.compose(this, s);
 					}
 
 					public Function andThen(Function s)
 					{
-						return Function.__n371e0bbe69d3da72c8a9571a(this, s);
+						return Function.__DefaultMethods.andThen(this, s);
 					}
 				}
 
@@ -1025,7 +1025,7 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 					public Consumer andThen(Consumer s)
 					{
-						return Consumer.__n371e0bbe69d3da72c8a9571a(this, s);
+						return Consumer.__DefaultMethods.andThen(this, s);
 					}
 				}
 
@@ -1045,17 +1045,17 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 					public Predicate and(Predicate s)
 					{
-						return Predicate.__n25bf7eae7cd432260432898c(this, s);
+						return Predicate.__DefaultMethods.and(this, s);
 					}
 
 					public Predicate negate()
 					{
-						return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+						return Predicate.__DefaultMethods.negate(this);
 					}
 
 					public Predicate or(Predicate s)
 					{
-						return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+						return Predicate.__DefaultMethods.or(this, s);
 					}
 				}
 
@@ -1075,17 +1075,17 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 					public Predicate and(Predicate s)
 					{
-						return Predicate.__n25bf7eae7cd432260432898c(this, s);
+						return Predicate.__DefaultMethods.and(this, s);
 					}
 
 					public Predicate negate()
 					{
-						return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+						return Predicate.__DefaultMethods.negate(this);
 					}
 
 					public Predicate or(Predicate s)
 					{
-						return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+						return Predicate.__DefaultMethods.or(this, s);
 					}
 				}
 
@@ -1105,7 +1105,7 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 					public Consumer andThen(Consumer s)
 					{
-						return Consumer.__n371e0bbe69d3da72c8a9571a(this, s);
+						return Consumer.__DefaultMethods.andThen(this, s);
 					}
 				}
 
@@ -1125,7 +1125,7 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 					public Consumer andThen(Consumer s)
 					{
-						return Consumer.__n371e0bbe69d3da72c8a9571a(this, s);
+						return Consumer.__DefaultMethods.andThen(this, s);
 					}
 				}
 
@@ -1145,17 +1145,17 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 					public Predicate and(Predicate s)
 					{
-						return Predicate.__n25bf7eae7cd432260432898c(this, s);
+						return Predicate.__DefaultMethods.and(this, s);
 					}
 
 					public Predicate negate()
 					{
-						return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+						return Predicate.__DefaultMethods.negate(this);
 					}
 
 					public Predicate or(Predicate s)
 					{
-						return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+						return Predicate.__DefaultMethods.or(this, s);
 					}
 				}
 
@@ -1175,17 +1175,17 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 					public Predicate and(Predicate s)
 					{
-						return Predicate.__n25bf7eae7cd432260432898c(this, s);
+						return Predicate.__DefaultMethods.and(this, s);
 					}
 
 					public Predicate negate()
 					{
-						return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+						return Predicate.__DefaultMethods.negate(this);
 					}
 
 					public Predicate or(Predicate s)
 					{
-						return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+						return Predicate.__DefaultMethods.or(this, s);
 					}
 				}
 
@@ -1205,7 +1205,7 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 					public Consumer andThen(Consumer s)
 					{
-						return Consumer.__n371e0bbe69d3da72c8a9571a(this, s);
+						return Consumer.__DefaultMethods.andThen(this, s);
 					}
 				}
 
@@ -1222,17 +1222,17 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 					public Predicate and(Predicate s)
 					{
-						return Predicate.__n25bf7eae7cd432260432898c(this, s);
+						return Predicate.__DefaultMethods.and(this, s);
 					}
 
 					public Predicate negate()
 					{
-						return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+						return Predicate.__DefaultMethods.negate(this);
 					}
 
 					public Predicate or(Predicate s)
 					{
-						return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+						return Predicate.__DefaultMethods.or(this, s);
 					}
 				}
 
@@ -1255,7 +1255,7 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 					public Consumer andThen(Consumer s)
 					{
-						return Consumer.__n371e0bbe69d3da72c8a9571a(this, s);
+						return Consumer.__DefaultMethods.andThen(this, s);
 					}
 				}
 
@@ -1275,17 +1275,17 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 					public Predicate and(Predicate s)
 					{
-						return Predicate.__n25bf7eae7cd432260432898c(this, s);
+						return Predicate.__DefaultMethods.and(this, s);
 					}
 
 					public Predicate negate()
 					{
-						return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+						return Predicate.__DefaultMethods.negate(this);
 					}
 
 					public Predicate or(Predicate s)
 					{
-						return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+						return Predicate.__DefaultMethods.or(this, s);
 					}
 				}
 
@@ -1308,7 +1308,7 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 					public Consumer andThen(Consumer s)
 					{
-						return Consumer.__n371e0bbe69d3da72c8a9571a(this, s);
+						return Consumer.__DefaultMethods.andThen(this, s);
 					}
 				}
 
@@ -1328,17 +1328,17 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 					public Predicate and(Predicate s)
 					{
-						return Predicate.__n25bf7eae7cd432260432898c(this, s);
+						return Predicate.__DefaultMethods.and(this, s);
 					}
 
 					public Predicate negate()
 					{
-						return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+						return Predicate.__DefaultMethods.negate(this);
 					}
 
 					public Predicate or(Predicate s)
 					{
-						return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+						return Predicate.__DefaultMethods.or(this, s);
 					}
 				}
 
@@ -1355,12 +1355,12 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 					public Function compose(Function s)
 					{
-						return Function.__n67dba47f1395bfb0dcac5b18(this, s);
+						return Function.__DefaultMethods.compose(this, s);
 					}
 
 					public Function andThen(Function s)
 					{
-						return Function.__n371e0bbe69d3da72c8a9571a(this, s);
+						return Function.__DefaultMethods.andThen(this, s);
 					}
 				}
 
@@ -1392,7 +1392,7 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 					public Consumer andThen(Consumer s)
 					{
-						return Consumer.__n371e0bbe69d3da72c8a9571a(this, s);
+						return Consumer.__DefaultMethods.andThen(this, s);
 					}
 				}
 
@@ -1412,17 +1412,17 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 					public Predicate and(Predicate s)
 					{
-						return Predicate.__n25bf7eae7cd432260432898c(this, s);
+						return Predicate.__DefaultMethods.and(this, s);
 					}
 
 					public Predicate negate()
 					{
-						return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+						return Predicate.__DefaultMethods.negate(this);
 					}
 
 					public Predicate or(Predicate s)
 					{
-						return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+						return Predicate.__DefaultMethods.or(this, s);
 					}
 				}
 
@@ -1448,17 +1448,17 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 					public Predicate and(Predicate s)
 					{
-						return Predicate.__n25bf7eae7cd432260432898c(this, s);
+						return Predicate.__DefaultMethods.and(this, s);
 					}
 
 					public Predicate negate()
 					{
-						return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+						return Predicate.__DefaultMethods.negate(this);
 					}
 
 					public Predicate or(Predicate s)
 					{
-						return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+						return Predicate.__DefaultMethods.or(this, s);
 					}
 				}
 
@@ -1478,7 +1478,7 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 					public Consumer andThen(Consumer s)
 					{
-						return Consumer.__n371e0bbe69d3da72c8a9571a(this, s);
+						return Consumer.__DefaultMethods.andThen(this, s);
 					}
 				}
 			}
@@ -1678,7 +1678,7 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 				public BiConsumer andThen(BiConsumer s)
 				{
-					return BiConsumer.__n371e0bbe69d3da72c8a9571a(this, s);
+					return BiConsumer.__DefaultMethods.andThen(this, s);
 				}
 			}
 
@@ -1695,7 +1695,7 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 				public BiFunction andThen(Function s)
 				{
-					return BiFunction.__n371e0bbe69d3da72c8a9571a(this, s);
+					return BiFunction.__DefaultMethods.andThen(this, s);
 				}
 			}
 
@@ -1715,12 +1715,12 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 				public Function compose(Function s)
 				{
-					return Function.__n67dba47f1395bfb0dcac5b18(this, s);
+					return Function.__DefaultMethods.compose(this, s);
 				}
 
 				public Function andThen(Function s)
 				{
-					return Function.__n371e0bbe69d3da72c8a9571a(this, s);
+					return Function.__DefaultMethods.andThen(this, s);
 				}
 			}
 
@@ -1740,17 +1740,17 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 				public Predicate and(Predicate s)
 				{
-					return Predicate.__n25bf7eae7cd432260432898c(this, s);
+					return Predicate.__DefaultMethods.and(this, s);
 				}
 
 				public Predicate negate()
 				{
-					return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+					return Predicate.__DefaultMethods.negate(this);
 				}
 
 				public Predicate or(Predicate s)
 				{
-					return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+					return Predicate.__DefaultMethods.or(this, s);
 				}
 			}
 
@@ -1770,17 +1770,17 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 				public Predicate and(Predicate s)
 				{
-					return Predicate.__n25bf7eae7cd432260432898c(this, s);
+					return Predicate.__DefaultMethods.and(this, s);
 				}
 
 				public Predicate negate()
 				{
-					return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+					return Predicate.__DefaultMethods.negate(this);
 				}
 
 				public Predicate or(Predicate s)
 				{
-					return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+					return Predicate.__DefaultMethods.or(this, s);
 				}
 			}
 
@@ -1800,7 +1800,7 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 				public Consumer andThen(Consumer s)
 				{
-					return Consumer.__n371e0bbe69d3da72c8a9571a(this, s);
+					return Consumer.__DefaultMethods.andThen(this, s);
 				}
 			}
 
@@ -1844,17 +1844,17 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 				public Predicate and(Predicate s)
 				{
-					return Predicate.__n25bf7eae7cd432260432898c(this, s);
+					return Predicate.__DefaultMethods.and(this, s);
 				}
 
 				public Predicate negate()
 				{
-					return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+					return Predicate.__DefaultMethods.negate(this);
 				}
 
 				public Predicate or(Predicate s)
 				{
-					return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+					return Predicate.__DefaultMethods.or(this, s);
 				}
 			}
 
@@ -1874,7 +1874,7 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 				public Consumer andThen(Consumer s)
 				{
-					return Consumer.__n371e0bbe69d3da72c8a9571a(this, s);
+					return Consumer.__DefaultMethods.andThen(this, s);
 				}
 			}
 
@@ -1897,7 +1897,7 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 				public BiConsumer andThen(BiConsumer s)
 				{
-					return BiConsumer.__n371e0bbe69d3da72c8a9571a(this, s);
+					return BiConsumer.__DefaultMethods.andThen(this, s);
 				}
 			}
 
@@ -1917,7 +1917,7 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 				public BiConsumer andThen(BiConsumer s)
 				{
-					return BiConsumer.__n371e0bbe69d3da72c8a9571a(this, s);
+					return BiConsumer.__DefaultMethods.andThen(this, s);
 				}
 			}
 
@@ -2198,12 +2198,12 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 				public Function compose(Function s)
 				{
-					return Function.__n67dba47f1395bfb0dcac5b18(this, s);
+					return Function.__DefaultMethods.compose(this, s);
 				}
 
 				public Function andThen(Function s)
 				{
-					return Function.__n371e0bbe69d3da72c8a9571a(this, s);
+					return Function.__DefaultMethods.andThen(this, s);
 				}
 
 				internal MiddleValueSelector()
@@ -2234,7 +2234,7 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 				public Consumer andThen(Consumer s)
 				{
-					return Consumer.__n371e0bbe69d3da72c8a9571a(this, s);
+					return Consumer.__DefaultMethods.andThen(this, s);
 				}
 
 				internal PutHoursAction(Map s)
@@ -2262,7 +2262,7 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 				public Consumer andThen(Consumer s)
 				{
-					return Consumer.__n371e0bbe69d3da72c8a9571a(this, s);
+					return Consumer.__DefaultMethods.andThen(this, s);
 				}
 
 				internal TripleCounter(TimeTableBuilder s, AtomicInteger t, AtomicInteger u, Map v, Map w)
@@ -2290,17 +2290,17 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 				public Predicate and(Predicate s)
 				{
-					return Predicate.__n25bf7eae7cd432260432898c(this, s);
+					return Predicate.__DefaultMethods.and(this, s);
 				}
 
 				public Predicate negate()
 				{
-					return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+					return Predicate.__DefaultMethods.negate(this);
 				}
 
 				public Predicate or(Predicate s)
 				{
-					return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+					return Predicate.__DefaultMethods.or(this, s);
 				}
 
 				internal OverlapsDayPredicate(TimeTableBuilder s, ZonedDateTime t, ZonedDateTime u)
@@ -2324,12 +2324,12 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 				public Function compose(Function s)
 				{
-					return Function.__n67dba47f1395bfb0dcac5b18(this, s);
+					return Function.__DefaultMethods.compose(this, s);
 				}
 
 				public Function andThen(Function s)
 				{
-					return Function.__n371e0bbe69d3da72c8a9571a(this, s);
+					return Function.__DefaultMethods.andThen(this, s);
 				}
 
 				internal VisitTripleMapper(int s, string t)
@@ -2354,17 +2354,17 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 				public Predicate and(Predicate s)
 				{
-					return Predicate.__n25bf7eae7cd432260432898c(this, s);
+					return Predicate.__DefaultMethods.and(this, s);
 				}
 
 				public Predicate negate()
 				{
-					return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+					return Predicate.__DefaultMethods.negate(this);
 				}
 
 				public Predicate or(Predicate s)
 				{
-					return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+					return Predicate.__DefaultMethods.or(this, s);
 				}
 
 				internal ResourceOverlapPredicate(TimeTableBuilder s, ZonedDateTime t, ZonedDateTime u)
@@ -2386,12 +2386,12 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 				public Function compose(Function s)
 				{
-					return Function.__n67dba47f1395bfb0dcac5b18(this, s);
+					return Function.__DefaultMethods.compose(this, s);
 				}
 
 				public Function andThen(Function s)
 				{
-					return Function.__n371e0bbe69d3da72c8a9571a(this, s);
+					return Function.__DefaultMethods.andThen(this, s);
 				}
 
 				internal NodeHoursMapper(string s)
@@ -2411,7 +2411,7 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 				public Consumer andThen(Consumer s)
 				{
-					return Consumer.__n371e0bbe69d3da72c8a9571a(this, s);
+					return Consumer.__DefaultMethods.andThen(this, s);
 				}
 
 				internal ResourceTableAction(TimeTableBuilder s)
@@ -2431,7 +2431,7 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 				public Consumer andThen(Consumer s)
 				{
-					return Consumer.__n371e0bbe69d3da72c8a9571a(this, s);
+					return Consumer.__DefaultMethods.andThen(this, s);
 				}
 
 				internal NodeTableAction(TimeTableBuilder s)
@@ -2451,7 +2451,7 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 				public BiConsumer andThen(BiConsumer s)
 				{
-					return BiConsumer.__n371e0bbe69d3da72c8a9571a(this, s);
+					return BiConsumer.__DefaultMethods.andThen(this, s);
 				}
 
 				internal TimeTableWriter(TimeTableBuilder s)
@@ -2471,7 +2471,7 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 				public BiConsumer andThen(BiConsumer s)
 				{
-					return BiConsumer.__n371e0bbe69d3da72c8a9571a(this, s);
+					return BiConsumer.__DefaultMethods.andThen(this, s);
 				}
 
 				internal TimeTableLimitWriter(TimeTableBuilder s)
@@ -2491,7 +2491,7 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 				public Consumer andThen(Consumer s)
 				{
-					return Consumer.__n371e0bbe69d3da72c8a9571a(this, s);
+					return Consumer.__DefaultMethods.andThen(this, s);
 				}
 
 				internal DayPrinter(TimeTableBuilder s)
@@ -2511,17 +2511,17 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 				public Predicate and(Predicate s)
 				{
-					return Predicate.__n25bf7eae7cd432260432898c(this, s);
+					return Predicate.__DefaultMethods.and(this, s);
 				}
 
 				public Predicate negate()
 				{
-					return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+					return Predicate.__DefaultMethods.negate(this);
 				}
 
 				public Predicate or(Predicate s)
 				{
-					return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+					return Predicate.__DefaultMethods.or(this, s);
 				}
 
 				internal NodeIdPredicate(string s)
@@ -2545,17 +2545,17 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 				public Predicate and(Predicate s)
 				{
-					return Predicate.__n25bf7eae7cd432260432898c(this, s);
+					return Predicate.__DefaultMethods.and(this, s);
 				}
 
 				public Predicate negate()
 				{
-					return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+					return Predicate.__DefaultMethods.negate(this);
 				}
 
 				public Predicate or(Predicate s)
 				{
-					return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+					return Predicate.__DefaultMethods.or(this, s);
 				}
 
 				internal ResourceAvailabilityPredicate(TimeTableBuilder s, INode t, ZonedDateTime u)
@@ -2575,12 +2575,12 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 				public Function compose(Function s)
 				{
-					return Function.__n67dba47f1395bfb0dcac5b18(this, s);
+					return Function.__DefaultMethods.compose(this, s);
 				}
 
 				public Function andThen(Function s)
 				{
-					return Function.__n371e0bbe69d3da72c8a9571a(this, s);
+					return Function.__DefaultMethods.andThen(this, s);
 				}
 
 				internal ResourceIdOfFunction()
@@ -2613,7 +2613,7 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 				public Consumer andThen(Consumer s)
 				{
-					return Consumer.__n371e0bbe69d3da72c8a9571a(this, s);
+					return Consumer.__DefaultMethods.andThen(this, s);
 				}
 
 				internal TripleVisitAction(TimeTableBuilder s, AtomicInteger t, int u, AtomicInteger v, Map w, Map x, string y, IDutyHours z)
@@ -2646,17 +2646,17 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 			public Predicate and(Predicate s)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, s);
+				return Predicate.__DefaultMethods.and(this, s);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate s)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return Predicate.__DefaultMethods.or(this, s);
 			}
 
 			internal IsNodePredicate()
@@ -2675,12 +2675,12 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 			public Function compose(Function s)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, s);
+				return Function.__DefaultMethods.compose(this, s);
 			}
 
 			public Function andThen(Function s)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, s);
+				return Function.__DefaultMethods.andThen(this, s);
 			}
 
 			internal CastToNodeFunction(Class s)
@@ -2698,12 +2698,12 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 			public Function compose(Function s)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, s);
+				return Function.__DefaultMethods.compose(this, s);
 			}
 
 			public Function andThen(Function s)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, s);
+				return Function.__DefaultMethods.andThen(this, s);
 			}
 
 			internal CopyToImmutableList()
@@ -2720,7 +2720,7 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 			public Consumer andThen(Consumer s)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, s);
+				return Consumer.__DefaultMethods.andThen(this, s);
 			}
 
 			internal PrintNodeAction()
@@ -2737,17 +2737,17 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 			public Predicate and(Predicate s)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, s);
+				return Predicate.__DefaultMethods.and(this, s);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate s)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return Predicate.__DefaultMethods.or(this, s);
 			}
 
 			internal IsResourcePredicate()
@@ -2766,12 +2766,12 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 			public Function compose(Function s)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, s);
+				return Function.__DefaultMethods.compose(this, s);
 			}
 
 			public Function andThen(Function s)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, s);
+				return Function.__DefaultMethods.andThen(this, s);
 			}
 
 			internal CastToResourceFunction(Class s)
@@ -2791,12 +2791,12 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 			public Function compose(Function s)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, s);
+				return Function.__DefaultMethods.compose(this, s);
 			}
 
 			public Function andThen(Function s)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, s);
+				return Function.__DefaultMethods.andThen(this, s);
 			}
 
 			internal LastHoursOfResourceFunction(VisitLoadAnalyzer s)
@@ -2828,12 +2828,12 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 			public Function compose(Function s)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, s);
+				return Function.__DefaultMethods.compose(this, s);
 			}
 
 			public Function andThen(Function s)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, s);
+				return Function.__DefaultMethods.andThen(this, s);
 			}
 
 			internal LastHoursOfNodeFunction(VisitLoadAnalyzer s)
@@ -2853,12 +2853,12 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 			public Function compose(Function s)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, s);
+				return Function.__DefaultMethods.compose(this, s);
 			}
 
 			public Function andThen(Function s)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, s);
+				return Function.__DefaultMethods.andThen(this, s);
 			}
 
 			internal FirstHoursOfResourceFunction(VisitLoadAnalyzer s)
@@ -2878,12 +2878,12 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 			public Function compose(Function s)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, s);
+				return Function.__DefaultMethods.compose(this, s);
 			}
 
 			public Function andThen(Function s)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, s);
+				return Function.__DefaultMethods.andThen(this, s);
 			}
 
 			internal FirstHoursOfNodeFunction(VisitLoadAnalyzer s)
@@ -2905,17 +2905,17 @@ namespace com.draravan.jopt.util.DutyWarnings
 
 			public Predicate and(Predicate s)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, s);
+				return Predicate.__DefaultMethods.and(this, s);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate s)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, s);
+				return Predicate.__DefaultMethods.or(this, s);
 			}
 
 			internal SameDayPredicate(VisitLoadAnalyzer s, ZonedDateTime t)

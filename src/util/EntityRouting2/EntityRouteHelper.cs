@@ -341,17 +341,17 @@ namespace com.draravan.jopt.util.EntityRouting2
 
 			public Predicate and(Predicate e)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, e);
+				return Predicate.__DefaultMethods.and(this, e);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate e)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, e);
+				return Predicate.__DefaultMethods.or(this, e);
 			}
 		}
 
@@ -368,7 +368,7 @@ namespace com.draravan.jopt.util.EntityRouting2
 
 			public Comparator thenComparing(Comparator e)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, e);
+				return Comparator.__DefaultMethods.thenComparing(this, e);
 			}
 
 			public bool equals(object obj)
@@ -378,32 +378,32 @@ namespace com.draravan.jopt.util.EntityRouting2
 
 			public Comparator reversed()
 			{
-				return Comparator.__n0fc25931f46fc65a052dbe47(this);
+				return Comparator.__DefaultMethods.reversed(this);
 			}
 
 			public Comparator thenComparing(Function e, Comparator f)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, e, f);
+				return Comparator.__DefaultMethods.thenComparing(this, e, f);
 			}
 
 			public Comparator thenComparing(Function e)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, e);
+				return Comparator.__DefaultMethods.thenComparing(this, e);
 			}
 
 			public Comparator thenComparingInt(ToIntFunction e)
 			{
-				return Comparator.__nb04b953c84fde04b7646fdaf(this, e);
+				return Comparator.__DefaultMethods.thenComparingInt(this, e);
 			}
 
 			public Comparator thenComparingLong(ToLongFunction e)
 			{
-				return Comparator.__na9863834c1fecd6e3862a9ac(this, e);
+				return Comparator.__DefaultMethods.thenComparingLong(this, e);
 			}
 
 			public Comparator thenComparingDouble(ToDoubleFunction e)
 			{
-				return Comparator.__nf585929e0bbd59de4c59f838(this, e);
+				return Comparator.__DefaultMethods.thenComparingDouble(this, e);
 			}
 		}
 
@@ -423,17 +423,17 @@ namespace com.draravan.jopt.util.EntityRouting2
 
 			public Predicate and(Predicate e)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, e);
+				return Predicate.__DefaultMethods.and(this, e);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate e)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, e);
+				return Predicate.__DefaultMethods.or(this, e);
 			}
 		}
 
@@ -453,7 +453,7 @@ namespace com.draravan.jopt.util.EntityRouting2
 
 			public Consumer andThen(Consumer e)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, e);
+				return Consumer.__DefaultMethods.andThen(this, e);
 			}
 		}
 
@@ -479,17 +479,17 @@ namespace com.draravan.jopt.util.EntityRouting2
 
 			public IntPredicate and(IntPredicate e)
 			{
-				return IntPredicate.__n25bf7eae7cd432260432898c(this, e);
+				return IntPredicate.__DefaultMethods.and(this, e);
 			}
 
 			public IntPredicate negate()
 			{
-				return IntPredicate.__nb80c15481f5b7b3aabb3d495(this);
+				return IntPredicate.__DefaultMethods.negate(this);
 			}
 
 			public IntPredicate or(IntPredicate e)
 			{
-				return IntPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, e);
+				return IntPredicate.__DefaultMethods.or(this, e);
 			}
 		}
 
@@ -509,17 +509,17 @@ namespace com.draravan.jopt.util.EntityRouting2
 
 			public Predicate and(Predicate e)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, e);
+				return Predicate.__DefaultMethods.and(this, e);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate e)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, e);
+				return Predicate.__DefaultMethods.or(this, e);
 			}
 		}
 
@@ -539,7 +539,7 @@ namespace com.draravan.jopt.util.EntityRouting2
 
 			public Consumer andThen(Consumer e)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, e);
+				return Consumer.__DefaultMethods.andThen(this, e);
 			}
 		}
 
@@ -563,17 +563,17 @@ namespace com.draravan.jopt.util.EntityRouting2
 
 			public Predicate and(Predicate e)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, e);
+				return Predicate.__DefaultMethods.and(this, e);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate e)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, e);
+				return Predicate.__DefaultMethods.or(this, e);
 			}
 		}
 	}

@@ -266,7 +266,7 @@ namespace com.draravan.jopt.util.NodeVisits
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer d)
             {
-                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)this, d);
+                return global::java.util.function.Consumer.__DefaultMethods.andThen((global::java.util.function.Consumer)this, d);
             }
 
         }
@@ -286,13 +286,13 @@ namespace com.draravan.jopt.util.NodeVisits
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function d)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)this, d);
+                return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)this, d);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function d)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)this, d);
+                return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)this, d);
             }
 
         }
@@ -312,19 +312,19 @@ namespace com.draravan.jopt.util.NodeVisits
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate d)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((global::java.util.function.Predicate)this, d);
+                return global::java.util.function.Predicate.__DefaultMethods.and((global::java.util.function.Predicate)this, d);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((global::java.util.function.Predicate)this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((global::java.util.function.Predicate)this);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate d)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((global::java.util.function.Predicate)this, d);
+                return global::java.util.function.Predicate.__DefaultMethods.or((global::java.util.function.Predicate)this, d);
             }
 
         }
@@ -347,7 +347,7 @@ namespace com.draravan.jopt.util.NodeVisits
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer d)
             {
-                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)this, d);
+                return global::java.util.function.Consumer.__DefaultMethods.andThen((global::java.util.function.Consumer)this, d);
             }
 
         }
@@ -367,7 +367,7 @@ namespace com.draravan.jopt.util.NodeVisits
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.BiFunction andThen(global::java.util.function.Function d)
             {
-                return global::java.util.function.BiFunction.__n371e0bbe69d3da72c8a9571a((global::java.util.function.BiFunction)this, d);
+                return global::java.util.function.BiFunction.__DefaultMethods.andThen((global::java.util.function.BiFunction)this, d);
             }
 
         }

@@ -124,8 +124,8 @@ namespace com.draravan.jopt.util.cluster
             // The 13-hour limit is longer than one 9-hour shift, so it does not cut a single day
             // short.
             var maxWorkingDuration = Duration.ofHours(13L);
-            // Capacity is 1200 of the kilo-prefixed unit Units.wdr.
-            var capacity = Quantities.getQuantity(java.lang.Double.valueOf(1200.0), MetricPrefix.KILO(Units.wdr));
+            // Capacity is 1200 of the kilo-prefixed unit Units.METRE.
+            var capacity = Quantities.getQuantity(java.lang.Double.valueOf(1200.0), MetricPrefix.KILO(Units.METRE));
 
             java.util.List workingHoursPerDay2 = workingHoursPerDay;
             // Three vehicles share the Koeln coordinates, which are also those of the Koeln
@@ -340,7 +340,7 @@ namespace com.draravan.jopt.util.cluster
             workingHoursPerDay.add(new WorkingHours(ZonedDateTime.of(2020, 4, 8, 8, 0, 0, 0, ZoneId.of("Europe/Berlin")), ZonedDateTime.of(2020, 4, 8, 17, 0, 0, 0, ZoneId.of("Europe/Berlin"))));
 
             var maxWorkingDuration = Duration.ofHours(13L);
-            var capacity = Quantities.getQuantity(java.lang.Double.valueOf(1200.0), MetricPrefix.KILO(Units.wdr));
+            var capacity = Quantities.getQuantity(java.lang.Double.valueOf(1200.0), MetricPrefix.KILO(Units.METRE));
 
             java.util.List workingHoursPerDay2 = workingHoursPerDay;
             // Each vehicle sits on the coordinates of a customer with the same city name in
@@ -442,11 +442,11 @@ namespace com.draravan.jopt.util.cluster
             /// </summary>
             public java.util.function.Function compose(java.util.function.Function function)
             {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, function);
+                return java.util.function.Function.__DefaultMethods.compose(this, function);
             }
             public java.util.function.Function andThen(java.util.function.Function function)
             {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, function);
+                return java.util.function.Function.__DefaultMethods.andThen(this, function);
             }
         }      
         /// <summary>
@@ -478,7 +478,7 @@ namespace com.draravan.jopt.util.cluster
             }
             public java.util.function.Consumer andThen(java.util.function.Consumer consumer)
             {
-                return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, consumer);
+                return java.util.function.Consumer.__DefaultMethods.andThen(this, consumer);
             }
         }    
     }

@@ -161,7 +161,6 @@ namespace com.draravan.jopt.util.costconverger
                 debuglogger.debug("Calling onConverged()");
                 CompletableFuture completableFuture = onConverged(optimization);
                 debuglogger.debug("Getting future");
-                java.lang.Thread.__n3f1040d18b54b1c2cd1e4b5e();
                 java.lang.Runnable runnable =
                     new ConvergedRunnable(this, completableFuture, optimization);
                 // Every converged event starts a new thread. Repeated events before init runs can
@@ -364,7 +363,6 @@ namespace com.draravan.jopt.util.costconverger
             if (io == null)
             {
                 string message = "Optimization Object is null.";
-                global::java.lang.Throwable.__n350b49d78442d68bfb57f494();
                 throw new global::java.lang.IllegalStateException(message);
             }
             this.init();
@@ -372,7 +370,7 @@ namespace com.draravan.jopt.util.costconverger
             // The subscription is never removed here, so this instance keeps receiving events for
             // as long as the stream emits.
             io.getOptimizationEvents()
-                .hga.subscribe(consumer);
+                .progress.subscribe(consumer);
         }
 
         /// <summary>
@@ -397,7 +395,6 @@ namespace com.draravan.jopt.util.costconverger
             if (i <= 0)
             {
                 string text = "numProgressSteps needs to be at least 1.";
-                global::java.lang.Throwable.__n350b49d78442d68bfb57f494();
                 throw new global::java.lang.IllegalStateException(text);
             }
             this.numMaxProgressCyclesConstantCost = i;
@@ -413,7 +410,6 @@ namespace com.draravan.jopt.util.costconverger
             if (str == null || java.lang.String.instancehelper_isEmpty(str))
             {
                 string text = "ExectutionAlgo is empty.";
-                global::java.lang.Throwable.__n350b49d78442d68bfb57f494();
                 throw new global::java.lang.IllegalStateException(text);
             }
             this.execAlgos.@add(str);
@@ -487,7 +483,7 @@ namespace com.draravan.jopt.util.costconverger
                 return global::java
                     .util
                     .function
-                    .Predicate.__n25bf7eae7cd432260432898c(this, other);
+                    .Predicate.__DefaultMethods.and(this, other);
             }
 
             [SpecialName]
@@ -496,7 +492,7 @@ namespace com.draravan.jopt.util.costconverger
                 return global::java
                     .util
                     .function
-                    .Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                    .Predicate.__DefaultMethods.negate(this);
             }
 
             [SpecialName]
@@ -507,7 +503,7 @@ namespace com.draravan.jopt.util.costconverger
                 return global::java
                     .util
                     .function
-                    .Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                    .Predicate.__DefaultMethods.or(this, other);
             }
         }
 

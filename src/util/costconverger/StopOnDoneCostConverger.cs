@@ -89,7 +89,7 @@ namespace com.draravan.jopt.util.costconverger
                 return global::java
                     .util
                     .function
-                    .Predicate.__n25bf7eae7cd432260432898c(this, other);
+                    .Predicate.__DefaultMethods.and(this, other);
             }
 
             [SpecialName]
@@ -98,7 +98,7 @@ namespace com.draravan.jopt.util.costconverger
                 return global::java
                     .util
                     .function
-                    .Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                    .Predicate.__DefaultMethods.negate(this);
             }
 
             [SpecialName]
@@ -109,7 +109,7 @@ namespace com.draravan.jopt.util.costconverger
                 return global::java
                     .util
                     .function
-                    .Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                    .Predicate.__DefaultMethods.or(this, other);
             }
         }
 
@@ -140,7 +140,7 @@ namespace com.draravan.jopt.util.costconverger
                 return global::java
                     .util
                     .function
-                    .Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                    .Function.__DefaultMethods.compose(this, other);
             }
 
             [SpecialName]
@@ -150,7 +150,7 @@ namespace com.draravan.jopt.util.costconverger
                 return global::java
                     .util
                     .function
-                    .Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                    .Function.__DefaultMethods.andThen(this, other);
             }
         }
     }

@@ -169,17 +169,17 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.WorkingHour
 
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -192,12 +192,12 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.WorkingHour
 
 			public Function compose(Function before)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return Function.__DefaultMethods.compose(this, before);
 			}
 
 			public Function andThen(Function after)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -210,12 +210,12 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.WorkingHour
 
 			public Function compose(Function before)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return Function.__DefaultMethods.compose(this, before);
 			}
 
 			public Function andThen(Function after)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -228,17 +228,17 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.WorkingHour
 
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -251,12 +251,12 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.WorkingHour
 
 			public Function compose(Function before)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return Function.__DefaultMethods.compose(this, before);
 			}
 
 			public Function andThen(Function after)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -281,12 +281,12 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.WorkingHour
 
 			public Function compose(Function before)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return Function.__DefaultMethods.compose(this, before);
 			}
 
 			public Function andThen(Function after)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -299,17 +299,17 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.WorkingHour
 
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -322,17 +322,17 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.WorkingHour
 
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -355,17 +355,17 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.WorkingHour
 
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -385,12 +385,12 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.WorkingHour
 
 			public Function compose(Function before)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return Function.__DefaultMethods.compose(this, before);
 			}
 
 			public Function andThen(Function after)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 	}

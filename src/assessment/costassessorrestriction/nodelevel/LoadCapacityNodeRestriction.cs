@@ -276,7 +276,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
 
 			public Consumer andThen(Consumer after)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+				return Consumer.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -303,12 +303,12 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
 
 			public Function compose(Function before)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return Function.__DefaultMethods.compose(this, before);
 			}
 
 			public Function andThen(Function after)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 

@@ -92,7 +92,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
             double assigningDistance = -1.0;
             long assigningTime = -1L;
             if (maxDistance.isPresent())
-                assigningDistance = ((Quantity) maxDistance.get()).to(Units.wdr).getValue().doubleValue();
+                assigningDistance = ((Quantity) maxDistance.get()).to(Units.METRE).getValue().doubleValue();
             if (maxTime.isPresent())
                 assigningTime = ((Duration) maxTime.get()).toMillis();
             string distanceMessage;

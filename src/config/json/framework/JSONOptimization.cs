@@ -26,6 +26,8 @@ public class JSONOptimization : Optimization, IJSONOptimization {
 
 	private static Logger logger;
 	private Optional latestResultOpt;
+	// The config given at construction; startAsynchConfigFuture(Optional) runs it.
+	private OptimizationConfig myConfig;
 	private const int SA_PUB_LIMIT = 10000;
 	private const int GE_PUB_LIMIT = 1000;
 
@@ -176,14 +178,14 @@ public class JSONOptimization : Optimization, IJSONOptimization {
 
 	/// <summary>
 	/// The default scheme has one construction step followed by two heuristic steps in list order,
-	/// hhq without auto filter and then hhs with auto filter.
+	/// simulated annealing without auto filter and then genetic evolution with auto filter.
 	/// </summary>
 	private static IOptimizationScheme createDefaultJsonOptimizationScheme(IOptimization io) {
 		logger.info("Creating default scheme for run");
 		ConstructionOptimizationAlgorithmConfig constructionOptimizationAlgorithmConfig = ConstructionOptimizationAlgorithmConfig.builder().algorithm(AbstractConstructionOptimizationAlgorithmConfig.ConstructionOptimizationAlgorithm.ClusteredSequentialSpaceSavingsWithReassignmentInstance).build();
 		ArrayList arrayList = new ArrayList();
-		HeuristicOptimizationAlgorithmConfig heuristicOptimizationAlgorithmConfig = HeuristicOptimizationAlgorithmConfig.builder().algorithm(AbstractHeuristicOptimizationAlgorithmConfig.OptimizationAlgorithmConfig.hhq).hasAutoFilter(false).build();
-		HeuristicOptimizationAlgorithmConfig heuristicOptimizationAlgorithmConfig2 = HeuristicOptimizationAlgorithmConfig.builder().algorithm(AbstractHeuristicOptimizationAlgorithmConfig.OptimizationAlgorithmConfig.hhs).hasAutoFilter(true).build();
+		HeuristicOptimizationAlgorithmConfig heuristicOptimizationAlgorithmConfig = HeuristicOptimizationAlgorithmConfig.builder().algorithm(AbstractHeuristicOptimizationAlgorithmConfig.OptimizationAlgorithmConfig.SimulatedAnnealingInstance).hasAutoFilter(false).build();
+		HeuristicOptimizationAlgorithmConfig heuristicOptimizationAlgorithmConfig2 = HeuristicOptimizationAlgorithmConfig.builder().algorithm(AbstractHeuristicOptimizationAlgorithmConfig.OptimizationAlgorithmConfig.GeneticEvolutionInstance).hasAutoFilter(true).build();
 		((List)arrayList).add(heuristicOptimizationAlgorithmConfig);
 		((List)arrayList).add(heuristicOptimizationAlgorithmConfig2);
 		DefaultOptimizationScheme defaultOptimizationScheme = new DefaultOptimizationScheme(io, Optional.of(constructionOptimizationAlgorithmConfig), Optional.of(arrayList));
@@ -292,7 +294,7 @@ public class JSONOptimization : Optimization, IJSONOptimization {
 			thread.start();
 			// Reading from the pipe here drains what the copier thread writes, so the two threads
 			// make progress together.
-			OptimizationConfig optimizationConfig2 = ConfigSerialization.deserialize((InputStream)pipedInputStream, typeof(JSONConfig));
+			OptimizationConfig optimizationConfig2 = ConfigSerialization.deserialize((InputStream)pipedInputStream, global::ikvm.@internal.ClassLiteral<JSONConfig>.Value);
 			pipedInputStream.close();
 			return optimizationConfig2.withExtension(o);
 		} catch (java.lang.Exception) {

@@ -53,7 +53,7 @@ namespace com.draravan.jopt.config.types.ext
 
 			public java.util.function.Consumer andThen(java.util.function.Consumer consumer)
 			{
-				return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, consumer);
+				return java.util.function.Consumer.__DefaultMethods.andThen(this, consumer);
 			}
 		}
 
@@ -71,12 +71,12 @@ namespace com.draravan.jopt.config.types.ext
 
 			public java.util.function.Function compose(java.util.function.Function function)
 			{
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, function);
+				return java.util.function.Function.__DefaultMethods.compose(this, function);
 			}
 
 			public java.util.function.Function andThen(java.util.function.Function function)
 			{
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, function);
+				return java.util.function.Function.__DefaultMethods.andThen(this, function);
 			}
 		}
 	}

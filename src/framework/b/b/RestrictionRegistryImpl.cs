@@ -547,15 +547,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -570,11 +570,11 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Function compose(java.util.function.Function other) {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return java.util.function.Function.__DefaultMethods.compose(this, other);
             }
             
             public java.util.function.Function andThen(java.util.function.Function other) {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
         
@@ -589,15 +589,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -612,15 +612,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -635,11 +635,11 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Function compose(java.util.function.Function other) {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return java.util.function.Function.__DefaultMethods.compose(this, other);
             }
             
             public java.util.function.Function andThen(java.util.function.Function other) {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
         
@@ -654,11 +654,11 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Function compose(java.util.function.Function other) {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return java.util.function.Function.__DefaultMethods.compose(this, other);
             }
             
             public java.util.function.Function andThen(java.util.function.Function other) {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
         
@@ -677,11 +677,11 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Function compose(java.util.function.Function other) {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return java.util.function.Function.__DefaultMethods.compose(this, other);
             }
             
             public java.util.function.Function andThen(java.util.function.Function other) {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
         
@@ -696,15 +696,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -719,11 +719,11 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Function compose(java.util.function.Function other) {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return java.util.function.Function.__DefaultMethods.compose(this, other);
             }
             
             public java.util.function.Function andThen(java.util.function.Function other) {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
         
@@ -738,15 +738,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -761,11 +761,11 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Function compose(java.util.function.Function other) {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return java.util.function.Function.__DefaultMethods.compose(this, other);
             }
             
             public java.util.function.Function andThen(java.util.function.Function other) {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
         
@@ -780,15 +780,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -803,15 +803,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -826,11 +826,11 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Function compose(java.util.function.Function other) {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return java.util.function.Function.__DefaultMethods.compose(this, other);
             }
             
             public java.util.function.Function andThen(java.util.function.Function other) {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
         
@@ -845,11 +845,11 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Function compose(java.util.function.Function other) {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return java.util.function.Function.__DefaultMethods.compose(this, other);
             }
             
             public java.util.function.Function andThen(java.util.function.Function other) {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
         
@@ -864,15 +864,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -887,11 +887,11 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Function compose(java.util.function.Function other) {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return java.util.function.Function.__DefaultMethods.compose(this, other);
             }
             
             public java.util.function.Function andThen(java.util.function.Function other) {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
         
@@ -906,15 +906,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -929,11 +929,11 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Function compose(java.util.function.Function other) {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return java.util.function.Function.__DefaultMethods.compose(this, other);
             }
             
             public java.util.function.Function andThen(java.util.function.Function other) {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
         
@@ -948,15 +948,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -977,15 +977,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -1006,11 +1006,11 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Function compose(java.util.function.Function other) {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return java.util.function.Function.__DefaultMethods.compose(this, other);
             }
             
             public java.util.function.Function andThen(java.util.function.Function other) {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
         
@@ -1025,15 +1025,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -1048,15 +1048,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -1071,15 +1071,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -1094,11 +1094,11 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Function compose(java.util.function.Function other) {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return java.util.function.Function.__DefaultMethods.compose(this, other);
             }
             
             public java.util.function.Function andThen(java.util.function.Function other) {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
         
@@ -1113,15 +1113,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -1136,15 +1136,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -1159,11 +1159,11 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Function compose(java.util.function.Function other) {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return java.util.function.Function.__DefaultMethods.compose(this, other);
             }
             
             public java.util.function.Function andThen(java.util.function.Function other) {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
         
@@ -1178,15 +1178,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -1201,15 +1201,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -1224,11 +1224,11 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Function compose(java.util.function.Function other) {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return java.util.function.Function.__DefaultMethods.compose(this, other);
             }
             
             public java.util.function.Function andThen(java.util.function.Function other) {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
         
@@ -1243,11 +1243,11 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Function compose(java.util.function.Function other) {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return java.util.function.Function.__DefaultMethods.compose(this, other);
             }
             
             public java.util.function.Function andThen(java.util.function.Function other) {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
         
@@ -1262,15 +1262,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -1285,11 +1285,11 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Function compose(java.util.function.Function other) {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return java.util.function.Function.__DefaultMethods.compose(this, other);
             }
             
             public java.util.function.Function andThen(java.util.function.Function other) {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
         
@@ -1304,15 +1304,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -1327,11 +1327,11 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Function compose(java.util.function.Function other) {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return java.util.function.Function.__DefaultMethods.compose(this, other);
             }
             
             public java.util.function.Function andThen(java.util.function.Function other) {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
         
@@ -1346,15 +1346,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -1369,15 +1369,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -1392,11 +1392,11 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Function compose(java.util.function.Function other) {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return java.util.function.Function.__DefaultMethods.compose(this, other);
             }
             
             public java.util.function.Function andThen(java.util.function.Function other) {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
         
@@ -1411,15 +1411,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -1434,15 +1434,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -1457,11 +1457,11 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Function compose(java.util.function.Function other) {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return java.util.function.Function.__DefaultMethods.compose(this, other);
             }
             
             public java.util.function.Function andThen(java.util.function.Function other) {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
         
@@ -1476,15 +1476,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -1505,11 +1505,11 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Function compose(java.util.function.Function other) {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return java.util.function.Function.__DefaultMethods.compose(this, other);
             }
             
             public java.util.function.Function andThen(java.util.function.Function other) {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
         
@@ -1524,15 +1524,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -1547,15 +1547,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -1570,11 +1570,11 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Function compose(java.util.function.Function other) {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return java.util.function.Function.__DefaultMethods.compose(this, other);
             }
             
             public java.util.function.Function andThen(java.util.function.Function other) {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
         
@@ -1589,15 +1589,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -1612,15 +1612,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -1635,11 +1635,11 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Function compose(java.util.function.Function other) {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return java.util.function.Function.__DefaultMethods.compose(this, other);
             }
             
             public java.util.function.Function andThen(java.util.function.Function other) {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
         
@@ -1654,15 +1654,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -1677,15 +1677,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -1706,15 +1706,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -1753,15 +1753,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.BiPredicate and(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.BiPredicate negate() {
-                return java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.BiPredicate or(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -1776,15 +1776,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate other) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -1799,15 +1799,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.BiPredicate and(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.BiPredicate negate() {
-                return java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.BiPredicate or(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -1822,15 +1822,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.BiPredicate and(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.BiPredicate negate() {
-                return java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.BiPredicate or(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -1845,15 +1845,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.BiPredicate and(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.BiPredicate negate() {
-                return java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.BiPredicate or(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -1868,15 +1868,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.BiPredicate and(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.BiPredicate negate() {
-                return java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.BiPredicate or(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -1891,15 +1891,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.BiPredicate and(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.BiPredicate negate() {
-                return java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.BiPredicate or(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -1914,15 +1914,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.BiPredicate and(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.BiPredicate negate() {
-                return java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.BiPredicate or(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -1937,15 +1937,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.BiPredicate and(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.BiPredicate negate() {
-                return java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.BiPredicate or(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -1964,15 +1964,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.BiPredicate and(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.BiPredicate negate() {
-                return java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.BiPredicate or(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -1987,15 +1987,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.BiPredicate and(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.BiPredicate negate() {
-                return java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.BiPredicate or(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -2010,15 +2010,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.BiPredicate and(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.BiPredicate negate() {
-                return java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.BiPredicate or(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -2033,15 +2033,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.BiPredicate and(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.BiPredicate negate() {
-                return java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.BiPredicate or(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -2056,15 +2056,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.BiPredicate and(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.BiPredicate negate() {
-                return java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.BiPredicate or(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -2079,15 +2079,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.BiPredicate and(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.BiPredicate negate() {
-                return java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.BiPredicate or(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -2102,15 +2102,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.BiPredicate and(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.BiPredicate negate() {
-                return java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.BiPredicate or(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -2125,15 +2125,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.BiPredicate and(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.BiPredicate negate() {
-                return java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.BiPredicate or(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -2148,15 +2148,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.BiPredicate and(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.BiPredicate negate() {
-                return java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.BiPredicate or(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -2171,15 +2171,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.BiPredicate and(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.BiPredicate negate() {
-                return java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.BiPredicate or(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -2194,15 +2194,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.BiPredicate and(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.BiPredicate negate() {
-                return java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.BiPredicate or(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -2217,15 +2217,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.BiPredicate and(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.BiPredicate negate() {
-                return java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.BiPredicate or(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -2240,15 +2240,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.BiPredicate and(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.BiPredicate negate() {
-                return java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.BiPredicate or(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -2263,15 +2263,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.BiPredicate and(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.BiPredicate negate() {
-                return java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.BiPredicate or(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -2286,15 +2286,15 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public java.util.function.BiPredicate and(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.and(this, other);
             }
             
             public java.util.function.BiPredicate negate() {
-                return java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.BiPredicate or(java.util.function.BiPredicate other) {
-                return java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return java.util.function.BiPredicate.__DefaultMethods.or(this, other);
             }
         }
     }

@@ -107,15 +107,15 @@ namespace com.draravan.jopt.framework.body.buildinfo {
             }
             
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -135,7 +135,7 @@ namespace com.draravan.jopt.framework.body.buildinfo {
             }
             
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer other) {
-                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+                return global::java.util.function.Consumer.__DefaultMethods.andThen(this, other);
             }
         }
         
@@ -149,15 +149,15 @@ namespace com.draravan.jopt.framework.body.buildinfo {
             }
             
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -171,11 +171,11 @@ namespace com.draravan.jopt.framework.body.buildinfo {
             }
             
             public global::java.util.function.Function compose(global::java.util.function.Function other) {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, other);
             }
             
             public global::java.util.function.Function andThen(global::java.util.function.Function other) {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, other);
             }
         }
     }

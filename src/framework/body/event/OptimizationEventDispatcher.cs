@@ -55,6 +55,25 @@ namespace com.draravan.jopt.framework.body.@event {
         private OptimizationEventDispatcher() {
         }
         
+        /// <summary>
+        /// Subscribes the listener to every event stream of the run (a failing stream hands its
+        /// error to errorHandler) and returns the future that completes, without a value, once the
+        /// final result has been handed to the listener.
+        /// </summary>
+        [global::IKVM.Attributes.Signature("(Lcom/draravan/jopt/framework/body/event/IOptimizationEventListener;Lcom/draravan/jopt/framework/body/event/OptimizationEvents;Lio/reactivex/rxjava3/functions/Consumer<-Ljava/lang/Throwable;>;)Ljava/util/concurrent/CompletableFuture<Ljava/lang/Void;>;")]
+        public static global::java.util.concurrent.CompletableFuture CreateJobDoneFuture(IOptimizationEventListener listener, OptimizationEvents events, global::io.reactivex.rxjava3.functions.Consumer errorHandler) {
+            events.requestedResultSubject().subscribe(new ResultRequestedConsumer(listener), errorHandler);
+            events.beforeNodeFilteringResultSubject().subscribe(new BeforeFilteringResultConsumer(listener), errorHandler);
+            events.afterNodeFilteringResultSubject().subscribe(new AfterFilteringResultConsumer(listener), errorHandler);
+            events.progressSubject().subscribe(new ProgressConsumer(listener), errorHandler);
+            events.errorSubject().subscribe(new ErrorConsumer(listener), errorHandler);
+            events.warningSubject().subscribe(new WarningConsumer(listener), errorHandler);
+            events.statusSubject().subscribe(new StatusConsumer(listener), errorHandler);
+            events.nodeFilteringSubject().subscribe(new NodeFilteringConsumer(listener), errorHandler);
+            events.requestCodeExecutionDoneSubject().subscribe(new CodeExecutionDoneConsumer(listener), errorHandler);
+            return events.resultFuture().thenAccept(new AsynchronousResultConsumer(listener));
+        }
+        
         private sealed class ResultRequestedConsumer : global::io.reactivex.rxjava3.functions.Consumer {
             
             private readonly IOptimizationEventListener listener;
@@ -196,7 +215,7 @@ namespace com.draravan.jopt.framework.body.@event {
             }
             
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer other) {
-                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+                return global::java.util.function.Consumer.__DefaultMethods.andThen(this, other);
             }
         }
     }

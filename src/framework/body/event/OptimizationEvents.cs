@@ -66,6 +66,12 @@ namespace com.draravan.jopt.framework.body.@event
             return progressEvents;
         }
 
+        /// <summary>
+        /// The progress lines of the simple progress streamer; they go out on the progress stream,
+        /// so progress subscribers and listeners receive them.
+        /// </summary>
+        public global::io.reactivex.rxjava3.subjects.ReplaySubject simpleInfoSubject => progressEvents;
+
         [global::IKVM.Attributes.Signature("()Lio/reactivex/rxjava3/subjects/ReplaySubject<Lcom/draravan/jopt/framework/codedefinition/IErrorEvent;>;")]
         public virtual global::io.reactivex.rxjava3.subjects.ReplaySubject errorSubject()
         {

@@ -26,7 +26,7 @@ namespace com.draravan.jopt.framework.firstentitycreation.bucket
 		{
 			// The quantity is built from a double zero, so callers that read it as a number get
 			// 0.0 and never null.
-			return global::tec.units.ri.quantity.Quantities.getQuantity(((global::java.lang.Number)(object)global::java.lang.Double.valueOf(default(double))), global::tec.units.ri.unit.Units.wdr);
+			return global::tec.units.ri.quantity.Quantities.getQuantity(((global::java.lang.Number)(object)global::java.lang.Double.valueOf(default(double))), global::tec.units.ri.unit.Units.METRE);
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

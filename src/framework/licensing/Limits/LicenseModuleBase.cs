@@ -198,7 +198,7 @@ namespace com.draravan.jopt.framework.Licensing.Limits
 	}
 
 	[global::com.fasterxml.jackson.annotation.JsonTypeInfoAttribute(use = global::com.fasterxml.jackson.annotation.JsonTypeInfo.Id.__Enum.CLASS, include = global::com.fasterxml.jackson.annotation.JsonTypeInfo.As.__Enum.WRAPPER_ARRAY)]
-	public abstract class LicenseModuleBase : global::java.lang.Object, IOptimizationWrapper, g
+	public abstract class LicenseModuleBase : global::java.lang.Object, IOptimizationWrapper, ILicenseCheck
 	{
 		public const string CodeName = "Aragorn";
 

@@ -19,7 +19,7 @@ namespace com.draravan.jopt.framework.stream.info
 
 		protected internal virtual void stream(IOptimization io, IErrorEvent iee)
 		{
-			io.getOptimizationEvents().errorSubject.onNext(iee);
+			io.getOptimizationEvents().errorSubject().onNext(iee);
 		}
 
 		public virtual void stream(ErrorCode ec, Exception t)

@@ -16,7 +16,7 @@ namespace com.draravan.jopt.framework.stream.info
 
 		protected internal virtual void stream(IOptimization io, IStatusEvent ise)
 		{
-			io.getOptimizationEvents().statusSubject.onNext(ise);
+			io.getOptimizationEvents().statusSubject().onNext(ise);
 		}
 
 		public virtual void stream(StatusCode sc, string str)

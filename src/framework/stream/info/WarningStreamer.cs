@@ -16,7 +16,7 @@ namespace com.draravan.jopt.framework.stream.info
 
 		protected internal virtual void stream(IOptimization io, IWarningEvent iwe)
 		{
-			io.getOptimizationEvents().warningSubject.onNext(iwe);
+			io.getOptimizationEvents().warningSubject().onNext(iwe);
 		}
 
 		public virtual void stream(WarningCode wc, string str)

@@ -868,19 +868,19 @@ namespace com.draravan.jopt.io.exporting.kml{
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate? other)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.and(this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate? other)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -911,13 +911,13 @@ namespace com.draravan.jopt.io.exporting.kml{
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function? other)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function? other)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -938,19 +938,19 @@ namespace com.draravan.jopt.io.exporting.kml{
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate? other)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.and(this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate? other)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -972,13 +972,13 @@ namespace com.draravan.jopt.io.exporting.kml{
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function? other)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function? other)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -996,13 +996,13 @@ namespace com.draravan.jopt.io.exporting.kml{
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function? other)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function? other)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1023,13 +1023,13 @@ namespace com.draravan.jopt.io.exporting.kml{
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function? other)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function? other)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1050,13 +1050,13 @@ namespace com.draravan.jopt.io.exporting.kml{
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function? other)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function? other)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1077,13 +1077,13 @@ namespace com.draravan.jopt.io.exporting.kml{
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function? other)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, other);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function? other)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, other);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1110,19 +1110,19 @@ namespace com.draravan.jopt.io.exporting.kml{
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate? other)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.and(this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate? other)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -1149,7 +1149,7 @@ namespace com.draravan.jopt.io.exporting.kml{
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Consumer andThen(global::java.util.function.Consumer? other)
 			{
-				return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return global::java.util.function.Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1173,7 +1173,7 @@ namespace com.draravan.jopt.io.exporting.kml{
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Consumer andThen(global::java.util.function.Consumer? other)
 			{
-				return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return global::java.util.function.Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 	}

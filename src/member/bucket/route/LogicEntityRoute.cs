@@ -1664,7 +1664,7 @@ namespace com.draravan.jopt.member.bucket.route
 		public static implicit operator Serializable(LogicEntityRoute logicEntityRoute)
 		{
 			Serializable result;
-			result.__n419d09ce27d40ccf8a2fb2a7 = logicEntityRoute;
+			result.__ref = logicEntityRoute;
 			return result;
 		}
 
@@ -1672,7 +1672,7 @@ namespace com.draravan.jopt.member.bucket.route
 		public static implicit operator Cloneable(LogicEntityRoute logicEntityRoute)
 		{
 			Cloneable result;
-			result.__n419d09ce27d40ccf8a2fb2a7 = logicEntityRoute;
+			result.__ref = logicEntityRoute;
 			return result;
 		}
 
@@ -1710,17 +1710,17 @@ namespace com.draravan.jopt.member.bucket.route
 
 			public Predicate and(Predicate predicate)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, predicate);
+				return Predicate.__DefaultMethods.and(this, predicate);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate predicate)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, predicate);
+				return Predicate.__DefaultMethods.or(this, predicate);
 			}
 		}
 
@@ -1740,17 +1740,17 @@ namespace com.draravan.jopt.member.bucket.route
 
 			public Predicate and(Predicate predicate)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, predicate);
+				return Predicate.__DefaultMethods.and(this, predicate);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate predicate)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, predicate);
+				return Predicate.__DefaultMethods.or(this, predicate);
 			}
 		}
 
@@ -1770,12 +1770,12 @@ namespace com.draravan.jopt.member.bucket.route
 
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+				return Function.__DefaultMethods.compose(this, function);
 			}
 
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+				return Function.__DefaultMethods.andThen(this, function);
 			}
 		}
 
@@ -1792,12 +1792,12 @@ namespace com.draravan.jopt.member.bucket.route
 
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+				return Function.__DefaultMethods.compose(this, function);
 			}
 
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+				return Function.__DefaultMethods.andThen(this, function);
 			}
 		}
 
@@ -1817,12 +1817,12 @@ namespace com.draravan.jopt.member.bucket.route
 
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+				return Function.__DefaultMethods.compose(this, function);
 			}
 
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+				return Function.__DefaultMethods.andThen(this, function);
 			}
 		}
 
@@ -1839,17 +1839,17 @@ namespace com.draravan.jopt.member.bucket.route
 
 			public Predicate and(Predicate predicate)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, predicate);
+				return Predicate.__DefaultMethods.and(this, predicate);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate predicate)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, predicate);
+				return Predicate.__DefaultMethods.or(this, predicate);
 			}
 		}
 
@@ -1866,7 +1866,7 @@ namespace com.draravan.jopt.member.bucket.route
 
 			public Consumer andThen(Consumer consumer)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, consumer);
+				return Consumer.__DefaultMethods.andThen(this, consumer);
 			}
 		}
 
@@ -1883,12 +1883,12 @@ namespace com.draravan.jopt.member.bucket.route
 
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+				return Function.__DefaultMethods.compose(this, function);
 			}
 
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+				return Function.__DefaultMethods.andThen(this, function);
 			}
 		}
 
@@ -1905,17 +1905,17 @@ namespace com.draravan.jopt.member.bucket.route
 
 			public Predicate and(Predicate predicate)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, predicate);
+				return Predicate.__DefaultMethods.and(this, predicate);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate predicate)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, predicate);
+				return Predicate.__DefaultMethods.or(this, predicate);
 			}
 		}
 
@@ -1932,12 +1932,12 @@ namespace com.draravan.jopt.member.bucket.route
 
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+				return Function.__DefaultMethods.compose(this, function);
 			}
 
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+				return Function.__DefaultMethods.andThen(this, function);
 			}
 		}
 
@@ -1954,12 +1954,12 @@ namespace com.draravan.jopt.member.bucket.route
 
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+				return Function.__DefaultMethods.compose(this, function);
 			}
 
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+				return Function.__DefaultMethods.andThen(this, function);
 			}
 		}
 
@@ -1976,7 +1976,7 @@ namespace com.draravan.jopt.member.bucket.route
 
 			public Consumer andThen(Consumer consumer)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, consumer);
+				return Consumer.__DefaultMethods.andThen(this, consumer);
 			}
 		}
 
@@ -1996,17 +1996,17 @@ namespace com.draravan.jopt.member.bucket.route
 
 			public Predicate and(Predicate predicate)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, predicate);
+				return Predicate.__DefaultMethods.and(this, predicate);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate predicate)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, predicate);
+				return Predicate.__DefaultMethods.or(this, predicate);
 			}
 		}
 
@@ -2026,17 +2026,17 @@ namespace com.draravan.jopt.member.bucket.route
 
 			public Predicate and(Predicate predicate)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, predicate);
+				return Predicate.__DefaultMethods.and(this, predicate);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate predicate)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, predicate);
+				return Predicate.__DefaultMethods.or(this, predicate);
 			}
 		}
 
@@ -2053,12 +2053,12 @@ namespace com.draravan.jopt.member.bucket.route
 
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+				return Function.__DefaultMethods.compose(this, function);
 			}
 
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+				return Function.__DefaultMethods.andThen(this, function);
 			}
 		}
 
@@ -2078,12 +2078,12 @@ namespace com.draravan.jopt.member.bucket.route
 
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+				return Function.__DefaultMethods.compose(this, function);
 			}
 
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+				return Function.__DefaultMethods.andThen(this, function);
 			}
 		}
 
@@ -2100,17 +2100,17 @@ namespace com.draravan.jopt.member.bucket.route
 
 			public Predicate and(Predicate predicate)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, predicate);
+				return Predicate.__DefaultMethods.and(this, predicate);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate predicate)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, predicate);
+				return Predicate.__DefaultMethods.or(this, predicate);
 			}
 		}
 
@@ -2127,12 +2127,12 @@ namespace com.draravan.jopt.member.bucket.route
 
 			public Function compose(Function function)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+				return Function.__DefaultMethods.compose(this, function);
 			}
 
 			public Function andThen(Function function)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+				return Function.__DefaultMethods.andThen(this, function);
 			}
 		}
 
@@ -2152,17 +2152,17 @@ namespace com.draravan.jopt.member.bucket.route
 
 			public Predicate and(Predicate predicate)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, predicate);
+				return Predicate.__DefaultMethods.and(this, predicate);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate predicate)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, predicate);
+				return Predicate.__DefaultMethods.or(this, predicate);
 			}
 		}
 	}

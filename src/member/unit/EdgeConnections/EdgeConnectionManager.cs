@@ -63,7 +63,7 @@ namespace com.draravan.jopt.member.unit.EdgeConnections
 			}
 			else
 			{
-				item.setDistance(Quantities.getQuantity(java.lang.Double.valueOf(distance), MetricPrefix.KILO(Units.wdr)));
+				item.setDistance(Quantities.getQuantity(java.lang.Double.valueOf(distance), MetricPrefix.KILO(Units.METRE)));
 				// A negative time, including the case of no time table, is estimated as distance
 				// in metres divided by the speed; with the default 22.0, 22000 m gives 1000 s.
 				if ((double)time < 0.0)

@@ -152,7 +152,7 @@ namespace com.draravan.jopt.member.unit.color
 		public static implicit operator java.io.Serializable(NodeColor a)
 		{
 			java.io.Serializable a_ = default(java.io.Serializable);
-			a_.__n419d09ce27d40ccf8a2fb2a7 = (NodeColor)a;
+			a_.__ref = (NodeColor)a;
 			return a_;
 		}
 

@@ -14,7 +14,7 @@ namespace com.draravan.jopt.member.unit.hours
 	{
 		// The two kinds of duty hours. Ordinals follow declaration order: WOH_FLAVOUR is 0 and
 		// OPH_FLAVOUR is 1.
-		[System.Serializable, Signature("Ljava/lang/Enum<Lcom/draravan/jopt/member/unit/hours/IDutyHours$DutyHoursFlavour;>;")]
+		[global::System.Serializable, Signature("Ljava/lang/Enum<Lcom/draravan/jopt/member/unit/hours/IDutyHours$DutyHoursFlavour;>;")]
 		public sealed class DutyHoursFlavour : Enum
 		{
 			[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final | Modifiers.Enum)]
@@ -29,7 +29,7 @@ namespace com.draravan.jopt.member.unit.hours
 			[Signature("()V")]
 			private DutyHoursFlavour(string b, int c) : base(b, c)
 			{
-				System.GC.KeepAlive(this);
+				global::System.GC.KeepAlive(this);
 			}
 
 			/// <summary>

@@ -198,5 +198,14 @@ namespace com.draravan.jopt.member.unit.hours
         [Modifiers(IKVM.Attributes.Modifiers.Public | IKVM.Attributes.Modifiers.Synthetic | IKVM.Attributes.Modifiers.Bridge)]
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
         IDutyHours AsDutyHours();
+
+        /// <summary>
+        /// Copies the settings of the first working hours onto the second and returns the second.
+        /// The flag also carries over constraints, colour capacities, qualifications and the depot.
+        /// </summary>
+        static IWorkingHours takeOverProperties(IWorkingHours from, IWorkingHours into, bool withConditions)
+        {
+            return WorkingHours.TakeOver(from, into, withConditions);
+        }
     }
 }

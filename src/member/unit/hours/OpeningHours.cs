@@ -23,9 +23,17 @@ namespace com.draravan.jopt.member.unit.hours
     [System.Serializable]
     public partial class OpeningHours : AbstractDutyHours, IOpeningHours, IDutyHours, Serializable.__Interface, Comparable
     {
+        // Whether the whole window is one access hour with no separate service hours.
+        private bool soloAccessHour;
+
+        [Signature("Ljava/util/List<Lorg/apache/commons/lang3/tuple/Pair<Ljava/lang/Long;Ljava/lang/Long;>;>;")]
+        private List serviceHoursOffsets;
+
         [SpecialName]
         private sealed partial class ServiceOffsetMapper : Function
         {
+            private readonly TimeWindow accessWindow;
+
             /// <summary>
             /// Captures the access window so each service window in a stream can be turned into
             /// offsets relative to it.

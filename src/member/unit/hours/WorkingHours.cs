@@ -19,7 +19,7 @@ using com.draravan.jopt.member.unit.color;
 using com.google.common.collect;
 using tec.units.ri;
 using tec.units.ri.unit;
-using tec.units.ri.util;
+using Range = com.google.common.collect.Range;
 
 namespace com.draravan.jopt.member.unit.hours
 {
@@ -27,6 +27,36 @@ namespace com.draravan.jopt.member.unit.hours
     [Serializable]
 	[Implements(new string[] {"com.draravan.jopt.member.unit.hours.IWorkingHours"})]
     public partial class WorkingHours : AbstractDutyHours, IWorkingHours, IDutyHours, java.io.Serializable.__Interface, System.IComparable {
+        private bool isAvailableForStay;
+        // Working time limit in hours and distance limit in km; -1 means no limit.
+        private double maxHours;
+        private double maxDistance;
+        // Whether the route is closed, i.e. returns to the resource's location.
+        private bool iaw;
+        private Duration localStayCycleOptional;
+        private LocalDate localStayCycleStartOptional;
+        private Duration localMaxStartReductionTime;
+        private Duration localMaxStartReductionTimePillar;
+        private bool isReductionTimeIncludedInTotalWorkingTime;
+        private bool isOnlyUsedForDriving;
+        private bool isOnlyUsedForDrivingPillar;
+        private Duration idleTimeReductionTime;
+        private Duration maxPillarEndOverTime;
+        private Duration postTimeReductionTime;
+        private bool postTimeReductionTimeOnlyOnOvertime;
+        [Signature("Ljava/util/List<Lcom/draravan/jopt/member/unit/condition/workinghour/IWorkingHoursLevelConstraint;>;")]
+        private List wohConstraints;
+        [Signature("Ljava/util/List<Lcom/draravan/jopt/member/unit/condition/workinghour/multiconstraint/IWorkingHoursMultiConstraint;>;")]
+        private List wohMultiConstraints;
+        [Signature("Ljava/util/Map<Ljava/lang/Integer;Lcom/draravan/jopt/member/unit/color/NodeColorLimit;>;")]
+        private Map nodeColorCapacityMap;
+        [Signature("Ljava/util/Map<Ljava/lang/Class<+Lcom/draravan/jopt/member/unit/condition/IQualification;>;Lcom/draravan/jopt/member/unit/condition/IQualification;>;")]
+        private Map qualifications;
+        private IResourceDepot depot;
+        private Duration routeStartTimeHookDuration;
+        [Signature("Ljava/util/Map<Ljava/lang/String;Lcom/draravan/jopt/member/unit/nodeedge/reduced/ReducedNodeEdgeConnectorItem;>;")]
+        private Map toConnectionHooks;
+
         public WorkingHours(ZonedDateTime zdt1, ZonedDateTime zdt2) :
             base(zdt1, zdt2) {
             this.isAvailableForStay = false;
@@ -306,7 +336,7 @@ namespace com.draravan.jopt.member.unit.hours
             // d.toHours() truncates, so 7h45 becomes a limit of 7.0. A null d or q throws here
             // because neither is checked.
             this.setMaxHours((double) d.toHours());
-            this.setMaxDistanceKm(q.to((Unit) MetricPrefix.KILO(Units.wdr)).getValue().doubleValue());
+            this.setMaxDistanceKm(q.to((Unit) MetricPrefix.KILO(Units.METRE)).getValue().doubleValue());
         }
         [Obsolete]
         [Deprecated]
@@ -336,7 +366,7 @@ namespace com.draravan.jopt.member.unit.hours
             // Whole hours only, as above. The range endpoints must both be bounded, because
             // Guava's lowerEndpoint and upperEndpoint throw on an unbounded side.
             this.setMaxHours((double) d.toHours());
-            this.setMaxDistanceKm(q.to((Unit) MetricPrefix.KILO(Units.wdr)).getValue().doubleValue());
+            this.setMaxDistanceKm(q.to((Unit) MetricPrefix.KILO(Units.METRE)).getValue().doubleValue());
         }
  
         public WorkingHours(long l1, long l2, ZoneId zi) :
@@ -434,7 +464,7 @@ namespace com.draravan.jopt.member.unit.hours
         // double.
         private void applyMaxDistance(Quantity quantity)
         {
-            this.setMaxDistanceKm(quantity.to((Unit) MetricPrefix.KILO(Units.wdr)).getValue().doubleValue());
+            this.setMaxDistanceKm(quantity.to((Unit) MetricPrefix.KILO(Units.METRE)).getValue().doubleValue());
         }
  
         // This is the truncating conversion: 5400 s gives 1.0. Keep the two separate, because the
@@ -446,7 +476,7 @@ namespace com.draravan.jopt.member.unit.hours
  
         private void applyLegacyMaxDistance(Quantity quantity)
         {
-            this.setMaxDistanceKm(quantity.to((Unit) MetricPrefix.KILO(Units.wdr)).getValue().doubleValue());
+            this.setMaxDistanceKm(quantity.to((Unit) MetricPrefix.KILO(Units.METRE)).getValue().doubleValue());
         }
  
         // Null or negative is rejected with false and leaves any earlier value in place. Zero is
@@ -522,7 +552,7 @@ namespace com.draravan.jopt.member.unit.hours
         {
             if (q == null)
                 return;
-            this.setMaxDistanceKm(q.to((Unit) MetricPrefix.KILO(Units.wdr)).getValue().doubleValue());
+            this.setMaxDistanceKm(q.to((Unit) MetricPrefix.KILO(Units.METRE)).getValue().doubleValue());
         }
  
         public virtual double getMaxDistanceKm()
@@ -817,6 +847,86 @@ namespace com.draravan.jopt.member.unit.hours
         public virtual Optional getResourceDepot()
         {
             return Optional.ofNullable((object) this.depot);
+        }
+
+        // Qualifications are keyed by class. A type or expertise qualification is merged into the
+        // one already held (types not yet listed are added); the first one of its class is taken
+        // over as an own copy, so later changes to the argument do not reach these hours.
+        public virtual void addQualification(IQualification iq)
+        {
+            if (iq == null)
+                return;
+            java.lang.Class key = java.lang.Object.instancehelper_getClass(iq);
+            object existing = this.qualifications.get((object) key);
+            if (iq is TypeQualification typeQualification)
+            {
+                if (existing == null)
+                {
+                    TypeQualification own = new TypeQualification();
+                    ((java.lang.Iterable) typeQualification.getTypes()).forEach(new WorkingHours.TypeNameConsumer(own));
+                    this.qualifications.put((object) key, (object) own);
+                }
+                else
+                    ((java.lang.Iterable) typeQualification.getTypes()).forEach(new WorkingHours.TypeConsumer((TypeQualification) existing));
+                return;
+            }
+            if (iq is TypeWithExpertiseQualification expertiseQualification)
+            {
+                if (existing == null)
+                {
+                    TypeWithExpertiseQualification own = new TypeWithExpertiseQualification();
+                    ((java.lang.Iterable) expertiseQualification.getTypes()).forEach(new WorkingHours.ExpertiseAddConsumer(own));
+                    this.qualifications.put((object) key, (object) own);
+                }
+                else
+                    ((java.lang.Iterable) expertiseQualification.getTypes()).forEach(new WorkingHours.ExpertiseConsumer((TypeWithExpertiseQualification) existing));
+                return;
+            }
+            this.qualifications.put((object) key, (object) iq);
+        }
+
+        // Carries every limit, local setting and hook of from over to into. With withConditions
+        // the constraints, colour capacities, qualifications and the depot are carried over too;
+        // the constraint and depot objects are shared, not copied.
+        internal static IWorkingHours TakeOver(IWorkingHours from, IWorkingHours into, bool withConditions)
+        {
+            into.setIsAvailableForStay(from.getIsAvailableForStay());
+            into.setIsClosedRoute(from.isClosedRoute());
+            into.setIsPrefferedHour(from.isPrefferedHour());
+            if (from.getMaxHours() >= 0.0)
+                into.setMaxWorkingTime(Duration.ofMillis(java.lang.Math.round(from.getMaxHours() * 3600000.0)));
+            if (from.getMaxDistanceKm() >= 0.0)
+                into.setMaxDistance(tec.units.ri.quantity.Quantities.getQuantity(java.lang.Double.valueOf(from.getMaxDistanceKm()), MetricPrefix.KILO(Units.METRE)));
+            if (from.getLocalStayOutCycle().isPresent() && from.getLocalStayOutCycleStart().isPresent())
+                into.setLocalStayOutCycleDefinition((Duration) from.getLocalStayOutCycle().get(), (LocalDate) from.getLocalStayOutCycleStart().get());
+            if (from.getLocalMaxRouteStartReductionTimeMillis().isPresent())
+                into.setLocalMaxRouteStartReductionTime(Duration.ofMillis(((Long) from.getLocalMaxRouteStartReductionTimeMillis().get()).longValue()), ((java.lang.Boolean) from.isLocalReductionTimeOnlyUsedForDriving().get()).booleanValue());
+            if (from.getLocalMaxRouteStartReductionTimeMillisPillar().isPresent())
+                into.setLocalMaxRouteStartReductionTimePillar(Duration.ofMillis(((Long) from.getLocalMaxRouteStartReductionTimeMillisPillar().get()).longValue()), ((java.lang.Boolean) from.isLocalReductionTimeOnlyUsedForDrivingPillar().get()).booleanValue());
+            if (from.isLocalReductionTimeIncludedInWorkingTime().isPresent())
+                into.setLocalReductionTimeIsIncludedInWorkingTime(((java.lang.Boolean) from.isLocalReductionTimeIncludedInWorkingTime().get()).booleanValue());
+            if (from.getLocalFlexTimeMillis().isPresent())
+                into.setLocalFlexTime(Duration.ofMillis(((Long) from.getLocalFlexTimeMillis().get()).longValue()));
+            if (from.getLocalMaxFreePostWorkDrivingTerminationTimeMillis().isPresent())
+                into.setLocalMaxFreePostWorkDrivingTerminationTime(Duration.ofMillis(((Long) from.getLocalMaxFreePostWorkDrivingTerminationTimeMillis().get()).longValue()), ((java.lang.Boolean) from.isLocalOnlyApplyFreePostWorkDrivingOnOvertime().get()).booleanValue());
+            if (from.getLocalMaxPillarAfterHoursTime().isPresent())
+                into.setLocalMaxPillarAfterHoursTime(Duration.ofMillis(((Long) from.getLocalMaxPillarAfterHoursTime().get()).longValue()));
+            if (from.getRouteStartShiftMillisHook().isPresent())
+                into.setStartTimeHook(Duration.ofMillis(((Long) from.getRouteStartShiftMillisHook().get()).longValue()));
+            if (from.getConnectionHooks().isPresent())
+                into.setConnectionHooks(new HashMap((Map) from.getConnectionHooks().get()));
+            if (!withConditions)
+                return into;
+            for (Iterator it = from.getConstraints().iterator(); it.hasNext();)
+                into.addConstraint((IWorkingHoursLevelConstraint) it.next());
+            for (Iterator it = from.getMultiConstraints().iterator(); it.hasNext();)
+                into.addConstraint((IWorkingHoursMultiConstraint) it.next());
+            ((java.lang.Iterable) from.getNodeColorCapacityMap().values()).forEach(new WorkingHours.ColorCapacityConsumer(into));
+            for (Iterator it = from.getQualifications().values().iterator(); it.hasNext();)
+                into.addQualification((IQualification) it.next());
+            if (from.getResourceDepot().isPresent())
+                into.setResourceDepot((IResourceDepot) from.getResourceDepot().get());
+            return into;
         }
 
         // These wrap one method call each, so they can be passed to Optional.ifPresent or forEach.

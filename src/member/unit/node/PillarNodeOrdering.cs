@@ -81,7 +81,7 @@ namespace com.draravan.jopt.member.unit.node
 			/// </summary>
 			public Comparator thenComparing(Comparator other)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92((Comparator)this, other);
+				return Comparator.__DefaultMethods.thenComparing((Comparator)this, other);
 			}
 
 			public bool equals(object other)
@@ -91,32 +91,32 @@ namespace com.draravan.jopt.member.unit.node
 
 			public Comparator reversed()
 			{
-				return Comparator.__n0fc25931f46fc65a052dbe47((Comparator)this);
+				return Comparator.__DefaultMethods.reversed((Comparator)this);
 			}
 
 			public Comparator thenComparing(Function keyExtractor, Comparator keyComparator)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92((Comparator)this, keyExtractor, keyComparator);
+				return Comparator.__DefaultMethods.thenComparing((Comparator)this, keyExtractor, keyComparator);
 			}
 
 			public Comparator thenComparing(Function keyExtractor)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92((Comparator)this, keyExtractor);
+				return Comparator.__DefaultMethods.thenComparing((Comparator)this, keyExtractor);
 			}
 
 			public Comparator thenComparingInt(ToIntFunction keyExtractor)
 			{
-				return Comparator.__nb04b953c84fde04b7646fdaf((Comparator)this, keyExtractor);
+				return Comparator.__DefaultMethods.thenComparingInt((Comparator)this, keyExtractor);
 			}
 
 			public Comparator thenComparingLong(ToLongFunction keyExtractor)
 			{
-				return Comparator.__na9863834c1fecd6e3862a9ac((Comparator)this, keyExtractor);
+				return Comparator.__DefaultMethods.thenComparingLong((Comparator)this, keyExtractor);
 			}
 
 			public Comparator thenComparingDouble(ToDoubleFunction keyExtractor)
 			{
-				return Comparator.__nf585929e0bbd59de4c59f838((Comparator)this, keyExtractor);
+				return Comparator.__DefaultMethods.thenComparingDouble((Comparator)this, keyExtractor);
 			}
 		}
 	}

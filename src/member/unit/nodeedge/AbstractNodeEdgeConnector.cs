@@ -115,7 +115,6 @@ if (((AbstractNodeEdgeConnector) this).getNodeConnection(fromId, toId) == null)
 if (ibec == null)
 {
 string message = (string) "BackupConnector cannot be null";
-java.lang.Throwable.__n350b49d78442d68bfb57f494();
 throw new java.lang.IllegalStateException(message);
 }
 backUpConnector = ibec;
@@ -128,7 +127,6 @@ backUpConnector = ibec;
 if (iecp == null)
 {
 string message = (string) "ExternalConnectionProvider cannot be null";
-java.lang.Throwable.__n350b49d78442d68bfb57f494();
 throw new java.lang.IllegalStateException(message);
 }
 externalConnectionProvider = iecp;
@@ -202,7 +200,6 @@ return this.myTalbe.columnKeySet().contains((Object) str);
 	[Signature("()Ljava/util/List<Lcom/draravan/jopt/member/unit/nodeedge/INodeConnectorItem;>;")]
 	public virtual List getNodeConnections()
 {
-ArrayList.__n3f1040d18b54b1c2cd1e4b5e();
 // Returns a new list, so adding or removing items in it does not change the table.
 return (List) new ArrayList((Collection) this.myTalbe.values());
 }
@@ -237,7 +234,7 @@ this.putNodeConnection(str1, str2, inci);
 	public static implicit operator Serializable(AbstractNodeEdgeConnector connector)
 {
 Serializable result = default(Serializable);
-result.__n419d09ce27d40ccf8a2fb2a7 = connector;
+result.__ref = connector;
 return result;
 }
 
@@ -272,7 +269,7 @@ this.connector.putNodeConnection((INodeConnectorItem) item);
 		[System.Runtime.CompilerServices.SpecialName]
 public Consumer andThen(Consumer after)
 {
-return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) (object) this, after);
+return Consumer.__DefaultMethods.andThen((Consumer) (object) this, after);
 }
 internal NodeConnectorPutConsumer(AbstractNodeEdgeConnector connector)
 {
@@ -294,7 +291,7 @@ this.connector.putNodeConnectionIfNotExisting((INodeConnectorItem) item);
 		[System.Runtime.CompilerServices.SpecialName]
 public Consumer andThen(Consumer after)
 {
-return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer) (object) this, after);
+return Consumer.__DefaultMethods.andThen((Consumer) (object) this, after);
 }
 internal NodeConnectorPutIfAbsentConsumer(AbstractNodeEdgeConnector connector)
 {

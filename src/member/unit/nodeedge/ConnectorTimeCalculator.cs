@@ -28,7 +28,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			int endHour = slot.GetTimeDef().getEndTime().getHour();
 			// Distances are always converted to the same unit before they are summed, so samples
 			// given in different units can be averaged together.
-			double distance = slot.GetDistance().to(Units.wdr).getValue().doubleValue();
+			double distance = slot.GetDistance().to(Units.METRE).getValue().doubleValue();
 			long durationMillis = slot.GetDuration().toMillis();
 			// Hours are counted inclusively, so a slot from 22:00 to 01:00 gives a span of 3 and
 			// touches hours 22, 23, 0 and 1. A slot whose start and end hour are equal covers only
@@ -52,7 +52,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			// item still has a value outside the hourly lookup.
 			item.setIsCreatedOnTheFly(false);
 			item.doAutoCalculateTime(false);
-			item.setDistance(Quantities.getQuantity(Double.valueOf(averageDistance), Units.wdr));
+			item.setDistance(Quantities.getQuantity(Double.valueOf(averageDistance), Units.METRE));
 			item.setDrivingTime(Duration.ofMillis(averageDurationMillis));
 			List connections = (List)groups.stream().flatMap(new SlotsStreamer()).collect(Collectors.toList());
 			// A time store is built only when there is more than one slot across all groups. With
@@ -105,7 +105,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static double ToDistance(IDistanceAndDuration value)
 		{
-			return value.GetDistance().to(Units.wdr).getValue().doubleValue();
+			return value.GetDistance().to(Units.METRE).getValue().doubleValue();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -285,13 +285,13 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			[SpecialName]
 			public Function compose(Function before)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return Function.__DefaultMethods.compose(this, before);
 			}
 
 			[SpecialName]
 			public Function andThen(Function after)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -310,13 +310,13 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			[SpecialName]
 			public Function compose(Function before)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return Function.__DefaultMethods.compose(this, before);
 			}
 
 			[SpecialName]
 			public Function andThen(Function after)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -335,13 +335,13 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			[SpecialName]
 			public Function compose(Function before)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return Function.__DefaultMethods.compose(this, before);
 			}
 
 			[SpecialName]
 			public Function andThen(Function after)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -369,7 +369,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			[SpecialName]
 			public Consumer andThen(Consumer after)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+				return Consumer.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -388,13 +388,13 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			[SpecialName]
 			public Function compose(Function before)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return Function.__DefaultMethods.compose(this, before);
 			}
 
 			[SpecialName]
 			public Function andThen(Function after)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -416,7 +416,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			[SpecialName]
 			public Consumer andThen(Consumer after)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+				return Consumer.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -464,19 +464,19 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			[SpecialName]
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -498,7 +498,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			[SpecialName]
 			public Consumer andThen(Consumer after)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+				return Consumer.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -526,7 +526,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			[SpecialName]
 			public IntConsumer andThen(IntConsumer after)
 			{
-				return IntConsumer.__n371e0bbe69d3da72c8a9571a(this, after);
+				return IntConsumer.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -554,7 +554,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			[SpecialName]
 			public Consumer andThen(Consumer after)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+				return Consumer.__DefaultMethods.andThen(this, after);
 			}
 		}
 	}

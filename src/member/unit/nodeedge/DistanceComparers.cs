@@ -56,7 +56,7 @@ return com.draravan.jopt.member.unit.nodeedge.DistanceComparers.CompareDistance(
 		[System.Runtime.CompilerServices.SpecialName]
 public Comparator thenComparing(Comparator other)
 {
-return Comparator.__n992a14a2cb15bee3f22bad92((Comparator) (object) this, other);
+return Comparator.__DefaultMethods.thenComparing((Comparator) (object) this, other);
 }
 
 		[System.Runtime.CompilerServices.SpecialName]
@@ -68,37 +68,37 @@ return java.lang.Object.instancehelper_equals((object) this, other);
 		[System.Runtime.CompilerServices.SpecialName]
 public Comparator reversed()
 {
-return Comparator.__n0fc25931f46fc65a052dbe47((Comparator) (object) this);
+return Comparator.__DefaultMethods.reversed((Comparator) (object) this);
 }
 
 		[System.Runtime.CompilerServices.SpecialName]
 public Comparator thenComparing(global::java.util.function.Function keyExtractor, Comparator keyComparator)
 {
-return Comparator.__n992a14a2cb15bee3f22bad92((Comparator) (object) this, keyExtractor, keyComparator);
+return Comparator.__DefaultMethods.thenComparing((Comparator) (object) this, keyExtractor, keyComparator);
 }
 
 		[System.Runtime.CompilerServices.SpecialName]
 public Comparator thenComparing(global::java.util.function.Function keyExtractor)
 {
-return Comparator.__n992a14a2cb15bee3f22bad92((Comparator) (object) this, keyExtractor);
+return Comparator.__DefaultMethods.thenComparing((Comparator) (object) this, keyExtractor);
 }
 
 		[System.Runtime.CompilerServices.SpecialName]
 public Comparator thenComparingInt(global::java.util.function.ToIntFunction keyExtractor)
 {
-return Comparator.__nb04b953c84fde04b7646fdaf((Comparator) (object) this, keyExtractor);
+return Comparator.__DefaultMethods.thenComparingInt((Comparator) (object) this, keyExtractor);
 }
 
 		[System.Runtime.CompilerServices.SpecialName]
 public Comparator thenComparingLong(global::java.util.function.ToLongFunction keyExtractor)
 {
-return Comparator.__na9863834c1fecd6e3862a9ac((Comparator) (object) this, keyExtractor);
+return Comparator.__DefaultMethods.thenComparingLong((Comparator) (object) this, keyExtractor);
 }
 
 		[System.Runtime.CompilerServices.SpecialName]
 public Comparator thenComparingDouble(global::java.util.function.ToDoubleFunction keyExtractor)
 {
-return Comparator.__nf585929e0bbd59de4c59f838((Comparator) (object) this, keyExtractor);
+return Comparator.__DefaultMethods.thenComparingDouble((Comparator) (object) this, keyExtractor);
 }
 
 		internal DistanceComparer2()

@@ -77,7 +77,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			[SpecialName]
 			public Consumer andThen(Consumer after)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, after);
+				return Consumer.__DefaultMethods.andThen((Consumer)this, after);
 			}
 		}
 
@@ -101,19 +101,19 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			[SpecialName]
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, other);
+				return Predicate.__DefaultMethods.and((Predicate)this, other);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+				return Predicate.__DefaultMethods.negate((Predicate)this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, other);
+				return Predicate.__DefaultMethods.or((Predicate)this, other);
 			}
 		}
 
@@ -137,19 +137,19 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			[SpecialName]
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, other);
+				return Predicate.__DefaultMethods.and((Predicate)this, other);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+				return Predicate.__DefaultMethods.negate((Predicate)this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, other);
+				return Predicate.__DefaultMethods.or((Predicate)this, other);
 			}
 		}
 
@@ -170,7 +170,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			[SpecialName]
 			public Consumer andThen(Consumer after)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, after);
+				return Consumer.__DefaultMethods.andThen((Consumer)this, after);
 			}
 		}
 
@@ -191,7 +191,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			[SpecialName]
 			public Consumer andThen(Consumer after)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, after);
+				return Consumer.__DefaultMethods.andThen((Consumer)this, after);
 			}
 		}
 
@@ -215,7 +215,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			[SpecialName]
 			public Consumer andThen(Consumer after)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, after);
+				return Consumer.__DefaultMethods.andThen((Consumer)this, after);
 			}
 		}
 
@@ -239,7 +239,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			[SpecialName]
 			public Consumer andThen(Consumer after)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, after);
+				return Consumer.__DefaultMethods.andThen((Consumer)this, after);
 			}
 		}
 
@@ -260,7 +260,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			[SpecialName]
 			public Consumer andThen(Consumer after)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, after);
+				return Consumer.__DefaultMethods.andThen((Consumer)this, after);
 			}
 		}
 
@@ -281,7 +281,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			[SpecialName]
 			public Consumer andThen(Consumer after)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, after);
+				return Consumer.__DefaultMethods.andThen((Consumer)this, after);
 			}
 		}
 
@@ -305,19 +305,19 @@ namespace com.draravan.jopt.member.unit.nodeedge
 			[SpecialName]
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, other);
+				return Predicate.__DefaultMethods.and((Predicate)this, other);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+				return Predicate.__DefaultMethods.negate((Predicate)this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, other);
+				return Predicate.__DefaultMethods.or((Predicate)this, other);
 			}
 		}
 

@@ -315,7 +315,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 		public static implicit operator Serializable(NodeEdgeConnectorItem nodeEdgeConnectorItem)
 		{
 			Serializable wrapper;
-			wrapper.__n419d09ce27d40ccf8a2fb2a7 = nodeEdgeConnectorItem;
+			wrapper.__ref = nodeEdgeConnectorItem;
 			return wrapper;
 		}
 
@@ -323,7 +323,7 @@ namespace com.draravan.jopt.member.unit.nodeedge
 		public static implicit operator Cloneable(NodeEdgeConnectorItem nodeEdgeConnectorItem)
 		{
 			Cloneable wrapper;
-			wrapper.__n419d09ce27d40ccf8a2fb2a7 = nodeEdgeConnectorItem;
+			wrapper.__ref = nodeEdgeConnectorItem;
 			return wrapper;
 		}
 

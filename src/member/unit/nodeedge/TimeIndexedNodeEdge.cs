@@ -28,14 +28,14 @@ namespace com.draravan.jopt.member.unit.nodeedge
 		{
 			if (larr.Length != darr.Length)
 			{
-				global::java.lang.String s = "timeArray and distanceArray need to be of equal size";
+				string s = "timeArray and distanceArray need to be of equal size";
 				throw new global::java.lang.IllegalArgumentException(s);
 			}
 			// Example: 3 buckets need exactly 72 entries; bucket b at hour h is stored at index b
 			// * 24 + h.
 			if (larr.Length != ti.timeBuckets().size() * 24)
 			{
-				global::java.lang.String s2 = "timeArray and distanceArray need have 24 slots per bucket";
+				string s2 = "timeArray and distanceArray need have 24 slots per bucket";
 				throw new global::java.lang.IllegalArgumentException(s2);
 			}
 			timeIndexer = ti;

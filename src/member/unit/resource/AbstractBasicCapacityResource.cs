@@ -10,7 +10,6 @@ namespace com.draravan.jopt.member.unit.resource
     using global::com.draravan.jopt.member.unit.condition.type;
     using global::com.draravan.jopt.member.unit.condition.typewithexpertise;
     using global::com.draravan.jopt.member.unit.hours;
-    using global::com.draravan.jopt.utility.type;
     using global::IKVM.Attributes;
     using global::IKVM.Runtime;
     using global::ikvm.@internal;
@@ -24,6 +23,10 @@ namespace com.draravan.jopt.member.unit.resource
     using global::org.apache.logging.log4j;
     using global::tec.units.ri.quantity;
     using global::tec.units.ri.unit;
+    using TypeQualification = global::com.draravan.jopt.member.unit.condition.type.TypeQualification;
+    using TypeWithExpertise = global::com.draravan.jopt.member.unit.condition.typewithexpertise.TypeWithExpertise;
+    using TypeWithExpertiseQualification = global::com.draravan.jopt.member.unit.condition.typewithexpertise.TypeWithExpertiseQualification;
+    using WorkingHours = global::com.draravan.jopt.member.unit.hours.WorkingHours;
 
     /// <summary>
     /// Abstract implementation of IBasicResource
@@ -31,7 +34,7 @@ namespace com.draravan.jopt.member.unit.resource
 
     [Implements(new string[]{"com.draravan.jopt.member.unit.resource.IBasicResource"})]
     [Serializable]
-    public abstract class AbstractBasicCapacityResource : global::com.draravan.jopt.member.unit.resource.AbstractOptimizationElement, global::com.draravan.jopt.member.unit.resource.IBasicResource, Comparable, Serializable.__Interface
+    public abstract class AbstractBasicCapacityResource : global::com.draravan.jopt.member.unit.AbstractOptimizationElement, global::com.draravan.jopt.member.unit.resource.IBasicResource, Comparable, Serializable.__Interface
     {
 
         //  Variablen
@@ -313,9 +316,9 @@ namespace com.draravan.jopt.member.unit.resource
         [Signature("(Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;)V")]
         public virtual void setMaxWorkingDistance(Quantity q)
         {
-            // The distance is kept as a plain double in kilo-multiples of Units.wdr.
+            // The distance is kept as a plain double in kilo-multiples of Units.METRE.
             // getMaxWorkingDistance rebuilds a Quantity in the same unit.
-            this.maxGlobalDistanceKilometer = (double)((Quantity)q.to(MetricPrefix.KILO(Units.wdr))).getValue().doubleValue();
+            this.maxGlobalDistanceKilometer = (double)((Quantity)q.to(MetricPrefix.KILO(Units.METRE))).getValue().doubleValue();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -423,16 +426,16 @@ namespace com.draravan.jopt.member.unit.resource
         [Signature("()Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;")]
         public virtual Quantity getMaxWorkingDistance()
         {
-            return Quantities.getQuantity((Number)global::java.lang.Double.valueOf(this.getMaxDistance()), (Unit)MetricPrefix.KILO(Units.wdr));
+            return Quantities.getQuantity((Number)global::java.lang.Double.valueOf(this.getMaxDistance()), (Unit)MetricPrefix.KILO(Units.METRE));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Signature("(Ljavax/measure/Quantity<Ljavax/measure/quantity/Speed;>;)V")]
         public virtual void setAvgSpeed(Quantity q)
         {
-            // The speed is converted to Units.wep before the check, so a zero or negative value in
+            // The speed is converted to Units.METRE_PER_SECOND before the check, so a zero or negative value in
             // any unit falls back to the default.
-            double num = (double)((Quantity)q.to(Units.wep)).getValue().doubleValue();
+            double num = (double)((Quantity)q.to(Units.METRE_PER_SECOND)).getValue().doubleValue();
             if (num <= 0.0)
             {
                 logger.warn("Warning: Avg. Speed needs to bigger than zero. Using default value of 22 m/s.");
@@ -446,7 +449,7 @@ namespace com.draravan.jopt.member.unit.resource
         [Signature("()Ljavax/measure/Quantity<Ljavax/measure/quantity/Speed;>;")]
         public virtual Quantity getAverageSpeed()
         {
-            return Quantities.getQuantity((Number)global::java.lang.Double.valueOf(this.getAvgSpeed()), (Unit)Units.wep);
+            return Quantities.getQuantity((Number)global::java.lang.Double.valueOf(this.getAvgSpeed()), (Unit)Units.METRE_PER_SECOND);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -624,8 +627,8 @@ namespace com.draravan.jopt.member.unit.resource
         [Signature("(Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;)V")]
         public virtual void setAcceptableOverdistance(Quantity q)
         {
-            double num = (double)((Quantity)q.to(Units.wdr)).getValue().doubleValue();
-            // Values below -1 in the units of Units.wdr are logged and ignored, keeping the
+            double num = (double)((Quantity)q.to(Units.METRE)).getValue().doubleValue();
+            // Values below -1 in the units of Units.METRE are logged and ignored, keeping the
             // previous limit. Values from -1 up to just under 0 become 0, and all others are
             // stored as given.
             if (num < -1.0)
@@ -651,7 +654,7 @@ namespace com.draravan.jopt.member.unit.resource
         [Signature("(Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;)V")]
         public virtual void setStrictOverdistanceLimit(Quantity q)
         {
-            double num = (double)((Quantity)q.to(Units.wdr)).getValue().doubleValue();
+            double num = (double)((Quantity)q.to(Units.METRE)).getValue().doubleValue();
             // The same rule as setAcceptableOverdistance applies: values in [-1, 0) clamp to 0,
             // and values below -1 are ignored.
             if (num < -1.0)

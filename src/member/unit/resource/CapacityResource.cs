@@ -18,6 +18,7 @@ using javax.measure;
 using org.apache.logging.log4j;
 using tec.units.ri.quantity;
 using tec.units.ri.unit;
+using WorkingHours = com.draravan.jopt.member.unit.hours.WorkingHours;
 namespace com.draravan.jopt.member.unit.resource
 {
 	[Implements(new string[]

@@ -6,10 +6,8 @@ using javax.measure;
 using javax.measure.quantity;
 using com.draravan.jopt.config.types;
 using com.draravan.jopt.member.unit.condition;
-using com.draravan.jopt.member.unit.failureresolving.executive;
 using com.draravan.jopt.member.unit.relation;
 using java.util;
-using com.draravan.jopt.member.unit.optimplausiblity;
 
 namespace com.draravan.jopt.member.unit.resource
 {

@@ -121,7 +121,7 @@ namespace com.draravan.jopt.member.unit.resource
 
 			public global::java.util.Comparator thenComparing(global::java.util.Comparator obj)
 			{
-				return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, obj);
+				return global::java.util.Comparator.__DefaultMethods.thenComparing(this, obj);
 			}
 
 			public bool equals(object obj)
@@ -131,32 +131,32 @@ namespace com.draravan.jopt.member.unit.resource
 
 			public global::java.util.Comparator reversed()
 			{
-				return global::java.util.Comparator.__n0fc25931f46fc65a052dbe47(this);
+				return global::java.util.Comparator.__DefaultMethods.reversed(this);
 			}
 
 			public global::java.util.Comparator thenComparing(global::java.util.function.Function obj, global::java.util.Comparator obj2)
 			{
-				return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, obj, obj2);
+				return global::java.util.Comparator.__DefaultMethods.thenComparing(this, obj, obj2);
 			}
 
 			public global::java.util.Comparator thenComparing(global::java.util.function.Function obj)
 			{
-				return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, obj);
+				return global::java.util.Comparator.__DefaultMethods.thenComparing(this, obj);
 			}
 
 			public global::java.util.Comparator thenComparingInt(global::java.util.function.ToIntFunction obj)
 			{
-				return global::java.util.Comparator.__nb04b953c84fde04b7646fdaf(this, obj);
+				return global::java.util.Comparator.__DefaultMethods.thenComparingInt(this, obj);
 			}
 
 			public global::java.util.Comparator thenComparingLong(global::java.util.function.ToLongFunction obj)
 			{
-				return global::java.util.Comparator.__na9863834c1fecd6e3862a9ac(this, obj);
+				return global::java.util.Comparator.__DefaultMethods.thenComparingLong(this, obj);
 			}
 
 			public global::java.util.Comparator thenComparingDouble(global::java.util.function.ToDoubleFunction obj)
 			{
-				return global::java.util.Comparator.__nf585929e0bbd59de4c59f838(this, obj);
+				return global::java.util.Comparator.__DefaultMethods.thenComparingDouble(this, obj);
 			}
 		}
 
@@ -173,7 +173,7 @@ namespace com.draravan.jopt.member.unit.resource
 
 			public global::java.util.Comparator thenComparing(global::java.util.Comparator obj)
 			{
-				return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, obj);
+				return global::java.util.Comparator.__DefaultMethods.thenComparing(this, obj);
 			}
 
 			public bool equals(object obj)
@@ -183,32 +183,32 @@ namespace com.draravan.jopt.member.unit.resource
 
 			public global::java.util.Comparator reversed()
 			{
-				return global::java.util.Comparator.__n0fc25931f46fc65a052dbe47(this);
+				return global::java.util.Comparator.__DefaultMethods.reversed(this);
 			}
 
 			public global::java.util.Comparator thenComparing(global::java.util.function.Function obj, global::java.util.Comparator obj2)
 			{
-				return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, obj, obj2);
+				return global::java.util.Comparator.__DefaultMethods.thenComparing(this, obj, obj2);
 			}
 
 			public global::java.util.Comparator thenComparing(global::java.util.function.Function obj)
 			{
-				return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, obj);
+				return global::java.util.Comparator.__DefaultMethods.thenComparing(this, obj);
 			}
 
 			public global::java.util.Comparator thenComparingInt(global::java.util.function.ToIntFunction obj)
 			{
-				return global::java.util.Comparator.__nb04b953c84fde04b7646fdaf(this, obj);
+				return global::java.util.Comparator.__DefaultMethods.thenComparingInt(this, obj);
 			}
 
 			public global::java.util.Comparator thenComparingLong(global::java.util.function.ToLongFunction obj)
 			{
-				return global::java.util.Comparator.__na9863834c1fecd6e3862a9ac(this, obj);
+				return global::java.util.Comparator.__DefaultMethods.thenComparingLong(this, obj);
 			}
 
 			public global::java.util.Comparator thenComparingDouble(global::java.util.function.ToDoubleFunction obj)
 			{
-				return global::java.util.Comparator.__nf585929e0bbd59de4c59f838(this, obj);
+				return global::java.util.Comparator.__DefaultMethods.thenComparingDouble(this, obj);
 			}
 		}
 
@@ -228,7 +228,7 @@ namespace com.draravan.jopt.member.unit.resource
 
 			public global::java.util.Comparator thenComparing(global::java.util.Comparator obj)
 			{
-				return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, obj);
+				return global::java.util.Comparator.__DefaultMethods.thenComparing(this, obj);
 			}
 
 			public bool equals(object obj)
@@ -238,32 +238,32 @@ namespace com.draravan.jopt.member.unit.resource
 
 			public global::java.util.Comparator reversed()
 			{
-				return global::java.util.Comparator.__n0fc25931f46fc65a052dbe47(this);
+				return global::java.util.Comparator.__DefaultMethods.reversed(this);
 			}
 
 			public global::java.util.Comparator thenComparing(global::java.util.function.Function obj, global::java.util.Comparator obj2)
 			{
-				return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, obj, obj2);
+				return global::java.util.Comparator.__DefaultMethods.thenComparing(this, obj, obj2);
 			}
 
 			public global::java.util.Comparator thenComparing(global::java.util.function.Function obj)
 			{
-				return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, obj);
+				return global::java.util.Comparator.__DefaultMethods.thenComparing(this, obj);
 			}
 
 			public global::java.util.Comparator thenComparingInt(global::java.util.function.ToIntFunction obj)
 			{
-				return global::java.util.Comparator.__nb04b953c84fde04b7646fdaf(this, obj);
+				return global::java.util.Comparator.__DefaultMethods.thenComparingInt(this, obj);
 			}
 
 			public global::java.util.Comparator thenComparingLong(global::java.util.function.ToLongFunction obj)
 			{
-				return global::java.util.Comparator.__na9863834c1fecd6e3862a9ac(this, obj);
+				return global::java.util.Comparator.__DefaultMethods.thenComparingLong(this, obj);
 			}
 
 			public global::java.util.Comparator thenComparingDouble(global::java.util.function.ToDoubleFunction obj)
 			{
-				return global::java.util.Comparator.__nf585929e0bbd59de4c59f838(this, obj);
+				return global::java.util.Comparator.__DefaultMethods.thenComparingDouble(this, obj);
 			}
 		}
 	}

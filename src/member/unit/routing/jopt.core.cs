@@ -766,15 +766,15 @@ return com.draravan.jopt.member.unit.routing.RouteRedistributor.CannotActivateRo
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate and(global::java.util.function.Predicate i) {
-return global::java.util.function.Predicate.and(this, i);
+return global::java.util.function.Predicate.__DefaultMethods.and(this, i);
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate negate() {
-return global::java.util.function.Predicate.negate(this);
+return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate or(global::java.util.function.Predicate i) {
-return global::java.util.function.Predicate.or(this, i);
+return global::java.util.function.Predicate.__DefaultMethods.or(this, i);
 }
 }
 #endregion
@@ -799,7 +799,7 @@ com.draravan.jopt.member.unit.routing.RouteRedistributor.UnlockReachedPillar(thi
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Consumer andThen(global::java.util.function.Consumer i) {
-return global::java.util.function.Consumer.andThen(this, i);
+return global::java.util.function.Consumer.__DefaultMethods.andThen(this, i);
 }
 }
 #endregion
@@ -815,15 +815,15 @@ return com.draravan.jopt.member.unit.routing.RouteRedistributor.IsNodeForReset((
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate and(global::java.util.function.Predicate i) {
-return global::java.util.function.Predicate.and(this, i);
+return global::java.util.function.Predicate.__DefaultMethods.and(this, i);
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate negate() {
-return global::java.util.function.Predicate.negate(this);
+return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate or(global::java.util.function.Predicate i) {
-return global::java.util.function.Predicate.or(this, i);
+return global::java.util.function.Predicate.__DefaultMethods.or(this, i);
 }
 }
 #endregion
@@ -839,11 +839,11 @@ return com.draravan.jopt.member.unit.routing.RouteRedistributor.AsNodeForReset((
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Function compose(global::java.util.function.Function i) {
-return global::java.util.function.Function.compose(this, i);
+return global::java.util.function.Function.__DefaultMethods.compose(this, i);
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Function andThen(global::java.util.function.Function i) {
-return global::java.util.function.Function.andThen(this, i);
+return global::java.util.function.Function.__DefaultMethods.andThen(this, i);
 }
 }
 #endregion
@@ -859,7 +859,7 @@ com.draravan.jopt.member.unit.routing.RouteRedistributor.RefreshOptimizable((com
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Consumer andThen(global::java.util.function.Consumer i) {
-return global::java.util.function.Consumer.andThen(this, i);
+return global::java.util.function.Consumer.__DefaultMethods.andThen(this, i);
 }
 }
 #endregion
@@ -881,15 +881,15 @@ return com.draravan.jopt.member.unit.routing.RouteRedistributor.IsOtherRoute(thi
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate and(global::java.util.function.Predicate i) {
-return global::java.util.function.Predicate.and(this, i);
+return global::java.util.function.Predicate.__DefaultMethods.and(this, i);
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate negate() {
-return global::java.util.function.Predicate.negate(this);
+return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate or(global::java.util.function.Predicate i) {
-return global::java.util.function.Predicate.or(this, i);
+return global::java.util.function.Predicate.__DefaultMethods.or(this, i);
 }
 }
 #endregion
@@ -917,7 +917,7 @@ this.redistributor.SyncRouteToEntity(this.masterEntity, this.route, this.routeIn
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Consumer andThen(global::java.util.function.Consumer i) {
-return global::java.util.function.Consumer.andThen(this, i);
+return global::java.util.function.Consumer.__DefaultMethods.andThen(this, i);
 }
 }
 #endregion
@@ -939,7 +939,7 @@ com.draravan.jopt.member.unit.routing.RouteRedistributor.FinalizePillar(this.loc
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Consumer andThen(global::java.util.function.Consumer i) {
-return global::java.util.function.Consumer.andThen(this, i);
+return global::java.util.function.Consumer.__DefaultMethods.andThen(this, i);
 }
 }
 #endregion
@@ -958,7 +958,7 @@ com.draravan.jopt.member.unit.routing.RouteRedistributor.DeactivatePillar(this.l
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Consumer andThen(global::java.util.function.Consumer i) {
-return global::java.util.function.Consumer.andThen(this, i);
+return global::java.util.function.Consumer.__DefaultMethods.andThen(this, i);
 }
 }
 #endregion
@@ -974,15 +974,15 @@ return com.draravan.jopt.member.unit.routing.RouteRedistributor.IsNodeForRelease
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate and(global::java.util.function.Predicate i) {
-return global::java.util.function.Predicate.and(this, i);
+return global::java.util.function.Predicate.__DefaultMethods.and(this, i);
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate negate() {
-return global::java.util.function.Predicate.negate(this);
+return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate or(global::java.util.function.Predicate i) {
-return global::java.util.function.Predicate.or(this, i);
+return global::java.util.function.Predicate.__DefaultMethods.or(this, i);
 }
 }
 #endregion
@@ -998,11 +998,11 @@ return com.draravan.jopt.member.unit.routing.RouteRedistributor.AsNodeForRelease
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Function compose(global::java.util.function.Function i) {
-return global::java.util.function.Function.compose(this, i);
+return global::java.util.function.Function.__DefaultMethods.compose(this, i);
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Function andThen(global::java.util.function.Function i) {
-return global::java.util.function.Function.andThen(this, i);
+return global::java.util.function.Function.__DefaultMethods.andThen(this, i);
 }
 }
 #endregion
@@ -1021,7 +1021,7 @@ com.draravan.jopt.member.unit.routing.RouteRedistributor.LockNode(this.lockdownT
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Consumer andThen(global::java.util.function.Consumer i) {
-return global::java.util.function.Consumer.andThen(this, i);
+return global::java.util.function.Consumer.__DefaultMethods.andThen(this, i);
 }
 }
 #endregion
@@ -1040,15 +1040,15 @@ return com.draravan.jopt.member.unit.routing.RouteRedistributor.HasMissingElemen
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate and(global::java.util.function.Predicate i) {
-return global::java.util.function.Predicate.and(this, i);
+return global::java.util.function.Predicate.__DefaultMethods.and(this, i);
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate negate() {
-return global::java.util.function.Predicate.negate(this);
+return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate or(global::java.util.function.Predicate i) {
-return global::java.util.function.Predicate.or(this, i);
+return global::java.util.function.Predicate.__DefaultMethods.or(this, i);
 }
 }
 #endregion
@@ -1070,7 +1070,7 @@ com.draravan.jopt.member.unit.routing.RouteRedistributor.PrependMasterEntity(thi
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Consumer andThen(global::java.util.function.Consumer i) {
-return global::java.util.function.Consumer.andThen(this, i);
+return global::java.util.function.Consumer.__DefaultMethods.andThen(this, i);
 }
 }
 #endregion
@@ -1089,15 +1089,15 @@ return com.draravan.jopt.member.unit.routing.RouteRedistributor.IsRouteNotFinali
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate and(global::java.util.function.Predicate i) {
-return global::java.util.function.Predicate.and(this, i);
+return global::java.util.function.Predicate.__DefaultMethods.and(this, i);
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate negate() {
-return global::java.util.function.Predicate.negate(this);
+return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate or(global::java.util.function.Predicate i) {
-return global::java.util.function.Predicate.or(this, i);
+return global::java.util.function.Predicate.__DefaultMethods.or(this, i);
 }
 }
 #endregion
@@ -1122,7 +1122,7 @@ com.draravan.jopt.member.unit.routing.RouteRedistributor.FinalizeRouteOnEntity(t
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Consumer andThen(global::java.util.function.Consumer i) {
-return global::java.util.function.Consumer.andThen(this, i);
+return global::java.util.function.Consumer.__DefaultMethods.andThen(this, i);
 }
 }
 #endregion
@@ -1141,7 +1141,7 @@ com.draravan.jopt.member.unit.routing.RouteRedistributor.AssessEntity(this.costA
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Consumer andThen(global::java.util.function.Consumer i) {
-return global::java.util.function.Consumer.andThen(this, i);
+return global::java.util.function.Consumer.__DefaultMethods.andThen(this, i);
 }
 }
 #endregion
@@ -1166,7 +1166,7 @@ com.draravan.jopt.member.unit.routing.RouteRedistributor.RemoveElementsFromRoute
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Consumer andThen(global::java.util.function.Consumer i) {
-return global::java.util.function.Consumer.andThen(this, i);
+return global::java.util.function.Consumer.__DefaultMethods.andThen(this, i);
 }
 }
 #endregion
@@ -1194,15 +1194,15 @@ return com.draravan.jopt.member.unit.routing.RouteRedistributor.NeedsRedistribut
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate and(global::java.util.function.Predicate i) {
-return global::java.util.function.Predicate.and(this, i);
+return global::java.util.function.Predicate.__DefaultMethods.and(this, i);
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate negate() {
-return global::java.util.function.Predicate.negate(this);
+return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate or(global::java.util.function.Predicate i) {
-return global::java.util.function.Predicate.or(this, i);
+return global::java.util.function.Predicate.__DefaultMethods.or(this, i);
 }
 }
 #endregion
@@ -1227,7 +1227,7 @@ this.redistributor.SyncRouteOf(this.masterEntity, this.slaveEntity, (com.drarava
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Consumer andThen(global::java.util.function.Consumer i) {
-return global::java.util.function.Consumer.andThen(this, i);
+return global::java.util.function.Consumer.__DefaultMethods.andThen(this, i);
 }
 }
 #endregion
@@ -1249,15 +1249,15 @@ return com.draravan.jopt.member.unit.routing.RouteRedistributor.IsDifferentRoute
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate and(global::java.util.function.Predicate i) {
-return global::java.util.function.Predicate.and(this, i);
+return global::java.util.function.Predicate.__DefaultMethods.and(this, i);
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate negate() {
-return global::java.util.function.Predicate.negate(this);
+return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate or(global::java.util.function.Predicate i) {
-return global::java.util.function.Predicate.or(this, i);
+return global::java.util.function.Predicate.__DefaultMethods.or(this, i);
 }
 }
 #endregion
@@ -1294,7 +1294,7 @@ this.redistributor.MoveElementsToEntity(this.masterEntity, this.route, this.elem
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Consumer andThen(global::java.util.function.Consumer i) {
-return global::java.util.function.Consumer.andThen(this, i);
+return global::java.util.function.Consumer.__DefaultMethods.andThen(this, i);
 }
 }
 #endregion
@@ -1316,7 +1316,7 @@ com.draravan.jopt.member.unit.routing.RouteRedistributor.ApplyElementLockdownTim
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Consumer andThen(global::java.util.function.Consumer i) {
-return global::java.util.function.Consumer.andThen(this, i);
+return global::java.util.function.Consumer.__DefaultMethods.andThen(this, i);
 }
 }
 #endregion
@@ -1338,7 +1338,7 @@ com.draravan.jopt.member.unit.routing.RouteRedistributor.LockPillar(this.lockdow
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Consumer andThen(global::java.util.function.Consumer i) {
-return global::java.util.function.Consumer.andThen(this, i);
+return global::java.util.function.Consumer.__DefaultMethods.andThen(this, i);
 }
 }
 #endregion
@@ -1357,15 +1357,15 @@ return com.draravan.jopt.member.unit.routing.RouteRedistributor.HasUnsharedEleme
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate and(global::java.util.function.Predicate i) {
-return global::java.util.function.Predicate.and(this, i);
+return global::java.util.function.Predicate.__DefaultMethods.and(this, i);
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate negate() {
-return global::java.util.function.Predicate.negate(this);
+return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate or(global::java.util.function.Predicate i) {
-return global::java.util.function.Predicate.or(this, i);
+return global::java.util.function.Predicate.__DefaultMethods.or(this, i);
 }
 }
 #endregion
@@ -1387,7 +1387,7 @@ com.draravan.jopt.member.unit.routing.RouteRedistributor.PrependEntity(this.enti
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Consumer andThen(global::java.util.function.Consumer i) {
-return global::java.util.function.Consumer.andThen(this, i);
+return global::java.util.function.Consumer.__DefaultMethods.andThen(this, i);
 }
 }
 #endregion
@@ -1412,7 +1412,7 @@ com.draravan.jopt.member.unit.routing.RouteRedistributor.RemoveElementsFromEntit
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Consumer andThen(global::java.util.function.Consumer i) {
-return global::java.util.function.Consumer.andThen(this, i);
+return global::java.util.function.Consumer.__DefaultMethods.andThen(this, i);
 }
 }
 #endregion
@@ -1434,7 +1434,7 @@ com.draravan.jopt.member.unit.routing.RouteRedistributor.ApplyLockdownToElements
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Consumer andThen(global::java.util.function.Consumer i) {
-return global::java.util.function.Consumer.andThen(this, i);
+return global::java.util.function.Consumer.__DefaultMethods.andThen(this, i);
 }
 }
 #endregion
@@ -1450,15 +1450,15 @@ return com.draravan.jopt.member.unit.routing.RouteRedistributor.IsNodeForLockdow
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate and(global::java.util.function.Predicate i) {
-return global::java.util.function.Predicate.and(this, i);
+return global::java.util.function.Predicate.__DefaultMethods.and(this, i);
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate negate() {
-return global::java.util.function.Predicate.negate(this);
+return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate or(global::java.util.function.Predicate i) {
-return global::java.util.function.Predicate.or(this, i);
+return global::java.util.function.Predicate.__DefaultMethods.or(this, i);
 }
 }
 #endregion
@@ -1474,11 +1474,11 @@ return com.draravan.jopt.member.unit.routing.RouteRedistributor.AsNodeForLockdow
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Function compose(global::java.util.function.Function i) {
-return global::java.util.function.Function.compose(this, i);
+return global::java.util.function.Function.__DefaultMethods.compose(this, i);
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Function andThen(global::java.util.function.Function i) {
-return global::java.util.function.Function.andThen(this, i);
+return global::java.util.function.Function.__DefaultMethods.andThen(this, i);
 }
 }
 #endregion
@@ -1497,7 +1497,7 @@ com.draravan.jopt.member.unit.routing.RouteRedistributor.ApplyLockdownTime(this.
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Consumer andThen(global::java.util.function.Consumer i) {
-return global::java.util.function.Consumer.andThen(this, i);
+return global::java.util.function.Consumer.__DefaultMethods.andThen(this, i);
 }
 }
 #endregion
@@ -1516,7 +1516,7 @@ com.draravan.jopt.member.unit.routing.RouteRedistributor.SetPillarLockdownTime(t
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Consumer andThen(global::java.util.function.Consumer i) {
-return global::java.util.function.Consumer.andThen(this, i);
+return global::java.util.function.Consumer.__DefaultMethods.andThen(this, i);
 }
 }
 #endregion
@@ -1532,15 +1532,15 @@ return com.draravan.jopt.member.unit.routing.RouteRedistributor.IsNodeForElement
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate and(global::java.util.function.Predicate i) {
-return global::java.util.function.Predicate.and(this, i);
+return global::java.util.function.Predicate.__DefaultMethods.and(this, i);
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate negate() {
-return global::java.util.function.Predicate.negate(this);
+return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate or(global::java.util.function.Predicate i) {
-return global::java.util.function.Predicate.or(this, i);
+return global::java.util.function.Predicate.__DefaultMethods.or(this, i);
 }
 }
 #endregion
@@ -1556,11 +1556,11 @@ return com.draravan.jopt.member.unit.routing.RouteRedistributor.AsNodeForElement
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Function compose(global::java.util.function.Function i) {
-return global::java.util.function.Function.compose(this, i);
+return global::java.util.function.Function.__DefaultMethods.compose(this, i);
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Function andThen(global::java.util.function.Function i) {
-return global::java.util.function.Function.andThen(this, i);
+return global::java.util.function.Function.__DefaultMethods.andThen(this, i);
 }
 }
 #endregion
@@ -1579,7 +1579,7 @@ com.draravan.jopt.member.unit.routing.RouteRedistributor.ApplyElementLockdownTim
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Consumer andThen(global::java.util.function.Consumer i) {
-return global::java.util.function.Consumer.andThen(this, i);
+return global::java.util.function.Consumer.__DefaultMethods.andThen(this, i);
 }
 }
 #endregion
@@ -1601,15 +1601,15 @@ return this.elements.contains((com.draravan.jopt.member.unit.IOptimizationElemen
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate and(global::java.util.function.Predicate i) {
-return global::java.util.function.Predicate.and(this, i);
+return global::java.util.function.Predicate.__DefaultMethods.and(this, i);
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate negate() {
-return global::java.util.function.Predicate.negate(this);
+return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate or(global::java.util.function.Predicate i) {
-return global::java.util.function.Predicate.or(this, i);
+return global::java.util.function.Predicate.__DefaultMethods.or(this, i);
 }
 }
 #endregion
@@ -1631,15 +1631,15 @@ return this.pillars.contains((com.draravan.jopt.member.unit.node.IPillarNode)i);
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate and(global::java.util.function.Predicate i) {
-return global::java.util.function.Predicate.and(this, i);
+return global::java.util.function.Predicate.__DefaultMethods.and(this, i);
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate negate() {
-return global::java.util.function.Predicate.negate(this);
+return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Predicate or(global::java.util.function.Predicate i) {
-return global::java.util.function.Predicate.or(this, i);
+return global::java.util.function.Predicate.__DefaultMethods.or(this, i);
 }
 }
 #endregion
@@ -1658,7 +1658,7 @@ com.draravan.jopt.member.unit.routing.RouteRedistributor.SetNodeLockdownTime(thi
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Consumer andThen(global::java.util.function.Consumer i) {
-return global::java.util.function.Consumer.andThen(this, i);
+return global::java.util.function.Consumer.__DefaultMethods.andThen(this, i);
 }
 }
 #endregion
@@ -1677,7 +1677,7 @@ com.draravan.jopt.member.unit.routing.RouteRedistributor.SetReleasedPillarLockdo
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Consumer andThen(global::java.util.function.Consumer i) {
-return global::java.util.function.Consumer.andThen(this, i);
+return global::java.util.function.Consumer.__DefaultMethods.andThen(this, i);
 }
 }
 #endregion
@@ -1696,7 +1696,7 @@ com.draravan.jopt.member.unit.routing.RouteRedistributor.SetFinalizedPillarLockd
 }
 
 [global::System.Runtime.CompilerServices.SpecialNameAttribute()] public global::java.util.function.Consumer andThen(global::java.util.function.Consumer i) {
-return global::java.util.function.Consumer.andThen(this, i);
+return global::java.util.function.Consumer.__DefaultMethods.andThen(this, i);
 }
 }
 #endregion

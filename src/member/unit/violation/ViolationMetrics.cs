@@ -1026,12 +1026,12 @@ namespace com.draravan.jopt.member.unit.violation
 			/// </summary>
 			public Function compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+				return Function.__DefaultMethods.compose((Function)this, other);
 			}
 
 			public Function andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+				return Function.__DefaultMethods.andThen((Function)this, other);
 			}
 		}
 	}

@@ -10,6 +10,7 @@ namespace com.draravan.jopt.revision.@operator.a
 	{
 		new bool IsAllowed(global::com.draravan.jopt.member.bucket.entity.IEntity ie, int i1, int i2);
 
-		new bool CanApply(global::com.draravan.jopt.member.bucket.entity.IEntity ie, int i1, int i2);
+		// The same check under its other name; the implementations provide IsAllowed.
+		new bool CanApply(global::com.draravan.jopt.member.bucket.entity.IEntity ie, int i1, int i2) => IsAllowed(ie, i1, i2);
 	}
 }

@@ -22,7 +22,7 @@ namespace com.draravan.jopt.revision.@operator.b
         private static ikvm.@internal.CallerID callerId;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public RepeatedOperator(com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ieca, com.draravan.jopt.revision.@operator.c e, int i)
+        public RepeatedOperator(com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ieca, com.draravan.jopt.revision.@operator.RequestOperator e, int i)
             : base(ieca)
         {
             this.repetitions = 1;

@@ -174,19 +174,19 @@ namespace com.draravan.jopt.revision.@operator.d
             [SpecialName]
             public Predicate and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return Predicate.__DefaultMethods.and(this, other);
             }
 
             [SpecialName]
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
 
             [SpecialName]
             public Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return Predicate.__DefaultMethods.or(this, other);
             }
         }
 
@@ -208,7 +208,7 @@ namespace com.draravan.jopt.revision.@operator.d
             [SpecialName]
             public Consumer andThen(Consumer after)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                return Consumer.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -230,7 +230,7 @@ namespace com.draravan.jopt.revision.@operator.d
             [SpecialName]
             public Consumer andThen(Consumer after)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                return Consumer.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -252,19 +252,19 @@ namespace com.draravan.jopt.revision.@operator.d
             [SpecialName]
             public Predicate and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return Predicate.__DefaultMethods.and(this, other);
             }
 
             [SpecialName]
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
 
             [SpecialName]
             public Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return Predicate.__DefaultMethods.or(this, other);
             }
         }
     }

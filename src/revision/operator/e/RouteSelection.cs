@@ -632,17 +632,17 @@ namespace com.draravan.jopt.revision.@operator.e
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 
 			private readonly com.draravan.jopt.member.bucket.route.ILogicEntityRoute route;
@@ -666,17 +666,17 @@ namespace com.draravan.jopt.revision.@operator.e
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 
 			private readonly com.draravan.jopt.member.bucket.route.ILogicEntityRoute route;
@@ -700,17 +700,17 @@ namespace com.draravan.jopt.revision.@operator.e
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 
 			private readonly com.draravan.jopt.member.bucket.route.ILogicEntityRoute route;
@@ -733,17 +733,17 @@ namespace com.draravan.jopt.revision.@operator.e
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 
 			private readonly com.draravan.jopt.member.unit.hours.TimeWindow timeWindow;
@@ -762,17 +762,17 @@ namespace com.draravan.jopt.revision.@operator.e
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -789,17 +789,17 @@ namespace com.draravan.jopt.revision.@operator.e
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -816,17 +816,17 @@ namespace com.draravan.jopt.revision.@operator.e
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -847,17 +847,17 @@ namespace com.draravan.jopt.revision.@operator.e
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -874,7 +874,7 @@ namespace com.draravan.jopt.revision.@operator.e
 
 			public BiFunction andThen(Function after)
 			{
-				return BiFunction.__n371e0bbe69d3da72c8a9571a(this, after);
+				return BiFunction.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -891,12 +891,12 @@ namespace com.draravan.jopt.revision.@operator.e
 
 			public Function compose(Function before)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return Function.__DefaultMethods.compose(this, before);
 			}
 
 			public Function andThen(Function after)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -948,12 +948,12 @@ namespace com.draravan.jopt.revision.@operator.e
 
 			public Function compose(Function before)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return Function.__DefaultMethods.compose(this, before);
 			}
 
 			public Function andThen(Function after)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return Function.__DefaultMethods.andThen(this, after);
 			}
 
 			private readonly com.draravan.jopt.member.bucket.entity.IEntity entity;
@@ -972,12 +972,12 @@ namespace com.draravan.jopt.revision.@operator.e
 
 			public Function compose(Function before)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return Function.__DefaultMethods.compose(this, before);
 			}
 
 			public Function andThen(Function after)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -994,12 +994,12 @@ namespace com.draravan.jopt.revision.@operator.e
 
 			public Function compose(Function before)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return Function.__DefaultMethods.compose(this, before);
 			}
 
 			public Function andThen(Function after)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 

@@ -12,6 +12,28 @@ namespace com.draravan.jopt.revision.@operator.e {
         {
             return global::java.util.stream.Collectors.toCollection(new global::com.draravan.jopt.revision.@operator.e.StreamHelper.ArrayListSupplier(capacity));
         }
+        /// <summary>
+        /// Draws an operator from the selector and requests it with as many entities as it needs,
+        /// each taken from the supplier (without one, the list's first entity); the results are
+        /// assessed. With reselect on, a result holding only entities already in the list (nothing
+        /// new) is dropped and another operator drawn, at most numReselects times.
+        /// </summary>
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/member/bucket/entity/IEntity;>;Ljava/util/function/Supplier<Lcom/draravan/jopt/member/bucket/entity/IEntity;>;Lcom/draravan/jopt/revision/algorithm/heuristic/helper/operatorselection/IOperatorSelector;Lcom/draravan/jopt/assessment/costassessor/IEntityCostAssessor;ZI)Ljava/util/List<Lcom/draravan/jopt/member/bucket/entity/IEntity;>;")]
+        public static global::java.util.List ncl(global::java.util.List entities, global::java.util.function.Supplier supplier, global::com.draravan.jopt.revision.algorithm.heuristic.helper.operatorselection.IOperatorSelector ios, global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor assessor, bool reselect, int numReselects)
+        {
+            global::java.util.function.IntFunction source = supplier != null ? new global::com.draravan.jopt.revision.@operator.e.StreamHelper.SupplierItemFunction(supplier) : new global::com.draravan.jopt.revision.@operator.e.StreamHelper.ListItemFunction(entities);
+            global::java.util.List result;
+            int reselects = 0;
+            do {
+                global::com.draravan.jopt.revision.@operator.IOperator op = ios.select();
+                int required = op.getNumRequiredEntites();
+                global::java.util.List input = (global::java.util.List)global::java.util.stream.IntStream.range(0, required).mapToObj(source).collect(CreateArrayListCollector(required));
+                result = op.request(input);
+                ((global::java.util.Collection)result).stream().forEach(new global::com.draravan.jopt.revision.@operator.e.StreamHelper.AssessConsumer(assessor));
+            } while (reselect && reselects++ < numReselects && ((global::java.util.Collection)result).stream().allMatch(new global::com.draravan.jopt.revision.@operator.e.StreamHelper.ContainsPredicate(entities)));
+            return result;
+        }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Synthetic)]
         private static void assess(global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor assessor, global::com.draravan.jopt.member.bucket.entity.IEntity entity)
@@ -103,19 +125,19 @@ namespace com.draravan.jopt.revision.@operator.e {
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
             #endregion
         }
@@ -140,7 +162,7 @@ namespace com.draravan.jopt.revision.@operator.e {
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
             {
-                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Consumer.__DefaultMethods.andThen(this, after);
             }
             #endregion
         }

@@ -94,7 +94,7 @@ namespace com.draravan.jopt.util.cluster.Metrics
         {
             // Both values are converted to the kilo form of the same unit before comparing, so
             // quantities given in different prefixes compare correctly.
-            return k.to(tec.units.ri.unit.MetricPrefix.KILO(tec.units.ri.unit.Units.wdr)).getValue().doubleValue() <= l.to(tec.units.ri.unit.MetricPrefix.KILO(tec.units.ri.unit.Units.wdr)).getValue().doubleValue();
+            return k.to(tec.units.ri.unit.MetricPrefix.KILO(tec.units.ri.unit.Units.METRE)).getValue().doubleValue() <= l.to(tec.units.ri.unit.MetricPrefix.KILO(tec.units.ri.unit.Units.METRE)).getValue().doubleValue();
         }
 
         private static int CompareLongPairs(org.apache.commons.lang3.tuple.Pair k, org.apache.commons.lang3.tuple.Pair l)
@@ -109,15 +109,15 @@ namespace com.draravan.jopt.util.cluster.Metrics
             // Flat-earth distance between the representative elements of both clusters, given as
             // longitude and then latitude for each.
             double num = (double)com.draravan.jopt.member.unit.nodeedge.NodeEdgeConnector.distancePlacePlaceFlatEarth(((com.draravan.jopt.member.unit.IOptimizationElement)k.b()).getLongitude(), ((com.draravan.jopt.member.unit.IOptimizationElement)k.b()).getLatitude(), ((com.draravan.jopt.member.unit.IOptimizationElement)l.b()).getLongitude(), ((com.draravan.jopt.member.unit.IOptimizationElement)l.b()).getLatitude());
-            return tec.units.ri.quantity.Quantities.getQuantity((java.lang.Number)java.lang.Double.valueOf(num), tec.units.ri.unit.Units.wdr);
+            return tec.units.ri.quantity.Quantities.getQuantity((java.lang.Number)java.lang.Double.valueOf(num), tec.units.ri.unit.Units.METRE);
         }
 
         private static int CompareDistancePairs(org.apache.commons.lang3.tuple.Pair k, org.apache.commons.lang3.tuple.Pair l)
         {
             // Pair values must be Quantity, and they are converted to one unit before comparing so
             // mixed prefixes sort correctly.
-            double num = (double)((javax.measure.Quantity)k.getValue()).to(tec.units.ri.unit.Units.wdr).getValue().doubleValue();
-            double num2 = (double)((javax.measure.Quantity)l.getValue()).to(tec.units.ri.unit.Units.wdr).getValue().doubleValue();
+            double num = (double)((javax.measure.Quantity)k.getValue()).to(tec.units.ri.unit.Units.METRE).getValue().doubleValue();
+            double num2 = (double)((javax.measure.Quantity)l.getValue()).to(tec.units.ri.unit.Units.METRE).getValue().doubleValue();
             return java.lang.Double.compare(num, num2);
         }
 
@@ -221,7 +221,7 @@ namespace com.draravan.jopt.util.cluster.Metrics
 
             public java.util.Comparator thenComparing(java.util.Comparator function)
             {
-                return java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, function);
+                return java.util.Comparator.__DefaultMethods.thenComparing(this, function);
             }
 
             public bool equals(object @object)
@@ -231,32 +231,32 @@ namespace com.draravan.jopt.util.cluster.Metrics
 
             public java.util.Comparator reversed()
             {
-                return java.util.Comparator.__n0fc25931f46fc65a052dbe47(this);
+                return java.util.Comparator.__DefaultMethods.reversed(this);
             }
 
             public java.util.Comparator thenComparing(java.util.function.Function function, java.util.Comparator comparator)
             {
-                return java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, function, comparator);
+                return java.util.Comparator.__DefaultMethods.thenComparing(this, function, comparator);
             }
 
             public java.util.Comparator thenComparing(java.util.function.Function function)
             {
-                return java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, function);
+                return java.util.Comparator.__DefaultMethods.thenComparing(this, function);
             }
 
             public java.util.Comparator thenComparingInt(java.util.function.ToIntFunction function)
             {
-                return java.util.Comparator.__nb04b953c84fde04b7646fdaf(this, function);
+                return java.util.Comparator.__DefaultMethods.thenComparingInt(this, function);
             }
 
             public java.util.Comparator thenComparingLong(java.util.function.ToLongFunction function)
             {
-                return java.util.Comparator.__na9863834c1fecd6e3862a9ac(this, function);
+                return java.util.Comparator.__DefaultMethods.thenComparingLong(this, function);
             }
 
             public java.util.Comparator thenComparingDouble(java.util.function.ToDoubleFunction function)
             {
-                return java.util.Comparator.__nf585929e0bbd59de4c59f838(this, function);
+                return java.util.Comparator.__DefaultMethods.thenComparingDouble(this, function);
             }
         }
 
@@ -277,7 +277,7 @@ namespace com.draravan.jopt.util.cluster.Metrics
 
             public java.util.Comparator thenComparing(java.util.Comparator function)
             {
-                return java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, function);
+                return java.util.Comparator.__DefaultMethods.thenComparing(this, function);
             }
 
             public bool equals(object @object)
@@ -287,32 +287,32 @@ namespace com.draravan.jopt.util.cluster.Metrics
 
             public java.util.Comparator reversed()
             {
-                return java.util.Comparator.__n0fc25931f46fc65a052dbe47(this);
+                return java.util.Comparator.__DefaultMethods.reversed(this);
             }
 
             public java.util.Comparator thenComparing(java.util.function.Function function, java.util.Comparator comparator)
             {
-                return java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, function, comparator);
+                return java.util.Comparator.__DefaultMethods.thenComparing(this, function, comparator);
             }
 
             public java.util.Comparator thenComparing(java.util.function.Function function)
             {
-                return java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, function);
+                return java.util.Comparator.__DefaultMethods.thenComparing(this, function);
             }
 
             public java.util.Comparator thenComparingInt(java.util.function.ToIntFunction function)
             {
-                return java.util.Comparator.__nb04b953c84fde04b7646fdaf(this, function);
+                return java.util.Comparator.__DefaultMethods.thenComparingInt(this, function);
             }
 
             public java.util.Comparator thenComparingLong(java.util.function.ToLongFunction function)
             {
-                return java.util.Comparator.__na9863834c1fecd6e3862a9ac(this, function);
+                return java.util.Comparator.__DefaultMethods.thenComparingLong(this, function);
             }
 
             public java.util.Comparator thenComparingDouble(java.util.function.ToDoubleFunction function)
             {
-                return java.util.Comparator.__nf585929e0bbd59de4c59f838(this, function);
+                return java.util.Comparator.__DefaultMethods.thenComparingDouble(this, function);
             }
         }
 
@@ -329,7 +329,7 @@ namespace com.draravan.jopt.util.cluster.Metrics
 
             public java.util.function.BiFunction andThen(java.util.function.Function function)
             {
-                return java.util.function.BiFunction.__n371e0bbe69d3da72c8a9571a(this, function);
+                return java.util.function.BiFunction.__DefaultMethods.andThen(this, function);
             }
         }
 
@@ -353,7 +353,7 @@ namespace com.draravan.jopt.util.cluster.Metrics
 
             public java.util.function.BiFunction andThen(java.util.function.Function k)
             {
-                return java.util.function.BiFunction.__n371e0bbe69d3da72c8a9571a(this, k);
+                return java.util.function.BiFunction.__DefaultMethods.andThen(this, k);
             }
         }
 
@@ -374,17 +374,17 @@ namespace com.draravan.jopt.util.cluster.Metrics
 
             public java.util.function.BiPredicate @and(java.util.function.BiPredicate predicate)
             {
-                return java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, predicate);
+                return java.util.function.BiPredicate.__DefaultMethods.and(this, predicate);
             }
 
             public java.util.function.BiPredicate negate()
             {
-                return java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
 
             public java.util.function.BiPredicate @or(java.util.function.BiPredicate predicate)
             {
-                return java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, predicate);
+                return java.util.function.BiPredicate.__DefaultMethods.or(this, predicate);
             }
         }
 
@@ -405,17 +405,17 @@ namespace com.draravan.jopt.util.cluster.Metrics
 
             public java.util.function.BiPredicate @and(java.util.function.BiPredicate predicate)
             {
-                return java.util.function.BiPredicate.__n25bf7eae7cd432260432898c(this, predicate);
+                return java.util.function.BiPredicate.__DefaultMethods.and(this, predicate);
             }
 
             public java.util.function.BiPredicate negate()
             {
-                return java.util.function.BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.BiPredicate.__DefaultMethods.negate(this);
             }
 
             public java.util.function.BiPredicate @or(java.util.function.BiPredicate predicate)
             {
-                return java.util.function.BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, predicate);
+                return java.util.function.BiPredicate.__DefaultMethods.or(this, predicate);
             }
         }
 
@@ -435,7 +435,7 @@ namespace com.draravan.jopt.util.cluster.Metrics
 
             public java.util.function.BiFunction andThen(java.util.function.Function function)
             {
-                return java.util.function.BiFunction.__n371e0bbe69d3da72c8a9571a(this, function);
+                return java.util.function.BiFunction.__DefaultMethods.andThen(this, function);
             }
         }
 
@@ -459,7 +459,7 @@ namespace com.draravan.jopt.util.cluster.Metrics
 
             public java.util.function.BiFunction andThen(java.util.function.Function k)
             {
-                return java.util.function.BiFunction.__n371e0bbe69d3da72c8a9571a(this, k);
+                return java.util.function.BiFunction.__DefaultMethods.andThen(this, k);
             }
         }
     }

@@ -24,7 +24,7 @@ namespace com.draravan.jopt.util.cluster.Metrics
             com.draravan.jopt.member.unit.hours.TimeWindow window2 = com.draravan.jopt.util.EntityRouting2.EntityRouteHelper.MergeTimeWindows(second.getDutyHours());
             // Groups whose merged hours never overlap get 5,000,000 added in the same unit as the
             // distance, so they sort behind any pair that does overlap. Overlapping groups add 0.
-            javax.measure.Quantity penalty = !com.draravan.jopt.member.unit.hours.TimeWindow.hasOverlap(window, window2) ? tec.units.ri.quantity.Quantities.getQuantity((java.lang.Number)java.lang.Integer.valueOf(5000000), tec.units.ri.unit.Units.wdr) : tec.units.ri.quantity.Quantities.getQuantity((java.lang.Number)java.lang.Integer.valueOf(0), tec.units.ri.unit.Units.wdr);
+            javax.measure.Quantity penalty = !com.draravan.jopt.member.unit.hours.TimeWindow.hasOverlap(window, window2) ? tec.units.ri.quantity.Quantities.getQuantity((java.lang.Number)java.lang.Integer.valueOf(5000000), tec.units.ri.unit.Units.METRE) : tec.units.ri.quantity.Quantities.getQuantity((java.lang.Number)java.lang.Integer.valueOf(0), tec.units.ri.unit.Units.METRE);
             return distance.add(penalty);
         }
 
@@ -65,7 +65,7 @@ namespace com.draravan.jopt.util.cluster.Metrics
 
             public java.util.function.BiFunction andThen(java.util.function.Function function)
             {
-                return java.util.function.BiFunction.__n371e0bbe69d3da72c8a9571a(this, function);
+                return java.util.function.BiFunction.__DefaultMethods.andThen(this, function);
             }
         }
 
@@ -89,7 +89,7 @@ namespace com.draravan.jopt.util.cluster.Metrics
 
             public java.util.function.BiFunction andThen(java.util.function.Function d)
             {
-                return java.util.function.BiFunction.__n371e0bbe69d3da72c8a9571a(this, d);
+                return java.util.function.BiFunction.__DefaultMethods.andThen(this, d);
             }
         }
     }

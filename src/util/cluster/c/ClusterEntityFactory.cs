@@ -47,7 +47,7 @@ namespace com.draravan.jopt.util.cluster.c
                 // These duration and capacity values are fixed for every placeholder and do not
                 // depend on the cluster.
                 global::java.time.Duration duration = global::java.time.Duration.ofHours(((long)(13)));
-                global::javax.measure.Quantity quantity = global::tec.units.ri.quantity.Quantities.getQuantity(((global::java.lang.Number)global::java.lang.Double.valueOf(1200d)), global::tec.units.ri.unit.MetricPrefix.KILO(global::tec.units.ri.unit.Units.wdr));
+                global::javax.measure.Quantity quantity = global::tec.units.ri.quantity.Quantities.getQuantity(((global::java.lang.Number)global::java.lang.Double.valueOf(1200d)), global::tec.units.ri.unit.MetricPrefix.KILO(global::tec.units.ri.unit.Units.METRE));
                 // The placeholder's only working hours reuse the time window of the first stop's
                 // first duty-hours entry. A first stop with no duty hours makes get(0) throw, so
                 // the whole build fails.
@@ -203,13 +203,13 @@ namespace com.draravan.jopt.util.cluster.c
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.@function.Function compose(global::java.util.@function.Function e)
             {
-                return global::java.util.@function.Function.__n67dba47f1395bfb0dcac5b18(((global::java.util.@function.Function)this), e);
+                return global::java.util.@function.Function.__DefaultMethods.compose(((global::java.util.@function.Function)this), e);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.@function.Function andThen(global::java.util.@function.Function e)
             {
-                return global::java.util.@function.Function.__n371e0bbe69d3da72c8a9571a(((global::java.util.@function.Function)this), e);
+                return global::java.util.@function.Function.__DefaultMethods.andThen(((global::java.util.@function.Function)this), e);
             }
         }
 
@@ -234,19 +234,19 @@ namespace com.draravan.jopt.util.cluster.c
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.@function.Predicate and(global::java.util.@function.Predicate e)
             {
-                return global::java.util.@function.Predicate.__n25bf7eae7cd432260432898c(((global::java.util.@function.Predicate)this), e);
+                return global::java.util.@function.Predicate.__DefaultMethods.and(((global::java.util.@function.Predicate)this), e);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.@function.Predicate negate()
             {
-                return global::java.util.@function.Predicate.__nb80c15481f5b7b3aabb3d495(((global::java.util.@function.Predicate)this));
+                return global::java.util.@function.Predicate.__DefaultMethods.negate(((global::java.util.@function.Predicate)this));
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.@function.Predicate or(global::java.util.@function.Predicate e)
             {
-                return global::java.util.@function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(((global::java.util.@function.Predicate)this), e);
+                return global::java.util.@function.Predicate.__DefaultMethods.or(((global::java.util.@function.Predicate)this), e);
             }
         }
 
@@ -267,13 +267,13 @@ namespace com.draravan.jopt.util.cluster.c
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.@function.Function compose(global::java.util.@function.Function e)
             {
-                return global::java.util.@function.Function.__n67dba47f1395bfb0dcac5b18(((global::java.util.@function.Function)this), e);
+                return global::java.util.@function.Function.__DefaultMethods.compose(((global::java.util.@function.Function)this), e);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.@function.Function andThen(global::java.util.@function.Function e)
             {
-                return global::java.util.@function.Function.__n371e0bbe69d3da72c8a9571a(((global::java.util.@function.Function)this), e);
+                return global::java.util.@function.Function.__DefaultMethods.andThen(((global::java.util.@function.Function)this), e);
             }
         }
 
@@ -294,13 +294,13 @@ namespace com.draravan.jopt.util.cluster.c
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.@function.Function compose(global::java.util.@function.Function e)
             {
-                return global::java.util.@function.Function.__n67dba47f1395bfb0dcac5b18(((global::java.util.@function.Function)this), e);
+                return global::java.util.@function.Function.__DefaultMethods.compose(((global::java.util.@function.Function)this), e);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.@function.Function andThen(global::java.util.@function.Function e)
             {
-                return global::java.util.@function.Function.__n371e0bbe69d3da72c8a9571a(((global::java.util.@function.Function)this), e);
+                return global::java.util.@function.Function.__DefaultMethods.andThen(((global::java.util.@function.Function)this), e);
             }
         }
 
@@ -324,13 +324,13 @@ namespace com.draravan.jopt.util.cluster.c
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.@function.Function compose(global::java.util.@function.Function e)
             {
-                return global::java.util.@function.Function.__n67dba47f1395bfb0dcac5b18(((global::java.util.@function.Function)this), e);
+                return global::java.util.@function.Function.__DefaultMethods.compose(((global::java.util.@function.Function)this), e);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.@function.Function andThen(global::java.util.@function.Function e)
             {
-                return global::java.util.@function.Function.__n371e0bbe69d3da72c8a9571a(((global::java.util.@function.Function)this), e);
+                return global::java.util.@function.Function.__DefaultMethods.andThen(((global::java.util.@function.Function)this), e);
             }
         }
 
@@ -354,13 +354,13 @@ namespace com.draravan.jopt.util.cluster.c
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.@function.Function compose(global::java.util.@function.Function e)
             {
-                return global::java.util.@function.Function.__n67dba47f1395bfb0dcac5b18(((global::java.util.@function.Function)this), e);
+                return global::java.util.@function.Function.__DefaultMethods.compose(((global::java.util.@function.Function)this), e);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.@function.Function andThen(global::java.util.@function.Function e)
             {
-                return global::java.util.@function.Function.__n371e0bbe69d3da72c8a9571a(((global::java.util.@function.Function)this), e);
+                return global::java.util.@function.Function.__DefaultMethods.andThen(((global::java.util.@function.Function)this), e);
             }
         }
 
@@ -381,19 +381,19 @@ namespace com.draravan.jopt.util.cluster.c
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.@function.Predicate and(global::java.util.@function.Predicate e)
             {
-                return global::java.util.@function.Predicate.__n25bf7eae7cd432260432898c(((global::java.util.@function.Predicate)this), e);
+                return global::java.util.@function.Predicate.__DefaultMethods.and(((global::java.util.@function.Predicate)this), e);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.@function.Predicate negate()
             {
-                return global::java.util.@function.Predicate.__nb80c15481f5b7b3aabb3d495(((global::java.util.@function.Predicate)this));
+                return global::java.util.@function.Predicate.__DefaultMethods.negate(((global::java.util.@function.Predicate)this));
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.@function.Predicate or(global::java.util.@function.Predicate e)
             {
-                return global::java.util.@function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(((global::java.util.@function.Predicate)this), e);
+                return global::java.util.@function.Predicate.__DefaultMethods.or(((global::java.util.@function.Predicate)this), e);
             }
         }
 
@@ -414,13 +414,13 @@ namespace com.draravan.jopt.util.cluster.c
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.@function.Function compose(global::java.util.@function.Function e)
             {
-                return global::java.util.@function.Function.__n67dba47f1395bfb0dcac5b18(((global::java.util.@function.Function)this), e);
+                return global::java.util.@function.Function.__DefaultMethods.compose(((global::java.util.@function.Function)this), e);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.@function.Function andThen(global::java.util.@function.Function e)
             {
-                return global::java.util.@function.Function.__n371e0bbe69d3da72c8a9571a(((global::java.util.@function.Function)this), e);
+                return global::java.util.@function.Function.__DefaultMethods.andThen(((global::java.util.@function.Function)this), e);
             }
         }
 
@@ -441,19 +441,19 @@ namespace com.draravan.jopt.util.cluster.c
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.@function.Predicate and(global::java.util.@function.Predicate e)
             {
-                return global::java.util.@function.Predicate.__n25bf7eae7cd432260432898c(((global::java.util.@function.Predicate)this), e);
+                return global::java.util.@function.Predicate.__DefaultMethods.and(((global::java.util.@function.Predicate)this), e);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.@function.Predicate negate()
             {
-                return global::java.util.@function.Predicate.__nb80c15481f5b7b3aabb3d495(((global::java.util.@function.Predicate)this));
+                return global::java.util.@function.Predicate.__DefaultMethods.negate(((global::java.util.@function.Predicate)this));
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.@function.Predicate or(global::java.util.@function.Predicate e)
             {
-                return global::java.util.@function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(((global::java.util.@function.Predicate)this), e);
+                return global::java.util.@function.Predicate.__DefaultMethods.or(((global::java.util.@function.Predicate)this), e);
             }
         }
 
@@ -474,13 +474,13 @@ namespace com.draravan.jopt.util.cluster.c
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.@function.Function compose(global::java.util.@function.Function e)
             {
-                return global::java.util.@function.Function.__n67dba47f1395bfb0dcac5b18(((global::java.util.@function.Function)this), e);
+                return global::java.util.@function.Function.__DefaultMethods.compose(((global::java.util.@function.Function)this), e);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.@function.Function andThen(global::java.util.@function.Function e)
             {
-                return global::java.util.@function.Function.__n371e0bbe69d3da72c8a9571a(((global::java.util.@function.Function)this), e);
+                return global::java.util.@function.Function.__DefaultMethods.andThen(((global::java.util.@function.Function)this), e);
             }
         }
     }

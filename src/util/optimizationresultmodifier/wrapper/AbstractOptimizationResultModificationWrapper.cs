@@ -85,9 +85,9 @@ namespace com.draravan.jopt.util.optimizationresultmodifier.wrapper
 			// Subscriptions are made before startRunAsync so no event of this run is missed.
 			if (doGiveDummyOptiInfo)
 			{
-				singleAssessOptimization.getOptimizationEvents().hgd.subscribe(new StatusEventPrinter());
-				singleAssessOptimization.getOptimizationEvents().hgb.subscribe(new ErrorEventPrinter());
-				singleAssessOptimization.getOptimizationEvents().hga.subscribe(new ProgressPrinter());
+				singleAssessOptimization.getOptimizationEvents().status.subscribe(new StatusEventPrinter());
+				singleAssessOptimization.getOptimizationEvents().error.subscribe(new ErrorEventPrinter());
+				singleAssessOptimization.getOptimizationEvents().progress.subscribe(new ProgressPrinter());
 				singleAssessOptimization.getOptimizationEvents().nodeFilteringSubject().subscribe(new NodeFilteringEventPrinter());
 			}
 			// Blocks until the run finishes; failures inside the run come out as

@@ -110,7 +110,7 @@ namespace com.draravan.jopt.util.spawn.Grouping
             [System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer g)
             {
-                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer) this, g);
+                return global::java.util.function.Consumer.__DefaultMethods.andThen((global::java.util.function.Consumer) this, g);
             }
         }
 
@@ -131,7 +131,7 @@ namespace com.draravan.jopt.util.spawn.Grouping
             [System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer g)
             {
-                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer) this, g);
+                return global::java.util.function.Consumer.__DefaultMethods.andThen((global::java.util.function.Consumer) this, g);
             }
         }
 
@@ -154,7 +154,7 @@ namespace com.draravan.jopt.util.spawn.Grouping
             [System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.BiConsumer andThen(global::java.util.function.BiConsumer g)
             {
-                return global::java.util.function.BiConsumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.BiConsumer) this, g);
+                return global::java.util.function.BiConsumer.__DefaultMethods.andThen((global::java.util.function.BiConsumer) this, g);
             }
         }
 
@@ -179,7 +179,7 @@ namespace com.draravan.jopt.util.spawn.Grouping
             [System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer g)
             {
-                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer) this, g);
+                return global::java.util.function.Consumer.__DefaultMethods.andThen((global::java.util.function.Consumer) this, g);
             }
         }
 

@@ -46,7 +46,6 @@ namespace com.draravan.jopt.util.spawn.Grouping
             if (propertyProvider == null)
             {
                 string message = "PropertyProvider cannot be null";
-                global::java.lang.Throwable.__n350b49d78442d68bfb57f494();
                 throw new global::java.lang.IllegalStateException(message);
             }
 
@@ -83,13 +82,13 @@ namespace com.draravan.jopt.util.spawn.Grouping
             [System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function) this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function) this, before);
             }
 
             [System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function) this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function) this, after);
             }
         }
     }

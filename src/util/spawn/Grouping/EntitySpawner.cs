@@ -791,7 +791,7 @@ public abstract class EntitySpawner : java.lang.Object
 		[SpecialName]
 		public java.util.function.Consumer andThen(java.util.function.Consumer _val)
 		{
-			return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, _val);
+			return java.util.function.Consumer.__DefaultMethods.andThen(this, _val);
 		}
 
 		[SpecialName]
@@ -818,13 +818,13 @@ public abstract class EntitySpawner : java.lang.Object
 		[SpecialName]
 		public java.util.function.Function compose(java.util.function.Function _val)
 		{
-			return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, _val);
+			return java.util.function.Function.__DefaultMethods.compose(this, _val);
 		}
 
 		[SpecialName]
 		public java.util.function.Function andThen(java.util.function.Function _val)
 		{
-			return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, _val);
+			return java.util.function.Function.__DefaultMethods.andThen(this, _val);
 		}
 
 		[SpecialName]
@@ -852,7 +852,7 @@ public abstract class EntitySpawner : java.lang.Object
 		[SpecialName]
 		public java.util.function.Consumer andThen(java.util.function.Consumer _val)
 		{
-			return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, _val);
+			return java.util.function.Consumer.__DefaultMethods.andThen(this, _val);
 		}
 
 		[SpecialName]
@@ -878,7 +878,7 @@ public abstract class EntitySpawner : java.lang.Object
 		[SpecialName]
 		public java.util.function.IntConsumer andThen(java.util.function.IntConsumer _val)
 		{
-			return java.util.function.IntConsumer.__n371e0bbe69d3da72c8a9571a(this, _val);
+			return java.util.function.IntConsumer.__DefaultMethods.andThen(this, _val);
 		}
 
 		[SpecialName]
@@ -910,7 +910,7 @@ public abstract class EntitySpawner : java.lang.Object
 		[SpecialName]
 		public java.util.function.IntConsumer andThen(java.util.function.IntConsumer _val)
 		{
-			return java.util.function.IntConsumer.__n371e0bbe69d3da72c8a9571a(this, _val);
+			return java.util.function.IntConsumer.__DefaultMethods.andThen(this, _val);
 		}
 
 		[SpecialName]
@@ -934,7 +934,7 @@ public abstract class EntitySpawner : java.lang.Object
 		[SpecialName]
 		public java.util.function.IntConsumer andThen(java.util.function.IntConsumer _val)
 		{
-			return java.util.function.IntConsumer.__n371e0bbe69d3da72c8a9571a(this, _val);
+			return java.util.function.IntConsumer.__DefaultMethods.andThen(this, _val);
 		}
 
 		[SpecialName]
@@ -962,7 +962,7 @@ public abstract class EntitySpawner : java.lang.Object
 		[SpecialName]
 		public java.util.function.IntConsumer andThen(java.util.function.IntConsumer _val)
 		{
-			return java.util.function.IntConsumer.__n371e0bbe69d3da72c8a9571a(this, _val);
+			return java.util.function.IntConsumer.__DefaultMethods.andThen(this, _val);
 		}
 
 		[SpecialName]
@@ -989,7 +989,7 @@ public abstract class EntitySpawner : java.lang.Object
 		[SpecialName]
 		public java.util.function.Consumer andThen(java.util.function.Consumer _val)
 		{
-			return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, _val);
+			return java.util.function.Consumer.__DefaultMethods.andThen(this, _val);
 		}
 
 		[SpecialName]
@@ -1021,13 +1021,13 @@ public abstract class EntitySpawner : java.lang.Object
 		[SpecialName]
 		public java.util.function.Function compose(java.util.function.Function _val)
 		{
-			return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, _val);
+			return java.util.function.Function.__DefaultMethods.compose(this, _val);
 		}
 
 		[SpecialName]
 		public java.util.function.Function andThen(java.util.function.Function _val)
 		{
-			return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, _val);
+			return java.util.function.Function.__DefaultMethods.andThen(this, _val);
 		}
 
 		[SpecialName]
@@ -1051,7 +1051,7 @@ public abstract class EntitySpawner : java.lang.Object
 		[SpecialName]
 		public java.util.function.IntConsumer andThen(java.util.function.IntConsumer _val)
 		{
-			return java.util.function.IntConsumer.__n371e0bbe69d3da72c8a9571a(this, _val);
+			return java.util.function.IntConsumer.__DefaultMethods.andThen(this, _val);
 		}
 
 		[SpecialName]
@@ -1082,7 +1082,7 @@ public abstract class EntitySpawner : java.lang.Object
 		[SpecialName]
 		public java.util.function.Consumer andThen(java.util.function.Consumer _val)
 		{
-			return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, _val);
+			return java.util.function.Consumer.__DefaultMethods.andThen(this, _val);
 		}
 
 		[SpecialName]
@@ -1110,7 +1110,7 @@ public abstract class EntitySpawner : java.lang.Object
 		[SpecialName]
 		public java.util.function.IntConsumer andThen(java.util.function.IntConsumer _val)
 		{
-			return java.util.function.IntConsumer.__n371e0bbe69d3da72c8a9571a(this, _val);
+			return java.util.function.IntConsumer.__DefaultMethods.andThen(this, _val);
 		}
 
 		[SpecialName]
@@ -1134,7 +1134,7 @@ public abstract class EntitySpawner : java.lang.Object
 		[SpecialName]
 		public java.util.function.IntConsumer andThen(java.util.function.IntConsumer _val)
 		{
-			return java.util.function.IntConsumer.__n371e0bbe69d3da72c8a9571a(this, _val);
+			return java.util.function.IntConsumer.__DefaultMethods.andThen(this, _val);
 		}
 
 		[SpecialName]
@@ -1166,7 +1166,7 @@ public abstract class EntitySpawner : java.lang.Object
 		[SpecialName]
 		public java.util.function.IntConsumer andThen(java.util.function.IntConsumer _val)
 		{
-			return java.util.function.IntConsumer.__n371e0bbe69d3da72c8a9571a(this, _val);
+			return java.util.function.IntConsumer.__DefaultMethods.andThen(this, _val);
 		}
 
 		[SpecialName]
@@ -1199,13 +1199,13 @@ public abstract class EntitySpawner : java.lang.Object
 		[SpecialName]
 		public java.util.function.Function compose(java.util.function.Function _val)
 		{
-			return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, _val);
+			return java.util.function.Function.__DefaultMethods.compose(this, _val);
 		}
 
 		[SpecialName]
 		public java.util.function.Function andThen(java.util.function.Function _val)
 		{
-			return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, _val);
+			return java.util.function.Function.__DefaultMethods.andThen(this, _val);
 		}
 
 		[SpecialName]
@@ -1229,7 +1229,7 @@ public abstract class EntitySpawner : java.lang.Object
 		[SpecialName]
 		public java.util.function.IntConsumer andThen(java.util.function.IntConsumer _val)
 		{
-			return java.util.function.IntConsumer.__n371e0bbe69d3da72c8a9571a(this, _val);
+			return java.util.function.IntConsumer.__DefaultMethods.andThen(this, _val);
 		}
 
 		[SpecialName]
@@ -1259,7 +1259,7 @@ public abstract class EntitySpawner : java.lang.Object
 		[SpecialName]
 		public java.util.function.IntConsumer andThen(java.util.function.IntConsumer _val)
 		{
-			return java.util.function.IntConsumer.__n371e0bbe69d3da72c8a9571a(this, _val);
+			return java.util.function.IntConsumer.__DefaultMethods.andThen(this, _val);
 		}
 
 		[SpecialName]
@@ -1283,7 +1283,7 @@ public abstract class EntitySpawner : java.lang.Object
 		[SpecialName]
 		public java.util.function.IntConsumer andThen(java.util.function.IntConsumer _val)
 		{
-			return java.util.function.IntConsumer.__n371e0bbe69d3da72c8a9571a(this, _val);
+			return java.util.function.IntConsumer.__DefaultMethods.andThen(this, _val);
 		}
 
 		[SpecialName]
@@ -1313,7 +1313,7 @@ public abstract class EntitySpawner : java.lang.Object
 		[SpecialName]
 		public java.util.function.IntConsumer andThen(java.util.function.IntConsumer _val)
 		{
-			return java.util.function.IntConsumer.__n371e0bbe69d3da72c8a9571a(this, _val);
+			return java.util.function.IntConsumer.__DefaultMethods.andThen(this, _val);
 		}
 
 		[SpecialName]
@@ -1341,7 +1341,7 @@ public abstract class EntitySpawner : java.lang.Object
 		[SpecialName]
 		public java.util.function.IntConsumer andThen(java.util.function.IntConsumer _val)
 		{
-			return java.util.function.IntConsumer.__n371e0bbe69d3da72c8a9571a(this, _val);
+			return java.util.function.IntConsumer.__DefaultMethods.andThen(this, _val);
 		}
 
 		[SpecialName]
@@ -1369,7 +1369,7 @@ public abstract class EntitySpawner : java.lang.Object
 		[SpecialName]
 		public java.util.function.IntConsumer andThen(java.util.function.IntConsumer _val)
 		{
-			return java.util.function.IntConsumer.__n371e0bbe69d3da72c8a9571a(this, _val);
+			return java.util.function.IntConsumer.__DefaultMethods.andThen(this, _val);
 		}
 
 		[SpecialName]
@@ -1393,7 +1393,7 @@ public abstract class EntitySpawner : java.lang.Object
 		[SpecialName]
 		public java.util.function.IntConsumer andThen(java.util.function.IntConsumer _val)
 		{
-			return java.util.function.IntConsumer.__n371e0bbe69d3da72c8a9571a(this, _val);
+			return java.util.function.IntConsumer.__DefaultMethods.andThen(this, _val);
 		}
 
 		[SpecialName]
@@ -1421,7 +1421,7 @@ public abstract class EntitySpawner : java.lang.Object
 		[SpecialName]
 		public java.util.function.IntConsumer andThen(java.util.function.IntConsumer _val)
 		{
-			return java.util.function.IntConsumer.__n371e0bbe69d3da72c8a9571a(this, _val);
+			return java.util.function.IntConsumer.__DefaultMethods.andThen(this, _val);
 		}
 
 		[SpecialName]

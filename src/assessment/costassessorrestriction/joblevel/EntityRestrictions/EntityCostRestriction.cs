@@ -9,7 +9,6 @@ using com.draravan.jopt.member.bucket.route.controller.detail;
 using com.draravan.jopt.member.unit;
 using com.draravan.jopt.member.unit.node;
 using com.draravan.jopt.member.unit.relation.node2node;
-using java = global::java;
 
 namespace com.draravan.jopt.assessment.costassessorrestriction.joblevel.EntityRestrictions
 {

@@ -41,7 +41,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel.varian
 		{
 			// A zero variation-pattern weight turns the restriction off: it returns an empty
 			// result and adds no cost.
-			if (((global::com.draravan.jopt.framework.inputplausibility.properties.IPropertyProviderHelper)this.GetPropertyProvider().getPropertyProviderHelper()).getjOptWeightDistanceVariationPattern() == 0.0f)
+			if (((global::com.draravan.jopt.framework.inputplausibility.properties.PropertyProviderHelper)this.GetPropertyProvider().getPropertyProviderHelper()).getjOptWeightDistanceVariationPattern() == 0.0f)
 			{
 				return new global::com.draravan.jopt.assessment.costassessorrestriction.restrictionresult.EntityRestrictionResult();
 			}
@@ -54,7 +54,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel.varian
 			// The cost goes into the route's total and is also added to its separate
 			// distance-pattern cost, so both values grow on every invocation.
 			route.getRouteCostAndViolationController().addCost(cost);
-			route.getRouteCostAndViolationController().setCostRouteDistancePattern(((global::com.draravan.jopt.member.bucket.shared.IRouteCostAndViolationController)route.getRouteCostAndViolationController()).getCostRouteDistancePattern() + cost);
+			route.getRouteCostAndViolationController().setCostRouteDistancePattern(((global::com.draravan.jopt.member.bucket.route.controller.costandviolation.ILogicRouteCostAndViolationController)route.getRouteCostAndViolationController()).getCostRouteDistancePattern() + cost);
 			LastResult = result;
 			return LastResult;
 		}

@@ -62,7 +62,7 @@ namespace com.draravan.jopt.config.convert.transformation.backwardscompatibility
 					logger.warn("Consider re-saving json, as deprecated values are found. Transforming unckecked deprecated duration object into instant object. Value to convert: " + text);
 					// The duration is read again from the parser's current token and not from the
 					// text, so the appended "Z" plays no part in it.
-					Duration duration = DurationDeserializer.usc.deserialize(deserializationContext.getParser(), deserializationContext);
+					Duration duration = DurationDeserializer.INSTANCE.deserialize(deserializationContext.getParser(), deserializationContext);
 					// The duration is taken as an offset from the epoch, so a duration of 90
 					// seconds becomes 1970-01-01T00:01:30Z.
 					return Instant.ofEpochMilli(duration.toMillis());

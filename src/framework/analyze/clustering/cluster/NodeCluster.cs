@@ -268,14 +268,14 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function o)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)this, o);
+				return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)this, o);
 			}
 			
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function o)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)this, o);
+				return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)this, o);
 			}
 		}
 		
@@ -300,14 +300,14 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function o)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)this, o);
+				return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function)this, o);
 			}
 			
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function o)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)this, o);
+				return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function)this, o);
 			}
 		}
 	}

@@ -124,7 +124,7 @@ namespace com.draravan.jopt.framework.inputplausibility.properties.validation
 		public static implicit operator Cloneable(PropertyItem value)
 		{
 			Cloneable result;
-			result.__n419d09ce27d40ccf8a2fb2a7 = value;
+			result.__ref = value;
 			return result;
 		}
 

@@ -19,7 +19,7 @@ namespace com.draravan.jopt.framework.stream.info.autofilter
 
 		protected internal virtual void stream(IOptimization io, NodeFilteringEvent nfe)
 		{
-			io.getOptimizationEvents().nodeFilteringEventSubject.onNext(nfe);
+			io.getOptimizationEvents().nodeFilteringSubject().onNext(nfe);
 		}
 
 		public virtual void stream(StatusCode sc, java.util.List list)

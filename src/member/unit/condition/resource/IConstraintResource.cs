@@ -7,7 +7,7 @@ namespace com.draravan.jopt.member.unit.condition.resource
     /// <summary>
     /// Constraint holding resources along with their priorities.
     /// </summary>
-    public interface IConstraintResource : IConstraint, java.io.Serializable.__Interface
+    public interface IConstraintResource : IPlanningCondition, IConstraint, java.io.Serializable.__Interface
     {
         /// <summary>
         /// Adds a resource declaration including its priority to this constraint.

@@ -6,7 +6,6 @@ using com.draravan.jopt.assessment.costassessorrestriction.restrictionresult;
 using com.draravan.jopt.framework.body;
 using com.draravan.jopt.framework.inputplausibility.properties;
 using com.draravan.jopt.member.bucket.entity;
-using com.draravan.jopt.member.bucket.resource;
 using com.draravan.jopt.member.bucket.route;
 using com.draravan.jopt.member.unit.node;
 using com.draravan.jopt.member.unit.nodeedge;
@@ -261,7 +260,7 @@ namespace com.draravan.jopt.member.unit.condition.resource
 		public static implicit operator global::java.io.Serializable(ResourceLocationConstraint a)
 		{
 			global::java.io.Serializable serializable;
-			serializable.__n419d09ce27d40ccf8a2fb2a7 = a;
+			serializable.__ref = a;
 			return serializable;
 		}
 

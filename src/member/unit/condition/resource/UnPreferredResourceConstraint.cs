@@ -6,7 +6,6 @@ using com.draravan.jopt.assessment.costassessorrestriction.restrictionresult;
 using com.draravan.jopt.framework.body;
 using com.draravan.jopt.framework.inputplausibility.properties;
 using com.draravan.jopt.member.bucket.entity;
-using com.draravan.jopt.member.bucket.resource;
 using com.draravan.jopt.member.bucket.route;
 using com.draravan.jopt.member.unit.node;
 using com.draravan.jopt.member.unit.violation;

@@ -191,7 +191,7 @@ namespace com.draravan.jopt.member.unit.condition.type
 		public static implicit operator global::java.io.Serializable(TypeConstraint a)
 		{
 			global::java.io.Serializable serializable;
-			serializable.__n419d09ce27d40ccf8a2fb2a7 = a;
+			serializable.__ref = a;
 			return serializable;
 		}
 

@@ -331,7 +331,7 @@ namespace com.draravan.jopt.member.unit.condition.typewithexpertise {
         [HideFromJava]
         public static implicit operator java.io.Serializable(TypeWithExpertiseConstraint _this) {
             java.io.Serializable result = default(java.io.Serializable);
-            result.__n419d09ce27d40ccf8a2fb2a7 = _this;
+            result.__ref = _this;
             return result;
         }
         
@@ -455,17 +455,17 @@ namespace com.draravan.jopt.member.unit.condition.typewithexpertise {
 
             [SpecialName]
             Predicate Predicate.and(Predicate other) {
-                return Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return Predicate.__DefaultMethods.and(this, other);
             }
             
             [SpecialName]
             Predicate Predicate.negate() {
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
             
             [SpecialName]
             Predicate Predicate.or(Predicate other) {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return Predicate.__DefaultMethods.or(this, other);
             }
         }
 
@@ -482,12 +482,12 @@ namespace com.draravan.jopt.member.unit.condition.typewithexpertise {
 
             [SpecialName]
             Function Function.compose(Function other) {
-                return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return Function.__DefaultMethods.compose(this, other);
             }
             
             [SpecialName]
             Function Function.andThen(Function other) {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return Function.__DefaultMethods.andThen(this, other);
             }
         }
         
@@ -507,17 +507,17 @@ namespace com.draravan.jopt.member.unit.condition.typewithexpertise {
             
             [SpecialName]
             Predicate Predicate.and(Predicate other) {
-                return Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return Predicate.__DefaultMethods.and(this, other);
             }
             
             [SpecialName]
             Predicate Predicate.negate() {
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
             
             [SpecialName]
             Predicate Predicate.or(Predicate other) {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return Predicate.__DefaultMethods.or(this, other);
             }
         }
     }

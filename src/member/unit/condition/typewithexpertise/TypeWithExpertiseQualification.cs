@@ -67,7 +67,7 @@ namespace com.draravan.jopt.member.unit.condition.typewithexpertise
 		public static implicit operator java.io.Serializable(TypeWithExpertiseQualification a)
 		{
 			java.io.Serializable a_ = default(java.io.Serializable);
-			a_.__n419d09ce27d40ccf8a2fb2a7 = (TypeWithExpertiseQualification)a;
+			a_.__ref = (TypeWithExpertiseQualification)a;
 			return a_;
 		}
 

@@ -1137,7 +1137,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c(
+				return java.util.function.Predicate.__DefaultMethods.and(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -1147,7 +1147,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(
+				return java.util.function.Predicate.__DefaultMethods.negate(
 					(global::java.util.function.Predicate)this);
 			}
 			
@@ -1157,7 +1157,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(
+				return java.util.function.Predicate.__DefaultMethods.or(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -1188,7 +1188,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function g) {
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(
+				return java.util.function.Function.__DefaultMethods.compose(
 					(global::java.util.function.Function)this,g);
 			}
 			
@@ -1199,7 +1199,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(
 				global::java.util.function.Function g) {
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(
+				return java.util.function.Function.__DefaultMethods.andThen(
 					(global::java.util.function.Function)this,g);
 			}
 			
@@ -1226,7 +1226,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function g) {
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(
+				return java.util.function.Function.__DefaultMethods.compose(
 					(global::java.util.function.Function)this,g);
 			}
 			
@@ -1237,7 +1237,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(
 				global::java.util.function.Function g) {
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(
+				return java.util.function.Function.__DefaultMethods.andThen(
 					(global::java.util.function.Function)this,g);
 			}
 			
@@ -1263,7 +1263,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c(
+				return java.util.function.Predicate.__DefaultMethods.and(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -1273,7 +1273,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(
+				return java.util.function.Predicate.__DefaultMethods.negate(
 					(global::java.util.function.Predicate)this);
 			}
 			
@@ -1283,7 +1283,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(
+				return java.util.function.Predicate.__DefaultMethods.or(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -1310,7 +1310,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function g) {
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(
+				return java.util.function.Function.__DefaultMethods.compose(
 					(global::java.util.function.Function)this,g);
 			}
 			
@@ -1321,7 +1321,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(
 				global::java.util.function.Function g) {
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(
+				return java.util.function.Function.__DefaultMethods.andThen(
 					(global::java.util.function.Function)this,g);
 			}
 			
@@ -1347,7 +1347,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function g) {
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(
+				return java.util.function.Function.__DefaultMethods.compose(
 					(global::java.util.function.Function)this,g);
 			}
 			
@@ -1358,7 +1358,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(
 				global::java.util.function.Function g) {
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(
+				return java.util.function.Function.__DefaultMethods.andThen(
 					(global::java.util.function.Function)this,g);
 			}
 			
@@ -1384,7 +1384,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c(
+				return java.util.function.Predicate.__DefaultMethods.and(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -1394,7 +1394,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(
+				return java.util.function.Predicate.__DefaultMethods.negate(
 					(global::java.util.function.Predicate)this);
 			}
 			
@@ -1404,7 +1404,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @or(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(
+				return java.util.function.Predicate.__DefaultMethods.or(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -1427,7 +1427,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c(
+				return java.util.function.Predicate.__DefaultMethods.and(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -1437,7 +1437,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(
+				return java.util.function.Predicate.__DefaultMethods.negate(
 					(global::java.util.function.Predicate)this);
 			}
 			
@@ -1447,7 +1447,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @or(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(
+				return java.util.function.Predicate.__DefaultMethods.or(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -1470,7 +1470,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function g) {
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(
+				return java.util.function.Function.__DefaultMethods.compose(
 					(global::java.util.function.Function)this,g);
 			}
 			
@@ -1481,7 +1481,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(
 				global::java.util.function.Function g) {
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(
+				return java.util.function.Function.__DefaultMethods.andThen(
 					(global::java.util.function.Function)this,g);
 			}
 			
@@ -1541,7 +1541,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c(
+				return java.util.function.Predicate.__DefaultMethods.and(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -1551,7 +1551,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(
+				return java.util.function.Predicate.__DefaultMethods.negate(
 					(global::java.util.function.Predicate)this);
 			}
 			
@@ -1561,7 +1561,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(
+				return java.util.function.Predicate.__DefaultMethods.or(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -1586,7 +1586,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function g) {
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(
+				return java.util.function.Function.__DefaultMethods.compose(
 					(global::java.util.function.Function)this,g);
 			}
 			
@@ -1597,7 +1597,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(
 				global::java.util.function.Function g) {
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(
+				return java.util.function.Function.__DefaultMethods.andThen(
 					(global::java.util.function.Function)this,g);
 			}
 			
@@ -1661,7 +1661,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c(
+				return java.util.function.Predicate.__DefaultMethods.and(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -1671,7 +1671,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(
+				return java.util.function.Predicate.__DefaultMethods.negate(
 					(global::java.util.function.Predicate)this);
 			}
 			
@@ -1681,7 +1681,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(
+				return java.util.function.Predicate.__DefaultMethods.or(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -1727,7 +1727,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c(
+				return java.util.function.Predicate.__DefaultMethods.and(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -1737,7 +1737,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(
+				return java.util.function.Predicate.__DefaultMethods.negate(
 					(global::java.util.function.Predicate)this);
 			}
 			
@@ -1747,7 +1747,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(
+				return java.util.function.Predicate.__DefaultMethods.or(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -1785,7 +1785,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c(
+				return java.util.function.Predicate.__DefaultMethods.and(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -1795,7 +1795,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(
+				return java.util.function.Predicate.__DefaultMethods.negate(
 					(global::java.util.function.Predicate)this);
 			}
 			
@@ -1805,7 +1805,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(
+				return java.util.function.Predicate.__DefaultMethods.or(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -1850,7 +1850,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c(
+				return java.util.function.Predicate.__DefaultMethods.and(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -1860,7 +1860,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(
+				return java.util.function.Predicate.__DefaultMethods.negate(
 					(global::java.util.function.Predicate)this);
 			}
 			
@@ -1870,7 +1870,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(
+				return java.util.function.Predicate.__DefaultMethods.or(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -1915,7 +1915,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c(
+				return java.util.function.Predicate.__DefaultMethods.and(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -1925,7 +1925,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(
+				return java.util.function.Predicate.__DefaultMethods.negate(
 					(global::java.util.function.Predicate)this);
 			}
 			
@@ -1935,7 +1935,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(
+				return java.util.function.Predicate.__DefaultMethods.or(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -1983,7 +1983,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c(
+				return java.util.function.Predicate.__DefaultMethods.and(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -1993,7 +1993,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(
+				return java.util.function.Predicate.__DefaultMethods.negate(
 					(global::java.util.function.Predicate)this);
 			}
 			
@@ -2003,7 +2003,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(
+				return java.util.function.Predicate.__DefaultMethods.or(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -2040,7 +2040,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c(
+				return java.util.function.Predicate.__DefaultMethods.and(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -2050,7 +2050,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(
+				return java.util.function.Predicate.__DefaultMethods.negate(
 					(global::java.util.function.Predicate)this);
 			}
 			
@@ -2060,7 +2060,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(
+				return java.util.function.Predicate.__DefaultMethods.or(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -2085,7 +2085,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c(
+				return java.util.function.Predicate.__DefaultMethods.and(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -2095,7 +2095,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(
+				return java.util.function.Predicate.__DefaultMethods.negate(
 					(global::java.util.function.Predicate)this);
 			}
 			
@@ -2105,7 +2105,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(
+				return java.util.function.Predicate.__DefaultMethods.or(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -2128,7 +2128,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c(
+				return java.util.function.Predicate.__DefaultMethods.and(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -2138,7 +2138,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(
+				return java.util.function.Predicate.__DefaultMethods.negate(
 					(global::java.util.function.Predicate)this);
 			}
 			
@@ -2148,7 +2148,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(
+				return java.util.function.Predicate.__DefaultMethods.or(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -2172,7 +2172,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function g) {
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(
+				return java.util.function.Function.__DefaultMethods.compose(
 					(global::java.util.function.Function)this,g);
 			}
 			
@@ -2183,7 +2183,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(
 				global::java.util.function.Function g) {
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(
+				return java.util.function.Function.__DefaultMethods.andThen(
 					(global::java.util.function.Function)this,g);
 			}
 			
@@ -2209,7 +2209,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c(
+				return java.util.function.Predicate.__DefaultMethods.and(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -2219,7 +2219,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(
+				return java.util.function.Predicate.__DefaultMethods.negate(
 					(global::java.util.function.Predicate)this);
 			}
 			
@@ -2229,7 +2229,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(
+				return java.util.function.Predicate.__DefaultMethods.or(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -2253,7 +2253,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function g) {
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(
+				return java.util.function.Function.__DefaultMethods.compose(
 					(global::java.util.function.Function)this,g);
 			}
 			
@@ -2264,7 +2264,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(
 				global::java.util.function.Function g) {
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(
+				return java.util.function.Function.__DefaultMethods.andThen(
 					(global::java.util.function.Function)this,g);
 			}
 			
@@ -2296,7 +2296,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function g) {
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(
+				return java.util.function.Function.__DefaultMethods.compose(
 					(global::java.util.function.Function)this,g);
 			}
 			
@@ -2307,7 +2307,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(
 				global::java.util.function.Function g) {
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(
+				return java.util.function.Function.__DefaultMethods.andThen(
 					(global::java.util.function.Function)this,g);
 			}
 			
@@ -2333,7 +2333,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c(
+				return java.util.function.Predicate.__DefaultMethods.and(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -2343,7 +2343,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(
+				return java.util.function.Predicate.__DefaultMethods.negate(
 					(global::java.util.function.Predicate)this);
 			}
 			
@@ -2353,7 +2353,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(
+				return java.util.function.Predicate.__DefaultMethods.or(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -2375,7 +2375,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function g) {
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(
+				return java.util.function.Function.__DefaultMethods.compose(
 					(global::java.util.function.Function)this,g);
 			}
 			
@@ -2386,7 +2386,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(
 				global::java.util.function.Function g) {
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(
+				return java.util.function.Function.__DefaultMethods.andThen(
 					(global::java.util.function.Function)this,g);
 			}
 			
@@ -2412,7 +2412,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function g) {
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(
+				return java.util.function.Function.__DefaultMethods.compose(
 					(global::java.util.function.Function)this,g);
 			}
 			
@@ -2423,7 +2423,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(
 				global::java.util.function.Function g) {
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(
+				return java.util.function.Function.__DefaultMethods.andThen(
 					(global::java.util.function.Function)this,g);
 			}
 			
@@ -2449,7 +2449,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function g) {
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(
+				return java.util.function.Function.__DefaultMethods.compose(
 					(global::java.util.function.Function)this,g);
 			}
 			
@@ -2460,7 +2460,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(
 				global::java.util.function.Function g) {
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(
+				return java.util.function.Function.__DefaultMethods.andThen(
 					(global::java.util.function.Function)this,g);
 			}
 			
@@ -2485,7 +2485,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function g) {
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(
+				return java.util.function.Function.__DefaultMethods.compose(
 					(global::java.util.function.Function)this,g);
 			}
 			
@@ -2496,7 +2496,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(
 				global::java.util.function.Function g) {
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(
+				return java.util.function.Function.__DefaultMethods.andThen(
 					(global::java.util.function.Function)this,g);
 			}
 			
@@ -2526,7 +2526,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c(
+				return java.util.function.Predicate.__DefaultMethods.and(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -2536,7 +2536,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(
+				return java.util.function.Predicate.__DefaultMethods.negate(
 					(global::java.util.function.Predicate)this);
 			}
 			
@@ -2546,7 +2546,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(
+				return java.util.function.Predicate.__DefaultMethods.or(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -2569,7 +2569,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c(
+				return java.util.function.Predicate.__DefaultMethods.and(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -2579,7 +2579,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(
+				return java.util.function.Predicate.__DefaultMethods.negate(
 					(global::java.util.function.Predicate)this);
 			}
 			
@@ -2589,7 +2589,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(
+				return java.util.function.Predicate.__DefaultMethods.or(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -2612,7 +2612,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function g) {
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(
+				return java.util.function.Function.__DefaultMethods.compose(
 					(global::java.util.function.Function)this,g);
 			}
 			
@@ -2623,7 +2623,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(
 				global::java.util.function.Function g) {
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(
+				return java.util.function.Function.__DefaultMethods.andThen(
 					(global::java.util.function.Function)this,g);
 			}
 			
@@ -2645,7 +2645,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c(
+				return java.util.function.Predicate.__DefaultMethods.and(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -2655,7 +2655,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(
+				return java.util.function.Predicate.__DefaultMethods.negate(
 					(global::java.util.function.Predicate)this);
 			}
 			
@@ -2665,7 +2665,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(
+				return java.util.function.Predicate.__DefaultMethods.or(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -2687,7 +2687,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c(
+				return java.util.function.Predicate.__DefaultMethods.and(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -2697,7 +2697,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(
+				return java.util.function.Predicate.__DefaultMethods.negate(
 					(global::java.util.function.Predicate)this);
 			}
 			
@@ -2707,7 +2707,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(
+				return java.util.function.Predicate.__DefaultMethods.or(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -2738,7 +2738,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c(
+				return java.util.function.Predicate.__DefaultMethods.and(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -2748,7 +2748,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(
+				return java.util.function.Predicate.__DefaultMethods.negate(
 					(global::java.util.function.Predicate)this);
 			}
 			
@@ -2758,7 +2758,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(
+				return java.util.function.Predicate.__DefaultMethods.or(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -2785,7 +2785,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function g) {
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(
+				return java.util.function.Function.__DefaultMethods.compose(
 					(global::java.util.function.Function)this,g);
 			}
 			
@@ -2796,7 +2796,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(
 				global::java.util.function.Function g) {
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(
+				return java.util.function.Function.__DefaultMethods.andThen(
 					(global::java.util.function.Function)this,g);
 			}
 			
@@ -2824,7 +2824,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c(
+				return java.util.function.Predicate.__DefaultMethods.and(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -2834,7 +2834,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(
+				return java.util.function.Predicate.__DefaultMethods.negate(
 					(global::java.util.function.Predicate)this);
 			}
 			
@@ -2844,7 +2844,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(
+				return java.util.function.Predicate.__DefaultMethods.or(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -2874,7 +2874,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c(
+				return java.util.function.Predicate.__DefaultMethods.and(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -2884,7 +2884,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(
+				return java.util.function.Predicate.__DefaultMethods.negate(
 					(global::java.util.function.Predicate)this);
 			}
 			
@@ -2894,7 +2894,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(
+				return java.util.function.Predicate.__DefaultMethods.or(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -2918,7 +2918,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function g) {
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(
+				return java.util.function.Function.__DefaultMethods.compose(
 					(global::java.util.function.Function)this,g);
 			}
 			
@@ -2929,7 +2929,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(
 				global::java.util.function.Function g) {
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(
+				return java.util.function.Function.__DefaultMethods.andThen(
 					(global::java.util.function.Function)this,g);
 			}
 			
@@ -2958,7 +2958,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c(
+				return java.util.function.Predicate.__DefaultMethods.and(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -2968,7 +2968,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(
+				return java.util.function.Predicate.__DefaultMethods.negate(
 					(global::java.util.function.Predicate)this);
 			}
 			
@@ -2978,7 +2978,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(
+				return java.util.function.Predicate.__DefaultMethods.or(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -3001,7 +3001,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c(
+				return java.util.function.Predicate.__DefaultMethods.and(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -3011,7 +3011,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(
+				return java.util.function.Predicate.__DefaultMethods.negate(
 					(global::java.util.function.Predicate)this);
 			}
 			
@@ -3021,7 +3021,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(
+				return java.util.function.Predicate.__DefaultMethods.or(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -3050,7 +3050,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c(
+				return java.util.function.Predicate.__DefaultMethods.and(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -3060,7 +3060,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(
+				return java.util.function.Predicate.__DefaultMethods.negate(
 					(global::java.util.function.Predicate)this);
 			}
 			
@@ -3070,7 +3070,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate g) {
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(
+				return java.util.function.Predicate.__DefaultMethods.or(
 					(global::java.util.function.Predicate)this,g);
 			}
 			
@@ -3097,7 +3097,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparing(global::java.util.Comparator g) {
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92(
+				return java.util.Comparator.__DefaultMethods.thenComparing(
 					(global::java.util.Comparator)this,g);
 			}
 			
@@ -3116,7 +3116,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator reversed() {
-				return java.util.Comparator.__n0fc25931f46fc65a052dbe47(
+				return java.util.Comparator.__DefaultMethods.reversed(
 					(global::java.util.Comparator)this);
 			}
 			
@@ -3129,7 +3129,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 				global::java.util.function.Function g, 
 				global::java.util.Comparator h) 
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92(
+				return java.util.Comparator.__DefaultMethods.thenComparing(
 					(global::java.util.Comparator)this,g,h);
 			}
 			
@@ -3140,7 +3140,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparing(
 				global::java.util.function.Function g) {
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92(
+				return java.util.Comparator.__DefaultMethods.thenComparing(
 					(global::java.util.Comparator)this,g);
 			}
 			
@@ -3152,7 +3152,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			public global::java.util.Comparator thenComparingInt(
 				global::java.util.function.ToIntFunction g) 
 			{
-				return java.util.Comparator.__nb04b953c84fde04b7646fdaf(
+				return java.util.Comparator.__DefaultMethods.thenComparingInt(
 					(global::java.util.Comparator)this,g);
 			}
 			
@@ -3164,7 +3164,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			public global::java.util.Comparator thenComparingLong(
 				global::java.util.function.ToLongFunction g) 
 			{
-				return java.util.Comparator.__na9863834c1fecd6e3862a9ac(
+				return java.util.Comparator.__DefaultMethods.thenComparingLong(
 					(global::java.util.Comparator)this,g);
 			}
 			
@@ -3176,7 +3176,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			public global::java.util.Comparator thenComparingDouble(
 				global::java.util.function.ToDoubleFunction g) 
 			{
-				return java.util.Comparator.__nf585929e0bbd59de4c59f838(
+				return java.util.Comparator.__DefaultMethods.thenComparingDouble(
 					(global::java.util.Comparator)this,g);
 			}
 			

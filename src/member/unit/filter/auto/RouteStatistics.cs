@@ -151,20 +151,20 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			public global::java.util.function.Predicate @and(global::java.util.function.Predicate
 				 other)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.and(this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate @or(global::java.util.function.Predicate
 				 other)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 

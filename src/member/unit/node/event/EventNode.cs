@@ -58,7 +58,6 @@ namespace com.draravan.jopt.member.unit.node.@event
         {
             this.partialExchangeIdleForDrivingTime = true;
             setId(str);
-            java.util.ArrayList.__n3f1040d18b54b1c2cd1e4b5e();
             // The hours are copied into a fresh mutable list, so later changes to the node's duty
             // hours do not affect the caller's list.
             setDutyHours(new java.util.ArrayList(java.util.Collections.singletonList(ioh)));

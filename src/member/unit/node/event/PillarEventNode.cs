@@ -56,7 +56,6 @@ namespace com.draravan.jopt.member.unit.node.@event
                 if (maxDuration.minus(d).isNegative())
                 {
                     string message = new StringBuilder().append("The pillar maximal visit duration is exceeded. Adjust openingHours of node with id: ").append(str).append("Delta duration [millis]: ").append(maxDuration.minus(d).toMillis()).append(". ").toString();
-                    Throwable.__n350b49d78442d68bfb57f494();
                     throw new IllegalStateException(message);
                 }
             }
@@ -180,7 +179,6 @@ namespace com.draravan.jopt.member.unit.node.@event
             if (overwrite != 0 && this.getAttachedResourceId() == null)
             {
                 string message = "Attaching a resource before is mandatory.";
-                Throwable.__n350b49d78442d68bfb57f494();
                 throw new IllegalStateException(message);
             }
             this.overwritingRouteTermination = (overwrite != 0);
@@ -248,7 +246,6 @@ namespace com.draravan.jopt.member.unit.node.@event
             else
             {
                 string message = "A pillar only can carry one mandatory resource.";
-                Throwable.__n350b49d78442d68bfb57f494();
                 throw new IllegalStateException(message);
             }
         }
@@ -414,7 +411,7 @@ namespace com.draravan.jopt.member.unit.node.@event
         public static implicit operator java.io.Serializable(PillarEventNode node)
         {
             java.io.Serializable result;
-            result.__n419d09ce27d40ccf8a2fb2a7 = node;
+            result.__ref = node;
             return result;
         }
 
@@ -438,19 +435,19 @@ namespace com.draravan.jopt.member.unit.node.@event
             [global::System.Runtime.CompilerServices.SpecialName]
             public Predicate and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return Predicate.__DefaultMethods.and(this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return Predicate.__DefaultMethods.or(this, other);
             }
         }
 
@@ -469,19 +466,19 @@ namespace com.draravan.jopt.member.unit.node.@event
             [global::System.Runtime.CompilerServices.SpecialName]
             public Predicate and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return Predicate.__DefaultMethods.and(this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return Predicate.__DefaultMethods.or(this, other);
             }
         }
 
@@ -500,13 +497,13 @@ namespace com.draravan.jopt.member.unit.node.@event
             [global::System.Runtime.CompilerServices.SpecialName]
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return Function.__DefaultMethods.compose(this, before);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -525,19 +522,19 @@ namespace com.draravan.jopt.member.unit.node.@event
             [global::System.Runtime.CompilerServices.SpecialName]
             public Predicate and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return Predicate.__DefaultMethods.and(this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return Predicate.__DefaultMethods.or(this, other);
             }
         }
 
@@ -556,19 +553,19 @@ namespace com.draravan.jopt.member.unit.node.@event
             [global::System.Runtime.CompilerServices.SpecialName]
             public Predicate and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return Predicate.__DefaultMethods.and(this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return Predicate.__DefaultMethods.or(this, other);
             }
         }
 
@@ -587,13 +584,13 @@ namespace com.draravan.jopt.member.unit.node.@event
             [global::System.Runtime.CompilerServices.SpecialName]
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return Function.__DefaultMethods.compose(this, before);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -612,19 +609,19 @@ namespace com.draravan.jopt.member.unit.node.@event
             [global::System.Runtime.CompilerServices.SpecialName]
             public Predicate and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return Predicate.__DefaultMethods.and(this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return Predicate.__DefaultMethods.or(this, other);
             }
         }
 
@@ -643,13 +640,13 @@ namespace com.draravan.jopt.member.unit.node.@event
             [global::System.Runtime.CompilerServices.SpecialName]
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return Function.__DefaultMethods.compose(this, before);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -670,19 +667,19 @@ namespace com.draravan.jopt.member.unit.node.@event
             [global::System.Runtime.CompilerServices.SpecialName]
             public Predicate and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return Predicate.__DefaultMethods.and(this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return Predicate.__DefaultMethods.or(this, other);
             }
         }
 
@@ -701,19 +698,19 @@ namespace com.draravan.jopt.member.unit.node.@event
             [global::System.Runtime.CompilerServices.SpecialName]
             public Predicate and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return Predicate.__DefaultMethods.and(this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return Predicate.__DefaultMethods.or(this, other);
             }
         }
     }

@@ -17,7 +17,7 @@ namespace com.draravan.jopt.member.unit.node.@event
 		public static implicit operator java.io.Serializable(PillarExtenbdableEventNode node)
 		{
 			java.io.Serializable result = default(java.io.Serializable);
-			result.__n419d09ce27d40ccf8a2fb2a7 = node;
+			result.__ref = node;
 			return result;
 		}
 

@@ -428,17 +428,17 @@ namespace com.draravan.jopt.member.unit.node.geo
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate a) {
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, (global::java.util.function.Predicate) a);
+				return global::java.util.function.Predicate.__DefaultMethods.and(this, (global::java.util.function.Predicate) a);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate a) {
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, (global::java.util.function.Predicate) a);
+				return global::java.util.function.Predicate.__DefaultMethods.or(this, (global::java.util.function.Predicate) a);
 			}
 		}
 		
@@ -456,17 +456,17 @@ namespace com.draravan.jopt.member.unit.node.geo
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate a) {
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, (global::java.util.function.Predicate) a);
+				return global::java.util.function.Predicate.__DefaultMethods.and(this, (global::java.util.function.Predicate) a);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate a) {
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, (global::java.util.function.Predicate) a);
+				return global::java.util.function.Predicate.__DefaultMethods.or(this, (global::java.util.function.Predicate) a);
 			}
 		}
 		
@@ -482,12 +482,12 @@ namespace com.draravan.jopt.member.unit.node.geo
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function a) {
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, (global::java.util.function.Function) a);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, (global::java.util.function.Function) a);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function a) {
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, (global::java.util.function.Function) a);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, (global::java.util.function.Function) a);
 			}
 		}
 		
@@ -503,17 +503,17 @@ namespace com.draravan.jopt.member.unit.node.geo
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate a) {
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, (global::java.util.function.Predicate) a);
+				return global::java.util.function.Predicate.__DefaultMethods.and(this, (global::java.util.function.Predicate) a);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate a) {
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, (global::java.util.function.Predicate) a);
+				return global::java.util.function.Predicate.__DefaultMethods.or(this, (global::java.util.function.Predicate) a);
 			}
 		}
 		
@@ -529,17 +529,17 @@ namespace com.draravan.jopt.member.unit.node.geo
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate a) {
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, (global::java.util.function.Predicate) a);
+				return global::java.util.function.Predicate.__DefaultMethods.and(this, (global::java.util.function.Predicate) a);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate a) {
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, (global::java.util.function.Predicate) a);
+				return global::java.util.function.Predicate.__DefaultMethods.or(this, (global::java.util.function.Predicate) a);
 			}
 		}
 		
@@ -555,17 +555,17 @@ namespace com.draravan.jopt.member.unit.node.geo
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate a) {
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, (global::java.util.function.Predicate) a);
+				return global::java.util.function.Predicate.__DefaultMethods.and(this, (global::java.util.function.Predicate) a);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate a) {
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, (global::java.util.function.Predicate) a);
+				return global::java.util.function.Predicate.__DefaultMethods.or(this, (global::java.util.function.Predicate) a);
 			}
 		}
 		
@@ -582,12 +582,12 @@ namespace com.draravan.jopt.member.unit.node.geo
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function a) {
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, (global::java.util.function.Function) a);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, (global::java.util.function.Function) a);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function a) {
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, (global::java.util.function.Function) a);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, (global::java.util.function.Function) a);
 			}
 		}
 		
@@ -606,17 +606,17 @@ namespace com.draravan.jopt.member.unit.node.geo
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate a) {
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, (global::java.util.function.Predicate) a);
+				return global::java.util.function.Predicate.__DefaultMethods.and(this, (global::java.util.function.Predicate) a);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate a) {
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, (global::java.util.function.Predicate) a);
+				return global::java.util.function.Predicate.__DefaultMethods.or(this, (global::java.util.function.Predicate) a);
 			}
 		}
 		
@@ -633,17 +633,17 @@ namespace com.draravan.jopt.member.unit.node.geo
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate a) {
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, (global::java.util.function.Predicate) a);
+				return global::java.util.function.Predicate.__DefaultMethods.and(this, (global::java.util.function.Predicate) a);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate a) {
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, (global::java.util.function.Predicate) a);
+				return global::java.util.function.Predicate.__DefaultMethods.or(this, (global::java.util.function.Predicate) a);
 			}
 		}
 	}

@@ -44,7 +44,7 @@ return this.doRecalculateElement2ElementDuration;
 // The coordinate arguments are passed in the order d1, d2, d3, d4 to the flat-earth distance; the
 // ids and the resource are not used.
 double distance = (double) NodeEdgeConnector.distancePlacePlaceFlatEarth((double) d1, (double) d2, (double) d3, (double) d4);
-return tec.units.ri.quantity.Quantities.getQuantity((java.lang.Number) java.lang.Double.valueOf(distance), tec.units.ri.unit.Units.wdr);
+return tec.units.ri.quantity.Quantities.getQuantity((java.lang.Number) java.lang.Double.valueOf(distance), tec.units.ri.unit.Units.METRE);
 }
 
 [MethodImpl(MethodImplOptions.NoInlining)]
@@ -61,7 +61,7 @@ return (Duration) Duration.ofMillis((long) millis);
 	public static implicit operator Serializable(DefaultFlatEarthAverageSpeedBackupElementConnector connector)
 {
 Serializable result = default(Serializable);
-result.__n419d09ce27d40ccf8a2fb2a7 = connector;
+result.__ref = connector;
 return result;
 }
 

@@ -27,6 +27,11 @@ namespace com.draravan.jopt.member.unit.nodeedge.externalprovider
 	[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final | Modifiers.Enum)]
 	internal static ConnectionProviderCaller pillarDrop;
 
+	// The names the callers use for the two constants.
+	internal static ConnectionProviderCaller iml => construction;
+
+	internal static ConnectionProviderCaller imm => pillarDrop;
+
 	private string message = null;
 
 	private int callerCode;

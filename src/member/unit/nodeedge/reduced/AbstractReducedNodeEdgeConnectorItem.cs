@@ -16,7 +16,7 @@ namespace com.draravan.jopt.member.unit.nodeedge.reduced
 	public abstract class AbstractReducedNodeEdgeConnectorItem : global::java.lang.Object
 	{
 		[global::io.swagger.v3.oas.annotations.media.Schema(name="toElementId", description="The toElementId defines the element where the connections ends.", requiredMode=global::io.swagger.v3.oas.annotations.media.Schema.RequiredMode.REQUIRED, example="MyToElementId")]
-		public abstract global::java.lang.String toElementId();
+		public abstract string toElementId();
 
 		/// <summary>
 		/// The generic type Quantity&lt;Length&gt; exists only in this signature attribute; the CLR
@@ -35,7 +35,7 @@ namespace com.draravan.jopt.member.unit.nodeedge.reduced
 		public abstract global::java.time.Duration time();
 
 		[global::io.swagger.v3.oas.annotations.media.Schema(name="fromElementId", description="The fromElementId defines the element where the connections starts.", requiredMode=global::io.swagger.v3.oas.annotations.media.Schema.RequiredMode.REQUIRED, example="MyStartElementId")]
-		public abstract global::java.lang.String fromElementId();
+		public abstract string fromElementId();
 
 		[System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public AbstractReducedNodeEdgeConnectorItem()

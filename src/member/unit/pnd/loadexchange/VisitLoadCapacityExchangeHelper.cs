@@ -256,10 +256,10 @@ namespace com.draravan.jopt.member.unit.converter.openlocation
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static global::com.draravan.jopt.config.types.Position to(global::com.draravan.jopt.member.unit.converter.openlocation.OpenLocation ol)
 		{
-			// Decodes the stored code; latitude comes from the area's e() and longitude from f(),
+			// Decodes the stored code; latitude and longitude are the centre of the decoded area,
 			// so a code that cannot be decoded fails here rather than yielding a position.
-			OpenLocationCode.hr codeArea = OpenLocationCode.decode(ol.code());
-			return com.draravan.jopt.config.types.Position.builder().latitude(codeArea.e()).longitude(codeArea.f()).build();
+			OpenLocationCode.CodeArea codeArea = OpenLocationCode.decode(ol.code());
+			return com.draravan.jopt.config.types.Position.builder().latitude(codeArea.getCenterLatitude()).longitude(codeArea.getCenterLongitude()).build();
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -8,7 +8,7 @@ using IKVM.Runtime;
 namespace com.draravan.jopt.member.unit.pnd.util
 {
 	/// <summary>
-	/// Stores dimensions as doubles in milli-prefixed Units.wdr. Getters rebuild quantities in that
+	/// Stores dimensions as doubles in milli-prefixed Units.METRE. Getters rebuild quantities in that
 	/// same unit.
 	/// </summary>
 	[SourceFile(null)]
@@ -20,9 +20,9 @@ namespace com.draravan.jopt.member.unit.pnd.util
 		{
 			// Conversion happens before the check, so zero or negative values in any input unit
 			// are rejected after converting.
-			this.length = (double)q1.to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.wdr)).getValue().doubleValue();
-			this.width = (double)q2.to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.wdr)).getValue().doubleValue();
-			this.height = (double)q3.to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.wdr)).getValue().doubleValue();
+			this.length = (double)q1.to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.METRE)).getValue().doubleValue();
+			this.width = (double)q2.to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.METRE)).getValue().doubleValue();
+			this.height = (double)q3.to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.METRE)).getValue().doubleValue();
 			if (this.length <= 0.0 || this.width <= 0.0 || this.height <= 0.0)
 			{
 				string message = "All Dimenesion must be greater than zero.";
@@ -37,8 +37,8 @@ namespace com.draravan.jopt.member.unit.pnd.util
 		[Signature("(Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;)V")]
 		public BoxDimensions(global::javax.measure.Quantity q1, global::javax.measure.Quantity q2)
 		{
-			this.length = (double)q1.to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.wdr)).getValue().doubleValue();
-			this.width = (double)q2.to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.wdr)).getValue().doubleValue();
+			this.length = (double)q1.to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.METRE)).getValue().doubleValue();
+			this.width = (double)q2.to(tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.METRE)).getValue().doubleValue();
 			if (this.length <= 0.0 || this.width <= 0.0)
 			{
 				string message = "All Dimenesion must be greater than zero.";
@@ -52,14 +52,14 @@ namespace com.draravan.jopt.member.unit.pnd.util
 		[Signature("()Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;")]
 		public virtual global::javax.measure.Quantity getLength()
 		{
-			return tec.units.ri.quantity.Quantities.getQuantity(global::java.lang.Double.valueOf(this.length), tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.wdr));
+			return tec.units.ri.quantity.Quantities.getQuantity(global::java.lang.Double.valueOf(this.length), tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.METRE));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Signature("()Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;")]
 		public virtual global::javax.measure.Quantity getWidth()
 		{
-			return tec.units.ri.quantity.Quantities.getQuantity(global::java.lang.Double.valueOf(this.width), tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.wdr));
+			return tec.units.ri.quantity.Quantities.getQuantity(global::java.lang.Double.valueOf(this.width), tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.METRE));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -68,7 +68,7 @@ namespace com.draravan.jopt.member.unit.pnd.util
 		{
 			if (this.hasHeight)
 			{
-				return global::java.util.Optional.of(tec.units.ri.quantity.Quantities.getQuantity(global::java.lang.Double.valueOf(this.height), tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.wdr)));
+				return global::java.util.Optional.of(tec.units.ri.quantity.Quantities.getQuantity(global::java.lang.Double.valueOf(this.height), tec.units.ri.unit.MetricPrefix.MILLI(tec.units.ri.unit.Units.METRE)));
 			}
 			return global::java.util.Optional.empty();
 		}

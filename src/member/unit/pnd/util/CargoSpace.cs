@@ -61,15 +61,15 @@ namespace com.draravan.jopt.member.unit.pnd.util
 		[Signature("(Lcom/draravan/jopt/member/unit/pnd/util/ICargoSpaceGood;)Ljava/util/Optional<Ljava/lang/Double;>;")]
 		public virtual global::java.util.Optional calculateLoadingCapacityFactor(global::com.draravan.jopt.member.unit.pnd.util.ICargoSpaceGood icsg)
 		{
-			// Without a unit argument, Units.wdr is used, not the milli unit the dimensions are
+			// Without a unit argument, Units.METRE is used, not the milli unit the dimensions are
 			// stored in.
-			return this.calculateLoadingCapacityFactor(icsg, tec.units.ri.unit.Units.wdr);
+			return this.calculateLoadingCapacityFactor(icsg, tec.units.ri.unit.Units.METRE);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual double calculateMaxTotalLoadingCapacity()
 		{
-			return this.calculateMaxTotalLoadingCapacity(tec.units.ri.unit.Units.wdr);
+			return this.calculateMaxTotalLoadingCapacity(tec.units.ri.unit.Units.METRE);
 		}
 	}
 }

@@ -23,11 +23,11 @@ public class CargoSpaceGood : BoxDimensions, ICargoSpaceGood, IDimensional
 	{
 		// All lengths are converted to the same milli unit so the comparisons below are in one
 		// scale.
-		double value = (double)ics.getLength().to(MetricPrefix.MILLI(Units.wdr)).getValue()
+		double value = (double)ics.getLength().to(MetricPrefix.MILLI(Units.METRE)).getValue()
 			.doubleValue();
-		double value2 = (double)ics.getWidth().to(MetricPrefix.MILLI(Units.wdr)).getValue().doubleValue();
-		double value3 = (double)getLength().to(MetricPrefix.MILLI(Units.wdr)).getValue().doubleValue();
-		double value4 = (double)getWidth().to(MetricPrefix.MILLI(Units.wdr)).getValue().doubleValue();
+		double value2 = (double)ics.getWidth().to(MetricPrefix.MILLI(Units.METRE)).getValue().doubleValue();
+		double value3 = (double)getLength().to(MetricPrefix.MILLI(Units.METRE)).getValue().doubleValue();
+		double value4 = (double)getWidth().to(MetricPrefix.MILLI(Units.METRE)).getValue().doubleValue();
 		// Defaults to length orientation, also when either footprint is square.
 		bool result = true;
 		// Rotated only when the good's long side runs across the space's long side, e.g. space
@@ -78,18 +78,18 @@ public class CargoSpaceGood : BoxDimensions, ICargoSpaceGood, IDimensional
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public virtual int calculateMaxIndividualLoading(ICargoSpace ics)
 	{
-		double value = (double)ics.getLength().to(MetricPrefix.MILLI(Units.wdr)).getValue()
+		double value = (double)ics.getLength().to(MetricPrefix.MILLI(Units.METRE)).getValue()
 			.doubleValue();
-		double value2 = (double)ics.getWidth().to(MetricPrefix.MILLI(Units.wdr)).getValue().doubleValue();
-		double value3 = (double)getLength().to(MetricPrefix.MILLI(Units.wdr)).getValue().doubleValue();
-		double value4 = (double)getWidth().to(MetricPrefix.MILLI(Units.wdr)).getValue().doubleValue();
+		double value2 = (double)ics.getWidth().to(MetricPrefix.MILLI(Units.METRE)).getValue().doubleValue();
+		double value3 = (double)getLength().to(MetricPrefix.MILLI(Units.METRE)).getValue().doubleValue();
+		double value4 = (double)getWidth().to(MetricPrefix.MILLI(Units.METRE)).getValue().doubleValue();
 		// When not length oriented, the good's length and width are swapped so its long side
 		// follows the space's long side.
 		int num = (isLengthOriented(ics) ? 1 : 0);
 		if (num == 0)
 		{
-			value3 = (double)getWidth().to(MetricPrefix.MILLI(Units.wdr)).getValue().doubleValue();
-			value4 = (double)getLength().to(MetricPrefix.MILLI(Units.wdr)).getValue().doubleValue();
+			value3 = (double)getWidth().to(MetricPrefix.MILLI(Units.METRE)).getValue().doubleValue();
+			value4 = (double)getLength().to(MetricPrefix.MILLI(Units.METRE)).getValue().doubleValue();
 		}
 		// Counts per axis are truncated to whole goods, e.g. 6000/1200 = 5 and 2400/800 = 3 give
 		// 15 per layer.
@@ -100,9 +100,9 @@ public class CargoSpaceGood : BoxDimensions, ICargoSpaceGood, IDimensional
 		// Without stacking or without a space height, one layer is assumed.
 		if (isStackable && ics.getHeight().isPresent())
 		{
-			double value5 = (double)((Quantity)ics.getHeight().get()).to(MetricPrefix.MILLI(Units.wdr)).getValue()
+			double value5 = (double)((Quantity)ics.getHeight().get()).to(MetricPrefix.MILLI(Units.METRE)).getValue()
 				.doubleValue();
-			double value6 = (double)((Quantity)getHeight().get()).to(MetricPrefix.MILLI(Units.wdr)).getValue().doubleValue();
+			double value6 = (double)((Quantity)getHeight().get()).to(MetricPrefix.MILLI(Units.METRE)).getValue().doubleValue();
 			// Layers are truncated too, e.g. 2500/1000 gives 2; a maxStack below that caps it.
 			num5 = ByteCodeHelper.d2i(value5 / value6);
 			if (maxStack.isPresent() && ((Integer)maxStack.get()).intValue() < num5)

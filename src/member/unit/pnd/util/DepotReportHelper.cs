@@ -260,19 +260,19 @@ public class DepotReportHelper : Object
 		[SpecialName]
 		public Predicate and(Predicate other)
 		{
-			return Predicate.__n25bf7eae7cd432260432898c(this, other);
+			return Predicate.__DefaultMethods.and(this, other);
 		}
 
 		[SpecialName]
 		public Predicate negate()
 		{
-			return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+			return Predicate.__DefaultMethods.negate(this);
 		}
 
 		[SpecialName]
 		public Predicate or(Predicate other)
 		{
-			return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+			return Predicate.__DefaultMethods.or(this, other);
 		}
 	}
 
@@ -291,13 +291,13 @@ public class DepotReportHelper : Object
 		[SpecialName]
 		public Function compose(Function other)
 		{
-			return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+			return Function.__DefaultMethods.compose(this, other);
 		}
 
 		[SpecialName]
 		public Function andThen(Function other)
 		{
-			return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+			return Function.__DefaultMethods.andThen(this, other);
 		}
 	}
 
@@ -316,13 +316,13 @@ public class DepotReportHelper : Object
 		[SpecialName]
 		public Function compose(Function other)
 		{
-			return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+			return Function.__DefaultMethods.compose(this, other);
 		}
 
 		[SpecialName]
 		public Function andThen(Function other)
 		{
-			return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+			return Function.__DefaultMethods.andThen(this, other);
 		}
 	}
 
@@ -341,19 +341,19 @@ public class DepotReportHelper : Object
 		[SpecialName]
 		public Predicate and(Predicate other)
 		{
-			return Predicate.__n25bf7eae7cd432260432898c(this, other);
+			return Predicate.__DefaultMethods.and(this, other);
 		}
 
 		[SpecialName]
 		public Predicate negate()
 		{
-			return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+			return Predicate.__DefaultMethods.negate(this);
 		}
 
 		[SpecialName]
 		public Predicate or(Predicate other)
 		{
-			return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+			return Predicate.__DefaultMethods.or(this, other);
 		}
 	}
 
@@ -372,13 +372,13 @@ public class DepotReportHelper : Object
 		[SpecialName]
 		public Function compose(Function other)
 		{
-			return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+			return Function.__DefaultMethods.compose(this, other);
 		}
 
 		[SpecialName]
 		public Function andThen(Function other)
 		{
-			return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+			return Function.__DefaultMethods.andThen(this, other);
 		}
 	}
 
@@ -397,13 +397,13 @@ public class DepotReportHelper : Object
 		[SpecialName]
 		public Function compose(Function other)
 		{
-			return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+			return Function.__DefaultMethods.compose(this, other);
 		}
 
 		[SpecialName]
 		public Function andThen(Function other)
 		{
-			return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+			return Function.__DefaultMethods.andThen(this, other);
 		}
 	}
 
@@ -425,13 +425,13 @@ public class DepotReportHelper : Object
 		[SpecialName]
 		public Function compose(Function other)
 		{
-			return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+			return Function.__DefaultMethods.compose(this, other);
 		}
 
 		[SpecialName]
 		public Function andThen(Function other)
 		{
-			return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+			return Function.__DefaultMethods.andThen(this, other);
 		}
 	}
 
@@ -450,13 +450,13 @@ public class DepotReportHelper : Object
 		[SpecialName]
 		public Function compose(Function other)
 		{
-			return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+			return Function.__DefaultMethods.compose(this, other);
 		}
 
 		[SpecialName]
 		public Function andThen(Function other)
 		{
-			return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+			return Function.__DefaultMethods.andThen(this, other);
 		}
 	}
 
@@ -475,19 +475,19 @@ public class DepotReportHelper : Object
 		[SpecialName]
 		public Predicate and(Predicate other)
 		{
-			return Predicate.__n25bf7eae7cd432260432898c(this, other);
+			return Predicate.__DefaultMethods.and(this, other);
 		}
 
 		[SpecialName]
 		public Predicate negate()
 		{
-			return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+			return Predicate.__DefaultMethods.negate(this);
 		}
 
 		[SpecialName]
 		public Predicate or(Predicate other)
 		{
-			return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+			return Predicate.__DefaultMethods.or(this, other);
 		}
 	}
 
@@ -506,13 +506,13 @@ public class DepotReportHelper : Object
 		[SpecialName]
 		public Function compose(Function other)
 		{
-			return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+			return Function.__DefaultMethods.compose(this, other);
 		}
 
 		[SpecialName]
 		public Function andThen(Function other)
 		{
-			return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+			return Function.__DefaultMethods.andThen(this, other);
 		}
 	}
 
@@ -531,13 +531,13 @@ public class DepotReportHelper : Object
 		[SpecialName]
 		public Function compose(Function other)
 		{
-			return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+			return Function.__DefaultMethods.compose(this, other);
 		}
 
 		[SpecialName]
 		public Function andThen(Function other)
 		{
-			return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+			return Function.__DefaultMethods.andThen(this, other);
 		}
 	}
 
@@ -556,13 +556,13 @@ public class DepotReportHelper : Object
 		[SpecialName]
 		public Function compose(Function other)
 		{
-			return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+			return Function.__DefaultMethods.compose(this, other);
 		}
 
 		[SpecialName]
 		public Function andThen(Function other)
 		{
-			return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+			return Function.__DefaultMethods.andThen(this, other);
 		}
 	}
 
@@ -581,19 +581,19 @@ public class DepotReportHelper : Object
 		[SpecialName]
 		public Predicate and(Predicate other)
 		{
-			return Predicate.__n25bf7eae7cd432260432898c(this, other);
+			return Predicate.__DefaultMethods.and(this, other);
 		}
 
 		[SpecialName]
 		public Predicate negate()
 		{
-			return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+			return Predicate.__DefaultMethods.negate(this);
 		}
 
 		[SpecialName]
 		public Predicate or(Predicate other)
 		{
-			return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+			return Predicate.__DefaultMethods.or(this, other);
 		}
 	}
 
@@ -612,13 +612,13 @@ public class DepotReportHelper : Object
 		[SpecialName]
 		public Function compose(Function other)
 		{
-			return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+			return Function.__DefaultMethods.compose(this, other);
 		}
 
 		[SpecialName]
 		public Function andThen(Function other)
 		{
-			return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+			return Function.__DefaultMethods.andThen(this, other);
 		}
 	}
 
@@ -643,7 +643,7 @@ public class DepotReportHelper : Object
 		[SpecialName]
 		public Consumer andThen(Consumer other)
 		{
-			return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+			return Consumer.__DefaultMethods.andThen(this, other);
 		}
 	}
 
@@ -665,7 +665,7 @@ public class DepotReportHelper : Object
 		[SpecialName]
 		public Consumer andThen(Consumer other)
 		{
-			return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+			return Consumer.__DefaultMethods.andThen(this, other);
 		}
 	}
 }

@@ -1,11 +1,8 @@
 using System;
-using com.draravan.jopt.api;
 using com.draravan.jopt.assessment.costadjustment;
 using com.draravan.jopt.assessment.costassessorrestriction.restrictionresult;
 using com.draravan.jopt.config.types;
-using com.draravan.jopt.framework.excp.data;
 using com.draravan.jopt.framework.inputplausibility.properties;
-using com.draravan.jopt.framework.log.data;
 using com.draravan.jopt.member.bucket.entity;
 using com.draravan.jopt.member.unit.node;
 using com.draravan.jopt.member.unit.relation.node2nodes;

@@ -36,6 +36,11 @@ namespace com.draravan.jopt.revision.algorithm.greedy.CandidateFactories
             this.costAssessor = forEntityCostAssessor;
         }
         
+        public virtual global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor GetAssessor()
+        {
+            return this.costAssessor;
+        }
+
         public virtual global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor GetCostAssessor()
         {
             return this.costAssessor;

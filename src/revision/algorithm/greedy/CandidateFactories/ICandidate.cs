@@ -28,6 +28,13 @@ namespace com.draravan.jopt.revision.algorithm.greedy.CandidateFactories
 
 		new global::com.draravan.jopt.member.unit.IOptimizationElement GetSecondElement();
 
+		// Callers also name the second element ToElement, GetToElement and c.
+		global::com.draravan.jopt.member.unit.IOptimizationElement ToElement() => GetSecondElement();
+
+		global::com.draravan.jopt.member.unit.IOptimizationElement GetToElement() => GetSecondElement();
+
+		global::com.draravan.jopt.member.unit.IOptimizationElement c() => GetSecondElement();
+
 		new void Reset();
 
 		new int GetIndex();

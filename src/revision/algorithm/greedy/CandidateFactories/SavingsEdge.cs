@@ -161,6 +161,11 @@ namespace com.draravan.jopt.revision.algorithm.greedy.CandidateFactories
 			return secondElement;
 		}
 
+		public virtual com.draravan.jopt.member.unit.IOptimizationElement GetSecondElement()
+		{
+			return secondElement;
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static int AdjustedImplausibility(ICandidate c)
 		{
@@ -356,7 +361,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.CandidateFactories
 			[SpecialName]
 			public jumComparator thenComparing(jumComparator other)
 			{
-				return jumComparator.__n992a14a2cb15bee3f22bad92(this, other);
+				return jumComparator.__DefaultMethods.thenComparing(this, other);
 			}
 
 			[SpecialName]
@@ -368,37 +373,37 @@ namespace com.draravan.jopt.revision.algorithm.greedy.CandidateFactories
 			[SpecialName]
 			public jumComparator reversed()
 			{
-				return jumComparator.__n0fc25931f46fc65a052dbe47(this);
+				return jumComparator.__DefaultMethods.reversed(this);
 			}
 
 			[SpecialName]
 			public jumComparator thenComparing(jufFunction keyExtractor, jumComparator keyComparator)
 			{
-				return jumComparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor, keyComparator);
+				return jumComparator.__DefaultMethods.thenComparing(this, keyExtractor, keyComparator);
 			}
 
 			[SpecialName]
 			public jumComparator thenComparing(jufFunction keyExtractor)
 			{
-				return jumComparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor);
+				return jumComparator.__DefaultMethods.thenComparing(this, keyExtractor);
 			}
 
 			[SpecialName]
 			public jumComparator thenComparingInt(jufToIntFunction keyExtractor)
 			{
-				return jumComparator.__nb04b953c84fde04b7646fdaf(this, keyExtractor);
+				return jumComparator.__DefaultMethods.thenComparingInt(this, keyExtractor);
 			}
 
 			[SpecialName]
 			public jumComparator thenComparingLong(jufToLongFunction keyExtractor)
 			{
-				return jumComparator.__na9863834c1fecd6e3862a9ac(this, keyExtractor);
+				return jumComparator.__DefaultMethods.thenComparingLong(this, keyExtractor);
 			}
 
 			[SpecialName]
 			public jumComparator thenComparingDouble(jufToDoubleFunction keyExtractor)
 			{
-				return jumComparator.__nf585929e0bbd59de4c59f838(this, keyExtractor);
+				return jumComparator.__DefaultMethods.thenComparingDouble(this, keyExtractor);
 			}
 		}
 
@@ -417,7 +422,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.CandidateFactories
 			[SpecialName]
 			public jumComparator thenComparing(jumComparator other)
 			{
-				return jumComparator.__n992a14a2cb15bee3f22bad92(this, other);
+				return jumComparator.__DefaultMethods.thenComparing(this, other);
 			}
 
 			[SpecialName]
@@ -429,37 +434,37 @@ namespace com.draravan.jopt.revision.algorithm.greedy.CandidateFactories
 			[SpecialName]
 			public jumComparator reversed()
 			{
-				return jumComparator.__n0fc25931f46fc65a052dbe47(this);
+				return jumComparator.__DefaultMethods.reversed(this);
 			}
 
 			[SpecialName]
 			public jumComparator thenComparing(jufFunction keyExtractor, jumComparator keyComparator)
 			{
-				return jumComparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor, keyComparator);
+				return jumComparator.__DefaultMethods.thenComparing(this, keyExtractor, keyComparator);
 			}
 
 			[SpecialName]
 			public jumComparator thenComparing(jufFunction keyExtractor)
 			{
-				return jumComparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor);
+				return jumComparator.__DefaultMethods.thenComparing(this, keyExtractor);
 			}
 
 			[SpecialName]
 			public jumComparator thenComparingInt(jufToIntFunction keyExtractor)
 			{
-				return jumComparator.__nb04b953c84fde04b7646fdaf(this, keyExtractor);
+				return jumComparator.__DefaultMethods.thenComparingInt(this, keyExtractor);
 			}
 
 			[SpecialName]
 			public jumComparator thenComparingLong(jufToLongFunction keyExtractor)
 			{
-				return jumComparator.__na9863834c1fecd6e3862a9ac(this, keyExtractor);
+				return jumComparator.__DefaultMethods.thenComparingLong(this, keyExtractor);
 			}
 
 			[SpecialName]
 			public jumComparator thenComparingDouble(jufToDoubleFunction keyExtractor)
 			{
-				return jumComparator.__nf585929e0bbd59de4c59f838(this, keyExtractor);
+				return jumComparator.__DefaultMethods.thenComparingDouble(this, keyExtractor);
 			}
 		}
 
@@ -478,7 +483,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.CandidateFactories
 			[SpecialName]
 			public jumComparator thenComparing(jumComparator other)
 			{
-				return jumComparator.__n992a14a2cb15bee3f22bad92(this, other);
+				return jumComparator.__DefaultMethods.thenComparing(this, other);
 			}
 
 			[SpecialName]
@@ -490,37 +495,37 @@ namespace com.draravan.jopt.revision.algorithm.greedy.CandidateFactories
 			[SpecialName]
 			public jumComparator reversed()
 			{
-				return jumComparator.__n0fc25931f46fc65a052dbe47(this);
+				return jumComparator.__DefaultMethods.reversed(this);
 			}
 
 			[SpecialName]
 			public jumComparator thenComparing(jufFunction keyExtractor, jumComparator keyComparator)
 			{
-				return jumComparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor, keyComparator);
+				return jumComparator.__DefaultMethods.thenComparing(this, keyExtractor, keyComparator);
 			}
 
 			[SpecialName]
 			public jumComparator thenComparing(jufFunction keyExtractor)
 			{
-				return jumComparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor);
+				return jumComparator.__DefaultMethods.thenComparing(this, keyExtractor);
 			}
 
 			[SpecialName]
 			public jumComparator thenComparingInt(jufToIntFunction keyExtractor)
 			{
-				return jumComparator.__nb04b953c84fde04b7646fdaf(this, keyExtractor);
+				return jumComparator.__DefaultMethods.thenComparingInt(this, keyExtractor);
 			}
 
 			[SpecialName]
 			public jumComparator thenComparingLong(jufToLongFunction keyExtractor)
 			{
-				return jumComparator.__na9863834c1fecd6e3862a9ac(this, keyExtractor);
+				return jumComparator.__DefaultMethods.thenComparingLong(this, keyExtractor);
 			}
 
 			[SpecialName]
 			public jumComparator thenComparingDouble(jufToDoubleFunction keyExtractor)
 			{
-				return jumComparator.__nf585929e0bbd59de4c59f838(this, keyExtractor);
+				return jumComparator.__DefaultMethods.thenComparingDouble(this, keyExtractor);
 			}
 		}
 	}

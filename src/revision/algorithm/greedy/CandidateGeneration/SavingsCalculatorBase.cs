@@ -45,6 +45,11 @@ namespace com.draravan.jopt.revision.algorithm.greedy.CandidateGeneration
             return costAssessor;
         }
 
+        public virtual com.draravan.jopt.assessment.costassessor.IEntityCostAssessor GetAssessor()
+        {
+            return costAssessor;
+        }
+
         /// <summary>
         /// Passing the same element twice reuses the first lookup instead of querying the connector
         /// again.

@@ -186,6 +186,11 @@ namespace com.draravan.jopt.revision.algorithm.greedy.CandidateGeneration
             return toElement;
         }
 
+        public virtual com.draravan.jopt.member.unit.IOptimizationElement GetSecondElement()
+        {
+            return toElement;
+        }
+
         /// <summary>
         /// Descending by score, using Double.compare, so NaN sorts before every number and -0.0
         /// after 0.0.

@@ -97,6 +97,36 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterConnections
 			return num2 <= 50000.0 || num2 < iec.getGlobalNodeClusterCOG().b() * 2.0;
 		}
 
+		/// <summary>
+		/// Whether one resource may serve both nodes. Nodes bound hard to resources
+		/// (MandatoryResourceConstraint) must share one of them. A given resource must be allowed by
+		/// each node's hard binding and banned (BannedResourceConstraint) by neither.
+		/// </summary>
+		public static bool mun(INode n1, INode n2, Optional resource)
+		{
+			Set mandatory1 = ResourceIds(n1, ClassLiteral<MandatoryResourceConstraint>.Value);
+			Set mandatory2 = ResourceIds(n2, ClassLiteral<MandatoryResourceConstraint>.Value);
+			if (!mandatory1.isEmpty() && !mandatory2.isEmpty() && Collections.disjoint(mandatory1, mandatory2))
+			{
+				return false;
+			}
+			if (!resource.isPresent())
+			{
+				return true;
+			}
+			string id = ((IResource)resource.get()).getId();
+			return (mandatory1.isEmpty() || mandatory1.contains(id)) && (mandatory2.isEmpty() || mandatory2.contains(id))
+				&& !ResourceIds(n1, ClassLiteral<BannedResourceConstraint>.Value).contains(id) && !ResourceIds(n2, ClassLiteral<BannedResourceConstraint>.Value).contains(id);
+		}
+
+		/// <summary>
+		/// The resource ids named by the node's constraints of the given class.
+		/// </summary>
+		private static Set ResourceIds(INode node, Class constraintType)
+		{
+			return (Set)((Collection)node.getConstraints()).stream().filter(new ConstraintTypeFilter(constraintType)).map(new ConstraintResourceCaster(constraintType)).map(new ResourceIdsSelector()).flatMap(new ListStreamMapper()).collect(java.util.stream.Collectors.toSet());
+		}
+
 		public static void ConnectExternalProviders(INodeEdgeConnector inec, List l)
 		{
 			// Without a provider nothing is built or linked.
@@ -318,7 +348,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterConnections
 
 			public Consumer andThen(Consumer g)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, g);
+				return Consumer.__DefaultMethods.andThen((Consumer)this, g);
 			}
 		}
 
@@ -341,7 +371,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterConnections
 
 			public Consumer andThen(Consumer g)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, g);
+				return Consumer.__DefaultMethods.andThen((Consumer)this, g);
 			}
 		}
 
@@ -371,7 +401,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterConnections
 
 			public Consumer andThen(Consumer g)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, g);
+				return Consumer.__DefaultMethods.andThen((Consumer)this, g);
 			}
 		}
 
@@ -401,7 +431,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterConnections
 
 			public Consumer andThen(Consumer g)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, g);
+				return Consumer.__DefaultMethods.andThen((Consumer)this, g);
 			}
 		}
 
@@ -424,17 +454,17 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterConnections
 
 			public Predicate and(Predicate g)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, g);
+				return Predicate.__DefaultMethods.and((Predicate)this, g);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+				return Predicate.__DefaultMethods.negate((Predicate)this);
 			}
 
 			public Predicate or(Predicate g)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, g);
+				return Predicate.__DefaultMethods.or((Predicate)this, g);
 			}
 		}
 
@@ -458,12 +488,12 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterConnections
 
 			public Function compose(Function g)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)this, g);
+				return Function.__DefaultMethods.compose((Function)this, g);
 			}
 
 			public Function andThen(Function g)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)this, g);
+				return Function.__DefaultMethods.andThen((Function)this, g);
 			}
 		}
 
@@ -480,12 +510,12 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterConnections
 
 			public Function compose(Function g)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)this, g);
+				return Function.__DefaultMethods.compose((Function)this, g);
 			}
 
 			public Function andThen(Function g)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)this, g);
+				return Function.__DefaultMethods.andThen((Function)this, g);
 			}
 		}
 
@@ -502,12 +532,12 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterConnections
 
 			public Function compose(Function g)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)this, g);
+				return Function.__DefaultMethods.compose((Function)this, g);
 			}
 
 			public Function andThen(Function g)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)this, g);
+				return Function.__DefaultMethods.andThen((Function)this, g);
 			}
 		}
 
@@ -531,7 +561,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterConnections
 
 			public BiFunction andThen(Function g)
 			{
-				return BiFunction.__n371e0bbe69d3da72c8a9571a((BiFunction)this, g);
+				return BiFunction.__DefaultMethods.andThen((BiFunction)this, g);
 			}
 		}
 
@@ -555,12 +585,12 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterConnections
 
 			public Function compose(Function g)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)this, g);
+				return Function.__DefaultMethods.compose((Function)this, g);
 			}
 
 			public Function andThen(Function g)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)this, g);
+				return Function.__DefaultMethods.andThen((Function)this, g);
 			}
 		}
 
@@ -580,7 +610,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterConnections
 
 			public BiFunction andThen(Function g)
 			{
-				return BiFunction.__n371e0bbe69d3da72c8a9571a((BiFunction)this, g);
+				return BiFunction.__DefaultMethods.andThen((BiFunction)this, g);
 			}
 		}
 
@@ -600,12 +630,12 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterConnections
 
 			public Function compose(Function g)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)this, g);
+				return Function.__DefaultMethods.compose((Function)this, g);
 			}
 
 			public Function andThen(Function g)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)this, g);
+				return Function.__DefaultMethods.andThen((Function)this, g);
 			}
 		}
 
@@ -625,7 +655,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterConnections
 
 			public BiFunction andThen(Function g)
 			{
-				return BiFunction.__n371e0bbe69d3da72c8a9571a((BiFunction)this, g);
+				return BiFunction.__DefaultMethods.andThen((BiFunction)this, g);
 			}
 		}
 
@@ -645,12 +675,12 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterConnections
 
 			public Function compose(Function g)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)this, g);
+				return Function.__DefaultMethods.compose((Function)this, g);
 			}
 
 			public Function andThen(Function g)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)this, g);
+				return Function.__DefaultMethods.andThen((Function)this, g);
 			}
 		}
 
@@ -670,7 +700,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterConnections
 
 			public BiFunction andThen(Function g)
 			{
-				return BiFunction.__n371e0bbe69d3da72c8a9571a((BiFunction)this, g);
+				return BiFunction.__DefaultMethods.andThen((BiFunction)this, g);
 			}
 		}
 
@@ -690,12 +720,12 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterConnections
 
 			public Function compose(Function g)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)this, g);
+				return Function.__DefaultMethods.compose((Function)this, g);
 			}
 
 			public Function andThen(Function g)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)this, g);
+				return Function.__DefaultMethods.andThen((Function)this, g);
 			}
 		}
 
@@ -715,7 +745,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterConnections
 
 			public BiFunction andThen(Function g)
 			{
-				return BiFunction.__n371e0bbe69d3da72c8a9571a((BiFunction)this, g);
+				return BiFunction.__DefaultMethods.andThen((BiFunction)this, g);
 			}
 		}
 
@@ -735,12 +765,12 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterConnections
 
 			public Function compose(Function g)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)this, g);
+				return Function.__DefaultMethods.compose((Function)this, g);
 			}
 
 			public Function andThen(Function g)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)this, g);
+				return Function.__DefaultMethods.andThen((Function)this, g);
 			}
 		}
 
@@ -760,7 +790,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterConnections
 
 			public BiFunction andThen(Function g)
 			{
-				return BiFunction.__n371e0bbe69d3da72c8a9571a((BiFunction)this, g);
+				return BiFunction.__DefaultMethods.andThen((BiFunction)this, g);
 			}
 		}
 
@@ -780,12 +810,12 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterConnections
 
 			public Function compose(Function g)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)this, g);
+				return Function.__DefaultMethods.compose((Function)this, g);
 			}
 
 			public Function andThen(Function g)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)this, g);
+				return Function.__DefaultMethods.andThen((Function)this, g);
 			}
 		}
 	}

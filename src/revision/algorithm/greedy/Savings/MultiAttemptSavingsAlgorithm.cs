@@ -20,7 +20,7 @@ using com.draravan.jopt.member.unit.node;
 using com.draravan.jopt.member.unit.relation.node2node;
 using com.draravan.jopt.member.unit.resource;
 using com.draravan.jopt.member.unit.unassign;
-using com.draravan.jopt.revision.algorithm.greedy.a.a;
+using com.draravan.jopt.revision.algorithm.greedy.Savings.Helpers;
 using com.draravan.jopt.revision.algorithm.greedy.RouteFilters;
 using com.draravan.jopt.revision.algorithm.greedy.CandidateFactories;
 using com.draravan.jopt.revision.algorithm.greedy.util;
@@ -1144,7 +1144,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1164,17 +1164,17 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -1194,12 +1194,12 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Function compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+				return Function.__DefaultMethods.compose(this, other);
 			}
 
 			public Function andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Function.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1216,17 +1216,17 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -1243,17 +1243,17 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -1270,12 +1270,12 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Function compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+				return Function.__DefaultMethods.compose(this, other);
 			}
 
 			public Function andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Function.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1292,17 +1292,17 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -1322,7 +1322,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1342,7 +1342,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1362,7 +1362,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1379,12 +1379,12 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Function compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+				return Function.__DefaultMethods.compose(this, other);
 			}
 
 			public Function andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Function.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1404,7 +1404,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1421,12 +1421,12 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Function compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+				return Function.__DefaultMethods.compose(this, other);
 			}
 
 			public Function andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Function.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1443,12 +1443,12 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Function compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+				return Function.__DefaultMethods.compose(this, other);
 			}
 
 			public Function andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Function.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1468,7 +1468,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1485,12 +1485,12 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Function compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+				return Function.__DefaultMethods.compose(this, other);
 			}
 
 			public Function andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Function.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1507,17 +1507,17 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -1534,12 +1534,12 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Function compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+				return Function.__DefaultMethods.compose(this, other);
 			}
 
 			public Function andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Function.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1559,7 +1559,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1579,7 +1579,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1596,17 +1596,17 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -1623,12 +1623,12 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Function compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+				return Function.__DefaultMethods.compose(this, other);
 			}
 
 			public Function andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Function.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1654,7 +1654,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1674,17 +1674,17 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -1704,7 +1704,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1724,17 +1724,17 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -1751,17 +1751,17 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -1781,17 +1781,17 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -1808,17 +1808,17 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -1835,17 +1835,17 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -1871,7 +1871,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1891,17 +1891,17 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -1921,7 +1921,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -1941,17 +1941,17 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -1971,17 +1971,17 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -2001,17 +2001,17 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -2028,17 +2028,17 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -2055,17 +2055,17 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -2091,7 +2091,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -2114,17 +2114,17 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -2144,7 +2144,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -2164,12 +2164,12 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Function compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+				return Function.__DefaultMethods.compose(this, other);
 			}
 
 			public Function andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Function.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -2186,17 +2186,17 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -2213,7 +2213,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -2233,7 +2233,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -2250,17 +2250,17 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -2277,12 +2277,12 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Function compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+				return Function.__DefaultMethods.compose(this, other);
 			}
 
 			public Function andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Function.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -2299,7 +2299,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -2322,7 +2322,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -2357,17 +2357,17 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate @or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -2387,7 +2387,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -2407,7 +2407,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -2430,7 +2430,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -2453,7 +2453,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -2473,7 +2473,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -2493,7 +2493,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -2513,7 +2513,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -2533,12 +2533,12 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Function compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+				return Function.__DefaultMethods.compose(this, other);
 			}
 
 			public Function andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Function.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -2555,7 +2555,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Comparator thenComparing(Comparator other)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, other);
+				return Comparator.__DefaultMethods.thenComparing(this, other);
 			}
 
 			public bool equals(object other)
@@ -2565,32 +2565,32 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
 			public Comparator reversed()
 			{
-				return Comparator.__n0fc25931f46fc65a052dbe47(this);
+				return Comparator.__DefaultMethods.reversed(this);
 			}
 
 			public Comparator thenComparing(Function keyExtractor, Comparator keyComparator)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor, keyComparator);
+				return Comparator.__DefaultMethods.thenComparing(this, keyExtractor, keyComparator);
 			}
 
 			public Comparator thenComparing(Function keyExtractor)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor);
+				return Comparator.__DefaultMethods.thenComparing(this, keyExtractor);
 			}
 
 			public Comparator thenComparingInt(ToIntFunction keyExtractor)
 			{
-				return Comparator.__nb04b953c84fde04b7646fdaf(this, keyExtractor);
+				return Comparator.__DefaultMethods.thenComparingInt(this, keyExtractor);
 			}
 
 			public Comparator thenComparingLong(ToLongFunction keyExtractor)
 			{
-				return Comparator.__na9863834c1fecd6e3862a9ac(this, keyExtractor);
+				return Comparator.__DefaultMethods.thenComparingLong(this, keyExtractor);
 			}
 
 			public Comparator thenComparingDouble(ToDoubleFunction keyExtractor)
 			{
-				return Comparator.__nf585929e0bbd59de4c59f838(this, keyExtractor);
+				return Comparator.__DefaultMethods.thenComparingDouble(this, keyExtractor);
 			}
 		}
 	}

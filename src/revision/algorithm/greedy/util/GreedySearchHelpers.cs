@@ -218,6 +218,57 @@ namespace com.draravan.jopt.revision.algorithm.greedy.util
 		}
 
 		/// <summary>
+		/// Reinserts the nodes among the given elements, least implausible first, each where the
+		/// finder places it on the entity; the two flags go to the finder unchanged. The entity is
+		/// changed in place.
+		/// </summary>
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::IKVM.Attributes.Signature("(Lcom/draravan/jopt/member/bucket/entity/IEntity;Lcom/draravan/jopt/assessment/costassessor/IEntityCostAssessor;Lcom/draravan/jopt/member/unit/unassign/INodeUnassigner;Lcom/draravan/jopt/framework/firstentitycreation/reassign/ReassignPointFinder;Ljava/util/Set<Lcom/draravan/jopt/member/unit/IOptimizationElement;>;ZZ)V")]
+		public static void muu(global::com.draravan.jopt.member.bucket.entity.IEntity entity, global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor costAssessor, global::com.draravan.jopt.member.unit.unassign.INodeUnassigner unassigner, global::com.draravan.jopt.framework.firstentitycreation.reassign.ReassignPointFinder finder, global::java.util.Set elements, bool firstFlag, bool secondFlag)
+		{
+			global::java.lang.Class nodeType = global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.member.unit.node.INode>.Value;
+			((global::java.util.Collection)elements).stream().filter(new IsInstancePredicate(nodeType)).map(new CastToNodeFunction(nodeType)).sorted(implausibilityOrder).forEach(new ReassignNodeConsumer(finder, entity, costAssessor, unassigner, firstFlag, secondFlag));
+		}
+
+		// The same reassignment under the names other callers use.
+		public static void ReassignElements(global::com.draravan.jopt.member.bucket.entity.IEntity entity, global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor costAssessor, global::com.draravan.jopt.member.unit.unassign.INodeUnassigner unassigner, global::com.draravan.jopt.framework.firstentitycreation.reassign.ReassignPointFinder finder, global::java.util.Set elements, bool firstFlag, bool secondFlag) => muu(entity, costAssessor, unassigner, finder, elements, firstFlag, secondFlag);
+
+		public static void ReassignUnassignedNodes(global::com.draravan.jopt.member.bucket.entity.IEntity entity, global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor costAssessor, global::com.draravan.jopt.member.unit.unassign.INodeUnassigner unassigner, global::com.draravan.jopt.framework.firstentitycreation.reassign.ReassignPointFinder finder, global::java.util.Set elements, bool firstFlag, bool secondFlag) => muu(entity, costAssessor, unassigner, finder, elements, firstFlag, secondFlag);
+
+		public static void SelectBestEntityCopy(global::com.draravan.jopt.member.bucket.entity.IEntity entity, global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor costAssessor, global::com.draravan.jopt.member.unit.unassign.INodeUnassigner unassigner, global::com.draravan.jopt.framework.firstentitycreation.reassign.ReassignPointFinder finder, global::java.util.Set elements, bool firstFlag, bool secondFlag) => muu(entity, costAssessor, unassigner, finder, elements, firstFlag, secondFlag);
+
+		/// <summary>
+		/// One reassignment round on the entity itself: the routes whose average cost per element is
+		/// at least the mean over all routes, costliest first and at most reassignParameter of them,
+		/// give up the nodes of their tail (RouteMetrics.GetTailElements). After a fresh assessment
+		/// those nodes are reinserted where the finder places them.
+		/// </summary>
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static void b(global::com.draravan.jopt.member.bucket.entity.IEntity entity, global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor costAssessor, global::com.draravan.jopt.member.unit.unassign.INodeUnassigner unassigner, global::com.draravan.jopt.framework.firstentitycreation.reassign.ReassignPointFinder finder, bool firstFlag, bool secondFlag, int reassignParameter)
+		{
+			global::java.util.List metrics = (global::java.util.List)((global::java.util.Collection)entity.getRoutes()).stream().map(new RouteToMetricsFunction()).collect(global::java.util.stream.Collectors.toList());
+			double threshold = ((global::java.util.Collection)metrics).stream().mapToDouble(new MetricCostMapper()).average().orElse(0d);
+			global::java.util.List costly = (global::java.util.List)((global::java.util.Collection)metrics).stream().filter(new CostAtLeastPredicate(threshold)).sorted(descendingCostOrder).limit((long)reassignParameter).collect(global::java.util.stream.Collectors.toList());
+			global::java.util.ArrayList nodes = new global::java.util.ArrayList();
+			global::java.util.Iterator iterator = costly.iterator();
+			while (iterator.hasNext())
+			{
+				global::com.draravan.jopt.revision.algorithm.greedy.util.RouteMetrics routeMetrics = (global::com.draravan.jopt.revision.algorithm.greedy.util.RouteMetrics)iterator.next();
+				// The tail is a view of the route's list, so it is copied before the route changes.
+				global::java.util.List tail = (global::java.util.List)((global::java.util.Collection)routeMetrics.GetTailElements()).stream().filter(new IsNodePredicate()).collect(global::java.util.stream.Collectors.toList());
+				routeMetrics.GetRoute().removeAllFromOptimizableElements(tail);
+				nodes.addAll(tail);
+			}
+			if (nodes.isEmpty())
+			{
+				return;
+			}
+			entity.setIsUnassessed(true);
+			costAssessor.assess(entity, false);
+			((global::java.util.Collection)nodes).stream().map(new CastToNodeFunction(global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.member.unit.node.INode>.Value)).sorted(implausibilityOrder).forEach(new ReassignNodeConsumer(finder, entity, costAssessor, unassigner, firstFlag, secondFlag));
+		}
+
+		/// <summary>
 		/// The comparators are stateless singletons built once here. The public properties below
 		/// return these same instances.
 		/// </summary>
@@ -274,19 +325,19 @@ namespace com.draravan.jopt.revision.algorithm.greedy.util
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate and(java.util.function.Predicate e)
 			{
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, e);
+				return java.util.function.Predicate.__DefaultMethods.and((java.util.function.Predicate)this, e);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate negate()
 			{
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+				return java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate or(java.util.function.Predicate e)
 			{
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, e);
+				return java.util.function.Predicate.__DefaultMethods.or((java.util.function.Predicate)this, e);
 			}
 		}
 
@@ -305,13 +356,13 @@ namespace com.draravan.jopt.revision.algorithm.greedy.util
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Function compose(java.util.function.Function e)
 			{
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function)this, e);
+				return java.util.function.Function.__DefaultMethods.compose((java.util.function.Function)this, e);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Function andThen(java.util.function.Function e)
 			{
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function)this, e);
+				return java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function)this, e);
 			}
 		}
 
@@ -330,13 +381,13 @@ namespace com.draravan.jopt.revision.algorithm.greedy.util
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Function compose(java.util.function.Function e)
 			{
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function)this, e);
+				return java.util.function.Function.__DefaultMethods.compose((java.util.function.Function)this, e);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Function andThen(java.util.function.Function e)
 			{
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function)this, e);
+				return java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function)this, e);
 			}
 		}
 
@@ -371,19 +422,19 @@ namespace com.draravan.jopt.revision.algorithm.greedy.util
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate and(java.util.function.Predicate e)
 			{
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, e);
+				return java.util.function.Predicate.__DefaultMethods.and((java.util.function.Predicate)this, e);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate negate()
 			{
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+				return java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate or(java.util.function.Predicate e)
 			{
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, e);
+				return java.util.function.Predicate.__DefaultMethods.or((java.util.function.Predicate)this, e);
 			}
 		}
 
@@ -405,19 +456,19 @@ namespace com.draravan.jopt.revision.algorithm.greedy.util
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate and(java.util.function.Predicate e)
 			{
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, e);
+				return java.util.function.Predicate.__DefaultMethods.and((java.util.function.Predicate)this, e);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate negate()
 			{
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+				return java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate or(java.util.function.Predicate e)
 			{
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, e);
+				return java.util.function.Predicate.__DefaultMethods.or((java.util.function.Predicate)this, e);
 			}
 		}
 
@@ -443,13 +494,13 @@ namespace com.draravan.jopt.revision.algorithm.greedy.util
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Function compose(java.util.function.Function e)
 			{
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function)this, e);
+				return java.util.function.Function.__DefaultMethods.compose((java.util.function.Function)this, e);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Function andThen(java.util.function.Function e)
 			{
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function)this, e);
+				return java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function)this, e);
 			}
 		}
 
@@ -488,7 +539,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.util
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Consumer andThen(java.util.function.Consumer e)
 			{
-				return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((java.util.function.Consumer)this, e);
+				return java.util.function.Consumer.__DefaultMethods.andThen((java.util.function.Consumer)this, e);
 			}
 		}
 
@@ -529,19 +580,19 @@ namespace com.draravan.jopt.revision.algorithm.greedy.util
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate and(java.util.function.Predicate e)
 			{
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate)this, e);
+				return java.util.function.Predicate.__DefaultMethods.and((java.util.function.Predicate)this, e);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate negate()
 			{
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate)this);
+				return java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate)this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate or(java.util.function.Predicate e)
 			{
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate)this, e);
+				return java.util.function.Predicate.__DefaultMethods.or((java.util.function.Predicate)this, e);
 			}
 		}
 
@@ -560,7 +611,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.util
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.Comparator thenComparing(java.util.Comparator e)
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92((java.util.Comparator)this, e);
+				return java.util.Comparator.__DefaultMethods.thenComparing((java.util.Comparator)this, e);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -572,37 +623,37 @@ namespace com.draravan.jopt.revision.algorithm.greedy.util
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.Comparator reversed()
 			{
-				return java.util.Comparator.__n0fc25931f46fc65a052dbe47((java.util.Comparator)this);
+				return java.util.Comparator.__DefaultMethods.reversed((java.util.Comparator)this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.Comparator thenComparing(java.util.function.Function e, java.util.Comparator f)
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92((java.util.Comparator)this, e, f);
+				return java.util.Comparator.__DefaultMethods.thenComparing((java.util.Comparator)this, e, f);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.Comparator thenComparing(java.util.function.Function e)
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92((java.util.Comparator)this, e);
+				return java.util.Comparator.__DefaultMethods.thenComparing((java.util.Comparator)this, e);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.Comparator thenComparingInt(java.util.function.ToIntFunction e)
 			{
-				return java.util.Comparator.__nb04b953c84fde04b7646fdaf((java.util.Comparator)this, e);
+				return java.util.Comparator.__DefaultMethods.thenComparingInt((java.util.Comparator)this, e);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.Comparator thenComparingLong(java.util.function.ToLongFunction e)
 			{
-				return java.util.Comparator.__na9863834c1fecd6e3862a9ac((java.util.Comparator)this, e);
+				return java.util.Comparator.__DefaultMethods.thenComparingLong((java.util.Comparator)this, e);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.Comparator thenComparingDouble(java.util.function.ToDoubleFunction e)
 			{
-				return java.util.Comparator.__nf585929e0bbd59de4c59f838((java.util.Comparator)this, e);
+				return java.util.Comparator.__DefaultMethods.thenComparingDouble((java.util.Comparator)this, e);
 			}
 		}
 
@@ -621,7 +672,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.util
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.Comparator thenComparing(java.util.Comparator e)
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92((java.util.Comparator)this, e);
+				return java.util.Comparator.__DefaultMethods.thenComparing((java.util.Comparator)this, e);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -633,37 +684,37 @@ namespace com.draravan.jopt.revision.algorithm.greedy.util
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.Comparator reversed()
 			{
-				return java.util.Comparator.__n0fc25931f46fc65a052dbe47((java.util.Comparator)this);
+				return java.util.Comparator.__DefaultMethods.reversed((java.util.Comparator)this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.Comparator thenComparing(java.util.function.Function e, java.util.Comparator f)
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92((java.util.Comparator)this, e, f);
+				return java.util.Comparator.__DefaultMethods.thenComparing((java.util.Comparator)this, e, f);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.Comparator thenComparing(java.util.function.Function e)
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92((java.util.Comparator)this, e);
+				return java.util.Comparator.__DefaultMethods.thenComparing((java.util.Comparator)this, e);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.Comparator thenComparingInt(java.util.function.ToIntFunction e)
 			{
-				return java.util.Comparator.__nb04b953c84fde04b7646fdaf((java.util.Comparator)this, e);
+				return java.util.Comparator.__DefaultMethods.thenComparingInt((java.util.Comparator)this, e);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.Comparator thenComparingLong(java.util.function.ToLongFunction e)
 			{
-				return java.util.Comparator.__na9863834c1fecd6e3862a9ac((java.util.Comparator)this, e);
+				return java.util.Comparator.__DefaultMethods.thenComparingLong((java.util.Comparator)this, e);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.Comparator thenComparingDouble(java.util.function.ToDoubleFunction e)
 			{
-				return java.util.Comparator.__nf585929e0bbd59de4c59f838((java.util.Comparator)this, e);
+				return java.util.Comparator.__DefaultMethods.thenComparingDouble((java.util.Comparator)this, e);
 			}
 		}
 
@@ -682,7 +733,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.util
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.Comparator thenComparing(java.util.Comparator e)
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92((java.util.Comparator)this, e);
+				return java.util.Comparator.__DefaultMethods.thenComparing((java.util.Comparator)this, e);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -694,37 +745,37 @@ namespace com.draravan.jopt.revision.algorithm.greedy.util
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.Comparator reversed()
 			{
-				return java.util.Comparator.__n0fc25931f46fc65a052dbe47((java.util.Comparator)this);
+				return java.util.Comparator.__DefaultMethods.reversed((java.util.Comparator)this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.Comparator thenComparing(java.util.function.Function e, java.util.Comparator f)
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92((java.util.Comparator)this, e, f);
+				return java.util.Comparator.__DefaultMethods.thenComparing((java.util.Comparator)this, e, f);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.Comparator thenComparing(java.util.function.Function e)
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92((java.util.Comparator)this, e);
+				return java.util.Comparator.__DefaultMethods.thenComparing((java.util.Comparator)this, e);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.Comparator thenComparingInt(java.util.function.ToIntFunction e)
 			{
-				return java.util.Comparator.__nb04b953c84fde04b7646fdaf((java.util.Comparator)this, e);
+				return java.util.Comparator.__DefaultMethods.thenComparingInt((java.util.Comparator)this, e);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.Comparator thenComparingLong(java.util.function.ToLongFunction e)
 			{
-				return java.util.Comparator.__na9863834c1fecd6e3862a9ac((java.util.Comparator)this, e);
+				return java.util.Comparator.__DefaultMethods.thenComparingLong((java.util.Comparator)this, e);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.Comparator thenComparingDouble(java.util.function.ToDoubleFunction e)
 			{
-				return java.util.Comparator.__nf585929e0bbd59de4c59f838((java.util.Comparator)this, e);
+				return java.util.Comparator.__DefaultMethods.thenComparingDouble((java.util.Comparator)this, e);
 			}
 		}
 	}

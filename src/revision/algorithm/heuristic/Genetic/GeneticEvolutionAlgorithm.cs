@@ -377,7 +377,7 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.Genetic
 			[SpecialName]
 			public java.util.function.Consumer andThen(java.util.function.Consumer h)
 			{
-				return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((java.util.function.Consumer)(object)this, h);
+				return java.util.function.Consumer.__DefaultMethods.andThen((java.util.function.Consumer)(object)this, h);
 			}
 		}
 
@@ -399,7 +399,7 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.Genetic
 			[SpecialName]
 			public java.util.function.Consumer andThen(java.util.function.Consumer h)
 			{
-				return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((java.util.function.Consumer)(object)this, h);
+				return java.util.function.Consumer.__DefaultMethods.andThen((java.util.function.Consumer)(object)this, h);
 			}
 		}
 
@@ -421,7 +421,7 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.Genetic
 			[SpecialName]
 			public java.util.function.Consumer andThen(java.util.function.Consumer h)
 			{
-				return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((java.util.function.Consumer)(object)this, h);
+				return java.util.function.Consumer.__DefaultMethods.andThen((java.util.function.Consumer)(object)this, h);
 			}
 		}
 	}

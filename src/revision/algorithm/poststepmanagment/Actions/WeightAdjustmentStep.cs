@@ -108,17 +108,17 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Actions
 
 			Predicate Predicate.and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, other);
+				return Predicate.__DefaultMethods.and((Predicate)this, other);
 			}
 
 			Predicate Predicate.negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+				return Predicate.__DefaultMethods.negate((Predicate)this);
 			}
 
 			Predicate Predicate.or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, other);
+				return Predicate.__DefaultMethods.or((Predicate)this, other);
 			}
 		}
 
@@ -138,7 +138,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Actions
 
 			Consumer Consumer.andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, other);
+				return Consumer.__DefaultMethods.andThen((Consumer)this, other);
 			}
 		}
 
@@ -167,17 +167,17 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Actions
 
 			Predicate Predicate.and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, other);
+				return Predicate.__DefaultMethods.and((Predicate)this, other);
 			}
 
 			Predicate Predicate.negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+				return Predicate.__DefaultMethods.negate((Predicate)this);
 			}
 
 			Predicate Predicate.or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, other);
+				return Predicate.__DefaultMethods.or((Predicate)this, other);
 			}
 		}
 
@@ -200,7 +200,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Actions
 
 			Consumer Consumer.andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a((Consumer)this, other);
+				return Consumer.__DefaultMethods.andThen((Consumer)this, other);
 			}
 		}
 	}

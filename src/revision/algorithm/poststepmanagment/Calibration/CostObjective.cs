@@ -195,9 +195,9 @@ public abstract partial class CostObjective : java.lang.Object
     {
         public object apply(object bucket) => BucketMembers((BucketWithDesiredContribution)bucket);
 
-        public Function compose(Function before) => Function.__n67dba47f1395bfb0dcac5b18(this, before);
+        public Function compose(Function before) => Function.__DefaultMethods.compose(this, before);
 
-        public Function andThen(Function after) => Function.__n371e0bbe69d3da72c8a9571a(this, after);
+        public Function andThen(Function after) => Function.__DefaultMethods.andThen(this, after);
     }
 
     /// <summary>
@@ -208,7 +208,7 @@ public abstract partial class CostObjective : java.lang.Object
     {
         public object apply(object bucket, object cost) => WeightsIfCosted((BucketWithDesiredContribution)bucket, (java.lang.Double)cost);
 
-        public BiFunction andThen(Function after) => BiFunction.__n371e0bbe69d3da72c8a9571a(this, after);
+        public BiFunction andThen(Function after) => BiFunction.__DefaultMethods.andThen(this, after);
     }
 
     /// <summary>
@@ -218,9 +218,9 @@ public abstract partial class CostObjective : java.lang.Object
     {
         public object apply(object stream) => Identity((Stream)stream);
 
-        public Function compose(Function before) => Function.__n67dba47f1395bfb0dcac5b18(this, before);
+        public Function compose(Function before) => Function.__DefaultMethods.compose(this, before);
 
-        public Function andThen(Function after) => Function.__n371e0bbe69d3da72c8a9571a(this, after);
+        public Function andThen(Function after) => Function.__DefaultMethods.andThen(this, after);
     }
 
     private sealed class CostUnboxer : ToDoubleFunction
@@ -232,7 +232,7 @@ public abstract partial class CostObjective : java.lang.Object
     {
         public object apply(object bucket, object cost) => WeightIfCosted((BucketWithDesiredContribution)bucket, (java.lang.Double)cost);
 
-        public BiFunction andThen(Function after) => BiFunction.__n371e0bbe69d3da72c8a9571a(this, after);
+        public BiFunction andThen(Function after) => BiFunction.__DefaultMethods.andThen(this, after);
     }
 
     private sealed class ValueUnboxer : ToDoubleFunction
@@ -256,7 +256,7 @@ public abstract partial class CostObjective : java.lang.Object
 
         public object apply(object bucket, object cost) => CreateContribution(totalWeight, totalCost, (BucketWithDesiredContribution)bucket, (java.lang.Double)cost);
 
-        public BiFunction andThen(Function after) => BiFunction.__n371e0bbe69d3da72c8a9571a(this, after);
+        public BiFunction andThen(Function after) => BiFunction.__DefaultMethods.andThen(this, after);
     }
 
     /// <summary>
@@ -270,9 +270,9 @@ public abstract partial class CostObjective : java.lang.Object
 
         public object apply(object bucket) => EvaluateBucket(algorithm, (BucketWithDesiredContribution)bucket);
 
-        public Function compose(Function before) => Function.__n67dba47f1395bfb0dcac5b18(this, before);
+        public Function compose(Function before) => Function.__DefaultMethods.compose(this, before);
 
-        public Function andThen(Function after) => Function.__n371e0bbe69d3da72c8a9571a(this, after);
+        public Function andThen(Function after) => Function.__DefaultMethods.andThen(this, after);
     }
 
     private sealed class PropertyCreator : Function
@@ -283,9 +283,9 @@ public abstract partial class CostObjective : java.lang.Object
 
         public object apply(object item) => CreateAssignment(helper, (WeightItem)item);
 
-        public Function compose(Function before) => Function.__n67dba47f1395bfb0dcac5b18(this, before);
+        public Function compose(Function before) => Function.__DefaultMethods.compose(this, before);
 
-        public Function andThen(Function after) => Function.__n371e0bbe69d3da72c8a9571a(this, after);
+        public Function andThen(Function after) => Function.__DefaultMethods.andThen(this, after);
     }
 
     private sealed class PropertyApplier : Consumer
@@ -296,7 +296,7 @@ public abstract partial class CostObjective : java.lang.Object
 
         public void accept(object assignment) => ApplyAssignment(helper, (WeightAssignment)assignment);
 
-        public Consumer andThen(Consumer after) => Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+        public Consumer andThen(Consumer after) => Consumer.__DefaultMethods.andThen(this, after);
     }
 
     /// <summary>
@@ -306,18 +306,18 @@ public abstract partial class CostObjective : java.lang.Object
     {
         public object apply(object bucket) => ((BucketWithDesiredContribution)bucket).Target();
 
-        public Function compose(Function before) => Function.__n67dba47f1395bfb0dcac5b18(this, before);
+        public Function compose(Function before) => Function.__DefaultMethods.compose(this, before);
 
-        public Function andThen(Function after) => Function.__n371e0bbe69d3da72c8a9571a(this, after);
+        public Function andThen(Function after) => Function.__DefaultMethods.andThen(this, after);
     }
 
     private sealed class BucketWeightStreamSelector : Function
     {
         public object apply(object bucket) => BucketWeights((BucketWithDesiredContribution)bucket);
 
-        public Function compose(Function before) => Function.__n67dba47f1395bfb0dcac5b18(this, before);
+        public Function compose(Function before) => Function.__DefaultMethods.compose(this, before);
 
-        public Function andThen(Function after) => Function.__n371e0bbe69d3da72c8a9571a(this, after);
+        public Function andThen(Function after) => Function.__DefaultMethods.andThen(this, after);
     }
 
     private sealed class UncoveredWeightPredicate : Predicate
@@ -328,20 +328,20 @@ public abstract partial class CostObjective : java.lang.Object
 
         public bool test(object item) => IsNotCovered(covered, (WeightItem)item);
 
-        public Predicate @and(Predicate other) => Predicate.__n25bf7eae7cd432260432898c(this, other);
+        public Predicate @and(Predicate other) => Predicate.__DefaultMethods.and(this, other);
 
-        public Predicate negate() => Predicate.__nb80c15481f5b7b3aabb3d495(this);
+        public Predicate negate() => Predicate.__DefaultMethods.negate(this);
 
-        public Predicate @or(Predicate other) => Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+        public Predicate @or(Predicate other) => Predicate.__DefaultMethods.or(this, other);
     }
 
     private sealed class WeightKeySelector : Function
     {
         public object apply(object item) => ((WeightItem)item).Name();
 
-        public Function compose(Function before) => Function.__n67dba47f1395bfb0dcac5b18(this, before);
+        public Function compose(Function before) => Function.__DefaultMethods.compose(this, before);
 
-        public Function andThen(Function after) => Function.__n371e0bbe69d3da72c8a9571a(this, after);
+        public Function andThen(Function after) => Function.__DefaultMethods.andThen(this, after);
     }
 
     /// <summary>
@@ -355,11 +355,11 @@ public abstract partial class CostObjective : java.lang.Object
 
         public bool test(object objective) => IsUncoveredObjective(uncovered, (CostBucket)objective);
 
-        public Predicate @and(Predicate other) => Predicate.__n25bf7eae7cd432260432898c(this, other);
+        public Predicate @and(Predicate other) => Predicate.__DefaultMethods.and(this, other);
 
-        public Predicate negate() => Predicate.__nb80c15481f5b7b3aabb3d495(this);
+        public Predicate negate() => Predicate.__DefaultMethods.negate(this);
 
-        public Predicate @or(Predicate other) => Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+        public Predicate @or(Predicate other) => Predicate.__DefaultMethods.or(this, other);
     }
 
     /// <summary>
@@ -378,9 +378,9 @@ public abstract partial class CostObjective : java.lang.Object
     {
         public object apply(object objective) => ((CostBucket)objective).Name();
 
-        public Function compose(Function before) => Function.__n67dba47f1395bfb0dcac5b18(this, before);
+        public Function compose(Function before) => Function.__DefaultMethods.compose(this, before);
 
-        public Function andThen(Function after) => Function.__n371e0bbe69d3da72c8a9571a(this, after);
+        public Function andThen(Function after) => Function.__DefaultMethods.andThen(this, after);
     }
 
     private sealed class CoveredWeightPredicate : Predicate
@@ -391,10 +391,10 @@ public abstract partial class CostObjective : java.lang.Object
 
         public bool test(object item) => weights.contains((object)(WeightItem)item);
 
-        public Predicate @and(Predicate other) => Predicate.__n25bf7eae7cd432260432898c(this, other);
+        public Predicate @and(Predicate other) => Predicate.__DefaultMethods.and(this, other);
 
-        public Predicate negate() => Predicate.__nb80c15481f5b7b3aabb3d495(this);
+        public Predicate negate() => Predicate.__DefaultMethods.negate(this);
 
-        public Predicate @or(Predicate other) => Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+        public Predicate @or(Predicate other) => Predicate.__DefaultMethods.or(this, other);
     }
 }

@@ -433,21 +433,21 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Calibration
             [SpecialName]
             public  Predicate and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return Predicate.__DefaultMethods.and(this, other);
             }
 
             [SpecialName]
             public  Predicate negate()
             {
 
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
 
             [SpecialName]
             public  Predicate or(Predicate other)
             {
 
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return Predicate.__DefaultMethods.or(this, other);
             }
         }
 
@@ -473,7 +473,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Calibration
             [SpecialName]
             public  Consumer andThen(Consumer other)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+                return Consumer.__DefaultMethods.andThen(this, other);
             }
         }
 
@@ -497,21 +497,21 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Calibration
             [SpecialName]
             public  Predicate and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return Predicate.__DefaultMethods.and(this, other);
             }
 
             
             [SpecialName]
             public  Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
 
             
             [SpecialName]
             public  Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -538,7 +538,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Calibration
             [SpecialName]
             public  Consumer andThen(Consumer other)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+                return Consumer.__DefaultMethods.andThen(this, other);
             }
         }
 
@@ -563,7 +563,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Calibration
             [SpecialName]
             public  BiConsumer andThen(BiConsumer other)
             {
-                return BiConsumer.__n371e0bbe69d3da72c8a9571a(this, other);
+                return BiConsumer.__DefaultMethods.andThen(this, other);
             }
         }
 
@@ -586,7 +586,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Calibration
             [SpecialName]
             public  BiConsumer andThen(BiConsumer other)
             {
-                return BiConsumer.__n371e0bbe69d3da72c8a9571a(this, other);
+                return BiConsumer.__DefaultMethods.andThen(this, other);
             }
         }
 
@@ -610,7 +610,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Calibration
             [SpecialName]
             public  Consumer andThen(Consumer other)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+                return Consumer.__DefaultMethods.andThen(this, other);
             }
         }
         [SpecialName]
@@ -631,21 +631,21 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Calibration
             [SpecialName]
             public  Predicate and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return Predicate.__DefaultMethods.and(this, other);
             }
 
             
             [SpecialName]
             public  Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
 
             
             [SpecialName]
             public  Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return Predicate.__DefaultMethods.or(this, other);
             }
         }
 
@@ -667,13 +667,13 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Calibration
             [SpecialName]
             public  Function compose(Function other)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return Function.__DefaultMethods.compose(this, other);
             }
 
             [SpecialName]
             public  Function andThen(Function other)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return Function.__DefaultMethods.andThen(this, other);
             }
         }
 
@@ -695,13 +695,13 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Calibration
             [SpecialName]
             public  Function compose(Function other)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return Function.__DefaultMethods.compose(this, other);
             }
 
             [SpecialName]
             public  Function andThen(Function other)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return Function.__DefaultMethods.andThen(this, other);
             }
         }
 
@@ -724,13 +724,13 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Calibration
             [SpecialName]
             public  Function compose(Function other)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return Function.__DefaultMethods.compose(this, other);
             }
 
             [SpecialName]
             public  Function andThen(Function other)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return Function.__DefaultMethods.andThen(this, other);
             }
         }
         
@@ -753,7 +753,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Calibration
             [SpecialName]
             public  Consumer andThen(Consumer other)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+                return Consumer.__DefaultMethods.andThen(this, other);
             }
         }
         [SpecialName]
@@ -773,14 +773,14 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Calibration
             public  Function compose(Function other)
             {
 
-                return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return Function.__DefaultMethods.compose(this, other);
             }
 
             [SpecialName]
             public  Function andThen(Function other)
             {
 
-                return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return Function.__DefaultMethods.andThen(this, other);
             }
         }
         
@@ -806,14 +806,14 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Calibration
             [SpecialName]
             public  Function compose(Function other)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return Function.__DefaultMethods.compose(this, other);
             }
 
             
             [SpecialName]
             public  Function andThen(Function other)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return Function.__DefaultMethods.andThen(this, other);
             }
         }
         [SpecialName]
@@ -832,7 +832,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Calibration
             [SpecialName]
             public  Consumer andThen(Consumer other)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+                return Consumer.__DefaultMethods.andThen(this, other);
             }
         }
        
@@ -884,13 +884,13 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Calibration
             [SpecialName]
             public  Function compose(Function other)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return Function.__DefaultMethods.compose(this, other);
             }
 
             [SpecialName]
             public  Function andThen(Function other)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return Function.__DefaultMethods.andThen(this, other);
             }
         }
         
@@ -912,13 +912,13 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Calibration
             [SpecialName]
             public  Function compose(Function other)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+                return Function.__DefaultMethods.compose(this, other);
             }
 
             [SpecialName]
             public  Function andThen(Function other)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+                return Function.__DefaultMethods.andThen(this, other);
             }
         }
     }

@@ -282,12 +282,12 @@ public abstract class PostStepManagerBase : __WorkaroundBaseClass__.com.draravan
 
         public Function compose(Function function)
         {
-            return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+            return Function.__DefaultMethods.compose(this, function);
         }
 
         public Function andThen(Function function)
         {
-            return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+            return Function.__DefaultMethods.andThen(this, function);
         }
     }
 
@@ -304,12 +304,12 @@ public abstract class PostStepManagerBase : __WorkaroundBaseClass__.com.draravan
 
         public Function compose(Function function)
         {
-            return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+            return Function.__DefaultMethods.compose(this, function);
         }
 
         public Function andThen(Function function)
         {
-            return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+            return Function.__DefaultMethods.andThen(this, function);
         }
     }
 
@@ -326,12 +326,12 @@ public abstract class PostStepManagerBase : __WorkaroundBaseClass__.com.draravan
 
         public Function compose(Function function)
         {
-            return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+            return Function.__DefaultMethods.compose(this, function);
         }
 
         public Function andThen(Function function)
         {
-            return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+            return Function.__DefaultMethods.andThen(this, function);
         }
     }
 
@@ -350,7 +350,7 @@ public abstract class PostStepManagerBase : __WorkaroundBaseClass__.com.draravan
 
         public Consumer andThen(Consumer after)
         {
-            return Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+            return Consumer.__DefaultMethods.andThen(this, after);
         }
 
         private readonly PropertyProviderHelper helper;
@@ -371,12 +371,12 @@ public abstract class PostStepManagerBase : __WorkaroundBaseClass__.com.draravan
 
         public Function compose(Function function)
         {
-            return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+            return Function.__DefaultMethods.compose(this, function);
         }
 
         public Function andThen(Function function)
         {
-            return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+            return Function.__DefaultMethods.andThen(this, function);
         }
     }
 
@@ -394,12 +394,12 @@ public abstract class PostStepManagerBase : __WorkaroundBaseClass__.com.draravan
 
         public Function compose(Function function)
         {
-            return Function.__n67dba47f1395bfb0dcac5b18(this, function);
+            return Function.__DefaultMethods.compose(this, function);
         }
 
         public Function andThen(Function function)
         {
-            return Function.__n371e0bbe69d3da72c8a9571a(this, function);
+            return Function.__DefaultMethods.andThen(this, function);
         }
 
         private readonly BalanceItem balance;
@@ -418,7 +418,7 @@ public abstract class PostStepManagerBase : __WorkaroundBaseClass__.com.draravan
 
         public Consumer andThen(Consumer after)
         {
-            return Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+            return Consumer.__DefaultMethods.andThen(this, after);
         }
     }
 
@@ -435,17 +435,17 @@ public abstract class PostStepManagerBase : __WorkaroundBaseClass__.com.draravan
 
         public Predicate and(Predicate other)
         {
-            return Predicate.__n25bf7eae7cd432260432898c(this, other);
+            return Predicate.__DefaultMethods.and(this, other);
         }
 
         public Predicate negate()
         {
-            return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+            return Predicate.__DefaultMethods.negate(this);
         }
 
         public Predicate or(Predicate other)
         {
-            return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+            return Predicate.__DefaultMethods.or(this, other);
         }
     }
 
@@ -462,17 +462,17 @@ public abstract class PostStepManagerBase : __WorkaroundBaseClass__.com.draravan
 
         public Predicate and(Predicate other)
         {
-            return Predicate.__n25bf7eae7cd432260432898c(this, other);
+            return Predicate.__DefaultMethods.and(this, other);
         }
 
         public Predicate negate()
         {
-            return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+            return Predicate.__DefaultMethods.negate(this);
         }
 
         public Predicate or(Predicate other)
         {
-            return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+            return Predicate.__DefaultMethods.or(this, other);
         }
     }
 
@@ -490,7 +490,7 @@ public abstract class PostStepManagerBase : __WorkaroundBaseClass__.com.draravan
 
         public Consumer andThen(Consumer after)
         {
-            return Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+            return Consumer.__DefaultMethods.andThen(this, after);
         }
 
         private readonly PostStepManagerBase owner;
@@ -510,7 +510,7 @@ public abstract class PostStepManagerBase : __WorkaroundBaseClass__.com.draravan
 
         public Consumer andThen(Consumer after)
         {
-            return Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+            return Consumer.__DefaultMethods.andThen(this, after);
         }
 
         private readonly PostStepManagerBase owner;

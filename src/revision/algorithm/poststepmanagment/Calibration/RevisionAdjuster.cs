@@ -270,17 +270,17 @@ public bool test(object y)
 
 public java.util.function.Predicate @and(java.util.function.Predicate y)
 {
-    return java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate) this, y);
+    return java.util.function.Predicate.__DefaultMethods.and((java.util.function.Predicate) this, y);
 }
 
 public java.util.function.Predicate negate()
 {
-    return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate) this);
+    return java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate) this);
 }
 
 public java.util.function.Predicate @or(java.util.function.Predicate y)
 {
-    return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate) this, y);
+    return java.util.function.Predicate.__DefaultMethods.or((java.util.function.Predicate) this, y);
 }
 
 }
@@ -303,7 +303,7 @@ public void accept(object z)
 
 public java.util.function.Consumer andThen(java.util.function.Consumer y)
 {
-    return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((java.util.function.Consumer) this, y);
+    return java.util.function.Consumer.__DefaultMethods.andThen((java.util.function.Consumer) this, y);
 }
 
 }
@@ -324,17 +324,17 @@ public bool test(object y)
 
 public java.util.function.Predicate @and(java.util.function.Predicate y)
 {
-    return java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate) this, y);
+    return java.util.function.Predicate.__DefaultMethods.and((java.util.function.Predicate) this, y);
 }
 
 public java.util.function.Predicate negate()
 {
-    return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate) this);
+    return java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate) this);
 }
 
 public java.util.function.Predicate @or(java.util.function.Predicate y)
 {
-    return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate) this, y);
+    return java.util.function.Predicate.__DefaultMethods.or((java.util.function.Predicate) this, y);
 }
 
 }
@@ -357,7 +357,7 @@ public void accept(object z)
 
 public java.util.function.Consumer andThen(java.util.function.Consumer y)
 {
-    return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((java.util.function.Consumer) this, y);
+    return java.util.function.Consumer.__DefaultMethods.andThen((java.util.function.Consumer) this, y);
 }
 
 }
@@ -380,7 +380,7 @@ public void accept(object y)
 
 public java.util.function.Consumer andThen(java.util.function.Consumer y)
 {
-    return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((java.util.function.Consumer) this, y);
+    return java.util.function.Consumer.__DefaultMethods.andThen((java.util.function.Consumer) this, y);
 }
 
 }
@@ -401,17 +401,17 @@ public bool test(object y)
 
 public java.util.function.Predicate @and(java.util.function.Predicate y)
 {
-    return java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate) this, y);
+    return java.util.function.Predicate.__DefaultMethods.and((java.util.function.Predicate) this, y);
 }
 
 public java.util.function.Predicate negate()
 {
-    return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate) this);
+    return java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate) this);
 }
 
 public java.util.function.Predicate @or(java.util.function.Predicate y)
 {
-    return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate) this, y);
+    return java.util.function.Predicate.__DefaultMethods.or((java.util.function.Predicate) this, y);
 }
 
 }
@@ -432,12 +432,12 @@ public object apply(object y)
 
 public java.util.function.Function compose(java.util.function.Function y)
 {
-    return java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function) this, y);
+    return java.util.function.Function.__DefaultMethods.compose((java.util.function.Function) this, y);
 }
 
 public java.util.function.Function andThen(java.util.function.Function y)
 {
-    return java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function) this, y);
+    return java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function) this, y);
 }
 
 }
@@ -458,12 +458,12 @@ public object apply(object y)
 
 public java.util.function.Function compose(java.util.function.Function y)
 {
-    return java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function) this, y);
+    return java.util.function.Function.__DefaultMethods.compose((java.util.function.Function) this, y);
 }
 
 public java.util.function.Function andThen(java.util.function.Function y)
 {
-    return java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function) this, y);
+    return java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function) this, y);
 }
 
 }
@@ -484,12 +484,12 @@ public object apply(object y)
 
 public java.util.function.Function compose(java.util.function.Function y)
 {
-    return java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function) this, y);
+    return java.util.function.Function.__DefaultMethods.compose((java.util.function.Function) this, y);
 }
 
 public java.util.function.Function andThen(java.util.function.Function y)
 {
-    return java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function) this, y);
+    return java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function) this, y);
 }
 
 }
@@ -512,7 +512,7 @@ public void accept(object y, object z)
 
 public java.util.function.BiConsumer andThen(java.util.function.BiConsumer y)
 {
-    return java.util.function.BiConsumer.__n371e0bbe69d3da72c8a9571a((java.util.function.BiConsumer) this, y);
+    return java.util.function.BiConsumer.__DefaultMethods.andThen((java.util.function.BiConsumer) this, y);
 }
 
 }
@@ -535,7 +535,7 @@ public void accept(object y)
 
 public java.util.function.Consumer andThen(java.util.function.Consumer y)
 {
-    return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((java.util.function.Consumer) this, y);
+    return java.util.function.Consumer.__DefaultMethods.andThen((java.util.function.Consumer) this, y);
 }
 
 }
@@ -556,7 +556,7 @@ public void accept(object y)
 
 public java.util.function.Consumer andThen(java.util.function.Consumer y)
 {
-    return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((java.util.function.Consumer) this, y);
+    return java.util.function.Consumer.__DefaultMethods.andThen((java.util.function.Consumer) this, y);
 }
 
 }
@@ -611,12 +611,12 @@ public object apply(object y)
 
 public java.util.function.Function compose(java.util.function.Function y)
 {
-    return java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function) this, y);
+    return java.util.function.Function.__DefaultMethods.compose((java.util.function.Function) this, y);
 }
 
 public java.util.function.Function andThen(java.util.function.Function y)
 {
-    return java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function) this, y);
+    return java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function) this, y);
 }
 
 }
@@ -639,12 +639,12 @@ public object apply(object y)
 
 public java.util.function.Function compose(java.util.function.Function y)
 {
-    return java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function) this, y);
+    return java.util.function.Function.__DefaultMethods.compose((java.util.function.Function) this, y);
 }
 
 public java.util.function.Function andThen(java.util.function.Function y)
 {
-    return java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function) this, y);
+    return java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function) this, y);
 }
 
 }
@@ -665,12 +665,12 @@ public object apply(object y)
 
 public java.util.function.Function compose(java.util.function.Function y)
 {
-    return java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function) this, y);
+    return java.util.function.Function.__DefaultMethods.compose((java.util.function.Function) this, y);
 }
 
 public java.util.function.Function andThen(java.util.function.Function y)
 {
-    return java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function) this, y);
+    return java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function) this, y);
 }
 
 }

@@ -22,7 +22,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
 		/// expose its events already.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public CostProgressTracker(IEntityCostAssessor costAssessor, IOptimization optimization, OperatorProbabilityTunerPropertyItem properties) : base(costAssessor, optimization, optimization.getOptimizationEvents().hga, properties)
+		public CostProgressTracker(IEntityCostAssessor costAssessor, IOptimization optimization, OperatorProbabilityTunerPropertyItem properties) : base(costAssessor, optimization, optimization.getOptimizationEvents().progress, properties)
 		{
 		}
 		

@@ -518,7 +518,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
 			[SpecialName]
 			public Consumer andThen(Consumer r)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, r);
+				return Consumer.__DefaultMethods.andThen(this, r);
 			}
 		}
 
@@ -537,7 +537,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
 			[SpecialName]
 			public Consumer andThen(Consumer r)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, r);
+				return Consumer.__DefaultMethods.andThen(this, r);
 			}
 		}
 
@@ -556,19 +556,19 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
 			[SpecialName]
 			public Predicate and(Predicate r)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, r);
+				return Predicate.__DefaultMethods.and(this, r);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate r)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, r);
+				return Predicate.__DefaultMethods.or(this, r);
 			}
 		}
 
@@ -587,19 +587,19 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
 			[SpecialName]
 			public Predicate and(Predicate r)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, r);
+				return Predicate.__DefaultMethods.and(this, r);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate r)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, r);
+				return Predicate.__DefaultMethods.or(this, r);
 			}
 		}
 
@@ -621,7 +621,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
 			[SpecialName]
 			public Consumer andThen(Consumer r)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, r);
+				return Consumer.__DefaultMethods.andThen(this, r);
 			}
 		}
 
@@ -671,7 +671,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
 			[SpecialName]
 			public IntConsumer andThen(IntConsumer r)
 			{
-				return IntConsumer.__n371e0bbe69d3da72c8a9571a(this, r);
+				return IntConsumer.__DefaultMethods.andThen(this, r);
 			}
 		}
 
@@ -690,13 +690,13 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
 			[SpecialName]
 			public Function compose(Function r)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, r);
+				return Function.__DefaultMethods.compose(this, r);
 			}
 
 			[SpecialName]
 			public Function andThen(Function r)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, r);
+				return Function.__DefaultMethods.andThen(this, r);
 			}
 		}
 
@@ -724,13 +724,13 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
 			[SpecialName]
 			public Function compose(Function r)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, r);
+				return Function.__DefaultMethods.compose(this, r);
 			}
 
 			[SpecialName]
 			public Function andThen(Function r)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, r);
+				return Function.__DefaultMethods.andThen(this, r);
 			}
 		}
 
@@ -749,19 +749,19 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
 			[SpecialName]
 			public Predicate and(Predicate r)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, r);
+				return Predicate.__DefaultMethods.and(this, r);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate r)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, r);
+				return Predicate.__DefaultMethods.or(this, r);
 			}
 		}
 
@@ -780,13 +780,13 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
 			[SpecialName]
 			public Function compose(Function r)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, r);
+				return Function.__DefaultMethods.compose(this, r);
 			}
 
 			[SpecialName]
 			public Function andThen(Function r)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, r);
+				return Function.__DefaultMethods.andThen(this, r);
 			}
 		}
 
@@ -805,13 +805,13 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
 			[SpecialName]
 			public Function compose(Function r)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, r);
+				return Function.__DefaultMethods.compose(this, r);
 			}
 
 			[SpecialName]
 			public Function andThen(Function r)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, r);
+				return Function.__DefaultMethods.andThen(this, r);
 			}
 		}
 
@@ -830,19 +830,19 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
 			[SpecialName]
 			public Predicate and(Predicate r)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, r);
+				return Predicate.__DefaultMethods.and(this, r);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate r)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, r);
+				return Predicate.__DefaultMethods.or(this, r);
 			}
 		}
 
@@ -867,7 +867,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
 			[SpecialName]
 			public Consumer andThen(Consumer r)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, r);
+				return Consumer.__DefaultMethods.andThen(this, r);
 			}
 		}
 
@@ -889,13 +889,13 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
 			[SpecialName]
 			public Function compose(Function r)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, r);
+				return Function.__DefaultMethods.compose(this, r);
 			}
 
 			[SpecialName]
 			public Function andThen(Function r)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, r);
+				return Function.__DefaultMethods.andThen(this, r);
 			}
 		}
 
@@ -917,19 +917,19 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
 			[SpecialName]
 			public Predicate and(Predicate r)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, r);
+				return Predicate.__DefaultMethods.and(this, r);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate r)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, r);
+				return Predicate.__DefaultMethods.or(this, r);
 			}
 		}
 
@@ -951,7 +951,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
 			[SpecialName]
 			public Consumer andThen(Consumer r)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, r);
+				return Consumer.__DefaultMethods.andThen(this, r);
 			}
 		}
 
@@ -970,13 +970,13 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
 			[SpecialName]
 			public Function compose(Function r)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, r);
+				return Function.__DefaultMethods.compose(this, r);
 			}
 
 			[SpecialName]
 			public Function andThen(Function r)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, r);
+				return Function.__DefaultMethods.andThen(this, r);
 			}
 		}
 
@@ -1001,13 +1001,13 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
 			[SpecialName]
 			public Function compose(Function r)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, r);
+				return Function.__DefaultMethods.compose(this, r);
 			}
 
 			[SpecialName]
 			public Function andThen(Function r)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, r);
+				return Function.__DefaultMethods.andThen(this, r);
 			}
 		}
 
@@ -1026,13 +1026,13 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
 			[SpecialName]
 			public Function compose(Function r)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, r);
+				return Function.__DefaultMethods.compose(this, r);
 			}
 
 			[SpecialName]
 			public Function andThen(Function r)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, r);
+				return Function.__DefaultMethods.andThen(this, r);
 			}
 		}
 
@@ -1054,13 +1054,13 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
 			[SpecialName]
 			public Function compose(Function r)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, r);
+				return Function.__DefaultMethods.compose(this, r);
 			}
 
 			[SpecialName]
 			public Function andThen(Function r)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, r);
+				return Function.__DefaultMethods.andThen(this, r);
 			}
 		}
 
@@ -1082,13 +1082,13 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
 			[SpecialName]
 			public Function compose(Function r)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, r);
+				return Function.__DefaultMethods.compose(this, r);
 			}
 
 			[SpecialName]
 			public Function andThen(Function r)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, r);
+				return Function.__DefaultMethods.andThen(this, r);
 			}
 		}
 

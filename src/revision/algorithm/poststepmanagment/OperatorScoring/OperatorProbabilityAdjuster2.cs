@@ -542,7 +542,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer next)
             {
-                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, next);
+                return global::java.util.function.Consumer.__DefaultMethods.andThen(this, next);
             }
         }
 
@@ -561,7 +561,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer next)
             {
-                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, next);
+                return global::java.util.function.Consumer.__DefaultMethods.andThen(this, next);
             }
         }
 
@@ -580,19 +580,19 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
 
@@ -611,19 +611,19 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
 
@@ -645,7 +645,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer next)
             {
-                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, next);
+                return global::java.util.function.Consumer.__DefaultMethods.andThen(this, next);
             }
         }
 
@@ -695,7 +695,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.IntConsumer andThen(global::java.util.function.IntConsumer next)
             {
-                return global::java.util.function.IntConsumer.__n371e0bbe69d3da72c8a9571a(this, next);
+                return global::java.util.function.IntConsumer.__DefaultMethods.andThen(this, next);
             }
         }
 
@@ -714,13 +714,13 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -748,13 +748,13 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -773,19 +773,19 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
 
@@ -804,13 +804,13 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -829,13 +829,13 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -854,19 +854,19 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
 
@@ -891,7 +891,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer next)
             {
-                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, next);
+                return global::java.util.function.Consumer.__DefaultMethods.andThen(this, next);
             }
         }
 
@@ -913,13 +913,13 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -941,19 +941,19 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
 
@@ -975,7 +975,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer next)
             {
-                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, next);
+                return global::java.util.function.Consumer.__DefaultMethods.andThen(this, next);
             }
         }
 
@@ -994,13 +994,13 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -1025,13 +1025,13 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -1050,13 +1050,13 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -1078,13 +1078,13 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -1106,13 +1106,13 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function before)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function after)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
 

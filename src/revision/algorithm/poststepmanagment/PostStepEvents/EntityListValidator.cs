@@ -183,17 +183,17 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents 
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate @and(java.util.function.Predicate other) {
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate) this, other);
+				return java.util.function.Predicate.__DefaultMethods.and((java.util.function.Predicate) this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate negate() {
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate) this);
+				return java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate) this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate @or(java.util.function.Predicate other) {
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate) this, other);
+				return java.util.function.Predicate.__DefaultMethods.or((java.util.function.Predicate) this, other);
 			}
 
 			private readonly java.util.function.Function mapper;
@@ -213,7 +213,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents 
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Consumer andThen(java.util.function.Consumer other) {
-				return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((java.util.function.Consumer) this, other);
+				return java.util.function.Consumer.__DefaultMethods.andThen((java.util.function.Consumer) this, other);
 			}
 
 			private readonly com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents.EntityListValidator validator;
@@ -233,17 +233,17 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents 
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate @and(java.util.function.Predicate other) {
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate) this, other);
+				return java.util.function.Predicate.__DefaultMethods.and((java.util.function.Predicate) this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate negate() {
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate) this);
+				return java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate) this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate @or(java.util.function.Predicate other) {
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate) this, other);
+				return java.util.function.Predicate.__DefaultMethods.or((java.util.function.Predicate) this, other);
 			}
 
 			private readonly com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents.EntityListValidator.DuplicateRouteDetector detector;

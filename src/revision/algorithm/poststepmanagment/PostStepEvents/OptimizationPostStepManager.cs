@@ -79,9 +79,9 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents 
 		private void CheckEntityValidationSetting() {
 			// Only opens a log builder at one level and discards it, so nothing is written; the
 			// branch below does the same with another level, and the method has no other effect.
-			logger.atLevel(org.apache.logging.log4j.Level.xex);
+			logger.atLevel(org.apache.logging.log4j.Level.INFO);
 			if (this.getOptimization().getPropertyProvider().getPropertyProviderHelper().isjOptEntityValidationCheck()) {
-				logger.atLevel(org.apache.logging.log4j.Level.xey);
+				logger.atLevel(org.apache.logging.log4j.Level.DEBUG);
 				return;
 			}
 		}
@@ -162,17 +162,17 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents 
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate @and(java.util.function.Predicate other) {
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate) this, other);
+				return java.util.function.Predicate.__DefaultMethods.and((java.util.function.Predicate) this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate negate() {
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate) this);
+				return java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate) this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate @or(java.util.function.Predicate other) {
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate) this, other);
+				return java.util.function.Predicate.__DefaultMethods.or((java.util.function.Predicate) this, other);
 			}
 		}
 
@@ -187,17 +187,17 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents 
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate @and(java.util.function.Predicate other) {
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate) this, other);
+				return java.util.function.Predicate.__DefaultMethods.and((java.util.function.Predicate) this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate negate() {
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate) this);
+				return java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate) this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate @or(java.util.function.Predicate other) {
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate) this, other);
+				return java.util.function.Predicate.__DefaultMethods.or((java.util.function.Predicate) this, other);
 			}
 		}
 
@@ -212,17 +212,17 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents 
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate @and(java.util.function.Predicate other) {
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate) this, other);
+				return java.util.function.Predicate.__DefaultMethods.and((java.util.function.Predicate) this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate negate() {
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate) this);
+				return java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate) this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate @or(java.util.function.Predicate other) {
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate) this, other);
+				return java.util.function.Predicate.__DefaultMethods.or((java.util.function.Predicate) this, other);
 			}
 		}
 
@@ -238,17 +238,17 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents 
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate @and(java.util.function.Predicate other) {
-				return java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate) this, other);
+				return java.util.function.Predicate.__DefaultMethods.and((java.util.function.Predicate) this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate negate() {
-				return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate) this);
+				return java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate) this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate @or(java.util.function.Predicate other) {
-				return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate) this, other);
+				return java.util.function.Predicate.__DefaultMethods.or((java.util.function.Predicate) this, other);
 			}
 
 			private readonly com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents.EntityListValidator validator;
@@ -265,12 +265,12 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents 
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Function compose(java.util.function.Function other) {
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function) this, other);
+				return java.util.function.Function.__DefaultMethods.compose((java.util.function.Function) this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Function andThen(java.util.function.Function other) {
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function) this, other);
+				return java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function) this, other);
 			}
 		}
 
@@ -285,12 +285,12 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents 
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Function compose(java.util.function.Function other) {
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function) this, other);
+				return java.util.function.Function.__DefaultMethods.compose((java.util.function.Function) this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Function andThen(java.util.function.Function other) {
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function) this, other);
+				return java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function) this, other);
 			}
 		}
 
@@ -305,12 +305,12 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents 
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Function compose(java.util.function.Function other) {
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function) this, other);
+				return java.util.function.Function.__DefaultMethods.compose((java.util.function.Function) this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Function andThen(java.util.function.Function other) {
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function) this, other);
+				return java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function) this, other);
 			}
 		}
 
@@ -325,12 +325,12 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents 
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Function compose(java.util.function.Function other) {
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function) this, other);
+				return java.util.function.Function.__DefaultMethods.compose((java.util.function.Function) this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Function andThen(java.util.function.Function other) {
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function) this, other);
+				return java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function) this, other);
 			}
 		}
 
@@ -345,12 +345,12 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents 
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Function compose(java.util.function.Function other) {
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function) this, other);
+				return java.util.function.Function.__DefaultMethods.compose((java.util.function.Function) this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Function andThen(java.util.function.Function other) {
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function) this, other);
+				return java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function) this, other);
 			}
 		}
 
@@ -365,12 +365,12 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents 
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Function compose(java.util.function.Function other) {
-				return java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function) this, other);
+				return java.util.function.Function.__DefaultMethods.compose((java.util.function.Function) this, other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Function andThen(java.util.function.Function other) {
-				return java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function) this, other);
+				return java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function) this, other);
 			}
 		}
 
@@ -386,7 +386,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents 
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Consumer andThen(java.util.function.Consumer other) {
-				return java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((java.util.function.Consumer) this, other);
+				return java.util.function.Consumer.__DefaultMethods.andThen((java.util.function.Consumer) this, other);
 			}
 
 			private readonly com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents.EntityListValidator validator;

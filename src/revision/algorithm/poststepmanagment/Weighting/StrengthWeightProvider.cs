@@ -218,17 +218,17 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Weighting
 
 			Predicate Predicate.and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c((Predicate)this, other);
+				return Predicate.__DefaultMethods.and((Predicate)this, other);
 			}
 
 			Predicate Predicate.negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495((Predicate)this);
+				return Predicate.__DefaultMethods.negate((Predicate)this);
 			}
 
 			Predicate Predicate.or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff((Predicate)this, other);
+				return Predicate.__DefaultMethods.or((Predicate)this, other);
 			}
 		}
 
@@ -245,12 +245,12 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Weighting
 
 			Function Function.compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+				return Function.__DefaultMethods.compose((Function)this, other);
 			}
 
 			Function Function.andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+				return Function.__DefaultMethods.andThen((Function)this, other);
 			}
 		}
 
@@ -310,12 +310,12 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Weighting
 
 			Function Function.compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+				return Function.__DefaultMethods.compose((Function)this, other);
 			}
 
 			Function Function.andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+				return Function.__DefaultMethods.andThen((Function)this, other);
 			}
 		}
 
@@ -344,12 +344,12 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Weighting
 
 			Function Function.compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+				return Function.__DefaultMethods.compose((Function)this, other);
 			}
 
 			Function Function.andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+				return Function.__DefaultMethods.andThen((Function)this, other);
 			}
 		}
 	}

@@ -121,12 +121,12 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Weighting
 
 			Function Function.compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+				return Function.__DefaultMethods.compose((Function)this, other);
 			}
 
 			Function Function.andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+				return Function.__DefaultMethods.andThen((Function)this, other);
 			}
 		}
 
@@ -173,12 +173,12 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Weighting
 
 			Function Function.compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+				return Function.__DefaultMethods.compose((Function)this, other);
 			}
 
 			Function Function.andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+				return Function.__DefaultMethods.andThen((Function)this, other);
 			}
 		}
 
@@ -201,12 +201,12 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Weighting
 
 			Function Function.compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18((Function)this, other);
+				return Function.__DefaultMethods.compose((Function)this, other);
 			}
 
 			Function Function.andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a((Function)this, other);
+				return Function.__DefaultMethods.andThen((Function)this, other);
 			}
 		}
 	}

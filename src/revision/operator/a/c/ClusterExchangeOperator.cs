@@ -178,11 +178,11 @@ namespace com.draravan.jopt.revision.@operator.a.c {
             }
             
             public java.util.function.Function compose(java.util.function.Function function) {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, function);
+                return java.util.function.Function.__DefaultMethods.compose(this, function);
             }
             
             public java.util.function.Function andThen(java.util.function.Function function) {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, function);
+                return java.util.function.Function.__DefaultMethods.andThen(this, function);
             }
         }
         
@@ -196,11 +196,11 @@ namespace com.draravan.jopt.revision.@operator.a.c {
             }
             
             public java.util.function.Function compose(java.util.function.Function function) {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, function);
+                return java.util.function.Function.__DefaultMethods.compose(this, function);
             }
             
             public java.util.function.Function andThen(java.util.function.Function function) {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, function);
+                return java.util.function.Function.__DefaultMethods.andThen(this, function);
             }
         }
     }

@@ -244,12 +244,12 @@ namespace com.draravan.jopt.revision.@operator.a.d
 
 			[SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function obj0) {
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, obj0);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, obj0);
 			}
 
 			[SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function obj0) {
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, obj0);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, obj0);
 			}
 		}
 
@@ -267,17 +267,17 @@ namespace com.draravan.jopt.revision.@operator.a.d
 
 			[SpecialName]
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate obj0) {
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, obj0);
+				return global::java.util.function.Predicate.__DefaultMethods.and(this, obj0);
 			}
 
 			[SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate obj0) {
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, obj0);
+				return global::java.util.function.Predicate.__DefaultMethods.or(this, obj0);
 			}
 		}
 
@@ -295,12 +295,12 @@ namespace com.draravan.jopt.revision.@operator.a.d
 
 			[SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function obj0) {
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, obj0);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, obj0);
 			}
 
 			[SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function obj0) {
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, obj0);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, obj0);
 			}
 		}
 
@@ -318,12 +318,12 @@ namespace com.draravan.jopt.revision.@operator.a.d
 
 			[SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function obj0) {
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, obj0);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, obj0);
 			}
 
 			[SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function obj0) {
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, obj0);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, obj0);
 			}
 		}
 
@@ -335,17 +335,17 @@ namespace com.draravan.jopt.revision.@operator.a.d
 
 			[SpecialName]
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate obj0) {
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, obj0);
+				return global::java.util.function.Predicate.__DefaultMethods.and(this, obj0);
 			}
 
 			[SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate obj0) {
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, obj0);
+				return global::java.util.function.Predicate.__DefaultMethods.or(this, obj0);
 			}
 		}
 
@@ -357,12 +357,12 @@ namespace com.draravan.jopt.revision.@operator.a.d
 
 			[SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function obj0) {
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, obj0);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, obj0);
 			}
 
 			[SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function obj0) {
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, obj0);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, obj0);
 			}
 		}
 
@@ -389,12 +389,12 @@ namespace com.draravan.jopt.revision.@operator.a.d
 
 			[SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function obj0) {
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, obj0);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, obj0);
 			}
 
 			[SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function obj0) {
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, obj0);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, obj0);
 			}
 		}
 
@@ -406,17 +406,17 @@ namespace com.draravan.jopt.revision.@operator.a.d
 
 			[SpecialName]
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate obj0) {
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, obj0);
+				return global::java.util.function.Predicate.__DefaultMethods.and(this, obj0);
 			}
 
 			[SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate obj0) {
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, obj0);
+				return global::java.util.function.Predicate.__DefaultMethods.or(this, obj0);
 			}
 		}
 
@@ -428,17 +428,17 @@ namespace com.draravan.jopt.revision.@operator.a.d
 
 			[SpecialName]
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate obj0) {
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, obj0);
+				return global::java.util.function.Predicate.__DefaultMethods.and(this, obj0);
 			}
 
 			[SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate obj0) {
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, obj0);
+				return global::java.util.function.Predicate.__DefaultMethods.or(this, obj0);
 			}
 		}
 
@@ -450,12 +450,12 @@ namespace com.draravan.jopt.revision.@operator.a.d
 
 			[SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function obj0) {
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, obj0);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, obj0);
 			}
 
 			[SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function obj0) {
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, obj0);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, obj0);
 			}
 		}
 
@@ -486,7 +486,7 @@ namespace com.draravan.jopt.revision.@operator.a.d
 
 			[SpecialName]
 			public global::java.util.function.Consumer andThen(global::java.util.function.Consumer obj0) {
-				return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, obj0);
+				return global::java.util.function.Consumer.__DefaultMethods.andThen(this, obj0);
 			}
 		}
 
@@ -507,17 +507,17 @@ namespace com.draravan.jopt.revision.@operator.a.d
 
 			[SpecialName]
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate obj0) {
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, obj0);
+				return global::java.util.function.Predicate.__DefaultMethods.and(this, obj0);
 			}
 
 			[SpecialName]
 			public global::java.util.function.Predicate negate() {
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate obj0) {
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, obj0);
+				return global::java.util.function.Predicate.__DefaultMethods.or(this, obj0);
 			}
 		}
 
@@ -536,12 +536,12 @@ namespace com.draravan.jopt.revision.@operator.a.d
 
 			[SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function obj0) {
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, obj0);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, obj0);
 			}
 
 			[SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function obj0) {
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, obj0);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, obj0);
 			}
 		}
 
@@ -553,12 +553,12 @@ namespace com.draravan.jopt.revision.@operator.a.d
 
 			[SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function obj0) {
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, obj0);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, obj0);
 			}
 
 			[SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function obj0) {
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, obj0);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, obj0);
 			}
 		}
 	}
@@ -751,12 +751,12 @@ namespace com.draravan.jopt.revision.@operator.a.d
 
 			[SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function obj0) {
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, obj0);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, obj0);
 			}
 
 			[SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function obj0) {
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, obj0);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, obj0);
 			}
 		}
 	}

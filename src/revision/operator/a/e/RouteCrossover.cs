@@ -291,19 +291,19 @@ namespace com.draravan.jopt.revision.@operator.a.e
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate g)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, g);
+                return global::java.util.function.Predicate.__DefaultMethods.and(this, g);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate g)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, g);
+                return global::java.util.function.Predicate.__DefaultMethods.or(this, g);
             }
         }
 
@@ -344,13 +344,13 @@ namespace com.draravan.jopt.revision.@operator.a.e
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function g)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, g);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, g);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function g)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, g);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, g);
             }
         }
 
@@ -372,13 +372,13 @@ namespace com.draravan.jopt.revision.@operator.a.e
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function g)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, g);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, g);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function g)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, g);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, g);
             }
         }
 
@@ -397,13 +397,13 @@ namespace com.draravan.jopt.revision.@operator.a.e
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function g)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, g);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, g);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function g)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, g);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, g);
             }
         }
 
@@ -425,13 +425,13 @@ namespace com.draravan.jopt.revision.@operator.a.e
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function compose(global::java.util.function.Function g)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, g);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, g);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Function andThen(global::java.util.function.Function g)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, g);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, g);
             }
         }
 
@@ -467,19 +467,19 @@ namespace com.draravan.jopt.revision.@operator.a.e
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate g)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, g);
+                return global::java.util.function.Predicate.__DefaultMethods.and(this, g);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate g)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, g);
+                return global::java.util.function.Predicate.__DefaultMethods.or(this, g);
             }
         }
 

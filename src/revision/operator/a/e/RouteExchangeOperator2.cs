@@ -104,7 +104,7 @@ namespace com.draravan.jopt.revision.@operator.a.e
 		{
 			// An entity with no routes is returned unchanged, since nextInt(0) has no valid
 			// result.
-			int count = ie.RouteCount;
+			int count = ie.getRouteCount();
 			int indexOfQRoute;
 			if (count > 0)
 			{
@@ -131,10 +131,10 @@ namespace com.draravan.jopt.revision.@operator.a.e
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static IList GetOverlappingRoutes(IEntity ie, ILogicEntityRoute qPartnerRoute)
 		{
-			TimeWindow tw = qPartnerRoute.RouteDutyHours.TimeWindow;
+			TimeWindow tw = qPartnerRoute.getRouteDutyHours().getTimeWindow();
 			// The filter keeps the query route itself whenever it has stops, so a non-empty result
 			// always includes it.
-			return (IList) ie.Routes.stream().filter(new OverlapPredicate(qPartnerRoute, tw)).collect(Collectors.toList());
+			return (IList) ie.getRoutes().stream().filter(new OverlapPredicate(qPartnerRoute, tw)).collect(Collectors.toList());
 		}
 
 		private IEntity TryExchangeWindow(IEntity ieBest, RouteExchangeOperator capablePartnerRoutes, double baseLineEntityCost, int startQPartnerIndexExcl, int endQPartnerIndexIncl)
@@ -156,14 +156,14 @@ namespace com.draravan.jopt.revision.@operator.a.e
 			}
 			IList routesToBeInsertedList = (IList) qExchangeCandidates.get();
 
-			EntityPartition nodeModification = capablePartnerRoutes.ReverseRoutePairs(Assessor, ieBest, routesToBeInsertedList);
+			EntityPartition nodeModification = capablePartnerRoutes.ReverseRoutePairs(getAssessor(), ieBest, routesToBeInsertedList);
 
 			IEntity ieNeighbour = nodeModification.Entity();
 			// The neighbour must be marked unassessed so that assess recomputes JoinedCost rather
 			// than keeping a stale value.
-			ieNeighbour.IsUnassessed = true;
-			Assessor.assess(ieNeighbour, false);
-			double neighbourCost = (double) ieNeighbour.JoinedCost;
+			ieNeighbour.setIsUnassessed(true);
+			getAssessor().assess(ieNeighbour, false);
+			double neighbourCost = (double) ieNeighbour.getJoinedCost();
 
 
 			// Equal cost is accepted, which lets the search move across plateaus; only a strict
@@ -184,7 +184,7 @@ namespace com.draravan.jopt.revision.@operator.a.e
 		internal static bool IsOverlappingRoute(ILogicEntityRoute currentQRoute, TimeWindow tw, ILogicEntityRoute nextRouteForSelection)
 		{
 			// A route with no stops is never a partner, even when it is the query route.
-			if (nextRouteForSelection.RouteOptimizableElements.isEmpty())
+			if (nextRouteForSelection.getRouteOptimizableElements().isEmpty())
 			{
 				return false;
 			}
@@ -196,7 +196,7 @@ namespace com.draravan.jopt.revision.@operator.a.e
 				return true;
 			}
 
-			TimeWindow qRouteTimeWindow = nextRouteForSelection.RouteDutyHours.TimeWindow;
+			TimeWindow qRouteTimeWindow = nextRouteForSelection.getRouteDutyHours().getTimeWindow();
 			return TimeWindow.hasOverlap(tw, qRouteTimeWindow);
 		}
 
@@ -212,7 +212,7 @@ namespace com.draravan.jopt.revision.@operator.a.e
 
 			Duration duration = Duration.ofHours(13);
 
-			Quantity weight = tec.units.ri.quantity.Quantities.getQuantity(java.lang.Double.valueOf(1200d), tec.units.ri.unit.MetricPrefix.KILO(tec.units.ri.unit.Units.wdr));
+			Quantity weight = tec.units.ri.quantity.Quantities.getQuantity(java.lang.Double.valueOf(1200d), tec.units.ri.unit.MetricPrefix.KILO(tec.units.ri.unit.Units.METRE));
 
 
 			CapacityResource resource1 = new CapacityResource("Jack", 50.775346, 6.083887, duration, weight, resourceOpeningHours);
@@ -236,7 +236,7 @@ namespace com.draravan.jopt.revision.@operator.a.e
 			// as a whole.
 			var partnerSelector = routeOverlapFunction;
 
-			int routeCount = ie.RouteCount;
+			int routeCount = ie.getRouteCount();
 			ILogicEntityRoute currentVisitingQRoute = ie.getRoute(routeIndex);
 			IList prefilteredQPartnerRoutes = new ArrayList();
 
@@ -246,7 +246,7 @@ namespace com.draravan.jopt.revision.@operator.a.e
 			{
 				prefilteredQPartnerRoutes = (IList) partnerSelector.apply(ie, currentVisitingQRoute);
 			}
-			else if (!currentVisitingQRoute.RouteOptimizableElements.isEmpty())
+			else if (!currentVisitingQRoute.getRouteOptimizableElements().isEmpty())
 			{
 				prefilteredQPartnerRoutes.add(currentVisitingQRoute);
 			}
@@ -257,10 +257,10 @@ namespace com.draravan.jopt.revision.@operator.a.e
 			}
 
 			// The baseline cost must be fresh, because each candidate is compared against it.
-			ie.IsUnassessed = true;
-			Assessor.assess(ie, false);
+			ie.setIsUnassessed(true);
+			getAssessor().assess(ie, false);
 
-			double baseLineEntityCost = (double)ie.JoinedCost;
+			double baseLineEntityCost = (double)ie.getJoinedCost();
 			double baseLineEntityCostOrg = baseLineEntityCost;
 			RouteExchangeOperator capablePartnerRoutes = new RouteExchangeOperator(ie, prefilteredQPartnerRoutes);
 			int startQPartnerIndexExcl = 0;
@@ -311,7 +311,7 @@ namespace com.draravan.jopt.revision.@operator.a.e
 					ieBestNew = TryExchangeWindow(ieBestNew, capablePartnerRoutes, baseLineEntityCost, k , j);
 					// Carrying the accepted cost forward means later windows must match or beat
 					// the best so far, not the original.
-					baseLineEntityCost = (double) ieBestNew.JoinedCost;
+					baseLineEntityCost = (double) ieBestNew.getJoinedCost();
 				}
 			}
 
@@ -327,7 +327,7 @@ namespace com.draravan.jopt.revision.@operator.a.e
 
 					// Routes are located by position, which assumes ie and ieBestNew keep the same
 					// route order.
-					int index = ie.Routes.indexOf(copiedRoute);
+					int index = ie.getRoutes().indexOf(copiedRoute);
 
 					// The partner routes in ie are replaced with their counterparts from the best
 					// neighbour, at the same index.
@@ -427,22 +427,20 @@ namespace com.draravan.jopt.revision.@operator.a.e
 			return (IList) l.stream().map(new EntityMapper(this)).collect(Collectors.toList());
 		}
 
-		public override int MaxAssignableProbabilityScore
+		public override int getMaxAssignableProbabilityScore()
 		{
-			get
-			{
-				return maxAssignableProbabilityScore;
-			}
-			set
-			{
-				maxAssignableProbabilityScore = value;
-			}
+			return maxAssignableProbabilityScore;
+		}
+
+		public override void setMaxAssignableProbabilityScore(int value)
+		{
+			maxAssignableProbabilityScore = value;
 		}
 
 		/// <summary>
 		/// The operator works on one entity at a time.
 		/// </summary>
-		public override int NumRequiredEntites => 1;
+		public override int getNumRequiredEntites() => 1;
 
 		public virtual bool TryExchangeRoute(IEntity ie, int routeIndex, int maxWindowSize)
 		{

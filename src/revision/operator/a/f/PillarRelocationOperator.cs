@@ -273,11 +273,11 @@ namespace com.draravan.jopt.revision.@operator.a.f {
             }
             
             public java.util.function.Function compose(java.util.function.Function function) {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, function);
+                return java.util.function.Function.__DefaultMethods.compose(this, function);
             }
             
             public java.util.function.Function andThen(java.util.function.Function function) {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, function);
+                return java.util.function.Function.__DefaultMethods.andThen(this, function);
             }
         }
         
@@ -291,15 +291,15 @@ namespace com.draravan.jopt.revision.@operator.a.f {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate predicate) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, predicate);
+                return java.util.function.Predicate.__DefaultMethods.and(this, predicate);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate predicate) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, predicate);
+                return java.util.function.Predicate.__DefaultMethods.or(this, predicate);
             }
         }
         
@@ -313,15 +313,15 @@ namespace com.draravan.jopt.revision.@operator.a.f {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate predicate) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, predicate);
+                return java.util.function.Predicate.__DefaultMethods.and(this, predicate);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate predicate) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, predicate);
+                return java.util.function.Predicate.__DefaultMethods.or(this, predicate);
             }
         }
         
@@ -335,15 +335,15 @@ namespace com.draravan.jopt.revision.@operator.a.f {
             }
             
             public java.util.function.Predicate and(java.util.function.Predicate predicate) {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, predicate);
+                return java.util.function.Predicate.__DefaultMethods.and(this, predicate);
             }
             
             public java.util.function.Predicate negate() {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             public java.util.function.Predicate or(java.util.function.Predicate predicate) {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, predicate);
+                return java.util.function.Predicate.__DefaultMethods.or(this, predicate);
             }
         }
     }

@@ -346,7 +346,7 @@ namespace com.draravan.jopt.revision.@operator.helper.condition
         public static implicit operator Serializable(ConditionWatchdog watchdog)
         {
             Serializable serializable;
-            serializable.__n419d09ce27d40ccf8a2fb2a7 = watchdog;
+            serializable.__ref = watchdog;
             return serializable;
         }
 
@@ -388,13 +388,13 @@ namespace com.draravan.jopt.revision.@operator.helper.condition
             [SpecialName]
             public Function compose(Function before)
             {
-                return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                return Function.__DefaultMethods.compose(this, before);
             }
 
             [SpecialName]
             public Function andThen(Function after)
             {
-                return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                return Function.__DefaultMethods.andThen(this, after);
             }
         }
 
@@ -416,19 +416,19 @@ namespace com.draravan.jopt.revision.@operator.helper.condition
             [SpecialName]
             public Predicate and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return Predicate.__DefaultMethods.and(this, other);
             }
 
             [SpecialName]
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
 
             [SpecialName]
             public Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return Predicate.__DefaultMethods.or(this, other);
             }
         }
     }

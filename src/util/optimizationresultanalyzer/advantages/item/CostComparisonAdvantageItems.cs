@@ -665,7 +665,7 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.BiFunction andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.BiFunction.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.BiFunction.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -678,12 +678,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -711,7 +711,7 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.BiFunction andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.BiFunction.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.BiFunction.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -734,12 +734,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -752,12 +752,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -773,12 +773,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -794,12 +794,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -822,17 +822,17 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -862,12 +862,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -884,17 +884,17 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -918,17 +918,17 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -945,12 +945,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -963,12 +963,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -981,12 +981,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -999,12 +999,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -1017,12 +1017,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -1035,12 +1035,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -1053,12 +1053,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -1071,12 +1071,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -1089,12 +1089,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -1107,12 +1107,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -1125,12 +1125,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -1143,12 +1143,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -1161,12 +1161,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -1179,12 +1179,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -1197,12 +1197,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -1215,12 +1215,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -1233,12 +1233,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -1251,12 +1251,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -1269,12 +1269,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -1287,12 +1287,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -1305,12 +1305,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -1323,12 +1323,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -1341,12 +1341,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -1359,12 +1359,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 	}

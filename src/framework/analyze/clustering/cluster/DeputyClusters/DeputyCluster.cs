@@ -265,7 +265,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.DeputyClusters
 			// and zero capacity as set below. It serves as a named placeholder and not as a
 			// schedulable resource.
 			arrayList.add(new WorkingHours(ZonedDateTime.of(1989, Month.FEBRUARY.getValue(), 19, 9, 30, 0, 0, ZoneId.of("Europe/Berlin")), ZonedDateTime.of(1989, Month.FEBRUARY.getValue(), 19, 10, 30, 0, 0, ZoneId.of("Europe/Berlin"))));
-			deputyResource = new CapacityResource(new java.lang.StringBuilder().append("Deputy").append(this.label).toString(), cluster.getLocalResourceClusterCOG().g(), cluster.getLocalResourceClusterCOG().h(), Duration.ofSeconds(0L), Quantities.getQuantity((Number)java.lang.Integer.valueOf(0), MetricPrefix.KILO(Units.wdr)), arrayList);
+			deputyResource = new CapacityResource(new java.lang.StringBuilder().append("Deputy").append(this.label).toString(), cluster.getLocalResourceClusterCOG().g(), cluster.getLocalResourceClusterCOG().h(), Duration.ofSeconds(0L), Quantities.getQuantity((Number)java.lang.Integer.valueOf(0), MetricPrefix.KILO(Units.METRE)), arrayList);
 		}
 
 		/// <summary>
@@ -475,7 +475,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.DeputyClusters
 
 			public Consumer andThen(Consumer after)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+				return Consumer.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -495,17 +495,17 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.DeputyClusters
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -522,12 +522,12 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.DeputyClusters
 
 			public Function compose(Function before)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return Function.__DefaultMethods.compose(this, before);
 			}
 
 			public Function andThen(Function after)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -547,12 +547,12 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.DeputyClusters
 
 			public Function compose(Function before)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return Function.__DefaultMethods.compose(this, before);
 			}
 
 			public Function andThen(Function after)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -569,12 +569,12 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.DeputyClusters
 
 			public Function compose(Function before)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return Function.__DefaultMethods.compose(this, before);
 			}
 
 			public Function andThen(Function after)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -591,7 +591,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.DeputyClusters
 
 			public java.util.Comparator thenComparing(java.util.Comparator other)
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, other);
+				return java.util.Comparator.__DefaultMethods.thenComparing(this, other);
 			}
 
 			public bool equals(object other)
@@ -601,32 +601,32 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.DeputyClusters
 
 			public java.util.Comparator reversed()
 			{
-				return java.util.Comparator.__n0fc25931f46fc65a052dbe47(this);
+				return java.util.Comparator.__DefaultMethods.reversed(this);
 			}
 
 			public java.util.Comparator thenComparing(Function keyExtractor, java.util.Comparator keyComparator)
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor, keyComparator);
+				return java.util.Comparator.__DefaultMethods.thenComparing(this, keyExtractor, keyComparator);
 			}
 
 			public java.util.Comparator thenComparing(Function keyExtractor)
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor);
+				return java.util.Comparator.__DefaultMethods.thenComparing(this, keyExtractor);
 			}
 
 			public java.util.Comparator thenComparingInt(ToIntFunction keyExtractor)
 			{
-				return java.util.Comparator.__nb04b953c84fde04b7646fdaf(this, keyExtractor);
+				return java.util.Comparator.__DefaultMethods.thenComparingInt(this, keyExtractor);
 			}
 
 			public java.util.Comparator thenComparingLong(ToLongFunction keyExtractor)
 			{
-				return java.util.Comparator.__na9863834c1fecd6e3862a9ac(this, keyExtractor);
+				return java.util.Comparator.__DefaultMethods.thenComparingLong(this, keyExtractor);
 			}
 
 			public java.util.Comparator thenComparingDouble(ToDoubleFunction keyExtractor)
 			{
-				return java.util.Comparator.__nf585929e0bbd59de4c59f838(this, keyExtractor);
+				return java.util.Comparator.__DefaultMethods.thenComparingDouble(this, keyExtractor);
 			}
 		}
 
@@ -643,17 +643,17 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.DeputyClusters
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -673,17 +673,17 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.DeputyClusters
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -700,17 +700,17 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.DeputyClusters
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -733,17 +733,17 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.DeputyClusters
 
 			public Predicate @and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -763,12 +763,12 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.DeputyClusters
 
 			public Function compose(Function before)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return Function.__DefaultMethods.compose(this, before);
 			}
 
 			public Function andThen(Function after)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -785,12 +785,12 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.DeputyClusters
 
 			public Function compose(Function before)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return Function.__DefaultMethods.compose(this, before);
 			}
 
 			public Function andThen(Function after)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -831,12 +831,12 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.DeputyClusters
 
 			public Function compose(Function before)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return Function.__DefaultMethods.compose(this, before);
 			}
 
 			public Function andThen(Function after)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -859,7 +859,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.DeputyClusters
 
 			public Consumer andThen(Consumer after)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+				return Consumer.__DefaultMethods.andThen(this, after);
 			}
 		}
 
@@ -876,7 +876,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.DeputyClusters
 
 			public java.util.Comparator thenComparing(java.util.Comparator other)
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, other);
+				return java.util.Comparator.__DefaultMethods.thenComparing(this, other);
 			}
 
 			public bool equals(object other)
@@ -886,32 +886,32 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.DeputyClusters
 
 			public java.util.Comparator reversed()
 			{
-				return java.util.Comparator.__n0fc25931f46fc65a052dbe47(this);
+				return java.util.Comparator.__DefaultMethods.reversed(this);
 			}
 
 			public java.util.Comparator thenComparing(Function keyExtractor, java.util.Comparator keyComparator)
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor, keyComparator);
+				return java.util.Comparator.__DefaultMethods.thenComparing(this, keyExtractor, keyComparator);
 			}
 
 			public java.util.Comparator thenComparing(Function keyExtractor)
 			{
-				return java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor);
+				return java.util.Comparator.__DefaultMethods.thenComparing(this, keyExtractor);
 			}
 
 			public java.util.Comparator thenComparingInt(ToIntFunction keyExtractor)
 			{
-				return java.util.Comparator.__nb04b953c84fde04b7646fdaf(this, keyExtractor);
+				return java.util.Comparator.__DefaultMethods.thenComparingInt(this, keyExtractor);
 			}
 
 			public java.util.Comparator thenComparingLong(ToLongFunction keyExtractor)
 			{
-				return java.util.Comparator.__na9863834c1fecd6e3862a9ac(this, keyExtractor);
+				return java.util.Comparator.__DefaultMethods.thenComparingLong(this, keyExtractor);
 			}
 
 			public java.util.Comparator thenComparingDouble(ToDoubleFunction keyExtractor)
 			{
-				return java.util.Comparator.__nf585929e0bbd59de4c59f838(this, keyExtractor);
+				return java.util.Comparator.__DefaultMethods.thenComparingDouble(this, keyExtractor);
 			}
 		}
 	}

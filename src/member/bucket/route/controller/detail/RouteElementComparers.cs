@@ -211,7 +211,7 @@ namespace com.draravan.jopt.member.bucket.route.controller.detail
 			[SpecialName]
 			public Comparator thenComparing(Comparator g)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, g);
+				return Comparator.__DefaultMethods.thenComparing(this, g);
 			}
 
 			[SpecialName]
@@ -228,37 +228,37 @@ namespace com.draravan.jopt.member.bucket.route.controller.detail
 			[SpecialName]
 			public Comparator reversed()
 			{
-				return Comparator.__n0fc25931f46fc65a052dbe47(this);
+				return Comparator.__DefaultMethods.reversed(this);
 			}
 
 			[SpecialName]
 			public Comparator thenComparing(Function g, Comparator h)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, g, h);
+				return Comparator.__DefaultMethods.thenComparing(this, g, h);
 			}
 
 			[SpecialName]
 			public Comparator thenComparing(Function g)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, g);
+				return Comparator.__DefaultMethods.thenComparing(this, g);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingInt(ToIntFunction g)
 			{
-				return Comparator.__nb04b953c84fde04b7646fdaf(this, g);
+				return Comparator.__DefaultMethods.thenComparingInt(this, g);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingLong(ToLongFunction g)
 			{
-				return Comparator.__na9863834c1fecd6e3862a9ac(this, g);
+				return Comparator.__DefaultMethods.thenComparingLong(this, g);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingDouble(ToDoubleFunction g)
 			{
-				return Comparator.__nf585929e0bbd59de4c59f838(this, g);
+				return Comparator.__DefaultMethods.thenComparingDouble(this, g);
 			}
 		}
 
@@ -277,7 +277,7 @@ namespace com.draravan.jopt.member.bucket.route.controller.detail
 			[SpecialName]
 			public Comparator thenComparing(Comparator g)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, g);
+				return Comparator.__DefaultMethods.thenComparing(this, g);
 			}
 
 			[SpecialName]
@@ -289,37 +289,37 @@ namespace com.draravan.jopt.member.bucket.route.controller.detail
 			[SpecialName]
 			public Comparator reversed()
 			{
-				return Comparator.__n0fc25931f46fc65a052dbe47(this);
+				return Comparator.__DefaultMethods.reversed(this);
 			}
 
 			[SpecialName]
 			public Comparator thenComparing(Function g, Comparator h)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, g, h);
+				return Comparator.__DefaultMethods.thenComparing(this, g, h);
 			}
 
 			[SpecialName]
 			public Comparator thenComparing(Function g)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, g);
+				return Comparator.__DefaultMethods.thenComparing(this, g);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingInt(ToIntFunction g)
 			{
-				return Comparator.__nb04b953c84fde04b7646fdaf(this, g);
+				return Comparator.__DefaultMethods.thenComparingInt(this, g);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingLong(ToLongFunction g)
 			{
-				return Comparator.__na9863834c1fecd6e3862a9ac(this, g);
+				return Comparator.__DefaultMethods.thenComparingLong(this, g);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingDouble(ToDoubleFunction g)
 			{
-				return Comparator.__nf585929e0bbd59de4c59f838(this, g);
+				return Comparator.__DefaultMethods.thenComparingDouble(this, g);
 			}
 		}
 
@@ -338,7 +338,7 @@ namespace com.draravan.jopt.member.bucket.route.controller.detail
 			[SpecialName]
 			public Comparator thenComparing(Comparator g)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, g);
+				return Comparator.__DefaultMethods.thenComparing(this, g);
 			}
 
 			[SpecialName]
@@ -350,37 +350,37 @@ namespace com.draravan.jopt.member.bucket.route.controller.detail
 			[SpecialName]
 			public Comparator reversed()
 			{
-				return Comparator.__n0fc25931f46fc65a052dbe47(this);
+				return Comparator.__DefaultMethods.reversed(this);
 			}
 
 			[SpecialName]
 			public Comparator thenComparing(Function g, Comparator h)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, g, h);
+				return Comparator.__DefaultMethods.thenComparing(this, g, h);
 			}
 
 			[SpecialName]
 			public Comparator thenComparing(Function g)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, g);
+				return Comparator.__DefaultMethods.thenComparing(this, g);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingInt(ToIntFunction g)
 			{
-				return Comparator.__nb04b953c84fde04b7646fdaf(this, g);
+				return Comparator.__DefaultMethods.thenComparingInt(this, g);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingLong(ToLongFunction g)
 			{
-				return Comparator.__na9863834c1fecd6e3862a9ac(this, g);
+				return Comparator.__DefaultMethods.thenComparingLong(this, g);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingDouble(ToDoubleFunction g)
 			{
-				return Comparator.__nf585929e0bbd59de4c59f838(this, g);
+				return Comparator.__DefaultMethods.thenComparingDouble(this, g);
 			}
 		}
 
@@ -399,7 +399,7 @@ namespace com.draravan.jopt.member.bucket.route.controller.detail
 			[SpecialName]
 			public Comparator thenComparing(Comparator g)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, g);
+				return Comparator.__DefaultMethods.thenComparing(this, g);
 			}
 
 			[SpecialName]
@@ -411,37 +411,37 @@ namespace com.draravan.jopt.member.bucket.route.controller.detail
 			[SpecialName]
 			public Comparator reversed()
 			{
-				return Comparator.__n0fc25931f46fc65a052dbe47(this);
+				return Comparator.__DefaultMethods.reversed(this);
 			}
 
 			[SpecialName]
 			public Comparator thenComparing(Function g, Comparator h)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, g, h);
+				return Comparator.__DefaultMethods.thenComparing(this, g, h);
 			}
 
 			[SpecialName]
 			public Comparator thenComparing(Function g)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, g);
+				return Comparator.__DefaultMethods.thenComparing(this, g);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingInt(ToIntFunction g)
 			{
-				return Comparator.__nb04b953c84fde04b7646fdaf(this, g);
+				return Comparator.__DefaultMethods.thenComparingInt(this, g);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingLong(ToLongFunction g)
 			{
-				return Comparator.__na9863834c1fecd6e3862a9ac(this, g);
+				return Comparator.__DefaultMethods.thenComparingLong(this, g);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingDouble(ToDoubleFunction g)
 			{
-				return Comparator.__nf585929e0bbd59de4c59f838(this, g);
+				return Comparator.__DefaultMethods.thenComparingDouble(this, g);
 			}
 		}
 
@@ -460,7 +460,7 @@ namespace com.draravan.jopt.member.bucket.route.controller.detail
 			[SpecialName]
 			public Comparator thenComparing(Comparator g)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, g);
+				return Comparator.__DefaultMethods.thenComparing(this, g);
 			}
 
 			[SpecialName]
@@ -472,37 +472,37 @@ namespace com.draravan.jopt.member.bucket.route.controller.detail
 			[SpecialName]
 			public Comparator reversed()
 			{
-				return Comparator.__n0fc25931f46fc65a052dbe47(this);
+				return Comparator.__DefaultMethods.reversed(this);
 			}
 
 			[SpecialName]
 			public Comparator thenComparing(Function g, Comparator h)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, g, h);
+				return Comparator.__DefaultMethods.thenComparing(this, g, h);
 			}
 
 			[SpecialName]
 			public Comparator thenComparing(Function g)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, g);
+				return Comparator.__DefaultMethods.thenComparing(this, g);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingInt(ToIntFunction g)
 			{
-				return Comparator.__nb04b953c84fde04b7646fdaf(this, g);
+				return Comparator.__DefaultMethods.thenComparingInt(this, g);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingLong(ToLongFunction g)
 			{
-				return Comparator.__na9863834c1fecd6e3862a9ac(this, g);
+				return Comparator.__DefaultMethods.thenComparingLong(this, g);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingDouble(ToDoubleFunction g)
 			{
-				return Comparator.__nf585929e0bbd59de4c59f838(this, g);
+				return Comparator.__DefaultMethods.thenComparingDouble(this, g);
 			}
 		}
 
@@ -521,7 +521,7 @@ namespace com.draravan.jopt.member.bucket.route.controller.detail
 			[SpecialName]
 			public Comparator thenComparing(Comparator g)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, g);
+				return Comparator.__DefaultMethods.thenComparing(this, g);
 			}
 
 			[SpecialName]
@@ -533,37 +533,37 @@ namespace com.draravan.jopt.member.bucket.route.controller.detail
 			[SpecialName]
 			public Comparator reversed()
 			{
-				return Comparator.__n0fc25931f46fc65a052dbe47(this);
+				return Comparator.__DefaultMethods.reversed(this);
 			}
 
 			[SpecialName]
 			public Comparator thenComparing(Function g, Comparator h)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, g, h);
+				return Comparator.__DefaultMethods.thenComparing(this, g, h);
 			}
 
 			[SpecialName]
 			public Comparator thenComparing(Function g)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, g);
+				return Comparator.__DefaultMethods.thenComparing(this, g);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingInt(ToIntFunction g)
 			{
-				return Comparator.__nb04b953c84fde04b7646fdaf(this, g);
+				return Comparator.__DefaultMethods.thenComparingInt(this, g);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingLong(ToLongFunction g)
 			{
-				return Comparator.__na9863834c1fecd6e3862a9ac(this, g);
+				return Comparator.__DefaultMethods.thenComparingLong(this, g);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingDouble(ToDoubleFunction g)
 			{
-				return Comparator.__nf585929e0bbd59de4c59f838(this, g);
+				return Comparator.__DefaultMethods.thenComparingDouble(this, g);
 			}
 		}
 	}

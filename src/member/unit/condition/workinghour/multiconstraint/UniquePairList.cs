@@ -100,19 +100,19 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.multiconstraint
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((global::java.util.function.Predicate) this, (global::java.util.function.Predicate) other);
+				return global::java.util.function.Predicate.__DefaultMethods.and((global::java.util.function.Predicate) this, (global::java.util.function.Predicate) other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((global::java.util.function.Predicate) this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate((global::java.util.function.Predicate) this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((global::java.util.function.Predicate) this, (global::java.util.function.Predicate) other);
+				return global::java.util.function.Predicate.__DefaultMethods.or((global::java.util.function.Predicate) this, (global::java.util.function.Predicate) other);
 			}
 		}
 
@@ -137,19 +137,19 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.multiconstraint
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((global::java.util.function.Predicate) this, (global::java.util.function.Predicate) other);
+				return global::java.util.function.Predicate.__DefaultMethods.and((global::java.util.function.Predicate) this, (global::java.util.function.Predicate) other);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((global::java.util.function.Predicate) this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate((global::java.util.function.Predicate) this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((global::java.util.function.Predicate) this, (global::java.util.function.Predicate) other);
+				return global::java.util.function.Predicate.__DefaultMethods.or((global::java.util.function.Predicate) this, (global::java.util.function.Predicate) other);
 			}
 		}
 	}

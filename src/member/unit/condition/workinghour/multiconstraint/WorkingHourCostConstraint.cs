@@ -62,13 +62,13 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.multiconstraint
 			[SpecialName]
 			public Function compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+				return Function.__DefaultMethods.compose(this, other);
 			}
 
 			[SpecialName]
 			public Function andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Function.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -86,19 +86,19 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.multiconstraint
 			[SpecialName]
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -128,13 +128,13 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.multiconstraint
 			[SpecialName]
 			public Function compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+				return Function.__DefaultMethods.compose(this, other);
 			}
 
 			[SpecialName]
 			public Function andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Function.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -152,19 +152,19 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.multiconstraint
 			[SpecialName]
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -182,13 +182,13 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.multiconstraint
 			[SpecialName]
 			public Function compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+				return Function.__DefaultMethods.compose(this, other);
 			}
 
 			[SpecialName]
 			public Function andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Function.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -209,13 +209,13 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.multiconstraint
 			[SpecialName]
 			public Function compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+				return Function.__DefaultMethods.compose(this, other);
 			}
 
 			[SpecialName]
 			public Function andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Function.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -236,13 +236,13 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.multiconstraint
 			[SpecialName]
 			public Function compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+				return Function.__DefaultMethods.compose(this, other);
 			}
 
 			[SpecialName]
 			public Function andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Function.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -260,19 +260,19 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.multiconstraint
 			[SpecialName]
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -290,13 +290,13 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.multiconstraint
 			[SpecialName]
 			public Function compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+				return Function.__DefaultMethods.compose(this, other);
 			}
 
 			[SpecialName]
 			public Function andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Function.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -317,7 +317,7 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.multiconstraint
 			[SpecialName]
 			public Consumer andThen(Consumer other)
 			{
-				return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Consumer.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -335,7 +335,7 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.multiconstraint
 			[SpecialName]
 			public Comparator thenComparing(Comparator other)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, other);
+				return Comparator.__DefaultMethods.thenComparing(this, other);
 			}
 
 			[SpecialName]
@@ -347,37 +347,37 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.multiconstraint
 			[SpecialName]
 			public Comparator reversed()
 			{
-				return Comparator.__n0fc25931f46fc65a052dbe47(this);
+				return Comparator.__DefaultMethods.reversed(this);
 			}
 
 			[SpecialName]
 			public Comparator thenComparing(Function keyExtractor, Comparator keyComparator)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor, keyComparator);
+				return Comparator.__DefaultMethods.thenComparing(this, keyExtractor, keyComparator);
 			}
 
 			[SpecialName]
 			public Comparator thenComparing(Function keyExtractor)
 			{
-				return Comparator.__n992a14a2cb15bee3f22bad92(this, keyExtractor);
+				return Comparator.__DefaultMethods.thenComparing(this, keyExtractor);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingInt(ToIntFunction keyExtractor)
 			{
-				return Comparator.__nb04b953c84fde04b7646fdaf(this, keyExtractor);
+				return Comparator.__DefaultMethods.thenComparingInt(this, keyExtractor);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingLong(ToLongFunction keyExtractor)
 			{
-				return Comparator.__na9863834c1fecd6e3862a9ac(this, keyExtractor);
+				return Comparator.__DefaultMethods.thenComparingLong(this, keyExtractor);
 			}
 
 			[SpecialName]
 			public Comparator thenComparingDouble(ToDoubleFunction keyExtractor)
 			{
-				return Comparator.__nf585929e0bbd59de4c59f838(this, keyExtractor);
+				return Comparator.__DefaultMethods.thenComparingDouble(this, keyExtractor);
 			}
 		}
 
@@ -398,13 +398,13 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.multiconstraint
 			[SpecialName]
 			public Function compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+				return Function.__DefaultMethods.compose(this, other);
 			}
 
 			[SpecialName]
 			public Function andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Function.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -422,19 +422,19 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.multiconstraint
 			[SpecialName]
 			public Predicate and(Predicate other)
 			{
-				return Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return Predicate.__DefaultMethods.and(this, other);
 			}
 
 			[SpecialName]
 			public Predicate negate()
 			{
-				return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return Predicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public Predicate or(Predicate other)
 			{
-				return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -452,13 +452,13 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.multiconstraint
 			[SpecialName]
 			public Function compose(Function other)
 			{
-				return Function.__n67dba47f1395bfb0dcac5b18(this, other);
+				return Function.__DefaultMethods.compose(this, other);
 			}
 
 			[SpecialName]
 			public Function andThen(Function other)
 			{
-				return Function.__n371e0bbe69d3da72c8a9571a(this, other);
+				return Function.__DefaultMethods.andThen(this, other);
 			}
 		}
 
@@ -482,19 +482,19 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.multiconstraint
 			[SpecialName]
 			public IntPredicate and(IntPredicate other)
 			{
-				return IntPredicate.__n25bf7eae7cd432260432898c(this, other);
+				return IntPredicate.__DefaultMethods.and(this, other);
 			}
 
 			[SpecialName]
 			public IntPredicate negate()
 			{
-				return IntPredicate.__nb80c15481f5b7b3aabb3d495(this);
+				return IntPredicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public IntPredicate or(IntPredicate other)
 			{
-				return IntPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return IntPredicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -512,19 +512,19 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.multiconstraint
 			[SpecialName]
 			public BiPredicate and(BiPredicate other)
 			{
-				return BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+				return BiPredicate.__DefaultMethods.and(this, other);
 			}
 
 			[SpecialName]
 			public BiPredicate negate()
 			{
-				return BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+				return BiPredicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public BiPredicate or(BiPredicate other)
 			{
-				return BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return BiPredicate.__DefaultMethods.or(this, other);
 			}
 		}
 
@@ -544,19 +544,19 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.multiconstraint
 			[SpecialName]
 			public BiPredicate and(BiPredicate other)
 			{
-				return BiPredicate.__n25bf7eae7cd432260432898c(this, other);
+				return BiPredicate.__DefaultMethods.and(this, other);
 			}
 
 			[SpecialName]
 			public BiPredicate negate()
 			{
-				return BiPredicate.__nb80c15481f5b7b3aabb3d495(this);
+				return BiPredicate.__DefaultMethods.negate(this);
 			}
 
 			[SpecialName]
 			public BiPredicate or(BiPredicate other)
 			{
-				return BiPredicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return BiPredicate.__DefaultMethods.or(this, other);
 			}
 		}
 

@@ -95,7 +95,7 @@ namespace com.draravan.jopt.member.unit.filter.auto.collecting
 			// construction.
 			if (@in == null)
 			{
-				global::java.lang.String s = "The connected Node can not be null.";
+				string s = "The connected Node can not be null.";
 				throw new global::java.lang.IllegalStateException(s);
 			}
 			myNode = @in;

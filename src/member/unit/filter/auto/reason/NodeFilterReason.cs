@@ -13,7 +13,7 @@ namespace com.draravan.jopt.member.unit.filter.auto.reason
 
 		private double quotient;
 
-		private global::com.draravan.jopt.framework.@object.IOptimizationElement node;
+		private global::com.draravan.jopt.member.unit.IOptimizationElement node;
 
 		private bool protectedFlag;
 
@@ -26,7 +26,7 @@ namespace com.draravan.jopt.member.unit.filter.auto.reason
 		/// null.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public NodeFilterReason(string str1, global::com.draravan.jopt.framework.@object.IOptimizationElement ioe, string str2)
+		public NodeFilterReason(string str1, global::com.draravan.jopt.member.unit.IOptimizationElement ioe, string str2)
 		{
 			description = "";
 			protectedFlag = false;
@@ -52,7 +52,7 @@ namespace com.draravan.jopt.member.unit.filter.auto.reason
 			extraInfo = str;
 		}
 
-		public virtual global::com.draravan.jopt.framework.@object.IOptimizationElement getNode()
+		public virtual global::com.draravan.jopt.member.unit.IOptimizationElement getNode()
 		{
 			return node;
 		}

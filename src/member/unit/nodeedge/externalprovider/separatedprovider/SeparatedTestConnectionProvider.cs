@@ -62,7 +62,6 @@ public virtual List getConnections(Map m, IConnectionProviderCaller icpc)
 {
 // Bulk requests always throw, so callers must use only the single-pair lookup.
 string message = (string) "Not implemented";
-java.lang.Throwable.__n350b49d78442d68bfb57f494();
 throw new java.lang.IllegalStateException(message);
 }
 
@@ -77,7 +76,7 @@ return (IExternalConnectionProvider.JSONConnectionSerializationMode) IExternalCo
 	public static implicit operator Serializable(SeparatedTestConnectionProvider provider)
 {
 Serializable result = default(Serializable);
-result.__n419d09ce27d40ccf8a2fb2a7 = provider;
+result.__ref = provider;
 return result;
 }
 

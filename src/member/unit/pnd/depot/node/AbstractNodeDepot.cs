@@ -65,7 +65,7 @@ namespace com.draravan.jopt.member.unit.pnd.depot.node
             [SpecialName]
             public Consumer andThen(Consumer other)
             {
-                return Consumer.__n371e0bbe69d3da72c8a9571a(this, other);
+                return Consumer.__DefaultMethods.andThen(this, other);
             }
         }
 
@@ -95,19 +95,19 @@ namespace com.draravan.jopt.member.unit.pnd.depot.node
             [SpecialName]
             public Predicate and(Predicate other)
             {
-                return Predicate.__n25bf7eae7cd432260432898c(this, other);
+                return Predicate.__DefaultMethods.and(this, other);
             }
 
             [SpecialName]
             public Predicate negate()
             {
-                return Predicate.__nb80c15481f5b7b3aabb3d495(this);
+                return Predicate.__DefaultMethods.negate(this);
             }
 
             [SpecialName]
             public Predicate or(Predicate other)
             {
-                return Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+                return Predicate.__DefaultMethods.or(this, other);
             }
         }
 
@@ -200,7 +200,6 @@ namespace com.draravan.jopt.member.unit.pnd.depot.node
             // these loads.
             INodeDepot copy = this.createEmptyCopy();
             INodeDepot target = copy;
-            global::java.util.ArrayList.__n3f1040d18b54b1c2cd1e4b5e();
             // A new list is made, so adding to or removing from the copy does not change this
             // depot's list, though both hold the same load objects.
             ArrayList depotItems = new ArrayList((Collection)this.getItems());
@@ -232,7 +231,6 @@ namespace com.draravan.jopt.member.unit.pnd.depot.node
             if (list.size() > 1)
             {
                 string message = "Found duplicate load id";
-                Throwable.__n350b49d78442d68bfb57f494();
                 throw new IllegalStateException(message);
             }
 

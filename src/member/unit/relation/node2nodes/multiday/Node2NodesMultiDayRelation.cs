@@ -215,7 +215,7 @@ namespace com.draravan.jopt.member.unit.relation.node2nodes.multiday
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static LogicRouteElementDetailItem toLogicRouteElementDetailItem(RouteElementDetail detail)
 		{
-			return new LogicRouteElementDetailItem(detail.zoneId(), detail.arrivalTime().toEpochMilli(), detail.departureTime().toEpochMilli(), detail.transitionTime().toMillis(), detail.idleTime().toMillis(), detail.isUnlocatedIdleTime(), detail.whiteSpaceIdleTime().toMillis(), detail.durationTime().toMillis(), detail.transitionDistance().to(Units.wdr).getValue().doubleValue(), detail.earlyDeviation().toMillis(), detail.lateDeviation().toMillis(), dutyHourIndexOfElement, detail.choosenWorkingHoursIndex(), detail.visitorId(), detail.scheduleStatus(), detail.curCapacity());
+			return new LogicRouteElementDetailItem(detail.zoneId(), detail.arrivalTime().toEpochMilli(), detail.departureTime().toEpochMilli(), detail.transitionTime().toMillis(), detail.idleTime().toMillis(), detail.isUnlocatedIdleTime(), detail.whiteSpaceIdleTime().toMillis(), detail.durationTime().toMillis(), detail.transitionDistance().to(Units.METRE).getValue().doubleValue(), detail.earlyDeviation().toMillis(), detail.lateDeviation().toMillis(), dutyHourIndexOfElement, detail.choosenWorkingHoursIndex(), detail.visitorId(), detail.scheduleStatus(), detail.curCapacity());
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -523,7 +523,7 @@ namespace com.draravan.jopt.member.unit.relation.node2nodes.multiday
 			dummyLateDeviationMillis = Duration.ZERO;
 			dummyEarlyDeviationMillis = Duration.ZERO;
 			dummyWhitespaceIdleTimeMillis = 0L;
-			dummyTransitionDistance = Quantities.getQuantity(Double.valueOf(0.0), MetricPrefix.KILO(Units.wdr));
+			dummyTransitionDistance = Quantities.getQuantity(Double.valueOf(0.0), MetricPrefix.KILO(Units.METRE));
 			dummyScheduleStatus = ILogicRouteElementDetailItem.ScheduleStatus.InTimeInstance;
 		}
 

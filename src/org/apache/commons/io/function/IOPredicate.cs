@@ -193,19 +193,19 @@ namespace org.apache.commons.io.function
 			[System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate negate()
 			{
-				return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+				return global::java.util.function.Predicate.__DefaultMethods.negate(this);
 			}
 			
 			[System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate and(java.util.function.Predicate other)
 			{
-				return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.and(this, other);
 			}
 			
 			[System.Runtime.CompilerServices.SpecialName]
 			public java.util.function.Predicate or(java.util.function.Predicate other)
 			{
-				return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+				return global::java.util.function.Predicate.__DefaultMethods.or(this, other);
 			}
 		}
 		

@@ -132,13 +132,13 @@ namespace org.apache.commons.io.function
 			[System.Runtime.CompilerServices.SpecialName()]
 			public java.util.function.Function compose(java.util.function.Function before)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, before);
 			}
 			
 			[System.Runtime.CompilerServices.SpecialName()]
 			public java.util.function.Function andThen(java.util.function.Function after)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
 			}
 		}
 		

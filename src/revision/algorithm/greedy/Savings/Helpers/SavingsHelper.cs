@@ -110,6 +110,23 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings.Helpers
 		}
 
 		/// <summary>
+		/// The savings algorithms' test whether ioe2 may follow ioe1 in the cluster (IsLikelyConnected).
+		/// </summary>
+		public static bool mxe(com.draravan.jopt.member.unit.IOptimizationElement ioe1, com.draravan.jopt.member.unit.IOptimizationElement ioe2, com.draravan.jopt.framework.analyze.clustering.cluster.IElementsCluster iec)
+		{
+			return IsLikelyConnected(ioe1, ioe2, iec);
+		}
+
+		/// <summary>
+		/// The cluster's likely-connection map over its nodes and deputy elements, as the
+		/// likely-connection export reads it (BuildLikelyConnectionMapWithDeputies).
+		/// </summary>
+		public static java.util.Map b(com.draravan.jopt.framework.analyze.clustering.cluster.IElementsCluster iec)
+		{
+			return BuildLikelyConnectionMapWithDeputies(iec);
+		}
+
+		/// <summary>
 		/// Does nothing when the connector has no external provider. In that case no maps are built
 		/// either.
 		/// </summary>

@@ -386,7 +386,6 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.container
                 if (flag != 0) {
                     string message = global::java.lang.String.instancehelper_concat("Builder of RoutesSingleAdvantageResult is strict, attribute is already set: ",
                     attribute);
-                    global::java.lang.Throwable.__n350b49d78442d68bfb57f494();
                     throw new global::java.lang.IllegalStateException(message);
                 }
             }
@@ -397,7 +396,6 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.container
                 // names every missing attribute, not only the first.
                 if (this.initBits != 0L) {
                     string message = this.formatRequiredAttributesMessage();
-                    global::java.lang.Throwable.__n350b49d78442d68bfb57f494();
                     throw new global::java.lang.IllegalStateException(message);
                 }
             }

@@ -5,7 +5,6 @@ using ikvm.@internal;
 using IKVM.Runtime;
 using java.lang;
 using java.util;
-using java.util.concurrent.locks;
 using java.util.function;
 using java.util.stream;
 using System.Runtime.CompilerServices;
@@ -112,10 +111,10 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.container
 			public object apply(object obj) => IsolatedRouteAdvantagesContainer.createContainer(this.route, this.violationMetrics, (CostComparisonAdvantageItem)obj);
 			
 			[SpecialName]
-			public Function compose(Function before) => Function.__n67dba47f1395bfb0dcac5b18(this, before);
+			public Function compose(Function before) => Function.__DefaultMethods.compose(this, before);
 			
 			[SpecialName]
-			public Function andThen(Function after) => Function.__n371e0bbe69d3da72c8a9571a(this, after);
+			public Function andThen(Function after) => Function.__DefaultMethods.andThen(this, after);
 			
 			private readonly ILogicEntityRoute route;
 			
@@ -132,10 +131,10 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.container
 			public object apply(object obj) => ((IsolatedRouteSingleAdvantageContainer)obj).name();
 			
 			[SpecialName]
-			public Function compose(Function before) => Function.__n67dba47f1395bfb0dcac5b18(this, before);
+			public Function compose(Function before) => Function.__DefaultMethods.compose(this, before);
 			
 			[SpecialName]
-			public Function andThen(Function after) => Function.__n371e0bbe69d3da72c8a9571a(this, after);
+			public Function andThen(Function after) => Function.__DefaultMethods.andThen(this, after);
 		}
 		
 		[SpecialName]
@@ -148,10 +147,10 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.container
 			public object apply(object obj) => IsolatedRouteAdvantagesContainer.identity((IsolatedRouteSingleAdvantageContainer)obj);
 			
 			[SpecialName]
-			public Function compose(Function before) => Function.__n67dba47f1395bfb0dcac5b18(this, before);
+			public Function compose(Function before) => Function.__DefaultMethods.compose(this, before);
 			
 			[SpecialName]
-			public Function andThen(Function after) => Function.__n371e0bbe69d3da72c8a9571a(this, after);
+			public Function andThen(Function after) => Function.__DefaultMethods.andThen(this, after);
 		}
 		
 		[SpecialName]
@@ -164,10 +163,10 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.container
 			public object apply(object obj) => ((IsolatedRouteSingleAdvantageContainer)obj).getAdvantageResult();
 			
 			[SpecialName]
-			public Function compose(Function before) => Function.__n67dba47f1395bfb0dcac5b18(this, before);
+			public Function compose(Function before) => Function.__DefaultMethods.compose(this, before);
 			
 			[SpecialName]
-			public Function andThen(Function after) => Function.__n371e0bbe69d3da72c8a9571a(this, after);
+			public Function andThen(Function after) => Function.__DefaultMethods.andThen(this, after);
 		}
 		
 		[SpecialName]
@@ -184,10 +183,10 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.container
 			public object apply(object obj) => ((IsolatedRouteSingleAdvantageResult)obj).toString();
 			
 			[SpecialName]
-			public Function compose(Function before) => Function.__n67dba47f1395bfb0dcac5b18(this, before);
+			public Function compose(Function before) => Function.__DefaultMethods.compose(this, before);
 			
 			[SpecialName]
-			public Function andThen(Function after) => Function.__n371e0bbe69d3da72c8a9571a(this, after);
+			public Function andThen(Function after) => Function.__DefaultMethods.andThen(this, after);
 		}
 	}
 }

@@ -5,7 +5,6 @@ using ikvm.@internal;
 using IKVM.Runtime;
 using java.lang;
 using java.util;
-using java.util.concurrent.locks;
 using javax.annotation;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;

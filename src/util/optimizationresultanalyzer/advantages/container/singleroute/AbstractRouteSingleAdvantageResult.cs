@@ -133,7 +133,7 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.container
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparing(global::java.util.Comparator a)
 			{
-				return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, a);
+				return global::java.util.Comparator.__DefaultMethods.thenComparing(this, a);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -145,37 +145,37 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.container
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator reversed()
 			{
-				return global::java.util.Comparator.__n0fc25931f46fc65a052dbe47(this);
+				return global::java.util.Comparator.__DefaultMethods.reversed(this);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparing(global::java.util.function.Function a, global::java.util.Comparator b)
 			{
-				return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, a, b);
+				return global::java.util.Comparator.__DefaultMethods.thenComparing(this, a, b);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparing(global::java.util.function.Function a)
 			{
-				return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92(this, a);
+				return global::java.util.Comparator.__DefaultMethods.thenComparing(this, a);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparingInt(global::java.util.function.ToIntFunction a)
 			{
-				return global::java.util.Comparator.__nb04b953c84fde04b7646fdaf(this, a);
+				return global::java.util.Comparator.__DefaultMethods.thenComparingInt(this, a);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparingLong(global::java.util.function.ToLongFunction a)
 			{
-				return global::java.util.Comparator.__na9863834c1fecd6e3862a9ac(this, a);
+				return global::java.util.Comparator.__DefaultMethods.thenComparingLong(this, a);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.Comparator thenComparingDouble(global::java.util.function.ToDoubleFunction a)
 			{
-				return global::java.util.Comparator.__nf585929e0bbd59de4c59f838(this, a);
+				return global::java.util.Comparator.__DefaultMethods.thenComparingDouble(this, a);
 			}
 		}
 	}

@@ -60,12 +60,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.container
 
             public global::java.util.function.Function compose(global::java.util.function.Function function)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function) this, function);
+                return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function) this, function);
             }
 
             public global::java.util.function.Function andThen(global::java.util.function.Function function)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function) this, function);
+                return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function) this, function);
             }
 		}
 
@@ -83,17 +83,17 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.container
 
             public global::java.util.function.Predicate @and(global::java.util.function.Predicate function)
             {
-                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c((global::java.util.function.Predicate) this, function);
+                return global::java.util.function.Predicate.__DefaultMethods.and((global::java.util.function.Predicate) this, function);
             }
 
             public global::java.util.function.Predicate negate()
             {
-                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((global::java.util.function.Predicate) this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate((global::java.util.function.Predicate) this);
             }
 
             public global::java.util.function.Predicate @or(global::java.util.function.Predicate function)
             {
-                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((global::java.util.function.Predicate) this, function);
+                return global::java.util.function.Predicate.__DefaultMethods.or((global::java.util.function.Predicate) this, function);
             }
 		}
 		
@@ -110,12 +110,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.container
 
             public global::java.util.function.Function compose(global::java.util.function.Function function)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function) this, function);
+                return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function) this, function);
             }
 
             public global::java.util.function.Function andThen(global::java.util.function.Function function)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function) this, function);
+                return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function) this, function);
             }
         }
 		
@@ -135,12 +135,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.container
 
             public global::java.util.function.Function compose(global::java.util.function.Function function)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function) this, function);
+                return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function) this, function);
             }
 
             public global::java.util.function.Function andThen(global::java.util.function.Function function)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function) this, function);
+                return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function) this, function);
             }
         }
 
@@ -157,12 +157,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.container
 
             public global::java.util.function.Function compose(global::java.util.function.Function function)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function) this, function);
+                return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function) this, function);
             }
 
             public global::java.util.function.Function andThen(global::java.util.function.Function function)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function) this, function);
+                return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function) this, function);
             }
 
             public object apply(object container)
@@ -179,12 +179,12 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.container
 
             public global::java.util.function.Function compose(global::java.util.function.Function function)
             {
-                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function) this, function);
+                return global::java.util.function.Function.__DefaultMethods.compose((global::java.util.function.Function) this, function);
             }
 
             public global::java.util.function.Function andThen(global::java.util.function.Function function)
             {
-                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function) this, function);
+                return global::java.util.function.Function.__DefaultMethods.andThen((global::java.util.function.Function) this, function);
             }
 
             public object apply(object result)
@@ -284,17 +284,17 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.container
 
 			public global::java.util.function.IntPredicate @and(global::java.util.function.IntPredicate function)
 			{
-				return global::java.util.function.IntPredicate.__n25bf7eae7cd432260432898c((global::java.util.function.IntPredicate) this, function);
+				return global::java.util.function.IntPredicate.__DefaultMethods.and((global::java.util.function.IntPredicate) this, function);
 			}
 
             public global::java.util.function.IntPredicate negate()
             {
-                return global::java.util.function.IntPredicate.__nb80c15481f5b7b3aabb3d495((global::java.util.function.IntPredicate) this);
+                return global::java.util.function.IntPredicate.__DefaultMethods.negate((global::java.util.function.IntPredicate) this);
             }
 
             public global::java.util.function.IntPredicate @or(global::java.util.function.IntPredicate function)
             {
-                return global::java.util.function.IntPredicate.__n5ac97d0c1e6e613eb5ff74ff((global::java.util.function.IntPredicate) this, function);
+                return global::java.util.function.IntPredicate.__DefaultMethods.or((global::java.util.function.IntPredicate) this, function);
             }
 		}
 

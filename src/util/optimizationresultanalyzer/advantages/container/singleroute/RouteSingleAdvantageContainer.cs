@@ -347,14 +347,14 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.container
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function value)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, value);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, value);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public global::java.util.function.Function andThen(global::java.util.function.Function value)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, value);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, value);
 			}
 		}
 
@@ -383,14 +383,14 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.container
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function compose(global::java.util.function.Function value)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, value);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, value);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public global::java.util.function.Function andThen(global::java.util.function.Function value)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, value);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, value);
 			}
 		}
 
@@ -410,14 +410,14 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.container
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public global::java.util.function.Function compose(global::java.util.function.Function value)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, value);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, value);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public global::java.util.function.Function andThen(global::java.util.function.Function value)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, value);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, value);
 			}
 		}
 
@@ -433,14 +433,14 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.container
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public global::java.util.function.Function compose(global::java.util.function.Function value)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, value);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, value);
 			}
 
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function value)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, value);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, value);
 			}
 		}
 
@@ -456,14 +456,14 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.container
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public global::java.util.function.Function compose(global::java.util.function.Function value)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, value);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, value);
 			}
 
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function value)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, value);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, value);
 			}
 		}
 
@@ -479,14 +479,14 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.container
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public global::java.util.function.Function compose(global::java.util.function.Function value)
 			{
-				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, value);
+				return global::java.util.function.Function.__DefaultMethods.compose(this, value);
 			}
 
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public global::java.util.function.Function andThen(global::java.util.function.Function value)
 			{
-				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, value);
+				return global::java.util.function.Function.__DefaultMethods.andThen(this, value);
 			}
 		}
 	}

@@ -241,17 +241,17 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.zone.zonenumber
 
             public java.util.function.Predicate @and(java.util.function.Predicate other)
             {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate) this, other);
+                return java.util.function.Predicate.__DefaultMethods.and((java.util.function.Predicate) this, other);
             }
 
             public java.util.function.Predicate negate()
             {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate) this);
+                return java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate) this);
             }
 
             public java.util.function.Predicate @or(java.util.function.Predicate other)
             {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate) this, other);
+                return java.util.function.Predicate.__DefaultMethods.or((java.util.function.Predicate) this, other);
             }
         }
 
@@ -277,12 +277,12 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.zone.zonenumber
 
             public java.util.function.Function compose(java.util.function.Function before)
             {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function) this, before);
+                return java.util.function.Function.__DefaultMethods.compose((java.util.function.Function) this, before);
             }
 
             public java.util.function.Function andThen(java.util.function.Function after)
             {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function) this, after);
+                return java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function) this, after);
             }
         }
 
@@ -299,17 +299,17 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.zone.zonenumber
 
             public java.util.function.Predicate @and(java.util.function.Predicate other)
             {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate) this, other);
+                return java.util.function.Predicate.__DefaultMethods.and((java.util.function.Predicate) this, other);
             }
 
             public java.util.function.Predicate negate()
             {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate) this);
+                return java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate) this);
             }
 
             public java.util.function.Predicate @or(java.util.function.Predicate other)
             {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate) this, other);
+                return java.util.function.Predicate.__DefaultMethods.or((java.util.function.Predicate) this, other);
             }
         }
 
@@ -327,12 +327,12 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.zone.zonenumber
 
             public java.util.function.Function compose(java.util.function.Function before)
             {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function) this, before);
+                return java.util.function.Function.__DefaultMethods.compose((java.util.function.Function) this, before);
             }
 
             public java.util.function.Function andThen(java.util.function.Function after)
             {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function) this, after);
+                return java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function) this, after);
             }
         }
 
@@ -349,7 +349,7 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.zone.zonenumber
 
             public Comparator thenComparing(Comparator other)
             {
-                return Comparator.__n992a14a2cb15bee3f22bad92((Comparator) this, other);
+                return Comparator.__DefaultMethods.thenComparing((Comparator) this, other);
             }
 
             public bool equals(object other)
@@ -359,32 +359,32 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.zone.zonenumber
 
             public Comparator reversed()
             {
-                return Comparator.__n0fc25931f46fc65a052dbe47((Comparator) this);
+                return Comparator.__DefaultMethods.reversed((Comparator) this);
             }
 
             public Comparator thenComparing(java.util.function.Function keyExtractor, Comparator keyComparator)
             {
-                return Comparator.__n992a14a2cb15bee3f22bad92((Comparator) this, keyExtractor, keyComparator);
+                return Comparator.__DefaultMethods.thenComparing((Comparator) this, keyExtractor, keyComparator);
             }
 
             public Comparator thenComparing(java.util.function.Function keyExtractor)
             {
-                return Comparator.__n992a14a2cb15bee3f22bad92((Comparator) this, keyExtractor);
+                return Comparator.__DefaultMethods.thenComparing((Comparator) this, keyExtractor);
             }
 
             public Comparator thenComparingInt(java.util.function.ToIntFunction keyExtractor)
             {
-                return Comparator.__nb04b953c84fde04b7646fdaf((Comparator) this, keyExtractor);
+                return Comparator.__DefaultMethods.thenComparingInt((Comparator) this, keyExtractor);
             }
 
             public Comparator thenComparingLong(java.util.function.ToLongFunction keyExtractor)
             {
-                return Comparator.__na9863834c1fecd6e3862a9ac((Comparator) this, keyExtractor);
+                return Comparator.__DefaultMethods.thenComparingLong((Comparator) this, keyExtractor);
             }
 
             public Comparator thenComparingDouble(java.util.function.ToDoubleFunction keyExtractor)
             {
-                return Comparator.__nf585929e0bbd59de4c59f838((Comparator) this, keyExtractor);
+                return Comparator.__DefaultMethods.thenComparingDouble((Comparator) this, keyExtractor);
             }
         }
 
@@ -409,12 +409,12 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.zone.zonenumber
 
             public java.util.function.Function compose(java.util.function.Function before)
             {
-                return java.util.function.Function.__n67dba47f1395bfb0dcac5b18((java.util.function.Function) this, before);
+                return java.util.function.Function.__DefaultMethods.compose((java.util.function.Function) this, before);
             }
 
             public java.util.function.Function andThen(java.util.function.Function after)
             {
-                return java.util.function.Function.__n371e0bbe69d3da72c8a9571a((java.util.function.Function) this, after);
+                return java.util.function.Function.__DefaultMethods.andThen((java.util.function.Function) this, after);
             }
         }
 
@@ -434,17 +434,17 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.zone.zonenumber
 
             public java.util.function.Predicate @and(java.util.function.Predicate other)
             {
-                return java.util.function.Predicate.__n25bf7eae7cd432260432898c((java.util.function.Predicate) this, other);
+                return java.util.function.Predicate.__DefaultMethods.and((java.util.function.Predicate) this, other);
             }
 
             public java.util.function.Predicate negate()
             {
-                return java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495((java.util.function.Predicate) this);
+                return java.util.function.Predicate.__DefaultMethods.negate((java.util.function.Predicate) this);
             }
 
             public java.util.function.Predicate @or(java.util.function.Predicate other)
             {
-                return java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff((java.util.function.Predicate) this, other);
+                return java.util.function.Predicate.__DefaultMethods.or((java.util.function.Predicate) this, other);
             }
         }
     }

@@ -1,0 +1,131 @@
+using com.draravan.jopt.framework.Combinators;
+using com.draravan.jopt.framework.inputplausibility.properties;
+using com.draravan.jopt.member.unit.node;
+using com.draravan.jopt.member.unit.resource;
+using ikvm.@internal;
+using java.lang;
+using java.util;
+using java.util.function;
+using java.util.stream;
+
+namespace com.draravan.jopt.framework.operators
+{
+	/// <summary>
+	/// The shared predicates set up by the static constructor, and the element checks behind them:
+	/// each tells from the entity's elements whether the operators registered with it have
+	/// anything to work on.
+	/// </summary>
+	public partial class OperatorDiagnostics
+	{
+		private static ITriFunction hec;
+		private static BiPredicate hed;
+		private static Predicate hee;
+		private static BiPredicate hef, heg, heh, hei, hej, hek, hel, hem, hen, heo, o, p, q, r;
+
+		private static Stream Nodes(List s)
+		{
+			return s.stream().filter(new ClassInstancePredicate(ClassLiteral<INode>.Value)).map(new NodeCastFunction(ClassLiteral<INode>.Value));
+		}
+
+		private static Stream Resources(List s)
+		{
+			return s.stream().filter(new ClassInstancePredicate(ClassLiteral<IResource>.Value)).map(new ResourceCastFunction(ClassLiteral<IResource>.Value));
+		}
+
+		// Some node uses joint visit duration (RouteRelocateOperator and the cluster operators).
+		private static bool d(List s, IPropertyProvider t)
+		{
+			return Nodes(s).anyMatch(new JointVisitDurationPredicate());
+		}
+
+		// Some node's depot has flexible load (LoadShifter).
+		private static bool e(List s, IPropertyProvider t)
+		{
+			return Nodes(s).anyMatch(new FlexLoadDepotPredicate());
+		}
+
+		// Some node may be moved to reduce flex time (FlexTimeAdjuster).
+		private static bool f(List s, IPropertyProvider t)
+		{
+			return Nodes(s).anyMatch(new ReduceFlexTimePredicate());
+		}
+
+		// Some resource has flex time (FlexTimeAdjuster).
+		private static bool g(List s, IPropertyProvider t)
+		{
+			return Resources(s).anyMatch(new FlexTimePredicate());
+		}
+
+		// Some node has node relations (InducedIdleOperator, RouteCrossover).
+		private static bool h(List s, IPropertyProvider t)
+		{
+			return Nodes(s).anyMatch(new HasRelationsPredicate());
+		}
+
+		// Some pillar is not attached to a resource (PillarRelocationOperator).
+		private static bool i(List s, IPropertyProvider t)
+		{
+			return Nodes(s).anyMatch(new UnattachedPillarPredicate());
+		}
+
+		// Some node is a pillar (PillarRelocationOperator, PillarOffsetAdjuster).
+		private static bool j(List s, IPropertyProvider t)
+		{
+			return Nodes(s).anyMatch(new PillarNodePredicate());
+		}
+
+		// Some node is optional (RouteMutation).
+		private static bool k(List s, IPropertyProvider t)
+		{
+			return Nodes(s).anyMatch(new OptionalNodePredicate());
+		}
+
+		// Some node has an importance above 1 (RouteSwapOperator in namespace c.b).
+		private static bool l(List s, IPropertyProvider t)
+		{
+			return Nodes(s).anyMatch(new HighImportancePredicate());
+		}
+
+		// Some node is a stay node (StayOutMutator).
+		private static bool m(List s, IPropertyProvider t)
+		{
+			return Nodes(s).anyMatch(new StayNodePredicate());
+		}
+
+		// Some resource has duty hours available for a stay (StayOutMutator).
+		private static bool n(List s, IPropertyProvider t)
+		{
+			return Resources(s).map(new DutyHoursFunction()).anyMatch(new AvailableDutyHoursListPredicate());
+		}
+
+		private sealed partial class ClassInstancePredicate
+		{
+			private readonly Class zqw;
+		}
+
+		private sealed partial class NodeCastFunction
+		{
+			private readonly Class zqx;
+		}
+
+		private sealed partial class ResourceCastFunction
+		{
+			private readonly Class zqy;
+		}
+
+		private sealed partial class OperatorTypePredicate
+		{
+			private readonly Class zqz;
+		}
+
+		private sealed partial class OperatorAssignablePredicate
+		{
+			private readonly Class zra;
+		}
+
+		private sealed partial class OperatorOfClassPredicate
+		{
+			private readonly Class zrb;
+		}
+	}
+}

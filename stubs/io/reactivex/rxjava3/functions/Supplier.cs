@@ -1,0 +1,8 @@
+// Stand-in for io.reactivex.rxjava3.functions.Supplier (RxJava 3).
+namespace io.reactivex.rxjava3.functions
+{
+	public interface Supplier
+	{
+		object get();
+	}
+}

@@ -1,0 +1,8 @@
+// Stand-in for java.io.Flushable (Java class library).
+namespace java.io
+{
+    public interface Flushable
+    {
+        void flush();
+    }
+}

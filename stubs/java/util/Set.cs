@@ -1,0 +1,7 @@
+// Stand-in for java.util.Set (Java class library).
+namespace java.util
+{
+    public interface Set : Collection
+    {
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for java.util.function.IntFunction (Java class library).
+namespace java.util.function
+{
+	public interface IntFunction
+	{
+		object apply(int value);
+	}
+}

@@ -1,0 +1,8 @@
+// Stand-in for java.util.function.ObjDoubleConsumer (Java class library).
+namespace java.util.function
+{
+	public interface ObjDoubleConsumer
+	{
+		void accept(object t, double value);
+	}
+}
