@@ -53,7 +53,7 @@ namespace com.draravan.jopt.io
 			os.flush();
 		}
 
-		// Data that is not valid BZip2 fails as an IOException, as a Java decompressor reports it.
+		// Data that is not valid or complete BZip2 fails as an IOException, as a Java decompressor reports it.
 		private static void Decompressed(InputStream @is, System.Action<InputStream> reader)
 		{
 			try
@@ -63,7 +63,7 @@ namespace com.draravan.jopt.io
 					reader(new InputStream.NetInputStream(unzip));
 				}
 			}
-			catch (SharpZipBaseException e)
+			catch (System.Exception e) when (e is SharpZipBaseException || e is System.IO.IOException)
 			{
 				throw new IOException("Cannot decompress BZip2 data: " + e.Message, e);
 			}

@@ -862,6 +862,49 @@ namespace com.draravan.jopt.assessment.costassessor
             return restrictions;
         }
 
+        // Sorts the restrictions into the four levels by the level interface each implements. A
+        // restriction implementing several levels is used on each of them.
+        private void AssignRestrictions(List restrictions)
+        {
+            nodeRestrictions = (List)restrictions.stream().filter(new ClassFilterPredicate(ikvm.@internal.ClassLiteral<IEntityCostAssesorNodeRestriction>.Value)).map(new NodeRestrictionCaster(ikvm.@internal.ClassLiteral<IEntityCostAssesorNodeRestriction>.Value)).collect(Collectors.toList());
+            routeRestrictions = (List)restrictions.stream().filter(new ClassFilterPredicate(ikvm.@internal.ClassLiteral<IEntityCostAssessorRouteRestriction>.Value)).map(new RouteRestrictionCaster(ikvm.@internal.ClassLiteral<IEntityCostAssessorRouteRestriction>.Value)).collect(Collectors.toList());
+            multiRouteRestrictions = (List)restrictions.stream().filter(new ClassFilterPredicate(ikvm.@internal.ClassLiteral<IEntityWorkingHourRestriction>.Value)).map(new MultiRouteRestrictionCaster(ikvm.@internal.ClassLiteral<IEntityWorkingHourRestriction>.Value)).collect(Collectors.toList());
+            jobRestrictions = (List)restrictions.stream().filter(new ClassFilterPredicate(ikvm.@internal.ClassLiteral<IEntityCostAssessorJobRestriction>.Value)).map(new JobRestrictionCaster(ikvm.@internal.ClassLiteral<IEntityCostAssessorJobRestriction>.Value)).collect(Collectors.toList());
+        }
+
+        // Runs every job-level restriction. Violations are merged only when collecting; invalid
+        // nodes are always gathered, because the invalid node bucket needs them.
+        private IEntityRestrictionResult CheckJobRestrictions(IEntity entity, bool collectViolations)
+        {
+            EntityRestrictionResult entityRestrictionResult = new EntityRestrictionResult();
+            Iterator iterator = GetJobRestrictions().iterator();
+
+            while (iterator.hasNext())
+            {
+                IEntityCostAssessorJobRestriction restriction = (IEntityCostAssessorJobRestriction)iterator.next();
+                IEntityRestrictionResult result = restriction.invokeRestriction(entity, collectViolations);
+                if (result == null)
+                {
+                    continue;
+                }
+                if (collectViolations)
+                {
+                    MergeViolations(entityRestrictionResult, result);
+                }
+                result.getInvalidNodes().stream().forEach(new InvalidNodeAdder(entityRestrictionResult));
+            }
+            return entityRestrictionResult;
+        }
+
+        /// <summary>
+        /// Calling this runs the static constructor, so the shared cost reducers exist before the
+        /// first assessor is built.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void InitializeClassState()
+        {
+        }
+
         private NodeDataEvaluator GetNodeDataEvaluator()
         {
             return nodeDataEvaluator;

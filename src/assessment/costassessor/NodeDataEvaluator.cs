@@ -33,6 +33,62 @@ namespace com.draravan.jopt.assessment.costassessor
 			return dr1.EvaluateArrivalWindow(ip1, sl2, distanceMeter, timeMillis, ioe3, enodh, (INode)ioe1, evaluatedNodeDataHolder, sl2.getJoinedDetailController().getCurAbsoluteClockTime(), num2 != 0, num3 != 0, true);
 		}
 
+		/// <summary>
+		/// Decides what a route with pillars visits next: the queued element or the earliest
+		/// remaining pillar. The pillar goes first when it was late after the queued element before
+		/// (it is recorded in invalidPredecessors under that element), or when a trial shows it
+		/// would be late if the queued element were visited first. The returned holder is a trial
+		/// evaluation whose node is the chosen element.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public virtual EvaluatedNodeDataHolder getEvaluatedNodeFromRoute(IPropertyProvider ipp, ILogicEntityRoute iler, INodeEdgeConnector inec, CostAssessorHelper helper, IOptimizationElement next, IOptimizationElement lastGeoElement, List pillars, IOptimizationElement current, EvaluatedNodeDataHolder currentData, bool delocatedIdleTime, bool isFirstNode, bool force, Map invalidPredecessors)
+		{
+			if (invalidPredecessors != null && invalidPredecessors.containsKey(next))
+			{
+				Optional forced = ((Collection)invalidPredecessors.get(next)).stream().filter(new PillarNodeFilter(pillars)).findFirst();
+				if (forced.isPresent())
+				{
+					return finishWork(ipp, iler, inec, helper, (IOptimizationElement)forced.get(), lastGeoElement, current, currentData, isFirstNode, false, delocatedIdleTime);
+				}
+			}
+			EvaluatedNodeDataHolder nextData = finishWork(ipp, iler, inec, helper, next, lastGeoElement, current, currentData, isFirstNode, false, delocatedIdleTime);
+			if (pillars.isEmpty() || pillars.contains(next))
+			{
+				return nextData;
+			}
+			IOptimizationElement pillar = EarliestPillar(pillars);
+			IOptimizationElement from = next.hasRealGeoLocation() ? next : lastGeoElement;
+			INodeConnectorItem connection = inec.getNodeConnection(from, pillar, iler);
+			Instant departure = Instant.ofEpochMilli(nextData.getDepartureTime());
+			EvaluatedNodeDataHolder pillarData = new EvaluatedNodeDataHolder();
+			pillarData.setVisitorId(((IOptimizationElement)iler.getCurrentVisitingResource()).getId());
+			pillarData.setIsDelocatedIdleTime(delocatedIdleTime);
+			helper.EvaluateArrivalWindow(ipp, iler, connection.getDistanceMeter(departure), connection.getTimeMillis(iler.getCurrentVisitingResource(), departure), next, nextData, (INode)pillar, pillarData, nextData.getDepartureTime(), false, false, true);
+			if (pillarData.isLate())
+			{
+				return finishWork(ipp, iler, inec, helper, pillar, lastGeoElement, current, currentData, isFirstNode, false, delocatedIdleTime);
+			}
+			return nextData;
+		}
+
+		// The pillar whose first duty hours begin first.
+		private static IOptimizationElement EarliestPillar(List pillars)
+		{
+			IOptimizationElement earliest = null;
+			long earliestBegin = long.MaxValue;
+			for (Iterator it = pillars.iterator(); it.hasNext();)
+			{
+				IOptimizationElement pillar = (IOptimizationElement)it.next();
+				long begin = ((com.draravan.jopt.member.unit.hours.IDutyHours)pillar.getDutyHours().get(0)).getTimeWindow().getHoursBeginInMillis();
+				if (earliest == null || begin < earliestBegin)
+				{
+					earliest = pillar;
+					earliestBegin = begin;
+				}
+			}
+			return earliest;
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public NodeDataEvaluator()
 		{

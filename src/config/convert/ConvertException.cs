@@ -15,6 +15,24 @@ namespace com.draravan.jopt.config.convert
 		{
 		}
 
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public ConvertException(
+			global::java.util.List l
+		) : base(global::com.draravan.jopt.config.convert.ConvertException.listMessage(l))
+		{
+		}
+
+		// One line per conversion error, in the order the Result collected them.
+		private static string listMessage(global::java.util.List l)
+		{
+			global::java.lang.StringBuilder sb = new global::java.lang.StringBuilder();
+			for (int i = 0; i < l.size(); i++)
+			{
+				sb.append(SEPERATOR).append(l.get(i));
+			}
+			return sb.toString();
+		}
+
 		static ConvertException()
 		{
 			// Each listed message starts with a line break followed by "  - ".

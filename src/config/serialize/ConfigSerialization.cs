@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using IKVM.Attributes;
 using IKVM.Runtime;
-using cli;
 using com.draravan.jopt.config.convert.transformation.backwardscompatibility;
 using com.draravan.jopt.config.types;
 using com.fasterxml.jackson.annotation;

@@ -32,6 +32,11 @@ namespace com.draravan.jopt.config.serialize
             {
             }
 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal QuantityJsonDeserializer() : base(ClassLiteral<Quantity>.Value)
+            {
+            }
+
             [Throws(new string[] { "javax.measure.format.MeasurementParseException", "java.io.IOException" })]
             [MethodImpl(MethodImplOptions.NoInlining)]
             public override Object deserialize(JsonParser jsonParser, DeserializationContext deserializationContext)
@@ -45,7 +50,7 @@ namespace com.draravan.jopt.config.serialize
                 // shape rather than at the quantity format.
                 throw deserializationContext.wrongTokenException(
                         jsonParser,
-                        ClassLiteral<java.lang.String>.Value,
+                        ClassLiteral<string>.Value,
                         JsonToken.VALUE_STRING,
                         "Expected quantity value in String format");
             }

@@ -9,7 +9,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 using tec.units.ri.format;
-using cli;
 using IKVM.Attributes;
 using IKVM.Runtime;
 
@@ -37,6 +36,14 @@ namespace com.draravan.jopt.config.serialize
 		internal static QuantityFormat GetQuantityFormat()
 		{
 			return quantityFormat;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public QuantityJacksonModule() : base()
+		{
+			// Quantities are written and read as one string, for example "1200.0 km".
+			addSerializer(ClassLiteral<javax.measure.Quantity>.Value, new QuantityJsonSerializer(this));
+			addDeserializer(ClassLiteral<javax.measure.Quantity>.Value, new QuantityJsonDeserializer());
 		}
 
 		static QuantityJacksonModule()
@@ -71,6 +78,12 @@ namespace com.draravan.jopt.config.serialize
 			[SpecialName]
 			public static void InitializeSerializerStatics()
 			{
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal QuantityJsonSerializer(QuantityJacksonModule outer) : base(ClassLiteral<javax.measure.Quantity>.Value)
+			{
+				outerModule = outer;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]

@@ -5,6 +5,10 @@ namespace com.draravan.jopt.config.types {
     [javax.annotation.CheckReturnValueAttribute(new object[] { (byte)64, "Ljavax/annotation/CheckReturnValue;" })]
     [com.fasterxml.jackson.annotation.JsonTypeNameAttribute(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonTypeName;", "value", "AbsoluteNodeColorMultiRouteConstraint" })]
     public sealed partial class AbsoluteNodeColorMultiRouteConstraint : com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractAbsoluteNodeColorMultiRouteConstraint {
+        private readonly com.draravan.jopt.config.types.IntegerMultiConstraintHelperItem mirrorItemValue;
+        private readonly global::com.google.common.collect.ImmutableList capacityList;
+        private readonly string typeNameValue;
+
         // This is the builder path. Capacities are frozen here with build(), so later changes to
         // the builder cannot affect this instance.
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -241,6 +245,11 @@ namespace com.draravan.jopt.config.types {
         [com.fasterxml.jackson.annotation.JsonTypeInfoAttribute(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonTypeInfo;", "use", new object[] { (byte)101, "Lcom/fasterxml/jackson/annotation/JsonTypeInfo+Id, jopt/core-7/5/2-j8-SNAPSHOT-with-dep-pg-legacy, Version=0/0/0/0, Culture=neutral, PublicKeyToken=null;", "NONE" } })]
         [com.fasterxml.jackson.annotation.JsonAutoDetectAttribute(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonAutoDetect;", "fieldVisibility", new object[] { (byte)101, "Lcom/fasterxml/jackson/annotation/JsonAutoDetect+Visibility, jopt/core-7/5/2-j8-SNAPSHOT-with-dep-pg-legacy, Version=0/0/0/0, Culture=neutral, PublicKeyToken=null;", "NONE" } })]
         sealed internal partial class Json : com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractAbsoluteNodeColorMultiRouteConstraint {
+            internal com.draravan.jopt.config.types.IntegerMultiConstraintHelperItem jsonMirrorItem;
+            internal java.util.List jsonCapacities;
+            internal string jsonTypeName;
+            internal bool typeNameIsSet;
+
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal Json() {
@@ -295,6 +304,12 @@ namespace com.draravan.jopt.config.types {
         [IKVM.Attributes.SourceFileAttribute(null)]
         [IKVM.Attributes.ImplementsAttribute(new string[]{"com.draravan.jopt.config.types.AbsoluteNodeColorMultiRouteConstraint$BuildFinal","com.draravan.jopt.config.types.AbsoluteNodeColorMultiRouteConstraint$MirrorItemBuildStage"})]
         public sealed partial class Builder : java.lang.Object, com.draravan.jopt.config.types.AbsoluteNodeColorMultiRouteConstraint.BuildFinal, com.draravan.jopt.config.types.AbsoluteNodeColorMultiRouteConstraint.MirrorItemBuildStage {
+            private long initBits;
+            private long optBits;
+            private com.draravan.jopt.config.types.IntegerMultiConstraintHelperItem mirrorItemValue;
+            private global::com.google.common.collect.ImmutableList.Builder absoluteNodeColorCapacities;
+            private string typeNameValue;
+
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [IKVM.Attributes.ModifiersAttribute(IKVM.Attributes.Modifiers.Synthetic)]

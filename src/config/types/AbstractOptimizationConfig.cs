@@ -133,6 +133,9 @@ namespace com.draravan.jopt.config.types
 			public abstract List constraints();
 			[Signature("()Ljava/util/List<Lcom/draravan/jopt/config/types/Qualification;>;")]
 			public abstract List qualifications();
+			// Load per load dimension; empty leaves the node's own load.
+			[Signature("()Ljava/util/List<Ljava/lang/Double;>;")]
+			public abstract List load();
 			[Signature("()Ljava/util/Optional<Lcom/draravan/jopt/config/types/OfferedNode;>;")]
 			public abstract Optional offeredNode();
 			[Signature("()Ljava/util/Optional<Lcom/draravan/jopt/config/types/LoadDimension;>;")]
@@ -177,6 +180,15 @@ namespace com.draravan.jopt.config.types
 			public abstract List qualifications();
 			[Signature("()Ljava/util/List<Lcom/draravan/jopt/config/types/Constraint;>;")]
 			public abstract List constraints();
+			// Per load dimension; an empty list leaves the resource's own value.
+			[Signature("()Ljava/util/List<Ljava/lang/Double;>;")]
+			public abstract List capacity();
+			[Signature("()Ljava/util/List<Ljava/lang/Double;>;")]
+			public abstract List initialLoad();
+			[Signature("()Ljava/util/List<Ljava/lang/Double;>;")]
+			public abstract List minimalDegratedCapacity();
+			[Signature("()Ljava/util/List<Ljava/lang/Double;>;")]
+			public abstract List capacityDegradationPerStop();
 			public abstract Optional flexTime();
 			public abstract Optional postFlexTime();
 			public abstract Optional maxPillarAfterHoursTime();
@@ -617,8 +629,10 @@ namespace com.draravan.jopt.config.types
 
 		public abstract class AbstractZoneNumber : java.lang.Object, ZoneCodeType
 		{
+			public const string TYPE_NAME = "ZoneNumber";
+
 			public abstract int zoneNumber();
-			public virtual string typeName() { return "ZoneNumber"; }
+			public virtual string typeName() { return TYPE_NAME; }
 		}
 
 		public abstract class AbstractUKPostCode : java.lang.Object, ZoneCodeType
@@ -642,24 +656,30 @@ namespace com.draravan.jopt.config.types
 
 		public abstract class AbstractZoneNumberConstraint : java.lang.Object, ConstraintType
 		{
+			public const string TYPE_NAME = "ZoneNumberConstraint";
+
 			[Signature("()Ljava/util/List<Lcom/draravan/jopt/config/types/ZoneNumber;>;")]
 			public abstract List zoneCodes();
-			public virtual string typeName() { return "ZoneNumberConstraint"; }
+			public virtual string typeName() { return TYPE_NAME; }
 		}
 
 		public abstract class AbstractUKPostCodeConstraint : java.lang.Object, ConstraintType
 		{
+			public const string TYPE_NAME = "UKPostCodeConstraint";
+
 			[Signature("()Ljava/util/List<Lcom/draravan/jopt/config/types/UKPostCode;>;")]
 			public abstract List zoneCodes();
-			public virtual string typeName() { return "UKPostCodeConstraint"; }
+			public virtual string typeName() { return TYPE_NAME; }
 		}
 
 		public abstract class AbstractZoneNumberQualification : java.lang.Object, QualificationType
 		{
+			public const string TYPE_NAME = "ZoneNumberQualification";
+
 			public abstract ZoneCodeType myCode();
 			[Signature("()Ljava/util/List<Lcom/draravan/jopt/config/types/ZoneCodeType;>;")]
 			public virtual List myExtraCodes() { return ImmutableList.of(); }
-			public virtual string typeName() { return "ZoneNumberQualification"; }
+			public virtual string typeName() { return TYPE_NAME; }
 
 			public static ZoneNumberQualification of(ZoneNumber code, List extraCodes)
 			{
@@ -669,10 +689,12 @@ namespace com.draravan.jopt.config.types
 
 		public abstract class AbstractUKPostCodeQualification : java.lang.Object, QualificationType
 		{
+			public const string TYPE_NAME = "UKPostCodeQualification";
+
 			public abstract ZoneCodeType myCode();
 			[Signature("()Ljava/util/List<Lcom/draravan/jopt/config/types/ZoneCodeType;>;")]
 			public virtual List myExtraCodes() { return ImmutableList.of(); }
-			public virtual string typeName() { return "UKPostCodeQualification"; }
+			public virtual string typeName() { return TYPE_NAME; }
 
 			public static UKPostCodeQualification of(UKPostCode code, List extraCodes)
 			{
@@ -696,26 +718,32 @@ namespace com.draravan.jopt.config.types
 
 		public abstract class AbstractNodeColorMultiRouteConstraint : java.lang.Object, ConstraintType
 		{
+			public const string TYPE_NAME = "NodeColorMultiRouteConstraint";
+
 			public abstract IntegerMultiConstraintHelperItem mirrorItem();
 			[Signature("()Ljava/util/List<Lcom/draravan/jopt/config/types/NodeColorCapacity;>;")]
 			public abstract List nodeColorCapacities();
-			public virtual string typeName() { return "NodeColorMultiRouteConstraint"; }
+			public virtual string typeName() { return TYPE_NAME; }
 		}
 
 		public abstract class AbstractAbsoluteNodeColorMultiRouteConstraint : java.lang.Object, ConstraintType
 		{
+			public const string TYPE_NAME = "AbsoluteNodeColorMultiRouteConstraint";
+
 			public abstract IntegerMultiConstraintHelperItem mirrorItem();
 			[Signature("()Ljava/util/List<Lcom/draravan/jopt/config/types/AbsoluteNodeColorCapacity;>;")]
 			public abstract List absoluteNodeColorCapacities();
-			public virtual string typeName() { return "AbsoluteNodeColorMultiRouteConstraint"; }
+			public virtual string typeName() { return TYPE_NAME; }
 		}
 
 		public abstract class AbstractConnectedConstraint : java.lang.Object, ConstraintType
 		{
+			public const string TYPE_NAME = "ConnectedConstraint";
+
 			public abstract Constraint constraintOne();
 			public abstract Constraint constraintTwo();
 			public abstract com.draravan.jopt.member.unit.condition.connectedconstraint.ConnectedConstraint.ConnectionType connectionType();
-			public virtual string typeName() { return "ConnectedConstraint"; }
+			public virtual string typeName() { return TYPE_NAME; }
 		}
 
 		public abstract class AbstractTimeWindowNodeRelation : java.lang.Object, NodeRelationType

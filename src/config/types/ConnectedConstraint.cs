@@ -69,7 +69,7 @@ namespace com.draravan.jopt.config.types
             // This compares the same four fields that hashCode and toString use, so instances that
             // are equal also hash alike. A field added to one of these methods must be added to
             // all three.
-            return firstConstraint.equals(another.firstConstraint) && secondConstraint.equals(another.secondConstraint) && connectionKind.equals(another.connectionKind) && java.lang.String.instancehelper_equals(typeNameValue, another.typeNameValue);
+            return firstConstraint.equals(another.firstConstraint) && secondConstraint.equals(another.secondConstraint) && connectionKind.Equals(another.connectionKind) && java.lang.String.instancehelper_equals(typeNameValue, another.typeNameValue);
         }
 
         [com.fasterxml.jackson.annotation.JsonPropertyAttribute(value = "constraintOne")]
@@ -175,7 +175,7 @@ namespace com.draravan.jopt.config.types
             int h = 5381;
             h += (h << 5) + firstConstraint.hashCode();
             h += (h << 5) + secondConstraint.hashCode();
-            h += (h << 5) + connectionKind.hashCode();
+            h += (h << 5) + connectionKind.GetHashCode();
             h += (h << 5) + java.lang.String.instancehelper_hashCode(typeNameValue);
             return h;
         }

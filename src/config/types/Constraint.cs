@@ -38,6 +38,12 @@ namespace com.draravan.jopt.config.types
 			return typeValue;
 		}
 
+		// Lets Builder.build reach the private constructor; the tag is always null.
+		internal Constraint(Constraint original, bool isHard, ConstraintType type, Constraint.ConstraintTag tag)
+			: this(original, isHard, type)
+		{
+		}
+
 		/// <summary>
 		/// Copy constructor for with-methods and the builder; type is not null-checked here.
 		/// </summary>

@@ -12,6 +12,8 @@ namespace com.draravan.jopt.config.types
 	})]
 	public sealed partial class CoreBuildOptions : AbstractOptimizationConfig.AbstractCoreBuildOptions
 	{
+		private readonly global::com.google.common.collect.ImmutableMap CoreProperties;
+
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::IKVM.Attributes.Signature("(Lcom/draravan/jopt/config/types/CoreBuildOptions;Lcom/google/common/collect/ImmutableMap<Ljava/lang/String;Ljava" +
 			"/lang/String;>;)V")]
 		private CoreBuildOptions(global::com.draravan.jopt.config.types.CoreBuildOptions mdo, global::com.google.common.collect.ImmutableMap m)
@@ -210,6 +212,8 @@ namespace com.draravan.jopt.config.types
 		})]
 		internal sealed partial class Json : AbstractOptimizationConfig.AbstractCoreBuildOptions
 		{
+			internal global::java.util.Map CoreProperties;
+
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			internal Json()
 				: base()
@@ -259,6 +263,8 @@ namespace com.draravan.jopt.config.types
 		[global::IKVM.Attributes.SourceFile(null)]
 		public sealed partial class Builder : global::java.lang.Object
 		{
+			private global::com.google.common.collect.ImmutableMap.Builder PropertiesBuilder;
+
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Synthetic)]
 			internal Builder(global::com.draravan.jopt.config.types.CoreBuildOptions.ConstructorTag tag)
 				: this()

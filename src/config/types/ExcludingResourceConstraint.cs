@@ -9,6 +9,9 @@ namespace com.draravan.jopt.config.types
     [global::javax.annotation.CheckReturnValue]
     public sealed partial class ExcludingResourceConstraint : AbstractOptimizationConfig.AbstractExcludingResourceConstraint
     {
+        private readonly global::com.google.common.collect.ImmutableList resourceList;
+        private readonly string typeNameValue;
+
         [global::IKVM.Attributes.Signature("()Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/ResourceWithPriority;>;")]
         [global::com.fasterxml.jackson.annotation.JsonProperty(value = "resources")]
         [global::io.swagger.v3.oas.annotations.media.Schema(description = "The list of resources that should NOT visit a certain node.", name = "resources", requiredMode = global::io.swagger.v3.oas.annotations.media.Schema.RequiredMode.REQUIRED)]
@@ -248,6 +251,10 @@ namespace com.draravan.jopt.config.types
         [global::java.lang.Deprecated]
         internal sealed partial class Json : AbstractOptimizationConfig.AbstractExcludingResourceConstraint
         {
+            internal global::java.util.List resourceList;
+            internal string typeNameValue;
+            internal bool typeNameIsSet;
+
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal Json()
                 : base()
@@ -310,6 +317,10 @@ namespace com.draravan.jopt.config.types
 
         public sealed partial class Builder : global::java.lang.Object
         {
+            private long optBits;
+            private global::com.google.common.collect.ImmutableList.Builder resources;
+            private string typeNameValue;
+
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal Builder(global::com.draravan.jopt.config.types.ExcludingResourceConstraint.ConstructorMarker marker)

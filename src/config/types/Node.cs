@@ -39,6 +39,7 @@ namespace com.draravan.jopt.config.types
 		private readonly NodeColor nodeColorValue;
 		private readonly ImmutableList constraintsValue;
 		private readonly ImmutableList qualificationsValue;
+		private readonly ImmutableList loadValue;
 		private readonly OfferedNode offeredNodeValue;
 		private readonly LoadDimension loadDimensionValue;
 		private readonly java.lang.Long lockdownTimeValue;
@@ -64,6 +65,7 @@ namespace com.draravan.jopt.config.types
 			nodeColorValue = builder.nodeColorIsSet ? builder.nodeColorValue : (NodeColor)Objects.requireNonNull(base.nodeColor(), "nodeColor");
 			constraintsValue = builder.constraintsValue.build();
 			qualificationsValue = builder.qualificationsValue.build();
+			loadValue = builder.loadValue.build();
 			offeredNodeValue = builder.offeredNodeValue;
 			loadDimensionValue = builder.loadDimensionValue;
 			lockdownTimeValue = builder.lockdownTimeValue;
@@ -113,6 +115,9 @@ namespace com.draravan.jopt.config.types
 
 		[global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "qualifications" })]
 		public override List qualifications() { return qualificationsValue; }
+		[global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "load" })]
+		[Signature("()Ljava/util/List<Ljava/lang/Double;>;")]
+		public override List load() { return loadValue; }
 
 		[global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "offeredNode" })]
 		public override Optional offeredNode() { return Optional.ofNullable(offeredNodeValue); }
@@ -171,6 +176,7 @@ namespace com.draravan.jopt.config.types
 				&& Objects.equals(nodeColorValue, other.nodeColorValue)
 				&& Objects.equals(constraintsValue, other.constraintsValue)
 				&& Objects.equals(qualificationsValue, other.qualificationsValue)
+				&& Objects.equals(loadValue, other.loadValue)
 				&& Objects.equals(offeredNodeValue, other.offeredNodeValue)
 				&& Objects.equals(loadDimensionValue, other.loadDimensionValue)
 				&& Objects.equals(lockdownTimeValue, other.lockdownTimeValue)
@@ -197,6 +203,7 @@ namespace com.draravan.jopt.config.types
 			h += (h << 5) + Objects.hashCode(nodeColorValue);
 			h += (h << 5) + Objects.hashCode(constraintsValue);
 			h += (h << 5) + Objects.hashCode(qualificationsValue);
+			h += (h << 5) + Objects.hashCode(loadValue);
 			h += (h << 5) + Objects.hashCode(offeredNodeValue);
 			h += (h << 5) + Objects.hashCode(loadDimensionValue);
 			h += (h << 5) + Objects.hashCode(lockdownTimeValue);
@@ -209,7 +216,7 @@ namespace com.draravan.jopt.config.types
 
 		public override string toString()
 		{
-			return MoreObjects.toStringHelper("Node").omitNullValues().add("id", (object)idValue).add("type", (object)typeValue).add("visitDuration", (object)visitDurationValue).add("openingHours", (object)openingHoursValue).add("minVisitDuration", (object)minVisitDurationValue).add("priority", priorityValue).add("priorityFirst", priorityFirstValue).add("priorityLast", priorityLastValue).add("isOpeningHoursIncludesDuration", isOpeningHoursIncludesDurationValue).add("isWaitOnEarlyArrivalFirstNode", isWaitOnEarlyArrivalFirstNodeValue).add("nodeColor", (object)nodeColorValue).add("constraints", (object)constraintsValue).add("qualifications", (object)qualificationsValue).add("offeredNode", (object)offeredNodeValue).add("loadDimension", (object)loadDimensionValue).add("lockdownTime", (object)lockdownTimeValue).add("nodeDepot", (object)nodeDepotValue).add("locationId", (object)locationIdValue).add("constraintAliasId", (object)constraintAliasIdValue).add("extraInfo", (object)extraInfoValue).toString();
+			return MoreObjects.toStringHelper("Node").omitNullValues().add("id", (object)idValue).add("type", (object)typeValue).add("visitDuration", (object)visitDurationValue).add("openingHours", (object)openingHoursValue).add("minVisitDuration", (object)minVisitDurationValue).add("priority", priorityValue).add("priorityFirst", priorityFirstValue).add("priorityLast", priorityLastValue).add("isOpeningHoursIncludesDuration", isOpeningHoursIncludesDurationValue).add("isWaitOnEarlyArrivalFirstNode", isWaitOnEarlyArrivalFirstNodeValue).add("nodeColor", (object)nodeColorValue).add("constraints", (object)constraintsValue).add("qualifications", (object)qualificationsValue).add("load", (object)loadValue).add("offeredNode", (object)offeredNodeValue).add("loadDimension", (object)loadDimensionValue).add("lockdownTime", (object)lockdownTimeValue).add("nodeDepot", (object)nodeDepotValue).add("locationId", (object)locationIdValue).add("constraintAliasId", (object)constraintAliasIdValue).add("extraInfo", (object)extraInfoValue).toString();
 		}
 
 		[global::com.fasterxml.jackson.annotation.JsonCreator(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonCreator;", "mode", new object[] { (byte)101, "Lcom/fasterxml/jackson/annotation/JsonCreator+Mode, jopt/core-7/5/2-j8-SNAPSHOT-with-dep-pg-legacy, Version=0/0/0/0, Culture=neutral, PublicKeyToken=null;", "DELEGATING" } })]
@@ -243,6 +250,7 @@ namespace com.draravan.jopt.config.types
 			internal bool nodeColorIsSet;
 			internal ImmutableList.Builder constraintsValue = ImmutableList.builder();
 			internal ImmutableList.Builder qualificationsValue = ImmutableList.builder();
+			internal ImmutableList.Builder loadValue = ImmutableList.builder();
 			internal OfferedNode offeredNodeValue;
 			internal LoadDimension loadDimensionValue;
 			internal java.lang.Long lockdownTimeValue;
@@ -269,6 +277,7 @@ namespace com.draravan.jopt.config.types
 			public Builder nodeColor(NodeColor nodeColor) { nodeColorValue = (NodeColor)Objects.requireNonNull(nodeColor, "nodeColor"); nodeColorIsSet = true; return this; }
 			[Signature("(Ljava/lang/Iterable<+Lcom/draravan/jopt/config/types/Constraint;>;)Lcom/draravan/jopt/config/types/Node$Builder;")] public Builder addAllConstraints(Iterable elements) { constraintsValue.addAll(elements); return this; }
 			[Signature("(Ljava/lang/Iterable<+Lcom/draravan/jopt/config/types/Qualification;>;)Lcom/draravan/jopt/config/types/Node$Builder;")] public Builder addAllQualifications(Iterable elements) { qualificationsValue.addAll(elements); return this; }
+			[Signature("(Ljava/lang/Iterable<+Ljava/lang/Double;>;)Lcom/draravan/jopt/config/types/Node$Builder;")] public Builder addAllLoad(Iterable elements) { loadValue.addAll(elements); return this; }
 			public Builder offeredNode(OfferedNode offeredNode) { offeredNodeValue = (OfferedNode)Objects.requireNonNull(offeredNode, "offeredNode"); return this; }
 			[Signature("(Ljava/util/Optional<+Lcom/draravan/jopt/config/types/OfferedNode;>;)Lcom/draravan/jopt/config/types/Node$Builder;")] public Builder offeredNode(Optional offeredNode) { offeredNodeValue = (OfferedNode)offeredNode.orElse(null); return this; }
 			public Builder loadDimension(LoadDimension loadDimension) { loadDimensionValue = (LoadDimension)Objects.requireNonNull(loadDimension, "loadDimension"); return this; }
@@ -336,6 +345,9 @@ namespace com.draravan.jopt.config.types
 			[global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "qualifications" })]
 			[Signature("(Ljava/util/List<Lcom/draravan/jopt/config/types/Qualification;>;)V")]
 			public void setQualifications(List value) { builder.addAllQualifications(value); }
+			[global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "load" })]
+			[Signature("(Ljava/util/List<Ljava/lang/Double;>;)V")]
+			public void setLoad(List value) { builder.addAllLoad(value); }
 			[global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "offeredNode" })]
 			[Signature("(Ljava/util/Optional<Lcom/draravan/jopt/config/types/OfferedNode;>;)V")]
 			public void setOfferedNode(Optional value) { builder.offeredNode(value); }

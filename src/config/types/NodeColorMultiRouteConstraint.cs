@@ -10,6 +10,10 @@ namespace com.draravan.jopt.config.types
     [com.fasterxml.jackson.annotation.JsonTypeNameAttribute(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonTypeName;", "value", "NodeColorMultiRouteConstraint" })]
     public sealed partial class NodeColorMultiRouteConstraint : com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractNodeColorMultiRouteConstraint
     {
+        private readonly com.draravan.jopt.config.types.IntegerMultiConstraintHelperItem mirrorItemValue;
+        private readonly global::com.google.common.collect.ImmutableList nodeColorCapacitiesValue;
+        private readonly string typeNameValue;
+
         // Stores the values as given, with no null checks or copying. Only the with-methods call
         // it, and they pass values that were already checked, or a list that is already immutable,
         // so the invariants still hold.
@@ -261,6 +265,11 @@ namespace com.draravan.jopt.config.types
         [com.fasterxml.jackson.annotation.JsonAutoDetectAttribute(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonAutoDetect;", "fieldVisibility", new object[] { (byte)101, "Lcom/fasterxml/jackson/annotation/JsonAutoDetect+Visibility, jopt/core-7/5/2-j8-SNAPSHOT-with-dep-pg-legacy, Version=0/0/0/0, Culture=neutral, PublicKeyToken=null;", "NONE" } })]
         internal sealed partial class Json : com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractNodeColorMultiRouteConstraint
         {
+            internal com.draravan.jopt.config.types.IntegerMultiConstraintHelperItem mirrorItemValue;
+            internal java.util.List nodeColorCapacitiesValue;
+            internal string typeNameValue;
+            internal bool typeNameIsSet;
+
             // Mutable holder used only for Jackson binding. The capacities start as an empty list,
             // so JSON that omits the field yields no capacities instead of null.
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -324,6 +333,12 @@ namespace com.draravan.jopt.config.types
         [SourceFile(null)]
         public sealed partial class Builder : java.lang.Object, com.draravan.jopt.config.types.NodeColorMultiRouteConstraint.BuildFinal, com.draravan.jopt.config.types.NodeColorMultiRouteConstraint.MirrorItemBuildStage
         {
+            private long initBits;
+            private long optBits;
+            private com.draravan.jopt.config.types.IntegerMultiConstraintHelperItem mirrorItemValue;
+            private global::com.google.common.collect.ImmutableList.Builder nodeColorCapacities;
+            private string typeNameValue;
+
             /// <summary>
             /// The tag only lets the outer class reach the private constructor.
             /// </summary>

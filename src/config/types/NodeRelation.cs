@@ -18,6 +18,11 @@ namespace com.draravan.jopt.config.types
     [CheckReturnValue]
     public sealed partial class NodeRelation : AbstractOptimizationConfig.AbstractNodeRelation
     {
+        private readonly string masterNodeId_Renamed;
+        private readonly ImmutableList relatedNodeIds_Renamed;
+        private readonly NodeRelationType type_Renamed;
+        private readonly AbstracNode2NodeRelation.RelationMode mode;
+
         [JsonProperty("masterNodeId")]
         public override string masterNodeId()
         {
@@ -291,6 +296,11 @@ namespace com.draravan.jopt.config.types
         [JsonAutoDetect(fieldVisibility = JsonAutoDetect.Visibility.NONE)]
         internal sealed partial class Json : AbstractOptimizationConfig.AbstractNodeRelation
         {
+            internal string masterNodeId_Renamed;
+            internal List relatedNodeIds_Renamed;
+            internal NodeRelationType type_Renamed;
+            internal AbstracNode2NodeRelation.RelationMode mode;
+
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal Json()
             {
@@ -374,6 +384,12 @@ namespace com.draravan.jopt.config.types
 
         public sealed partial class Builder : Object
         {
+            private long initBits;
+            private string masterNodeId_Renamed;
+            private ImmutableList.Builder relatedNodeIds_Renamed;
+            private NodeRelationType type_Renamed;
+            private AbstracNode2NodeRelation.RelationMode mode;
+
             [MethodImpl(MethodImplOptions.NoInlining)]
             public NodeRelation build()
             {

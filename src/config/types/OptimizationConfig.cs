@@ -782,6 +782,11 @@ namespace com.draravan.jopt.config.types
 			/// status and creator are set, optBits is 1 | 8 = 9.
 			/// </summary>
 			private long optBits;
+			private const long OPT_BIT_IDENT = 0x10L;
+			private const long OPT_BIT_OPTIMIZATION_OPTIONS = 0x20L;
+			private const long OPT_BIT_CORE_BUILD_OPTIONS = 0x40L;
+			private const long OPT_BIT_SOLUTION = 0x80L;
+			private const long OPT_BIT_EXTENSION = 0x100L;
 			private readonly ImmutableList.Builder nodes;
 			private readonly ImmutableList.Builder resources;
 			private readonly ImmutableList.Builder nodeRelations;

@@ -18,6 +18,8 @@ namespace com.draravan.jopt.config.types
   [CheckReturnValue(new object[] {(byte) 64, "Ljavax/annotation/CheckReturnValue;"})]
   public sealed partial class OptimizationOptions : AbstractOptimizationConfig.AbstractOptimizationOptions
   {
+    private readonly ImmutableMap frozenProperties;
+
     [MethodImpl(MethodImplOptions.NoInlining)]
     [Signature("(Ljava/util/Map<Ljava/lang/String;+Ljava/lang/String;>;)Lcom/draravan/jopt/config/types/OptimizationOptions;")]
     public static OptimizationOptions of(Map m)
@@ -159,6 +161,8 @@ namespace com.draravan.jopt.config.types
     [Deprecated(new object[] {(byte) 64, "Ljava/lang/Deprecated;"})]
     internal sealed partial class Json : AbstractOptimizationConfig.AbstractOptimizationOptions
     {
+      internal Map propertyMap;
+
       // Starts empty so a JSON document without "properties" still yields a usable, empty set.
       [MethodImpl(MethodImplOptions.NoInlining)]
       internal Json()
@@ -186,6 +190,8 @@ namespace com.draravan.jopt.config.types
     [SourceFile(null)]
     public sealed partial class Builder : java.lang.Object
     {
+      private ImmutableMap.Builder propertiesBuilder;
+
       [MethodImpl(MethodImplOptions.NoInlining)]
       [Modifiers(Modifiers.Synthetic)]
       internal Builder(OptimizationOptions.ConstructorTag a)

@@ -33,6 +33,10 @@ namespace com.draravan.jopt.config.types
 		private readonly Quantity maxDistanceValue;
 		private readonly ImmutableList workingHoursValue;
 		private readonly ImmutableList qualificationsValue;
+		private readonly ImmutableList capacityValue;
+		private readonly ImmutableList initialLoadValue;
+		private readonly ImmutableList minimalDegratedCapacityValue;
+		private readonly ImmutableList capacityDegradationPerStopValue;
 		private readonly ImmutableList constraintsValue;
 		private readonly Duration flexTimeValue;
 		private readonly Duration postFlexTimeValue;
@@ -67,6 +71,10 @@ namespace com.draravan.jopt.config.types
 			maxDistanceValue = builder.maxDistanceValue;
 			workingHoursValue = builder.workingHoursValue.build();
 			qualificationsValue = builder.qualificationsValue.build();
+			capacityValue = builder.capacityValue.build();
+			initialLoadValue = builder.initialLoadValue.build();
+			minimalDegratedCapacityValue = builder.minimalDegratedCapacityValue.build();
+			capacityDegradationPerStopValue = builder.capacityDegradationPerStopValue.build();
 			constraintsValue = builder.constraintsValue.build();
 			flexTimeValue = builder.flexTimeValue;
 			postFlexTimeValue = builder.postFlexTimeValue;
@@ -112,6 +120,18 @@ namespace com.draravan.jopt.config.types
 
 		[global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "qualifications" })]
 		public override List qualifications() { return qualificationsValue; }
+		[global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "capacity" })]
+		[Signature("()Ljava/util/List<Ljava/lang/Double;>;")]
+		public override List capacity() { return capacityValue; }
+		[global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "initialLoad" })]
+		[Signature("()Ljava/util/List<Ljava/lang/Double;>;")]
+		public override List initialLoad() { return initialLoadValue; }
+		[global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "minimalDegratedCapacity" })]
+		[Signature("()Ljava/util/List<Ljava/lang/Double;>;")]
+		public override List minimalDegratedCapacity() { return minimalDegratedCapacityValue; }
+		[global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "capacityDegradationPerStop" })]
+		[Signature("()Ljava/util/List<Ljava/lang/Double;>;")]
+		public override List capacityDegradationPerStop() { return capacityDegradationPerStopValue; }
 
 		[global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "constraints" })]
 		public override List constraints() { return constraintsValue; }
@@ -215,6 +235,10 @@ namespace com.draravan.jopt.config.types
 				&& Objects.equals(maxDistanceValue, other.maxDistanceValue)
 				&& Objects.equals(workingHoursValue, other.workingHoursValue)
 				&& Objects.equals(qualificationsValue, other.qualificationsValue)
+				&& Objects.equals(capacityValue, other.capacityValue)
+				&& Objects.equals(initialLoadValue, other.initialLoadValue)
+				&& Objects.equals(minimalDegratedCapacityValue, other.minimalDegratedCapacityValue)
+				&& Objects.equals(capacityDegradationPerStopValue, other.capacityDegradationPerStopValue)
 				&& Objects.equals(constraintsValue, other.constraintsValue)
 				&& Objects.equals(flexTimeValue, other.flexTimeValue)
 				&& Objects.equals(postFlexTimeValue, other.postFlexTimeValue)
@@ -250,6 +274,10 @@ namespace com.draravan.jopt.config.types
 			h += (h << 5) + Objects.hashCode(maxDistanceValue);
 			h += (h << 5) + Objects.hashCode(workingHoursValue);
 			h += (h << 5) + Objects.hashCode(qualificationsValue);
+			h += (h << 5) + Objects.hashCode(capacityValue);
+			h += (h << 5) + Objects.hashCode(initialLoadValue);
+			h += (h << 5) + Objects.hashCode(minimalDegratedCapacityValue);
+			h += (h << 5) + Objects.hashCode(capacityDegradationPerStopValue);
 			h += (h << 5) + Objects.hashCode(constraintsValue);
 			h += (h << 5) + Objects.hashCode(flexTimeValue);
 			h += (h << 5) + Objects.hashCode(postFlexTimeValue);
@@ -277,7 +305,7 @@ namespace com.draravan.jopt.config.types
 
 		public override string toString()
 		{
-			return MoreObjects.toStringHelper("Resource").omitNullValues().add("id", (object)idValue).add("type", (object)typeValue).add("position", (object)positionValue).add("maxTime", (object)maxTimeValue).add("maxDistance", (object)maxDistanceValue).add("workingHours", (object)workingHoursValue).add("qualifications", (object)qualificationsValue).add("constraints", (object)constraintsValue).add("flexTime", (object)flexTimeValue).add("postFlexTime", (object)postFlexTimeValue).add("postFlexTimeOnlyOnOvertime", postFlexTimeOnlyOnOvertimeValue).add("maxPillarAfterHoursTime", (object)maxPillarAfterHoursTimeValue).add("stayOutDefinition", (object)stayOutDefinitionValue).add("stayOutReturnTime", (object)stayOutReturnTimeValue).add("stayOutReturnDistance", (object)stayOutReturnDistanceValue).add("stayOutCycleDefinition", (object)stayOutCycleDefinitionValue).add("alternateDestination", (object)alternateDestinationValue).add("startReductionTimeDefinition", (object)startReductionTimeDefinitionValue).add("startReductionTimePillarDefinition", (object)startReductionTimePillarDefinitionValue).add("startReductionTimeIncludeDefinition", (object)startReductionTimeIncludeDefinitionValue).add("maxDrivingDistanceFirstNode", (object)maxDrivingDistanceFirstNodeValue).add("maxDrivingDistanceLastNode", (object)maxDrivingDistanceLastNodeValue).add("maxDrivingTimeFirstNode", (object)maxDrivingTimeFirstNodeValue).add("maxDrivingTimeLastNode", (object)maxDrivingTimeLastNodeValue).add("resourceDepot", (object)resourceDepotValue).add("averageCO2EmissionFactor", (object)averageCO2EmissionFactorValue).add("locationId", (object)locationIdValue).add("constraintAliasId", (object)constraintAliasIdValue).add("extraInfo", (object)extraInfoValue).toString();
+			return MoreObjects.toStringHelper("Resource").omitNullValues().add("id", (object)idValue).add("type", (object)typeValue).add("position", (object)positionValue).add("maxTime", (object)maxTimeValue).add("maxDistance", (object)maxDistanceValue).add("workingHours", (object)workingHoursValue).add("qualifications", (object)qualificationsValue).add("capacity", (object)capacityValue).add("initialLoad", (object)initialLoadValue).add("minimalDegratedCapacity", (object)minimalDegratedCapacityValue).add("capacityDegradationPerStop", (object)capacityDegradationPerStopValue).add("constraints", (object)constraintsValue).add("flexTime", (object)flexTimeValue).add("postFlexTime", (object)postFlexTimeValue).add("postFlexTimeOnlyOnOvertime", postFlexTimeOnlyOnOvertimeValue).add("maxPillarAfterHoursTime", (object)maxPillarAfterHoursTimeValue).add("stayOutDefinition", (object)stayOutDefinitionValue).add("stayOutReturnTime", (object)stayOutReturnTimeValue).add("stayOutReturnDistance", (object)stayOutReturnDistanceValue).add("stayOutCycleDefinition", (object)stayOutCycleDefinitionValue).add("alternateDestination", (object)alternateDestinationValue).add("startReductionTimeDefinition", (object)startReductionTimeDefinitionValue).add("startReductionTimePillarDefinition", (object)startReductionTimePillarDefinitionValue).add("startReductionTimeIncludeDefinition", (object)startReductionTimeIncludeDefinitionValue).add("maxDrivingDistanceFirstNode", (object)maxDrivingDistanceFirstNodeValue).add("maxDrivingDistanceLastNode", (object)maxDrivingDistanceLastNodeValue).add("maxDrivingTimeFirstNode", (object)maxDrivingTimeFirstNodeValue).add("maxDrivingTimeLastNode", (object)maxDrivingTimeLastNodeValue).add("resourceDepot", (object)resourceDepotValue).add("averageCO2EmissionFactor", (object)averageCO2EmissionFactorValue).add("locationId", (object)locationIdValue).add("constraintAliasId", (object)constraintAliasIdValue).add("extraInfo", (object)extraInfoValue).toString();
 		}
 
 		[global::com.fasterxml.jackson.annotation.JsonCreator(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonCreator;", "mode", new object[] { (byte)101, "Lcom/fasterxml/jackson/annotation/JsonCreator+Mode, jopt/core-7/5/2-j8-SNAPSHOT-with-dep-pg-legacy, Version=0/0/0/0, Culture=neutral, PublicKeyToken=null;", "DELEGATING" } })]
@@ -299,6 +327,10 @@ namespace com.draravan.jopt.config.types
 			internal Quantity maxDistanceValue;
 			internal ImmutableList.Builder workingHoursValue = ImmutableList.builder();
 			internal ImmutableList.Builder qualificationsValue = ImmutableList.builder();
+			internal ImmutableList.Builder capacityValue = ImmutableList.builder();
+			internal ImmutableList.Builder initialLoadValue = ImmutableList.builder();
+			internal ImmutableList.Builder minimalDegratedCapacityValue = ImmutableList.builder();
+			internal ImmutableList.Builder capacityDegradationPerStopValue = ImmutableList.builder();
 			internal ImmutableList.Builder constraintsValue = ImmutableList.builder();
 			internal Duration flexTimeValue;
 			internal Duration postFlexTimeValue;
@@ -334,6 +366,10 @@ namespace com.draravan.jopt.config.types
 			public Builder maxDistance(Quantity maxDistance) { maxDistanceValue = (Quantity)Objects.requireNonNull(maxDistance, "maxDistance"); initBits &= ~0x10L; return this; }
 			[Signature("(Ljava/lang/Iterable<+Lcom/draravan/jopt/config/types/WorkingHours;>;)Lcom/draravan/jopt/config/types/Resource$Builder;")] public Builder addAllWorkingHours(Iterable elements) { workingHoursValue.addAll(elements); return this; }
 			[Signature("(Ljava/lang/Iterable<+Lcom/draravan/jopt/config/types/Qualification;>;)Lcom/draravan/jopt/config/types/Resource$Builder;")] public Builder addAllQualifications(Iterable elements) { qualificationsValue.addAll(elements); return this; }
+			[Signature("(Ljava/lang/Iterable<+Ljava/lang/Double;>;)Lcom/draravan/jopt/config/types/Resource$Builder;")] public Builder addAllCapacity(Iterable elements) { capacityValue.addAll(elements); return this; }
+			[Signature("(Ljava/lang/Iterable<+Ljava/lang/Double;>;)Lcom/draravan/jopt/config/types/Resource$Builder;")] public Builder addAllInitialLoad(Iterable elements) { initialLoadValue.addAll(elements); return this; }
+			[Signature("(Ljava/lang/Iterable<+Ljava/lang/Double;>;)Lcom/draravan/jopt/config/types/Resource$Builder;")] public Builder addAllMinimalDegratedCapacity(Iterable elements) { minimalDegratedCapacityValue.addAll(elements); return this; }
+			[Signature("(Ljava/lang/Iterable<+Ljava/lang/Double;>;)Lcom/draravan/jopt/config/types/Resource$Builder;")] public Builder addAllCapacityDegradationPerStop(Iterable elements) { capacityDegradationPerStopValue.addAll(elements); return this; }
 			[Signature("(Ljava/lang/Iterable<+Lcom/draravan/jopt/config/types/Constraint;>;)Lcom/draravan/jopt/config/types/Resource$Builder;")] public Builder addAllConstraints(Iterable elements) { constraintsValue.addAll(elements); return this; }
 			public Builder flexTime(Duration flexTime) { flexTimeValue = (Duration)Objects.requireNonNull(flexTime, "flexTime"); return this; }
 			[Signature("(Ljava/util/Optional<+Ljava/time/Duration;>;)Lcom/draravan/jopt/config/types/Resource$Builder;")] public Builder flexTime(Optional flexTime) { flexTimeValue = (Duration)flexTime.orElse(null); return this; }
@@ -417,6 +453,18 @@ namespace com.draravan.jopt.config.types
 			[global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "qualifications" })]
 			[Signature("(Ljava/util/List<Lcom/draravan/jopt/config/types/Qualification;>;)V")]
 			public void setQualifications(List value) { builder.addAllQualifications(value); }
+			[global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "capacity" })]
+			[Signature("(Ljava/util/List<Ljava/lang/Double;>;)V")]
+			public void setCapacity(List value) { builder.addAllCapacity(value); }
+			[global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "initialLoad" })]
+			[Signature("(Ljava/util/List<Ljava/lang/Double;>;)V")]
+			public void setInitialLoad(List value) { builder.addAllInitialLoad(value); }
+			[global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "minimalDegratedCapacity" })]
+			[Signature("(Ljava/util/List<Ljava/lang/Double;>;)V")]
+			public void setMinimalDegratedCapacity(List value) { builder.addAllMinimalDegratedCapacity(value); }
+			[global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "capacityDegradationPerStop" })]
+			[Signature("(Ljava/util/List<Ljava/lang/Double;>;)V")]
+			public void setCapacityDegradationPerStop(List value) { builder.addAllCapacityDegradationPerStop(value); }
 			[global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "constraints" })]
 			[Signature("(Ljava/util/List<Lcom/draravan/jopt/config/types/Constraint;>;)V")]
 			public void setConstraints(List value) { builder.addAllConstraints(value); }

@@ -35,6 +35,18 @@ namespace com.draravan.jopt.config.types
 	[JsonIgnoreProperties(ignoreUnknown = true)]
 	public sealed partial class RouteHeader : AbstractOptimizationConfig.AbstractRouteHeader
 	{
+		private readonly double costValue;
+		private readonly global::java.time.Duration timeValue;
+		private readonly global::java.time.Duration idleTimeValue;
+		private readonly global::java.time.Duration prodTimeValue;
+		private readonly global::java.time.Duration tranTimeValue;
+		private readonly global::java.time.Duration termiTimeValue;
+		private readonly global::javax.measure.Quantity distanceValue;
+		private readonly global::javax.measure.Quantity termiDistanceValue;
+		private readonly bool isAlternateDestinationValue;
+		private readonly bool isClosedValue;
+		private readonly global::com.google.common.collect.ImmutableList routeViolationsValue;
+
 		/// <summary>
 		/// This is the checked path used by of(). Every duration and quantity must be non-null or
 		/// NullPointerException names the attribute. The violations are copied into an immutable
@@ -66,6 +78,13 @@ namespace com.draravan.jopt.config.types
 		/// the with methods check the new value, and every other value comes from an existing
 		/// instance.
 		/// </summary>
+		// Lets Builder.build reach the private constructor; the token is always null.
+		[Modifiers(Modifiers.Synthetic)]
+		internal RouteHeader(RouteHeader original, double cost, Duration time, Duration idleTime, Duration prodTime, Duration tranTime, Duration termiTime, javax.measure.Quantity distance, javax.measure.Quantity termiDistance, bool isAlternateDestination, bool isClosed, com.google.common.collect.ImmutableList routeViolations, RouteHeader.ConstructorToken token)
+			: this(original, cost, time, idleTime, prodTime, tranTime, termiTime, distance, termiDistance, isAlternateDestination, isClosed, routeViolations)
+		{
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[IKVM.Attributes.Signature("(Lcom/draravan/jopt/config/types/RouteHeader;DLjava/time/Duration;Ljava/time/Duration;Ljava/time/Duration;Ljava/time/Duration;Ljava/time/Duration;Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;ZZLcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/types/Violation;>;)V")]
 		private RouteHeader(RouteHeader original, double cost, Duration time, Duration idleTime, Duration prodTime, Duration tranTime, Duration termiTime, javax.measure.Quantity distance, javax.measure.Quantity termiDistance, bool isAlternateDestination, bool isClosed, com.google.common.collect.ImmutableList routeViolations) : base()
@@ -621,6 +640,21 @@ namespace com.draravan.jopt.config.types
 		[SourceFile("")]
 		internal sealed partial class Json : AbstractOptimizationConfig.AbstractRouteHeader
 		{
+			internal double costValue;
+			internal bool costIsSet;
+			internal global::java.time.Duration timeValue;
+			internal global::java.time.Duration idleTimeValue;
+			internal global::java.time.Duration prodTimeValue;
+			internal global::java.time.Duration tranTimeValue;
+			internal global::java.time.Duration termiTimeValue;
+			internal global::javax.measure.Quantity distanceValue;
+			internal global::javax.measure.Quantity termiDistanceValue;
+			internal bool isAlternateDestinationValue;
+			internal bool isAlternateDestinationIsSet;
+			internal bool isClosedValue;
+			internal bool isClosedIsSet;
+			internal global::java.util.List routeViolationsValue;
+
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal Json() : base()
 			{
@@ -801,6 +835,25 @@ namespace com.draravan.jopt.config.types
 		[SourceFile("")]
 		public sealed partial class Builder
 		{
+			private const long INIT_BIT_TRAN_TIME = 0x10L;
+			private const long INIT_BIT_TERMI_TIME = 0x20L;
+			private const long INIT_BIT_DISTANCE = 0x40L;
+			private const long INIT_BIT_TERMI_DISTANCE = 0x80L;
+			private const long INIT_BIT_IS_ALTERNATE_DESTINATION = 0x100L;
+			private const long INIT_BIT_IS_CLOSED = 0x200L;
+			private long initBits;
+			private double costValue;
+			private global::java.time.Duration timeValue;
+			private global::java.time.Duration idleTimeValue;
+			private global::java.time.Duration prodTimeValue;
+			private global::java.time.Duration tranTimeValue;
+			private global::java.time.Duration termiTimeValue;
+			private global::javax.measure.Quantity distanceValue;
+			private global::javax.measure.Quantity termiDistanceValue;
+			private bool isAlternateDestinationValue;
+			private bool isClosedValue;
+			private global::com.google.common.collect.ImmutableList.Builder routeViolationsBuilder;
+
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Modifiers(Modifiers.Synthetic)]
 			internal Builder(ConstructorToken token) : this()

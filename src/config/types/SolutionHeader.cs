@@ -12,6 +12,20 @@ namespace com.draravan.jopt.config.types
         (byte)64, "Ljavax/annotation/ParametersAreNonnullByDefault;"})]
     public sealed partial class SolutionHeader : global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractSolutionHeader
     {
+        private readonly int routeCount;
+        private readonly int scheduledRouteCount;
+        private readonly int elementCount;
+        private readonly global::com.google.common.collect.ImmutableList unassignedIds;
+        private readonly double cost;
+        private readonly global::java.time.Duration totalTime;
+        private readonly global::java.time.Duration idleTime;
+        private readonly global::java.time.Duration productionTime;
+        private readonly global::java.time.Duration transportTime;
+        private readonly global::java.time.Duration terminationTime;
+        private readonly global::javax.measure.Quantity distance;
+        private readonly global::javax.measure.Quantity terminationDistance;
+        private readonly global::com.google.common.collect.ImmutableList violations;
+
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.Modifiers((global::IKVM.Attributes.Modifiers.Synthetic))]
         internal SolutionHeader(global::com.draravan.jopt.config.types.SolutionHeader original, int numRoutes, int numScheduledRoutes, int totElements, global::com.google.common.collect.ImmutableList unassignedElementIds, double totCost, global::java.time.Duration totTime, global::java.time.Duration totIdleTime, global::java.time.Duration totProdTime, global::java.time.Duration totTranTime, global::java.time.Duration totTermiTime, global::javax.measure.Quantity totDistance, global::javax.measure.Quantity totTermiDistance, global::com.google.common.collect.ImmutableList jobViolations, global::com.draravan.jopt.config.types.SolutionHeader.AccessMarker marker) : this(original, numRoutes, numScheduledRoutes, totElements, unassignedElementIds, totCost, totTime, totIdleTime, totProdTime, totTranTime, totTermiTime, totDistance, totTermiDistance, jobViolations)
@@ -693,6 +707,21 @@ namespace com.draravan.jopt.config.types
         [global::IKVM.Attributes.SourceFile(null)]
         public sealed partial class Builder : global::java.lang.Object
         {
+            private long initBits;
+            private int numRoutesValue;
+            private int numScheduledRoutesValue;
+            private int totElementsValue;
+            private double costValue;
+            private global::java.time.Duration timeValue;
+            private global::java.time.Duration idleTimeValue;
+            private global::java.time.Duration productionTimeValue;
+            private global::java.time.Duration transportTimeValue;
+            private global::java.time.Duration terminationTimeValue;
+            private global::javax.measure.Quantity distanceValue;
+            private global::javax.measure.Quantity terminationDistanceValue;
+            private global::com.google.common.collect.ImmutableList.Builder unassignedIdsBuilder;
+            private global::com.google.common.collect.ImmutableList.Builder violationsBuilder;
+
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             private Builder()
             {
@@ -1140,6 +1169,24 @@ namespace com.draravan.jopt.config.types
                 "NONE"}})]
         internal sealed partial class Json : global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractSolutionHeader
         {
+            internal int numRoutesValue;
+            internal bool numRoutesIsSet;
+            internal int numScheduledRoutesValue;
+            internal bool numScheduledRoutesIsSet;
+            internal int totElementsValue;
+            internal bool totElementsIsSet;
+            internal double costValue;
+            internal bool totCostIsSet;
+            internal global::java.time.Duration timeValue;
+            internal global::java.time.Duration idleTimeValue;
+            internal global::java.time.Duration productionTimeValue;
+            internal global::java.time.Duration transportTimeValue;
+            internal global::java.time.Duration terminationTimeValue;
+            internal global::javax.measure.Quantity distanceValue;
+            internal global::javax.measure.Quantity terminationDistanceValue;
+            internal global::java.util.List unassignedIds;
+            internal global::java.util.List violations;
+
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal Json()
             {

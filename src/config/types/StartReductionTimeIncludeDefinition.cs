@@ -19,6 +19,11 @@ namespace com.draravan.jopt.config.types
     {
         [Modifiers(Modifiers.Private|Modifiers.Final)]
         private bool reductionTimeIncluded;
+        internal StartReductionTimeIncludeDefinition(bool isReductionTimeIncludedInWorkingTime, StartReductionTimeIncludeDefinition.SyntheticConstructorTagForReductionTime tag)
+            : this(isReductionTimeIncludedInWorkingTime)
+        {
+        }
+
         // A bool cannot be null, so this constructor does no checking; every bool value is valid.
         [MethodImpl(MethodImplOptions.NoInlining)]
         private StartReductionTimeIncludeDefinition(bool isReductionTimeIncludedInWorkingTime):base()

@@ -44,6 +44,11 @@ namespace com.draravan.jopt.config.types
 			return num;
 		}
 
+		internal TimeComparisonJuncture(bool isMasterNodeWorkingStart, bool isRelatedNodeWorkingStart, TimeComparisonJuncture.BuilderConstructorTag tag)
+			: this(isMasterNodeWorkingStart, isRelatedNodeWorkingStart)
+		{
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private TimeComparisonJuncture(bool isMasterNodeWorkingStart, bool isRelatedNodeWorkingStart)
 		{

@@ -18,8 +18,15 @@ namespace com.draravan.jopt.config.types
 	[JsonTypeName(value = "Type")]
 	public sealed partial class TypeQualification : AbstractOptimizationConfig.AbstractTypeQualification
 	{
+		private readonly ImmutableList typeNameList;
+		private readonly string typeNameValue;
+
 		public sealed partial class Builder : java.lang.Object
 		{
+			private long optBits;
+			private ImmutableList.Builder typeNames;
+			private string typeNameValue;
+
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			private Builder()
 			{
@@ -117,6 +124,10 @@ namespace com.draravan.jopt.config.types
 		[Deprecated]
 		internal sealed partial class Json : AbstractOptimizationConfig.AbstractTypeQualification
 		{
+			internal List typeNameList;
+			internal string typeNameValue;
+			internal bool typeNameIsSet;
+
 			// This is a mutable holder that Jackson fills through its setters. It is only ever
 			// read by fromJson through its fields.
 			[MethodImpl(MethodImplOptions.NoInlining)]

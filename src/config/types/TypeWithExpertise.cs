@@ -22,6 +22,11 @@ namespace com.draravan.jopt.config.types
       private readonly double levelValue;
       private readonly bool isMinValue;
 
+      internal TypeWithExpertise(TypeWithExpertise original, string type, double level, bool isMin, TypeWithExpertise.AccessMarker marker)
+        : this(original, type, level, isMin)
+      {
+      }
+
       [MethodImpl(MethodImplOptions.NoInlining)]
       private TypeWithExpertise(TypeWithExpertise original, string type, double level, bool isMin)
       {

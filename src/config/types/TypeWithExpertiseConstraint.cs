@@ -22,6 +22,11 @@ namespace com.draravan.jopt.config.types
 	[JsonTypeName(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonTypeName;", "value", "TypeWithExpertise" })]
 	public sealed partial class TypeWithExpertiseConstraint : AbstractOptimizationConfig.AbstractTypeWithExpertiseConstraint
 	{
+		private TypeWithExpertiseConstraint.InitShim initShim;
+		private readonly ImmutableList jnz;
+		private readonly SkillWithExpertiseCostModel joa;
+		private readonly string joc;
+
 
 		[Modifiers(Modifiers.Synthetic | Modifiers.Static)]
 		internal static SkillWithExpertiseCostModel ReadCostModel(TypeWithExpertiseConstraint a)
@@ -288,6 +293,12 @@ namespace com.draravan.jopt.config.types
 		[InnerClass(null, Modifiers.Private | Modifiers.Final)]
 		internal sealed partial class InitShim : Object
 		{
+			private readonly TypeWithExpertiseConstraint joj;
+			private byte costModelBuildStage;
+			private byte typeNameBuildStage;
+			private SkillWithExpertiseCostModel joh;
+			private string joi;
+
 			/// <summary>
 			/// Stage values: 0 means not yet resolved, -1 means resolution in progress, 1 means
 			/// resolved.
@@ -387,6 +398,12 @@ namespace com.draravan.jopt.config.types
 		[JsonAutoDetect(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonAutoDetect;", "fieldVisibility", new object[] { (byte)101, "Lcom/fasterxml/jackson/annotation/JsonAutoDetect+Visibility, jopt/core-7/5/2-j8-SNAPSHOT-with-dep-pg-legacy, Version=0/0/0/0, Culture=neutral, PublicKeyToken=null;", "NONE" } })]
 		internal sealed partial class Json : AbstractOptimizationConfig.AbstractTypeWithExpertiseConstraint
         {
+            internal List jxm;
+            internal SkillWithExpertiseCostModel jxn;
+            internal bool costModelIsSet;
+            internal string jxo;
+            internal bool typeNameIsSet;
+
             // Starts with an empty list so a missing typesWithExpertise property produces an empty
             // constraint instead of null.
             internal  Json() : base()
@@ -456,6 +473,11 @@ namespace com.draravan.jopt.config.types
 		[SourceFile(null)]
 		public sealed partial class Builder : Object
 		{
+			private ImmutableList.Builder typesWithExpertise;
+			private SkillWithExpertiseCostModel lwv;
+			private string lww;
+			private long optBits;
+
 			[Modifiers(Modifiers.Synthetic)]
 			internal Builder(TypeWithExpertiseConstraint.ConstructorMarker a)
                 : this()

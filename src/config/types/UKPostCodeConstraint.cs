@@ -5,6 +5,9 @@ namespace com.draravan.jopt.config.types
     [global::com.fasterxml.jackson.annotation.JsonTypeName(@"UKPostCodeConstraint")]
     public sealed partial class UKPostCodeConstraint : AbstractOptimizationConfig.AbstractUKPostCodeConstraint
     {
+        private readonly com.google.common.collect.ImmutableList zoneCodeList;
+        private readonly string typeNameValue;
+
         private UKPostCodeConstraint(UKPostCodeConstraint.Builder builder)
         {
             this.zoneCodeList = UKPostCodeConstraint.Builder.GetZoneCodesBuilder(builder).build();
@@ -230,6 +233,10 @@ namespace com.draravan.jopt.config.types
         /// </summary>
         public sealed partial class Builder : java.lang.Object
         {
+            private long optBits;
+            private com.google.common.collect.ImmutableList.Builder zoneCodes;
+            private string typeNameValue;
+
             internal Builder()
             {
                 // Each builder starts with its own empty list builder, so elements added to one
@@ -339,6 +346,10 @@ namespace com.draravan.jopt.config.types
         [global::com.fasterxml.jackson.annotation.JsonTypeInfo(use = (global::com.fasterxml.jackson.annotation.JsonTypeInfo.Id.NONE))]
         internal sealed partial class Json : AbstractOptimizationConfig.AbstractUKPostCodeConstraint
         {
+            internal java.util.List zoneCodeList;
+            internal string typeNameValue;
+            internal bool typeNameIsSet;
+
             internal Json()
             {
                 // Starting from an empty list means JSON without zoneCodes gives a constraint with

@@ -10,7 +10,6 @@ using java.util;
 using java.util.function;
 using java.util.stream;
 using org.apache.logging.log4j;
-using Signature = global::IKVM.Attributes.SignatureAttribute;
 
 namespace com.draravan.jopt.framework.Combinators
 {

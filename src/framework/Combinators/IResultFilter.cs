@@ -20,18 +20,18 @@ namespace com.draravan.jopt.framework.Combinators
 		global::java.util.List FilterElements(global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor costAssessor, global::java.util.List elements, global::java.util.List items);
 		
 		[global::IKVM.Attributes.SignatureAttribute("(Lcom/draravan/jopt/assessment/costassessor/IEntityCostAssessor;Lcom/draravan/jopt/member/bucket/entity/IEntity;Ljava/util/List<TT;>;)Ljava/util/List<TT;>;")]
-		global::java.util.List RefineEntity(global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor costAssessor, global::com.draravan.jopt.member.bucket.entity.IEntity entity, global::java.util.List items);
+		global::java.util.List FilterEntityRegistered(global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor costAssessor, global::com.draravan.jopt.member.bucket.entity.IEntity entity, global::java.util.List items);
 		
 		[global::IKVM.Attributes.SignatureAttribute("(Lcom/draravan/jopt/assessment/costassessor/IEntityCostAssessor;Ljava/util/List<Lcom/draravan/jopt/member/unit/IOptimizationElement;>;Ljava/util/List<TT;>;)Ljava/util/List<TT;>;")]
-		global::java.util.List RefineElements(global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor costAssessor, global::java.util.List elements, global::java.util.List items);
+		global::java.util.List FilterRegisteredElements(global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor costAssessor, global::java.util.List elements, global::java.util.List items);
 		
 		/// <summary>
-		/// Key, name, title and description are plain strings that identify and describe this
+		/// Key, empty-entry message, title and description are plain strings that identify and describe this
 		/// filter.
 		/// </summary>
 		global::System.String GetKey();
 		
-		global::System.String GetName();
+		global::System.String GetEmptyEntryMessage();
 		
 		global::System.String GetDescription();
 		

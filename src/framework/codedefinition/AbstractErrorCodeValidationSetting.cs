@@ -20,7 +20,7 @@ namespace com.draravan.jopt.framework.codedefinition
 	[global::com.fasterxml.jackson.databind.annotation.JsonSerialize(new object[] {
 		(byte)64, "Lcom/fasterxml/jackson/databind/annotation/JsonSerialize;", "as", new object[] { (byte)99, "Lcom/draravan/jopt/framework/codedefinition/ErrorCodeValidationSetting;" }
 	})]
-	public abstract class AbstractErrorCodeValidationSetting : Object
+	public abstract class AbstractErrorCodeValidationSetting : java.lang.Object
 	{
 		// This returns true only when every code in the list is a soft overtime or overdistance
 		// code that this setting allows. For example, with both allowed, [overtime, overdistance]

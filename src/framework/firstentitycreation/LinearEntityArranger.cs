@@ -24,7 +24,7 @@ namespace com.draravan.jopt.framework.firstentitycreation
 	/// Builds the starting entity, with nodes taken in importance order.
 	/// </summary>
 	[Serializable]
-	public class LinearEntityArranger : AbstractEntityArranger
+	public partial class LinearEntityArranger : AbstractEntityArranger
 	{
 		[Signature("Ljava/util/Comparator<Lcom/draravan/jopt/member/unit/node/INode;>;")]
 		internal static Comparator ImportanceNodeComparer;

@@ -22,6 +22,16 @@ namespace com.draravan.jopt.framework.operators
 		private static Predicate hee;
 		private static BiPredicate hef, heg, heh, hei, hej, hek, hel, hem, hen, heo, o, p, q, r;
 
+		// The rule registered for SegmentReversalOperator: cluster 2-opt is tried and some node
+		// uses joint visit duration.
+		public static BiPredicate SegmentReversalCheck
+		{
+			get
+			{
+				return hem.and(hel);
+			}
+		}
+
 		private static Stream Nodes(List s)
 		{
 			return s.stream().filter(new ClassInstancePredicate(ClassLiteral<INode>.Value)).map(new NodeCastFunction(ClassLiteral<INode>.Value));

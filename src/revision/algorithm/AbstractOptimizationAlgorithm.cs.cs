@@ -417,6 +417,15 @@ namespace com.draravan.jopt.revision.algorithm
             iOperator.setProbabilityScore(1);
         }
 
+        /// <summary>
+        /// True when every operator holds this very assessor instance (an empty list matches).
+        /// </summary>
+        [Signature("(Ljava/util/List<Lcom/draravan/jopt/revision/operator/IOperator;>;Lcom/draravan/jopt/assessment/costassessor/IEntityCostAssessor;)Z")]
+        public static bool allMatchAssessor(List operators, IEntityCostAssessor ieca)
+        {
+            return ((Collection)operators).stream().allMatch(new AssessorMatchPredicate(ieca));
+        }
+
         [Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Synthetic)]
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool HasAssessor(IEntityCostAssessor entityCostAssessor, OperatorBase operatorBase)

@@ -73,6 +73,49 @@ namespace com.draravan.jopt.util.DutyWarnings
 		{
 		}
 
+		/// <summary>
+		/// Reads the nodes and resources of the entity's routes. The planning horizon runs from
+		/// the earliest first duty hours to the latest last duty hours among them; an entity with
+		/// no duty hours at all is rejected. Warnings are streamed only when a property provider
+		/// is given, and node-to-resource audits need the cost assessor.
+		/// </summary>
+		public VisitLoadAnalyzer(com.draravan.jopt.member.bucket.entity.IEntity ie, Optional ipp, Optional ieca)
+		{
+			warningEvents = new LinkedList();
+			dailyNodeVisits = new TreeMap(new EarliestFirstComparer());
+			dailyResourceVisits = new TreeMap(new EarliestFirstComparer());
+			dailyVisitTotals = new TreeMap(new EarliestFirstComparer());
+			dailyLimits = new TreeMap(new LatestFirstComparer());
+			dailyNodeMinutes = new TreeMap(new LatestFirstComparer());
+			List elements = ie.getAllEntityElements();
+			nodes = (List)new CopyToImmutableList().apply(elements.stream().filter(new IsNodePredicate()).map(new CastToNodeFunction(ClassLiteral<INode>.Value)).collect(Collectors.toList()));
+			resources = (List)new CopyToImmutableList().apply(elements.stream().filter(new IsResourcePredicate()).map(new CastToResourceFunction(ClassLiteral<IResource>.Value)).collect(Collectors.toList()));
+			costAssessor = (IEntityCostAssessor)ieca.orElse(null);
+			warningStreamer = ipp.isPresent() ? ((com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider)ipp.get()).getWarningStreamer() : null;
+			DutyHoursResolver resolver = new DutyHoursResolver(this);
+			ArrayList owners = new ArrayList(nodes);
+			owners.addAll(resources);
+			Iterator iterator = owners.iterator();
+			while (iterator.hasNext())
+			{
+				IOptimizationElement element = (IOptimizationElement)iterator.next();
+				IDutyHours first = resolver.FirstHours(element);
+				IDutyHours last = resolver.LastHours(element);
+				if (first != null && (earliestDuty == null || first.getTimeWindow().getBegin().isBefore(earliestDuty.getTimeWindow().getBegin())))
+				{
+					earliestDuty = first;
+				}
+				if (last != null && (latestDuty == null || last.getTimeWindow().getEnd().isAfter(latestDuty.getTimeWindow().getEnd())))
+				{
+					latestDuty = last;
+				}
+			}
+			if (earliestDuty == null)
+			{
+				throw (IllegalArgumentException)new NewIllegalArgumentSupplier().get();
+			}
+		}
+
 		private sealed class LatestFirstComparer : Comparator
 		{
 			public int compare(object s, object t)
@@ -242,6 +285,16 @@ namespace com.draravan.jopt.util.DutyWarnings
 				private bool CanVisit(INode s, ZonedDateTime t, IResource u)
 				{
 					return AuditAssignment(Builder.Owner, s, u, t, GetCostAssessor(Builder.Owner));
+				}
+
+				/// <summary>
+				/// Adds to the set every resource that visits on the day (its id is in the day's
+				/// id list) and may take the node then. The set drops repeats, so calling this
+				/// once per id of the list gives the same set as calling it once.
+				/// </summary>
+				private void AddCandidateResource(List ids, INode node, ZonedDateTime day, Set resources, string id)
+				{
+					((Collection)GetResources(Builder.Owner)).stream().filter(new ResourceIdPredicate(ids)).filter(new ResourceCandidatePredicate(this, node, day)).forEach(new ResourceSetCollector(resources));
 				}
 
 				/// <summary>

@@ -25,6 +25,21 @@ namespace com.draravan.jopt.util.EntityRouting
     public static double EntityRatio(IEntity ie) => EntityRatio(ie, Duration.ZERO, Duration.ZERO);
 
     /// <summary>
+    /// Visit time of all nodes of the entity over the duty time of all its resources, with d1
+    /// added to the visits and d2 to the duty time (see ComputeRouteTimeRatio).
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static double EntityRatio(IEntity ie, Duration d1, Duration d2)
+    {
+      Class nodeType = ikvm.@internal.ClassLiteral<INode>.Value;
+      Class resourceType = ikvm.@internal.ClassLiteral<IResource>.Value;
+      List elements = ie.getAllEntityElements();
+      List nodes = (List) elements.stream().filter(new ElementTypeFilter(nodeType)).map(new NodeCaster(nodeType)).collect(Collectors.toList());
+      List resources = (List) elements.stream().filter(new ElementTypeFilter(resourceType)).map(new ResourceCaster(resourceType)).collect(Collectors.toList());
+      return EntityRouteUtil.ComputeRouteTimeRatio(nodes, resources, d1, d2);
+    }
+
+    /// <summary>
     /// Matches by reference to the route's current resource, keeping the entity's route order.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -560,6 +575,19 @@ namespace com.draravan.jopt.util.EntityRouting
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static double RouteRatio(ILogicEntityRoute iler) => RouteRatio(iler, Duration.ZERO, Duration.ZERO);
+
+    /// <summary>
+    /// Visit time of the route's nodes over the length of the route's own duty hours, with d1
+    /// added to the visits and d2 to the duty time.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static double RouteRatio(ILogicEntityRoute iler, Duration d1, Duration d2)
+    {
+      Class nodeType = ikvm.@internal.ClassLiteral<INode>.Value;
+      List nodes = (List) iler.getAllElements().stream().filter(new ElementTypeFilter(nodeType)).map(new NodeCaster(nodeType)).collect(Collectors.toList());
+      Duration duty = d2.plusMillis(iler.getRouteDutyHours().getTimeWindow().getStart2EndDurationMillis());
+      return EntityRouteUtil.ComputeRouteTimeRatio(nodes, new ArrayList(), d1, duty);
+    }
 
     /// <summary>
     /// The order matters. The entity must be non-null before its routes are read, and routes must

@@ -201,6 +201,46 @@ namespace com.draravan.jopt.util.EntityRouting2
 			return result;
 		}
 
+		/// <summary>
+		/// Counterpart of TryAddRoutes: removes the routes in l from a copy of ie, together with
+		/// their duty hours, then validates and assesses the copy; ie itself is never changed.
+		/// Empty is returned for a null entity, a null or empty list, routes missing from ie, or
+		/// a failed copy.
+		/// </summary>
+		public static Optional iab(IEntityCostAssessor ieca, Optional o, com.draravan.jopt.member.bucket.entity.IEntity ie, List l)
+		{
+			if (ie == null || l == null || l.isEmpty())
+			{
+				logger.debug("Entity or remove routes is null or empty.");
+				return Optional.empty();
+			}
+			List present = (List)((Stream)ie.getRoutes().stream()).filter((Predicate)new RouteInListPredicate(l)).collect(Collectors.toList());
+			if (present.size() != l.size())
+			{
+				logger.debug("Remove routes contains routes, which are not present in entity.");
+				return Optional.empty();
+			}
+			Optional optional = CopyEntity(ie);
+			if (!optional.isPresent())
+			{
+				logger.debug("Copying existing entity failed.");
+				return Optional.empty();
+			}
+			com.draravan.jopt.member.bucket.entity.IEntity ie2 = (com.draravan.jopt.member.bucket.entity.IEntity)optional.get();
+			// The copy holds new route objects, so they are found by resource id and working-hours
+			// slot, and removed from the highest slot down so no slot still to remove shifts.
+			List removed = (List)((Stream)ie2.getRoutes().stream()).filter((Predicate)new RouteAnyMatchPredicate(l)).sorted(new RouteIndexComparer()).collect(Collectors.toList());
+			((Stream)removed.stream()).forEach((Consumer)new RemoveRouteConsumer(ie2));
+			Optional optional2 = ValidateCopy(ie2, o);
+			if (optional2.isPresent())
+			{
+				com.draravan.jopt.member.bucket.entity.IEntity ie3 = (com.draravan.jopt.member.bucket.entity.IEntity)optional2.get();
+				ie3.setIsUnassessed(true);
+				ieca.assess(ie3, true);
+			}
+			return optional2;
+		}
+
 		private static bool AddRoute(com.draravan.jopt.member.bucket.entity.IEntity entity, com.draravan.jopt.member.bucket.route.ILogicEntityRoute route)
 		{
 			string id = route.getCurrentVisitingResource().getId();

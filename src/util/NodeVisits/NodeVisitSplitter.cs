@@ -60,6 +60,28 @@ namespace com.draravan.jopt.util.NodeVisits
             return SplitNodeVisits(@in, m, global::com.draravan.jopt.util.NodeVisits.NodeVisitSplitter.NodeIdFormat, d1, d2, 0.5);
         }
 
+        /// <summary>
+        /// Cuts the node's base visit duration into pieces with SplitDuration (chunks of d1 that
+        /// halve each round until they fall below d2, each round using up the given ratio of what
+        /// is left) and returns one copy of the node per piece: the piece is its visit duration and
+        /// the formatter gives its id from the node and the piece index. Copies that fail are left
+        /// out.
+        /// </summary>
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::IKVM.Attributes.Signature("(Lcom/draravan/jopt/member/unit/node/INode;Ljava/util/Map<Ljava/lang/String;Lcom/draravan/jopt/member/unit/resource/IResource;>;Ljava/util/function/BiFunction<Lcom/draravan/jopt/member/unit/node/INode;Ljava/lang/Integer;Ljava/lang/String;>;Ljava/time/Duration;Ljava/time/Duration;D)Ljava/util/List<Lcom/draravan/jopt/member/unit/node/INode;>;")]
+        public static global::java.util.List SplitNodeVisits(global::com.draravan.jopt.member.unit.node.INode @in, global::java.util.Map m, global::java.util.function.BiFunction bf, global::java.time.Duration d1, global::java.time.Duration d2, double d)
+        {
+            var durations = SplitDuration(new global::java.util.ArrayList(), d, global::java.lang.Long.valueOf(@in.getBaseVisitDurationMillis()), d1.toMillis(), d2.toMillis());
+            var nodes = new global::java.util.ArrayList();
+            for (int i = 0; i < durations.size(); i++)
+            {
+                string id = (string)bf.apply(@in, global::java.lang.Integer.valueOf(i));
+                CopyNodeWithVisitDuration(@in, m, id, (global::java.lang.Long)durations.get(i)).ifPresent(new global::com.draravan.jopt.util.NodeVisits.NodeVisitSplitter.NodeCollector(nodes));
+            }
+
+            return nodes;
+        }
+
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Synthetic)]
         private static void AddRelationToNode(global::com.draravan.jopt.member.unit.relation.node2nodes.multiday.Node2NodesMultiDayRelation d, global::com.draravan.jopt.member.unit.node.INode e)

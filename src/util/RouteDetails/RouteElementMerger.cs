@@ -110,6 +110,50 @@ namespace com.draravan.jopt.util.RouteDetails
             return MergeDetailItems(d, "");
         }
 
+        /// <summary>
+        /// Groups the detail entries, given in arrival order, into runs of back-to-back entries
+        /// whose nodes are pieces of the same multi-day visit (one Node2NodesMultiDayRelation, as
+        /// NodeVisitSplitter builds it). Every other entry forms a group of its own.
+        /// </summary>
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/member/bucket/route/controller/detail/ILogicRouteElementDetailItem;>;)Ljava/util/List<Ljava/util/List<Lcom/draravan/jopt/member/bucket/route/controller/detail/ILogicRouteElementDetailItem;>;>;")]
+        private static global::java.util.List GroupDetailItems(global::java.util.List d)
+        {
+            var groups = new global::java.util.ArrayList();
+            var current = new global::java.util.ArrayList();
+            object currentRelation = null;
+            var iterator = d.iterator();
+            while (iterator.hasNext())
+            {
+                var item = (global::com.draravan.jopt.member.bucket.route.controller.detail.ILogicRouteElementDetailItem)iterator.next();
+                object relation = null;
+                if (item.getElement() is global::com.draravan.jopt.member.unit.node.INode node)
+                {
+                    relation = node.getNode2NodeRelations().stream().filter(new global::com.draravan.jopt.util.RouteDetails.RouteElementMerger.TypeFilter(global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.member.unit.relation.node2nodes.multiday.Node2NodesMultiDayRelation>.Value)).filter(new global::com.draravan.jopt.util.RouteDetails.RouteElementMerger.NodeRelationFilter(node)).findFirst().orElse(null);
+                }
+                if (relation == null || relation != currentRelation)
+                {
+                    groups.add(current);
+                    current = new global::java.util.ArrayList();
+                }
+                current.add(item);
+                currentRelation = relation;
+            }
+            groups.add(current);
+            return (global::java.util.List)((global::java.util.Collection)groups).stream().filter(new global::com.draravan.jopt.util.RouteDetails.RouteElementMerger.NonEmptyFilter()).collect(global::java.util.stream.Collectors.toList());
+        }
+
+        /// <summary>
+        /// Merges the split visits on every route of the result's entity; the result itself is
+        /// returned.
+        /// </summary>
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static global::com.draravan.jopt.framework.outcomewrapper.IOptimizationResult MergeResultRoutes(global::com.draravan.jopt.framework.outcomewrapper.IOptimizationResult d)
+        {
+            ((global::java.lang.Iterable)d.getContainer().getEntity().getRoutes()).forEach(new global::com.draravan.jopt.util.RouteDetails.RouteElementMerger.RouteOperatorConsumer(RouteMergeInstance));
+            return d;
+        }
+
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private RouteElementMerger()
         {

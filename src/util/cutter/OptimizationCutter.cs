@@ -9,11 +9,7 @@ namespace com.draravan.jopt.util.cutter {
     using com.draravan.jopt.util;
     using com.draravan.jopt.framework.body;
     using com.draravan.jopt.member.bucket.entity;
-    using com.draravan.jopt.member.bucket.entity.component;
-    using com.draravan.jopt.member.bucket.entity.component.indicator;
     using com.draravan.jopt.member.bucket.route;
-    using ikvm.extensions;
-    using static ikvm.extensions.ExtensionMethods;
     using IKVM.Attributes;
     using com.draravan.jopt.assessment.costassessor;
     using com.draravan.jopt.framework.inputplausibility;
@@ -147,6 +143,15 @@ namespace com.draravan.jopt.util.cutter {
             io.setWorkEntity(res);
             var allEntityElements = res.getAllEntityElements();
             io.getNodeConnector().cleanUp((List) allEntityElements, (List) ((Collection) allEntityElements).stream().map((Function) new ElementIdSelector()).collect(Collectors.toList()));
+        }
+        
+        /// <summary>
+        /// Node hints are node ids: the routes holding those nodes name the resources whose routes
+        /// are kept (b true) or removed (b false). Ids found on no route are skipped.
+        /// </summary>
+        private static IEntity keepRemoveRoutesWithNodeHint(IEntity ie, List l, bool b) {
+            var resourceIds = (List) ((Collection) l).stream().map(new FirstMatchingRouteMapper(ie)).filter(new PresentOptionalFilter()).map(new OptionalRouteUnwrapper()).map(new ResourceIdSelector()).collect(Collectors.toList());
+            return keepRemoveRoutes(ie, resourceIds, b);
         }
         
         /// <summary>

@@ -17,7 +17,7 @@ namespace com.draravan.jopt.util.likelyconnection
 	using com.draravan.jopt.member.unit.nodeedge;
 	using com.draravan.jopt.member.unit.resource;
 	using com.draravan.jopt.member.unit.unassign;
-	using com.draravan.jopt.revision.algorithm.greedy.Savings;
+	using com.draravan.jopt.revision.algorithm.greedy.Savings.Helpers;
 	using IKVM.Attributes;
 	using java.lang;
 	using java.util;

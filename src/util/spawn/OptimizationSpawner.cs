@@ -127,6 +127,17 @@ public partial class OptimizationSpawner : Object
 		return entity;
 	}
 
+	/// <summary>
+	/// Hands the result to the partial-result consumer, then moves the routes of its entity into
+	/// the aggregate entity.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	private static void AddResultToEntity(IEntity entity, Consumer resultConsumer, IOptimizationResult result)
+	{
+		resultConsumer.accept(result);
+		result.getContainer().getEntity().getRoutes().forEach((Consumer)new RouteAdder(entity));
+	}
+
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private static void MarkRouteUnassessed(ILogicEntityRoute route)
 	{
@@ -228,7 +239,7 @@ public partial class OptimizationSpawner : Object
 	private CompletableFuture SpawnAndStartAll(IOptimization baseOptimization, EntitySpawner spawnSetup)
 	{
 		LinkedList source = new LinkedList();
-		List list = spawnSetup.CreateOptimizations(baseOptimization, OPTIMIZATION_TYPE.DefaultOptimization, SCHEME_TYPE.SingleAssessmentInstance);
+		List list = spawnSetup.CreateOptimizations(baseOptimization, OPTIMIZATION_TYPE.Optimization, SCHEME_TYPE.SingleAssessmentInstance);
 		int num = 0;
 		Iterator iterator = list.iterator();
 		while (true)
@@ -362,7 +373,7 @@ public partial class OptimizationSpawner : Object
 			Optimization lOptimization = new Optimization();
 			// The scheme is created for this optimization and receives the same cost assessor. It
 			// must be set before the initial entity is added and the run started.
-			IOptimizationScheme lScheme = ISpawnFactory.GetInstance().CreateScheme(aSchemeType, lOptimization);
+			IOptimizationScheme lScheme = ISpawnFactory.GetInstance().a(aSchemeType, lOptimization);
 			lScheme.setCostAssessor(costAssessor);
 			lOptimization.setOptimizationScheme(lScheme);
 			lOptimization.setInitialEntity(lAssessedEntity);

@@ -31,9 +31,6 @@ namespace java.lang
         }
 #pragma warning restore SYSLIB0051
 
-        // Stands for IKVM's internal "suppress fillInStackTrace" hint emitted before a throw; nothing to do here.
-        public static void __n350b49d78442d68bfb57f494() { }
-
         public virtual string getMessage() => detailMessage;
         public virtual string getLocalizedMessage() => getMessage();
         public virtual global::System.Exception getCause() => cause;

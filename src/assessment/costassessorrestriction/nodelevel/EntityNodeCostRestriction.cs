@@ -152,7 +152,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
             double extraEarlyCost = 0.0;
             java.util.ArrayList violations = new java.util.ArrayList();
             // This runs before any cost is computed and receives the same holder.
-            route.getRouteClusterController().a(route, node, holder, this.PropertyProvider());
+            route.getRouteClusterController().Evaluate(route, node, holder, this.PropertyProvider());
             bool isJointVisit = false;
             // A joint visit needs both the node flag and a transition distance within the
             // configured radius. It only suppresses the overtime cost further down.

@@ -221,7 +221,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
 				return new EntityRestrictionResult();
 			}
 			ExchangeDepots vde = (ExchangeDepots)visitDepotExchangeHelper.get();
-			List list = vde.c();
+			List list = vde.ExchangeHelpers();
 			ArrayList violationList = new ArrayList(20);
 			((Collection)list).stream().forEach(new LoadCapacityNodeRestriction.ExchangeConsumer(this, iler, @in, num != 0, violationList));
 			// With no exchanges, no overload check runs, so the non-violation is recorded here to
@@ -238,7 +238,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void EvaluateDepotCost(EvaluatedNodeDataHolder endh, ILogicEntityRoute iler, ExchangeDepots vde)
 		{
-			IResourceDepot item = vde.a();
+			IResourceDepot item = vde.ResourceDepot();
 			// Sums the distance-based cost of every item held by the depot, then adjusts the total
 			// once with category 3.
 			double num = ((Collection)item.getItems()).stream().map(new LoadCapacityNodeRestriction.DepotCostFunction(this, endh, item)).mapToDouble(new LoadCapacityNodeRestriction.CostToDoubleFunction()).sum();

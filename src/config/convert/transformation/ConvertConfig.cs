@@ -1007,6 +1007,369 @@ namespace com.draravan.jopt.config.convert.transformation
 			return whlc;
 		}
 
+		// Copies the given string map into Properties, entry by entry.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static Properties toProperties(Map m)
+		{
+			Properties properties = new Properties();
+			m.forEach(new PropertySetter(properties));
+			return properties;
+		}
+
+		/// <summary>
+		/// Returns a node created from the given node config, completed by its qualifications and
+		/// constraints. Attached resource ids of pillars are resolved in the given resource map. </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public static Result toINode(com.draravan.jopt.config.types.Node n, Map resources)
+		{
+			INode node;
+			com.draravan.jopt.config.types.NodeType type = n.type();
+			if (type is com.draravan.jopt.config.types.GeoNode)
+			{
+				com.draravan.jopt.config.types.GeoNode tmp = (com.draravan.jopt.config.types.GeoNode) type;
+				// A pillar config turns the geo node into a pillar; otherwise every opening hours
+				// entry goes into a plain time window node.
+				if (tmp.pillarNode().isPresent())
+				{
+					node = (INode) tmp.pillarNode().map(new GeoPillarNodeCaster(ikvm.@internal.ClassLiteral<com.draravan.jopt.config.types.GeoPillarNode>.Value)).map(new TimeWindowGeoNodeFactory(n, tmp.position(), resources)).get();
+				}
+				else
+				{
+					node = new TimeWindowGeoNode(n.id(), tmp.position(), toOpeningHours(n.openingHours()), n.visitDuration(), n.priority());
+				}
+			}
+			else if (type is com.draravan.jopt.config.types.EventNode)
+			{
+				com.draravan.jopt.config.types.EventNode tmp = (com.draravan.jopt.config.types.EventNode) type;
+				node = (INode) tmp.pillarNode().map(new EventPillarNodeCaster(ikvm.@internal.ClassLiteral<com.draravan.jopt.config.types.EventPillarNode>.Value)).map(new ExtendedEventNodeFactory(n, resources, tmp)).orElseGet(new EventNodeSupplier(n, tmp));
+			}
+			else if (type is com.draravan.jopt.config.types.IdleEventNode)
+			{
+				com.draravan.jopt.config.types.IdleEventNode tmp = (com.draravan.jopt.config.types.IdleEventNode) type;
+				node = (INode) tmp.pillarNode().map(new EventPillarNodeCaster(ikvm.@internal.ClassLiteral<com.draravan.jopt.config.types.EventPillarNode>.Value)).map(new PillarEventNodeFactory(n, resources)).orElseGet(new InducedIdleEventNodeSupplier(tmp, n));
+			}
+			else
+			{
+				return Result.failure("Unknown Node type in Config: " + n);
+			}
+
+			// As for resources: all qualifications first, then the constraints, then the node's
+			// remaining settings.
+			return Result.sequence(n.qualifications().stream().map(new QualificationConverter())).flatMap(new NodeConstraintsBinder(n, node));
+		}
+
+		// Applies the settings every node type shares, and adds the converted qualifications and
+		// constraints.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static INode mbz(INode node, com.draravan.jopt.config.types.Node n, List qualifications, List constraints)
+		{
+			node.setFirstNodeInRouteImportance(n.priorityFirst());
+			node.setLastNodeInRouteImportance(n.priorityLast());
+			node.setIsDutyHoursIncludesVisitDuration(n.isOpeningHoursIncludesDuration());
+			node.setWaitOnEarlyArrivalFirstNode(n.isWaitOnEarlyArrivalFirstNode());
+			node.setNodeColor(new NodeColor(n.nodeColor().colorCode(), n.nodeColor().colorId(), n.nodeColor().countValue()));
+			n.minVisitDuration().ifPresent(new NodeMinimalVisitDurationSetter(node));
+			// An empty load list keeps the node's own load.
+			if (!n.load().isEmpty())
+			{
+				node.setLoad(n.load().stream().mapToDouble(new FifthDoubleUnboxer()).toArray());
+			}
+			n.offeredNode().ifPresent(new OfferedNodeApplier(node));
+			n.loadDimension().ifPresent(new LoadDimensionApplier(node));
+			n.lockdownTime().ifPresent(new LockdownTimeSetter(node));
+			n.nodeDepot().ifPresent(new NodeDepotSetter(node));
+			n.locationId().ifPresent(new NodeLocationIdSetter(node));
+			n.constraintAliasId().ifPresent(new NodeConstraintAliasSetter(node));
+			n.extraInfo().ifPresent(new NodeExtraInfoSetter(node));
+			qualifications.forEach(new NodeQualificationAdder(node));
+			constraints.forEach(new NodeConstraintAdder(node));
+			return node;
+		}
+
+		// Applies the optional resource settings of the config, and adds the converted
+		// qualifications and resource level constraints.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static IResource mct(IResource resource, com.draravan.jopt.config.types.Resource r, List qualifications, List constraints)
+		{
+			// Empty lists keep the resource's own capacities and loads.
+			if (!r.capacity().isEmpty())
+			{
+				resource.setCapacity(r.capacity().stream().mapToDouble(new FirstDoubleUnboxer()).toArray());
+			}
+			if (!r.initialLoad().isEmpty())
+			{
+				resource.setInitialLoad(r.initialLoad().stream().mapToDouble(new SecondDoubleUnboxer()).toArray());
+			}
+			if (!r.minimalDegratedCapacity().isEmpty())
+			{
+				resource.setMinimalDegratedCapacity(r.minimalDegratedCapacity().stream().mapToDouble(new ThirdDoubleUnboxer()).toArray());
+			}
+			if (!r.capacityDegradationPerStop().isEmpty())
+			{
+				resource.setCapacityDegradationPerStop(r.capacityDegradationPerStop().stream().mapToDouble(new FourthDoubleUnboxer()).toArray());
+			}
+			r.flexTime().ifPresent(new FlexTimeSetter(resource));
+			r.postFlexTime().ifPresent(new PostFlexTimeSetter(resource, r));
+			r.maxPillarAfterHoursTime().ifPresent(new PillarAfterHoursTimeSetter(resource));
+			r.stayOutDefinition().ifPresent(new StayOutDefinitionApplier(resource));
+			r.stayOutReturnTime().ifPresent(new StayOutReturnTimeSetter(resource));
+			r.stayOutReturnDistance().ifPresent(new StayOutReturnDistanceSetter(resource));
+			r.stayOutCycleDefinition().ifPresent(new StayOutCycleSetter(resource));
+			r.alternateDestination().ifPresent(new AlternateDestinationSetter(resource));
+			r.startReductionTimeDefinition().ifPresent(new StartReductionTimeResourceSetter(resource));
+			r.startReductionTimePillarDefinition().ifPresent(new StartReductionTimePillarResourceSetter(resource));
+			r.startReductionTimeIncludeDefinition().ifPresent(new StartReductionTimeIncludeResourceSetter(resource));
+			r.maxDrivingDistanceFirstNode().ifPresent(new MaxDrivingDistanceFirstNodeSetter(resource));
+			r.maxDrivingDistanceLastNode().ifPresent(new MaxDrivingDistanceLastNodeSetter(resource));
+			r.maxDrivingTimeFirstNode().ifPresent(new MaxDrivingTimeFirstNodeSetter(resource));
+			r.maxDrivingTimeLastNode().ifPresent(new MaxDrivingTimeLastNodeSetter(resource));
+			r.resourceDepot().ifPresent(new ResourceDepotSetter(resource));
+			r.averageCO2EmissionFactor().ifPresent(new Co2EmissionFactorSetter(resource));
+			r.locationId().ifPresent(new ResourceLocationIdSetter(resource));
+			r.constraintAliasId().ifPresent(new ResourceConstraintAliasSetter(resource));
+			r.extraInfo().ifPresent(new ResourceExtraInfoSetter(resource));
+			qualifications.forEach(new ResourceQualificationAdder(resource));
+			constraints.forEach(new ResourceLevelConstraintAdder(resource));
+			return resource;
+		}
+
+		// Returns a DOM qualification built according to the given qualification config.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public static Result toQualification(com.draravan.jopt.config.types.Qualification q)
+		{
+			IQualification iq;
+			if (q.type() is com.draravan.jopt.config.types.TypeQualification)
+			{
+				TypeQualification tq = new TypeQualification();
+				((com.draravan.jopt.config.types.TypeQualification) q.type()).typeNames().forEach(new TypeQualificationAdder(tq));
+				iq = tq;
+			}
+			else if (q.type() is com.draravan.jopt.config.types.TypeWithExpertiseQualification)
+			{
+				TypeWithExpertiseQualification twq = new TypeWithExpertiseQualification();
+				((com.draravan.jopt.config.types.TypeWithExpertiseQualification) q.type()).typesWithExpertise().forEach(new TypeWithExpertiseQualificationAdder(twq));
+				iq = twq;
+			}
+			else if (q.type() is com.draravan.jopt.config.types.UKPostCodeQualification)
+			{
+				com.draravan.jopt.config.types.UKPostCodeQualification tmp = (com.draravan.jopt.config.types.UKPostCodeQualification) q.type();
+				com.draravan.jopt.member.unit.condition.workinghour.zone.ukpostcode.UKPostCodeQualification upq = new com.draravan.jopt.member.unit.condition.workinghour.zone.ukpostcode.UKPostCodeQualification(toQualificationUKPostCode(castQualificationZoneCodeToUKPostCode(tmp.myCode())));
+				tmp.myExtraCodes().stream().map(new ZoneCodeToUKPostCodeCaster()).map(new UKPostCodeConverter()).forEach(new UKPostCodeExtraCodeAdder(upq));
+				iq = upq;
+			}
+			else if (q.type() is com.draravan.jopt.config.types.ZoneNumberQualification)
+			{
+				com.draravan.jopt.config.types.ZoneNumberQualification tmp = (com.draravan.jopt.config.types.ZoneNumberQualification) q.type();
+				com.draravan.jopt.member.unit.condition.workinghour.zone.zonenumber.ZoneNumberQualification znq = new com.draravan.jopt.member.unit.condition.workinghour.zone.zonenumber.ZoneNumberQualification(toQualificationZoneNumber(castQualificationZoneCodeToZoneNumber(tmp.myCode())));
+				tmp.myExtraCodes().stream().map(new ZoneNumberCaster()).map(new ZoneNumberConverter()).forEach(new ZoneNumberExtraCodeAdder(znq));
+				iq = znq;
+			}
+			else
+			{
+				return Result.failure("Unknown Qualification type in Config: " + q);
+			}
+			return Result.success(iq);
+		}
+
+		// Returns a DOM node level constraint build according to the given constraint config.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public static Result toIConstraint(com.draravan.jopt.config.types.Constraint c)
+		{
+			IConstraint ic;
+			if (c.type() is com.draravan.jopt.config.types.BindingResourceConstraint)
+			{
+				BindingResourceConstraint brc = new BindingResourceConstraint();
+				((com.draravan.jopt.config.types.BindingResourceConstraint) c.type()).resources().forEach(new BindingResourceConstraintAdder(brc));
+				ic = brc;
+			}
+			else if (c.type() is com.draravan.jopt.config.types.ExcludingResourceConstraint)
+			{
+				ExcludingResourceConstraint erc = new ExcludingResourceConstraint();
+				((com.draravan.jopt.config.types.ExcludingResourceConstraint) c.type()).resources().forEach(new ExcludingResourceConstraintAdder(erc));
+				ic = erc;
+			}
+			else if (c.type() is com.draravan.jopt.config.types.TypeWithExpertiseConstraint)
+			{
+				com.draravan.jopt.config.types.TypeWithExpertiseConstraint tmp = (com.draravan.jopt.config.types.TypeWithExpertiseConstraint) c.type();
+				TypeWithExpertiseConstraint twec = new TypeWithExpertiseConstraint(tmp.costModel());
+				tmp.typesWithExpertise().forEach(new TypeWithExpertiseConstraintAdder(twec));
+				ic = twec;
+			}
+			else if (c.type() is com.draravan.jopt.config.types.TypeConstraint)
+			{
+				TypeConstraint tc = new TypeConstraint();
+				((com.draravan.jopt.config.types.TypeConstraint) c.type()).typeNames().forEach(new TypeConstraintAdder(tc));
+				ic = tc;
+			}
+			else if (c.type() is com.draravan.jopt.config.types.ConnectedConstraint)
+			{
+				// Both parts are converted first; either failing fails the connected constraint.
+				com.draravan.jopt.config.types.ConnectedConstraint tmp = (com.draravan.jopt.config.types.ConnectedConstraint) c.type();
+				return Result.map(toIConstraint(tmp.constraintOne()), toIConstraint(tmp.constraintTwo()), new ConnectedConstraintFactory(tmp.connectionType(), c.isHard()));
+			}
+			else
+			{
+				return Result.failure("Unknown Constraint type in Config: " + c);
+			}
+			ic.setIsHard(c.isHard());
+			return Result.success(ic);
+		}
+
+		// Returns a DOM multi working hours constraint, or null for a constraint type that is no
+		// multi constraint.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public static IWorkingHoursMultiConstraint toMultiWorkingHoursLevelConstraint(com.draravan.jopt.config.types.Constraint c)
+		{
+			if (c.type() is com.draravan.jopt.config.types.NodeColorMultiRouteConstraint)
+			{
+				com.draravan.jopt.config.types.NodeColorMultiRouteConstraint tmp = (com.draravan.jopt.config.types.NodeColorMultiRouteConstraint) c.type();
+				MultiRouteColorConstraint mrcc = new MultiRouteColorConstraint((List) tmp.mirrorItem().pairs().stream().map(new StringIntegerPairConverter()).collect(Collectors.toList()));
+				tmp.nodeColorCapacities().stream().map(new NodeColorCapacityItemConverter()).forEach(new NodeColorCapacityItemAdder(mrcc));
+				return mrcc;
+			}
+			if (c.type() is com.draravan.jopt.config.types.AbsoluteNodeColorMultiRouteConstraint)
+			{
+				com.draravan.jopt.config.types.AbsoluteNodeColorMultiRouteConstraint tmp = (com.draravan.jopt.config.types.AbsoluteNodeColorMultiRouteConstraint) c.type();
+				AbsoluteNodeColorMultiRouteConstraint2 ancmrc = new AbsoluteNodeColorMultiRouteConstraint2((List) tmp.mirrorItem().pairs().stream().map(new StringIntegerPairMapper()).collect(Collectors.toList()));
+				tmp.absoluteNodeColorCapacities().stream().map(new AbsoluteNodeColorCapacityItemConverter()).forEach(new AbsoluteNodeColorCapacityItemAdder(ancmrc));
+				return ancmrc;
+			}
+			return null;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static void mdi(WorkingHours wh, List nodeColorCapacities)
+		{
+			nodeColorCapacities.stream().map(new NodeColorCapacityItemConverter()).forEach(new NodeColorCapacityAdder(wh));
+		}
+
+		// Constraint types that are no working hours constraints convert to null and are skipped.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static void mdj(WorkingHours wh, List constraints)
+		{
+			constraints.stream().map(new WorkingHoursConstraintConverter()).filter(new NonNullPredicate()).forEach(new WorkingHoursLevelConstraintAdder(wh));
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static void mdk(WorkingHours wh, List constraints)
+		{
+			constraints.stream().map(new MultiWorkingHoursConstraintConverter()).filter(new NonNullPredicate()).forEach(new WorkingHoursConstraintAdder(wh));
+		}
+
+		// A qualification that fails to convert is left out instead of failing the working hours.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static void mdm(WorkingHours wh, List qualifications)
+		{
+			qualifications.stream().map(new QualificationConverter()).map(new ResultOptionConverter()).filter(new PresentOptionalPredicate()).map(new OptionalQualificationUnwrapper()).forEach(new WorkingHoursQualificationAdder(wh));
+		}
+
+		// Builds the route of the given resource and working hours from the route config; the
+		// element ids are resolved in the setup cache.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static ILogicEntityRoute mdq(com.draravan.jopt.config.types.Route r, IResource resource, Integer workingHoursIndex, SetupCache cache, List details)
+		{
+			OptimizationElementLookup lookup = new OptimizationElementLookup(cache.elementEntries);
+			LogicEntityRoute route = new LogicEntityRoute();
+			route.setRouteId(r.id());
+			route.setCurrentVisitingResource(resource, workingHoursIndex.intValue());
+			route.setRouteStart((IOptimizationElement) lookup.apply(r.startElementId()));
+			route.setRouteTermination((IOptimizationElement) lookup.apply(r.endElementId()));
+			route.setRouteOptimizableElements((List) r.optimizableElementIds().stream().map(lookup).collect(Collectors.toList()));
+			route.setRouteNoneOptimizableElements((List) r.nonOptimizableElementIds().stream().map(lookup).collect(Collectors.toList()));
+			route.setRouteOptionalOptimizableElements((List) r.optionalOptimizableElementIds().stream().map(lookup).collect(Collectors.toList()));
+			route.setRoutePillars((List) r.pillarElementIds().stream().map(lookup).map(new PillarNodeCaster(ikvm.@internal.ClassLiteral<IPillarNode>.Value)).collect(Collectors.toList()));
+			route.setIsLockedDown(r.isLockedDown());
+			route.setIsInactive(r.isInactive());
+			route.setEffectivePillarLatestArrivalOffsetMap(new HashMap(r.pillarLatestEffectiveArrivalOffsetMap()));
+			route.setAdditionalRouteStartOffset(r.additionalRouteStartOffset());
+			r.flags().forEach(new RouteFlagAdder(route));
+			details.forEach(new RouteElementDetailSetter(route));
+			return route;
+		}
+
+		// The entity holds the routes in the order of the solution.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static IEntity mdt(List routes)
+		{
+			IEntity entity = new Entity();
+			routes.forEach(new EntityRouteAdder(entity));
+			return entity;
+		}
+
+		// Returns a DOM node relation built according to the given relation config, with its nodes
+		// looked up by id in the given node map.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public static Result toNode2NodeRelation(com.draravan.jopt.config.types.NodeRelation nr, Map nodes)
+		{
+			AbstracNode2NodeRelation relation;
+			com.draravan.jopt.config.types.NodeRelationType type = nr.type();
+			if (type is com.draravan.jopt.config.types.TimeWindowNodeRelation)
+			{
+				com.draravan.jopt.config.types.TimeWindowNodeRelation tmp = (com.draravan.jopt.config.types.TimeWindowNodeRelation) type;
+				com.draravan.jopt.member.unit.relation.node2node.tempus.RelativeTimeWindow2RelatedNodeRelation twr = new com.draravan.jopt.member.unit.relation.node2node.tempus.RelativeTimeWindow2RelatedNodeRelation(tmp.minTimeDeviation(), tmp.maxTimeDeviation());
+				twr.setTimeComparisonJuncture(tmp.timeComparisonJuncture().isMasterNodeWorkingStart(), tmp.timeComparisonJuncture().isRelatedNodeWorkingStart());
+				relation = twr;
+			}
+			else if (type is com.draravan.jopt.config.types.SameVisitorNodeRelation)
+			{
+				com.draravan.jopt.member.unit.relation.node2node.visitor.RelativeVisitor2RelatedNodeRelation vr = new com.draravan.jopt.member.unit.relation.node2node.visitor.RelativeVisitor2RelatedNodeRelation();
+				vr.setIsForcedSameVisitor();
+				relation = vr;
+			}
+			else if (type is com.draravan.jopt.config.types.DifferentVisitorNodeRelation)
+			{
+				com.draravan.jopt.member.unit.relation.node2node.visitor.RelativeVisitor2RelatedNodeRelation vr = new com.draravan.jopt.member.unit.relation.node2node.visitor.RelativeVisitor2RelatedNodeRelation();
+				vr.setIsForcedDifferentVisitor();
+				relation = vr;
+			}
+			else if (type is com.draravan.jopt.config.types.MultiTimeWindowNodeRelation)
+			{
+				com.draravan.jopt.config.types.MultiTimeWindowNodeRelation tmp = (com.draravan.jopt.config.types.MultiTimeWindowNodeRelation) type;
+				Node2NodesMultiDayRelation mdr = new Node2NodesMultiDayRelation();
+				tmp.anchorDetails().ifPresent(new MultiDayRelationAnchorSetter(mdr));
+				mdr.setIsForcedSameVisitor(tmp.isNeedSameVisitor());
+				mdr.setIsOverlapAllowed(tmp.isOverlapAllowed());
+				relation = mdr;
+			}
+			else
+			{
+				return Result.failure("Unknown NodeRelation type in Config: " + nr);
+			}
+			relation.setMasterNode((INode) nodes.get(nr.masterNodeId()));
+			relation.setRelatedNodes((List) nr.relatedNodeIds().stream().map(new NodeLookup(nodes)).collect(Collectors.toList()));
+			relation.setRelationMode(nr.relationMode());
+			return Result.success(relation);
+		}
+
+		// Fills the given optimization with everything converted from the config. Called once per
+		// optimization by the consumer that toOptimization returns.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static void mdr(List nodes, Map nodeMap, Map resourceMap, List relations, List connectors, Optional entity, com.draravan.jopt.config.types.OptimizationConfig config, Consumer extension, IOptimization io)
+		{
+			// Resources go in config order, as the map does not keep it.
+			config.resources().stream().map(new ResourceConfigIdSelector()).map(new OptimizationElementLookup(resourceMap)).forEach(new ResourceElementAdder(io));
+			nodes.forEach(new NodeElementAdder(io));
+			relations.forEach(new Node2NodeRelationRegistrar());
+			// Without a connector of the optimization the items are cached on their from-elements,
+			// where a connector created later finds them.
+			INodeEdgeConnector connector = io.getNodeConnector();
+			if (connector != null)
+			{
+				connectors.forEach(new NodeConnectionRegistrar(connector));
+			}
+			else
+			{
+				connectors.forEach(new NodeConnectorItemRegistrar());
+			}
+			entity.ifPresent(new InitialEntitySetter(io));
+			config.optimizationOptions().ifPresent(new OptimizationOptionsApplier(io));
+			config.coreBuildOptions().ifPresent(new CoreBuildOptionsApplier(io));
+			config.ident().ifPresent(new OptimizationRunIdentSetter(io));
+			config.creator().ifPresent(new OptimizationCreatorSetter(io));
+			// The extension goes last, so it sees the fully filled optimization.
+			extension.accept(io);
+		}
+
 		private sealed class ResourceConverter : Function
 		{
 			public object apply(object value)
@@ -4031,6 +4394,107 @@ namespace com.draravan.jopt.config.convert.transformation
 			{
 				// Optional.of throws on null, so the entity factory must return a non-null entity.
 				return Optional.of((IEntity) value);
+			}
+
+			public Function compose(Function before)
+			{
+				return Function.__DefaultMethods.compose(this, before);
+			}
+
+			public Function andThen(Function after)
+			{
+				return Function.__DefaultMethods.andThen(this, after);
+			}
+		}
+
+		private sealed class NodeMinimalVisitDurationSetter : Consumer
+		{
+			private readonly INode node;
+
+			internal NodeMinimalVisitDurationSetter(INode node)
+			{
+				this.node = node;
+			}
+
+			public void accept(object value)
+			{
+				node.setMinimalVisitDuration((java.time.Duration) value);
+			}
+
+			public Consumer andThen(Consumer after)
+			{
+				return Consumer.__DefaultMethods.andThen(this, after);
+			}
+		}
+
+		private sealed class NonNullPredicate : Predicate
+		{
+			public bool test(object value)
+			{
+				return value != null;
+			}
+
+			public Predicate @and(Predicate other)
+			{
+				return Predicate.__DefaultMethods.@and(this, other);
+			}
+
+			public Predicate negate()
+			{
+				return Predicate.__DefaultMethods.negate(this);
+			}
+
+			public Predicate @or(Predicate other)
+			{
+				return Predicate.__DefaultMethods.@or(this, other);
+			}
+		}
+
+		// Curried: takes the first converted constraint and returns the function taking the second.
+		private sealed class ConnectedConstraintFactory : Function
+		{
+			private readonly com.draravan.jopt.member.unit.condition.connectedconstraint.ConnectedConstraint.ConnectionType connectionType;
+			private readonly bool isHard;
+			private readonly IConstraint first;
+
+			internal ConnectedConstraintFactory(com.draravan.jopt.member.unit.condition.connectedconstraint.ConnectedConstraint.ConnectionType connectionType, bool isHard) : this(connectionType, isHard, null)
+			{
+			}
+
+			private ConnectedConstraintFactory(com.draravan.jopt.member.unit.condition.connectedconstraint.ConnectedConstraint.ConnectionType connectionType, bool isHard, IConstraint first)
+			{
+				this.connectionType = connectionType;
+				this.isHard = isHard;
+				this.first = first;
+			}
+
+			public object apply(object value)
+			{
+				if (first == null)
+				{
+					return new ConnectedConstraintFactory(connectionType, isHard, (IConstraint) value);
+				}
+				com.draravan.jopt.member.unit.condition.connectedconstraint.ConnectedConstraint cc = new com.draravan.jopt.member.unit.condition.connectedconstraint.ConnectedConstraint(first, (IConstraint) value, connectionType);
+				cc.setIsHard(isHard);
+				return cc;
+			}
+
+			public Function compose(Function before)
+			{
+				return Function.__DefaultMethods.compose(this, before);
+			}
+
+			public Function andThen(Function after)
+			{
+				return Function.__DefaultMethods.andThen(this, after);
+			}
+		}
+
+		private sealed class ResourceConfigIdSelector : Function
+		{
+			public object apply(object value)
+			{
+				return ((com.draravan.jopt.config.types.Resource) value).id();
 			}
 
 			public Function compose(Function before)

@@ -910,6 +910,99 @@ namespace com.draravan.jopt.config.convert.transformation {
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::IKVM.Attributes.SignatureAttribute("(Lcom/draravan/jopt/config/convert/ExportTarget<*>;Lcom/draravan/jopt/config/types/ext/IConfigExtensionManifest<**>;Z)Lcom/draravan/jopt/config/convert/Result<Lcom/draravan/jopt/config/types/OptimizationConfig<*>;>;")]
+        public static global::com.draravan.jopt.config.convert.Result toConfig(ExportTarget et, global::com.draravan.jopt.config.types.ext.IConfigExtensionManifest icem, bool addRoutelessRouteHeader) {
+            et.matchRun(new ConvertOptimization.LogEntitylessConsumer(), new ConvertOptimization.LogOptimizationlessConsumer(), new ConvertOptimization.LoggingConsumerFactory());
+            // One time stamp for the config and its solution.
+            global::java.lang.Long creationTime = global::java.lang.Long.valueOf(global::java.lang.System.currentTimeMillis());
+            // The elements of the optimization (or of the entity), followed by those only the
+            // entity arranger knows, each element once.
+            global::java.util.List arranged = ((global::java.util.List)(global::java.util.Optional.ofNullable(et.match(new ConvertOptimization.ArrangerSelectorFunction(), new ConvertOptimization.EntityArrangerSelector())).map(new ConvertOptimization.ArrangerElementsFlattener()).orElse(global::com.google.common.collect.ImmutableList.of())));
+            global::java.util.List elements = ((global::java.util.List)(global::java.util.stream.Stream.concat(((global::java.util.Collection)(et.match(new ConvertOptimization.AllElementsSelector(), new ConvertOptimization.AllEntityElementsSelector()))).stream(), ((global::java.util.Collection)(arranged)).stream()).distinct().collect(global::java.util.stream.Collectors.toList())));
+            global::java.lang.Class nodeType = ikvm.@internal.ClassLiteral<global::com.draravan.jopt.member.unit.node.INode>.Value;
+            global::java.lang.Class resourceType = ikvm.@internal.ClassLiteral<global::com.draravan.jopt.member.unit.resource.IResource>.Value;
+            global::com.draravan.jopt.config.convert.Result nodes = global::com.draravan.jopt.config.convert.Result.sequence(((global::java.util.Collection)(elements)).stream().filter(new ConvertOptimization.ElementTypeFilter(nodeType)).map(new ConvertOptimization.NodeCastFunction(nodeType)).map(new ConvertOptimization.NodeConverter()));
+            global::com.draravan.jopt.config.convert.Result resources = global::com.draravan.jopt.config.convert.Result.sequence(((global::java.util.Collection)(elements)).stream().filter(new ConvertOptimization.ElementTypeFilter(resourceType)).map(new ConvertOptimization.ResourceCastFunction(resourceType)).map(new ConvertOptimization.ResourceConverter()));
+            // A relation is registered on each of its nodes, so distinct() exports it once.
+            global::com.draravan.jopt.config.convert.Result relations = global::com.draravan.jopt.config.convert.Result.sequence(((global::java.util.Collection)(elements)).stream().filter(new ConvertOptimization.ElementTypeFilter(nodeType)).map(new ConvertOptimization.NodeCastFunction(nodeType)).flatMap(new ConvertOptimization.NodeRelationsFlattener()).distinct().map(new ConvertOptimization.RelationConverter()));
+            // Without an optimization the connector items cached on the elements are taken.
+            global::java.util.Optional connectorConnections = et.matchOptimization(new ConvertOptimization.ConnectorConnectionsResolver(elements, et));
+            global::java.util.List connections = connectorConnections.isPresent() ? ((global::java.util.List)(connectorConnections.get())) : ((global::java.util.List)(((global::java.util.Collection)(elements)).stream().flatMap(new ConvertOptimization.ElementConnectionsSelector()).distinct().collect(global::java.util.stream.Collectors.toList())));
+            global::com.draravan.jopt.config.convert.Result elementConnections = global::com.draravan.jopt.config.convert.Result.sequence(((global::java.util.Collection)(connections)).stream().map(new ConvertOptimization.ElementConnectionConverter()));
+            return global::com.draravan.jopt.config.convert.Result.map(nodes, resources, relations, elementConnections, icem.convertToConfig(et), new ConvertOptimization.RouteListConverterFactory(et, creationTime, et.matchEntity(global::java.util.function.Function.identity()), addRoutelessRouteHeader));
+        }
+        
+        // Assembles the node config from the node, its exported type, qualifications and
+        // constraints.
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static global::com.draravan.jopt.config.types.Node lzk(global::com.draravan.jopt.member.unit.node.INode n, global::com.draravan.jopt.config.types.NodeType nt, global::java.util.List qualifications, global::java.util.List constraints) {
+            global::com.draravan.jopt.member.unit.IOptimizationElement oe = ((global::com.draravan.jopt.member.unit.IOptimizationElement)(n));
+            global::com.draravan.jopt.member.unit.color.INodeColor color = n.getNodeColor();
+            global::java.util.List openingHours = ConvertOptimization.toOpeningHours(((global::java.util.List)(((global::java.util.Collection)(oe.getDutyHours())).stream().map(new ConvertOptimization.DutyToOpeningHoursCaster(ikvm.@internal.ClassLiteral<global::com.draravan.jopt.member.unit.hours.IOpeningHours>.Value)).collect(global::java.util.stream.Collectors.toList()))));
+            // The offered-node and load-dimension blocks are exported only when switched on.
+            return global::com.draravan.jopt.config.types.Node.builder().id(oe.getId()).type(nt).addAllOpeningHours(openingHours).visitDuration(global::java.time.Duration.ofMillis(n.getBaseVisitDurationMillis())).minVisitDuration(global::java.time.Duration.ofMillis(n.getMinVisitDurationMillis())).priority(n.getImportance()).priorityFirst(n.getFirstNodeInRouteImportance()).priorityLast(n.getLastNodeInRouteImportance()).isOpeningHoursIncludesDuration(n.isDutyHoursIncludesVisitDuration()).isWaitOnEarlyArrivalFirstNode(n.isWaitOnEarlyArrivalFirstNode()).nodeColor(global::com.draravan.jopt.config.types.NodeColor.of(color.getNodeColorCode(), color.getNodeColorId(), color.getCountValue())).addAllConstraints(constraints).addAllQualifications(qualifications).addAllLoad(ConvertOptimization.toDoubleList(n.getLoad())).offeredNode((n.isOfferedNode() ? global::java.util.Optional.of(global::com.draravan.jopt.config.types.AbstractOptimizationConfig.AbstractOfferedNode.of(n.getIndividualOfferedNodeMultiplier())) : global::java.util.Optional.empty())).loadDimension((n.isUnloadAll() ? global::java.util.Optional.of(global::com.draravan.jopt.config.types.LoadDimension.of(n.getUnloadAllDimension(), n.getTotalLoadDimension(), true)) : global::java.util.Optional.empty())).lockdownTime(n.getLockdownTime()).nodeDepot(n.getNodeDepot()).locationId(ConvertOptimization.ownLocationId(oe)).constraintAliasId(oe.getConstraintAliasId()).extraInfo(oe.getExtraInfo()).build();
+        }
+        
+        // Assembles the resource config from the resource, its exported type, qualifications and
+        // constraints. Optional settings the resource does not use stay empty.
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static global::com.draravan.jopt.config.types.Resource buildNewRes(global::com.draravan.jopt.member.unit.resource.IResource ir, global::java.util.List qualifications, global::java.util.List constraints, global::com.draravan.jopt.config.types.ResourceType type) {
+            global::com.draravan.jopt.member.unit.IOptimizationElement oe = ((global::com.draravan.jopt.member.unit.IOptimizationElement)(ir));
+            global::com.draravan.jopt.member.unit.resource.IBasicResource br = ((global::com.draravan.jopt.member.unit.resource.IBasicResource)(ir));
+            global::java.util.List workingHours = ConvertOptimization.toWorkingHours(((global::java.util.List)(((global::java.util.Collection)(oe.getDutyHours())).stream().map(new ConvertOptimization.DutyHoursToWorkingHoursCaster(ikvm.@internal.ClassLiteral<global::com.draravan.jopt.member.unit.hours.IWorkingHours>.Value)).collect(global::java.util.stream.Collectors.toList()))));
+            global::com.draravan.jopt.config.types.Resource.Builder b = global::com.draravan.jopt.config.types.Resource.builder().id(oe.getId()).type(type).position(oe.getPosition()).maxTime(br.getMaxWorkingTime()).maxDistance(br.getMaxWorkingDistance()).addAllWorkingHours(workingHours).addAllQualifications(qualifications).addAllConstraints(constraints);
+            b.addAllCapacity(ConvertOptimization.toDoubleList(ir.getCapacity())).addAllInitialLoad(ConvertOptimization.toDoubleList(ir.getInitialLoad())).addAllMinimalDegratedCapacity(ConvertOptimization.toDoubleList(ir.getMinimalDegratedCapacity())).addAllCapacityDegradationPerStop(ConvertOptimization.toDoubleList(ir.getCapacityDegradationPerStop()));
+            b.flexTime(ConvertOptimization.toDuration(br.getFlexTimeMillis())).postFlexTime(ConvertOptimization.toDuration(ir.getMaxFreePostWorkDrivingTerminationTimeMillis())).postFlexTimeOnlyOnOvertime(((global::java.lang.Boolean)(ir.isOnlyApplyFreePostWorkDrivingOnOvertime().orElse(global::java.lang.Boolean.valueOf(false)))).booleanValue()).maxPillarAfterHoursTime(ConvertOptimization.toDuration(ir.getMaxPillarAfterHoursTime()));
+            // -1 stands for no stay-out limit on both counts.
+            if (ir.getMaxTotalStaysOut() >= 0 || ir.getMaxStaysOutInRow() >= 0) {
+                b.stayOutDefinition(global::com.draravan.jopt.config.types.StayOutDefinition.of(ir.getMaxTotalStaysOut(), ir.getMaxStaysOutInRow(), global::java.time.Duration.ofHours(ir.getMinRecoverHours())));
+            }
+            if (ir.isStayOutPolicyReturnTimeActive()) {
+                b.stayOutReturnTime(ir.getStayOutPolicyReturnTime());
+            }
+            if (ir.isStayOutPolicyReturnDistanceActive()) {
+                b.stayOutReturnDistance(ir.getStayOutPolicyReturnDistance());
+            }
+            if (ir.getStayOutCycle().isPresent() && ir.getStayOutCycleStart().isPresent()) {
+                b.stayOutCycleDefinition(global::com.draravan.jopt.config.types.StayOutCycleDefinition.of(((global::java.time.Duration)(ir.getStayOutCycle().get())), ((global::java.time.LocalDate)(ir.getStayOutCycleStart().get()))));
+            }
+            if (br.hasAlternateDestination() && br.getDestinationPosition() != null) {
+                b.alternateDestination(br.getDestinationPosition());
+            }
+            if (ir.getMaxRouteStartReductionTimeMillis().isPresent()) {
+                b.startReductionTimeDefinition(global::com.draravan.jopt.config.types.StartReductionTimeDefinition.of(global::java.time.Duration.ofMillis(((global::java.lang.Long)(ir.getMaxRouteStartReductionTimeMillis().get())).longValue()), ((global::java.lang.Boolean)(ir.isReductionTimeOnlyUsedForDriving().orElse(global::java.lang.Boolean.valueOf(false)))).booleanValue()));
+            }
+            if (ir.getMaxRouteStartReductionTimeMillisPillar().isPresent()) {
+                b.startReductionTimePillarDefinition(global::com.draravan.jopt.config.types.StartReductionTimePillarDefinition.of(global::java.time.Duration.ofMillis(((global::java.lang.Long)(ir.getMaxRouteStartReductionTimeMillisPillar().get())).longValue()), ((global::java.lang.Boolean)(ir.isReductionTimeOnlyUsedForDrivingPillar().orElse(global::java.lang.Boolean.valueOf(false)))).booleanValue()));
+            }
+            if (ir.isReductionTimeIncludedInWorkingTime().isPresent()) {
+                b.startReductionTimeIncludeDefinition(global::com.draravan.jopt.config.types.StartReductionTimeIncludeDefinition.of(((global::java.lang.Boolean)(ir.isReductionTimeIncludedInWorkingTime().get())).booleanValue()));
+            }
+            return b.maxDrivingDistanceFirstNode(ir.getMaxDrivingDistanceFirstNode()).maxDrivingDistanceLastNode(ir.getMaxDrivingDistanceLastNode()).maxDrivingTimeFirstNode(ir.getMaxDrivingTimeFirstNode()).maxDrivingTimeLastNode(ir.getMaxDrivingTimeLastNode()).resourceDepot(ir.getResourceDepot()).averageCO2EmissionFactor(global::java.lang.Double.valueOf(ir.getAverageCO2EmissionFactor())).locationId(ConvertOptimization.ownLocationId(oe)).constraintAliasId(oe.getConstraintAliasId()).extraInfo(oe.getExtraInfo()).build();
+        }
+        
+        // A location id is exported only when set: getLocationId falls back to the element id.
+        private static global::java.util.Optional ownLocationId(global::com.draravan.jopt.member.unit.IOptimizationElement oe) {
+            string locationId = oe.getLocationId();
+            return (locationId == null || global::java.lang.String.instancehelper_equals(locationId, oe.getId())) ? global::java.util.Optional.empty() : global::java.util.Optional.of(locationId);
+        }
+        
+        private static global::java.util.Optional toDuration(global::java.util.Optional millis) {
+            return millis.isPresent() ? global::java.util.Optional.of(global::java.time.Duration.ofMillis(((global::java.lang.Long)(millis.get())).longValue())) : global::java.util.Optional.empty();
+        }
+        
+        // A null array is exported as an empty list.
+        private static global::java.util.List toDoubleList(double[] values) {
+            global::java.util.ArrayList l = new global::java.util.ArrayList();
+            if (values != null) {
+                for (int i = 0; i < values.Length; i++) {
+                    l.add(global::java.lang.Double.valueOf(values[i]));
+                }
+            }
+            return l;
+        }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static global::com.draravan.jopt.config.types.OptimizationOptions toOptimizationOptions(global::com.draravan.jopt.framework.inputplausibility.properties.DefaultPropertyProvider io) {
             return global::com.draravan.jopt.config.types.OptimizationOptions.builder().putAllProperties(ConvertOptimization.toProperties(io)).build();
         }
@@ -931,7 +1024,7 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after) {
-                return global::java.util.function.Consumer.andThen(this, after);
+                return global::java.util.function.Consumer.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -947,7 +1040,7 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after) {
-                return global::java.util.function.Consumer.andThen(this, after);
+                return global::java.util.function.Consumer.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -963,12 +1056,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -984,12 +1077,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1005,12 +1098,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1026,12 +1119,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1047,12 +1140,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1068,12 +1161,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1092,17 +1185,17 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.and(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.negate(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.or(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -1122,12 +1215,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1146,12 +1239,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1167,12 +1260,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1194,12 +1287,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1215,12 +1308,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1236,12 +1329,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1257,12 +1350,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1278,12 +1371,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1299,12 +1392,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1332,12 +1425,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1353,12 +1446,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1374,12 +1467,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1395,12 +1488,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1416,12 +1509,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1440,7 +1533,7 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after) {
-                return global::java.util.function.Consumer.andThen(this, after);
+                return global::java.util.function.Consumer.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1456,7 +1549,7 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.BiFunction andThen(global::java.util.function.Function after) {
-                return global::java.util.function.BiFunction.andThen(this, after);
+                return global::java.util.function.BiFunction.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1483,12 +1576,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1504,12 +1597,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1528,12 +1621,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1552,12 +1645,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1573,12 +1666,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1600,12 +1693,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1621,12 +1714,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1642,12 +1735,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1663,12 +1756,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1684,12 +1777,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1705,12 +1798,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1726,12 +1819,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1747,12 +1840,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1768,12 +1861,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1789,12 +1882,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1816,12 +1909,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1840,12 +1933,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1861,12 +1954,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1882,12 +1975,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1903,12 +1996,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1924,12 +2017,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1945,12 +2038,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1969,12 +2062,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -1990,12 +2083,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -2011,12 +2104,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -2035,12 +2128,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -2059,12 +2152,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -2080,12 +2173,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -2107,12 +2200,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -2128,12 +2221,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -2152,12 +2245,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -2173,12 +2266,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -2194,12 +2287,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -2215,12 +2308,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -2236,12 +2329,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -2259,17 +2352,17 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.and(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.negate(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.or(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -2285,12 +2378,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -2315,12 +2408,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -2336,12 +2429,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -2366,12 +2459,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -2390,12 +2483,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -2426,12 +2519,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -2465,12 +2558,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -2507,12 +2600,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -2552,12 +2645,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -2573,12 +2666,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -2594,12 +2687,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -2615,12 +2708,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -2636,12 +2729,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -2666,12 +2759,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -2693,12 +2786,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -2714,12 +2807,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -2735,12 +2828,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -2756,12 +2849,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -2777,12 +2870,12 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function compose(global::java.util.function.Function before) {
-                return global::java.util.function.Function.compose(this, before);
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Function andThen(global::java.util.function.Function after) {
-                return global::java.util.function.Function.andThen(this, after);
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
         
@@ -2801,17 +2894,17 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Predicate and(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.and(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.and(this, other);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Predicate negate() {
-                return global::java.util.function.Predicate.negate(this);
+                return global::java.util.function.Predicate.__DefaultMethods.negate(this);
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Predicate or(global::java.util.function.Predicate other) {
-                return global::java.util.function.Predicate.or(this, other);
+                return global::java.util.function.Predicate.__DefaultMethods.or(this, other);
             }
         }
         
@@ -2827,7 +2920,7 @@ namespace com.draravan.jopt.config.convert.transformation {
             
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after) {
-                return global::java.util.function.Consumer.andThen(this, after);
+                return global::java.util.function.Consumer.__DefaultMethods.andThen(this, after);
             }
         }
     }

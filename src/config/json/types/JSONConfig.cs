@@ -46,6 +46,12 @@ namespace com.draravan.jopt.config.json.types {
         private OptimizationPersistenceSetting persistenceSettingValue;
 
         [Modifiers(Modifiers.Private | Modifiers.Final)]
+        [Nullable(new object[]{
+            (byte)64, 
+            "Ljavax/annotation/Nullable;"})]
+        private PluginSettings pluginSettingsValue;
+
+        [Modifiers(Modifiers.Private | Modifiers.Final)]
         private Duration timeOutValue;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -599,6 +605,8 @@ namespace com.draravan.jopt.config.json.types {
             private OptimizationKeySetting keySettingValue;
             [Nullable(new object[]{(byte)64, "Ljavax/annotation/Nullable;"})]
             private OptimizationPersistenceSetting persistenceSettingValue;
+            [Nullable(new object[]{(byte)64, "Ljavax/annotation/Nullable;"})]
+            private PluginSettings pluginSettingsValue;
             [Nullable(new object[]{(byte)64, "Ljavax/annotation/Nullable;"})]
             private Duration timeOutValue;
 

@@ -1,7 +1,5 @@
 #pragma warning disable CS0626 // 'native' methods disable compiler optimization and may behave differently
 
-using com.draravan.jopt.config.exception;
-using com.draravan.jopt.config.ifaces;
 using com.fasterxml.jackson.annotation;
 using com.fasterxml.jackson.databind.annotation;
 using com.google.common.@base;
@@ -38,6 +36,9 @@ namespace com.draravan.jopt.config.json.types
         [JsonAutoDetect(fieldVisibility = com.fasterxml.jackson.annotation.JsonAutoDetect.Visibility.NONE)]
         internal sealed partial class Json : AbstractJSONConfig.AbstractPluginSettings
         {
+            [Signature("Ljava/util/List<Lcom/draravan/jopt/config/json/types/PluginSetting;>;")]
+            internal List pluginItems;
+
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal Json()
             {
@@ -76,6 +77,9 @@ namespace com.draravan.jopt.config.json.types
         [SourceFile(@"jopt-core/src/main/java/com/draravan/jopt/config/json/types/PluginSettings.java")]
         public sealed partial class Builder : Object
         {
+            [Signature("Lcom/google/common/collect/ImmutableList$Builder<Lcom/draravan/jopt/config/json/types/PluginSetting;>;")]
+            private ImmutableList.Builder plugins;
+
             [MethodImpl(MethodImplOptions.NoInlining)]
             [ModifiersAttribute(Modifiers.Synthetic)]
             internal Builder(ConstructorMarker constructorMarker) : this()
@@ -119,6 +123,9 @@ namespace com.draravan.jopt.config.json.types
                 return this;
             }
         }
+
+        [Signature("Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/json/types/PluginSetting;>;")]
+        private readonly ImmutableList pluginList;
 
         [Signature("(Lcom/draravan/jopt/config/json/types/PluginSettings;Lcom/google/common/collect/ImmutableList<Lcom/draravan/jopt/config/json/types/PluginSetting;>;)V")]
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -169,7 +176,7 @@ namespace com.draravan.jopt.config.json.types
             "requiredMode",
             new object[] { (byte) 101, "Lio/swagger/v3/oas/annotations/media/Schema$RequiredMode;", "REQUIRED" }
         })]
-        public ImmutableList plugins()
+        public override ImmutableList plugins()
         {
             return pluginList;
         }

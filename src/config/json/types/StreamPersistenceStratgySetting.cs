@@ -12,9 +12,6 @@ namespace com.draravan.jopt.config.json.types
     using global::IKVM.Runtime;
     using global::io.swagger.v3.oas.annotations.media;
     using global::javax.annotation;
-    using global::javax.annotation.concurrent;
-    using global::javax.annotation.meta;
-    using global::javax.validation.constraints;
 
     [NonNestedInnerClass("io.swagger.v3.oas.annotations.media.Schema$RequiredMode")]
     [SourceFile(null)]

@@ -101,6 +101,26 @@ namespace com.draravan.jopt.framework.b.b {
             return java.util.Optional.empty();
         }
         
+        private static bool IsZoneCodeCrossingRelevant(java.util.List elements, com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider provider) {
+            // Crossing is only priced when penalizing is switched on, and only nodes with a
+            // zone-number qualification can cross a zone.
+            if (!provider.getPropertyProviderHelper().isPenlalizeZoneCodeCrossing()) {
+                return false;
+            }
+            
+            return elements.stream().filter(new RestrictionRegistryImpl.InstanceOfPredicate(ikvm.@internal.ClassLiteral<com.draravan.jopt.member.unit.node.INode>.Value)).map(new RestrictionRegistryImpl.NodeClassCast(ikvm.@internal.ClassLiteral<com.draravan.jopt.member.unit.node.INode>.Value)).anyMatch(new RestrictionRegistryImpl.HasZoneNumberQualificationPredicate());
+        }
+        
+        private static bool IsFixCostRelevant(java.util.List elements, com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider provider) {
+            // Relevant when any resource has a positive fix cost. The provider is not read.
+            return elements.stream().filter(new RestrictionRegistryImpl.InstanceOfPredicate(ikvm.@internal.ClassLiteral<com.draravan.jopt.member.unit.resource.IResource>.Value)).map(new RestrictionRegistryImpl.ResourceClassCast(ikvm.@internal.ClassLiteral<com.draravan.jopt.member.unit.resource.IResource>.Value)).anyMatch(new RestrictionRegistryImpl.HasFixCostPredicate());
+        }
+        
+        private static bool IsProductionCostRelevant(java.util.List elements, com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider provider) {
+            // Relevant when any resource has a positive per-hour production cost.
+            return elements.stream().filter(new RestrictionRegistryImpl.InstanceOfPredicate(ikvm.@internal.ClassLiteral<com.draravan.jopt.member.unit.resource.IResource>.Value)).map(new RestrictionRegistryImpl.ResourceClassCast(ikvm.@internal.ClassLiteral<com.draravan.jopt.member.unit.resource.IResource>.Value)).anyMatch(new RestrictionRegistryImpl.HasProductionCostPredicate());
+        }
+        
         private static bool IsEntityCostRelevant(java.util.List elements, com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider provider) {
             // Only nodes are considered. The check is relevant when at least one node has
             // relations.

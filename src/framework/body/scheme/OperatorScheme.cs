@@ -76,7 +76,7 @@ namespace com.draravan.jopt.framework.body.scheme
 			repeatedElementSwap.setProbabilityScore(5);
 			// Unlike the annealing list, the hybrids are added directly, and the scored repeated
 			// wrappers are built but left out of the list.
-			return ImmutableList.of(loadBalanceHybrid, elementSwapHybrid, new ElementSwap(h), new ElementRelocation(h), new ElementRelocateOperator(h), new ClusterExchangeOperator(h), new RouteLoadBalanceOperator(h), new SegmentExchange(h), new StayOutMutator(h), new RouteShuffle(h), new RouteTransferOperator(h), new ExchangeOperator(h), new IOperator[] { new SegmentReversal(h), new RouteSwapOperator(h), new RouteMutation(h), new PillarRelocationOperator(h), new InducedIdleOperator(h), new SegmentReversalOperator(h), new RouteCrossover(h) });
+			return ImmutableList.of(loadBalanceHybrid, elementSwapHybrid, new ElementSwap(h), new ElementRelocation(h), new ElementRelocateOperator(h), new ClusterExchangeOperator(h), new RouteLoadBalanceOperator(h), new SegmentExchange(h), new StayOutMutator(h), new RouteShuffle(h), new RouteTransferOperator(h), new ExchangeOperator(h), new IOperator[] { new SegmentReversal(h), new com.draravan.jopt.revision.@operator.c.b.RouteSwapOperator(h), new RouteMutation(h), new PillarRelocationOperator(h), new InducedIdleOperator(h), new SegmentReversalOperator(h), new RouteCrossover(h) });
 		}
 
 		public OperatorScheme(IOptimization io, bool adjustOperatorProbabilities, OperatorProbabilityTunerPropertyItem tunerProperties)

@@ -160,7 +160,7 @@ namespace com.draravan.jopt.framework.body.scheme
 			setCostAssessor(new com.draravan.jopt.assessment.costassessor.EntityCostAssessor(ipp, inec, inu, Optional.empty(), assessorNodeRestrictions, assessorRouteRestrictions, assessorMultiRouteRestrictions, assessorJobRestrictions));
 			// Hands the optimization to the assessor's helper before anything else uses the
 			// assessor.
-			getCostAssessor().getEntityCostAssessorHelper().a(getOptimization());
+			getCostAssessor().getEntityCostAssessorHelper().SetOptimization(getOptimization());
 			com.draravan.jopt.member.unit.filter.auto.AutoFilterStep.Noop();
 			setAutoFilter(new com.draravan.jopt.member.unit.filter.auto.AutoFilterStep(getCostAssessor(), getOptimization()));
 		}

@@ -1,5 +1,5 @@
 namespace com.draravan.jopt.framework.firstentitycreation.reassign {
-public class ReassignPointFinder : java.lang.Object {
+public partial class ReassignPointFinder : java.lang.Object {
 private com.draravan.jopt.member.unit.hours.IDutyHourCorrelator GetDutyHourCorrelator()
 {
  return dutyHourCorrelator;

@@ -90,6 +90,10 @@ namespace com.draravan.jopt.member.bucket.route
 
 		void removeRoutePillars(java.util.List @l);
 
+		void setRouteStartTime(long @l);
+
+		void setRouteStopTime(long @l);
+
 		void setCurrentVisitingResourceWorkingHoursIndex(int @i);
 
 		/// <summary>

@@ -724,6 +724,33 @@ namespace com.draravan.jopt.member.bucket.route
 			return Math.round(minutes * factor) / factor;
 		}
 
+		public virtual bool removeAllFromOptimizableElements(List iOptimizationElements)
+		{
+			return optimizableElements.removeAll((Collection)iOptimizationElements);
+		}
+
+		/// <summary>
+		/// Also removes the subsequent slave nodes of the given nodes, wherever they stand in the
+		/// route.
+		/// </summary>
+		public virtual bool removeAllFromOptimizableElementsInlcudingSubsequentNodes(List iOptimizationElements)
+		{
+			ArrayList toRemove = new ArrayList((Collection)iOptimizationElements);
+			for (Iterator iterator = iOptimizationElements.iterator(); iterator.hasNext();)
+			{
+				if (iterator.next() is INode node)
+				{
+					toRemove.addAll((Collection)node.getSubsequentSlaveNodes());
+				}
+			}
+			return optimizableElements.removeAll(toRemove);
+		}
+
+		public virtual void removeRoutePillars(List pillarNodes)
+		{
+			routePillars.removeAll((Collection)pillarNodes);
+		}
+
 		public virtual IPillarNode removeRoutePillar(IPillarNode pillarNode)
 		{
 			if (routePillars.remove(pillarNode))

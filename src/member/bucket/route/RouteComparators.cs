@@ -413,7 +413,7 @@ namespace com.draravan.jopt.member.bucket.route.controller.JointVisit
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual double ComputePenalty(global::com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider provider)
+		public virtual double Score(global::com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider provider)
 		{
 			// The score is scaled by 10 and the configured bonus factor, then negated, e.g. score
 			// 9 with factor 0.5 gives -45.
@@ -422,7 +422,7 @@ namespace com.draravan.jopt.member.bucket.route.controller.JointVisit
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual void RecordVisit(ILogicEntityRoute route, global::com.draravan.jopt.member.unit.node.INode node, global::com.draravan.jopt.assessment.costassessor.EvaluatedNodeDataHolder holder, global::com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider provider)
+		public virtual void Evaluate(ILogicEntityRoute route, global::com.draravan.jopt.member.unit.node.INode node, global::com.draravan.jopt.assessment.costassessor.EvaluatedNodeDataHolder holder, global::com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider provider)
 		{
 			// A zero bonus factor turns tracking off, so no groups or score are kept.
 			if (provider.getPropertyProviderHelper().getJointVisitDurationRouteTimeBonusFactor() == 0f)
@@ -494,6 +494,14 @@ namespace com.draravan.jopt.member.bucket.route.controller.JointVisit
 			{
 				this.AddToPenalty(((global::java.lang.Integer)VisitCounts.get(VisitCounts.size() - 1)).intValue());
 			}
+		}
+
+		/// <summary>
+		/// Walking on in the same direction keeps the groups collected so far.
+		/// </summary>
+		public virtual global::com.draravan.jopt.member.bucket.route.controller.JointVisit.IRouteNodeEvaluator Forward()
+		{
+			return this;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

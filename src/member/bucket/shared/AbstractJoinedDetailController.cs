@@ -15,7 +15,7 @@ namespace com.draravan.jopt.member.bucket.shared {
     [global::IKVM.Attributes.Implements(new string[] {
         "com.draravan.jopt.member.bucket.shared.IJoinedDetailController"})]
     [Serializable()]
-    public abstract class AbstractJoinedDetailController : Object, IJoinedDetailController, 
+    public abstract class AbstractJoinedDetailController : java.lang.Object, IJoinedDetailController, 
             global::java.io.Serializable.__Interface, global::java.lang.Cloneable.__Interface, ISerializable {
         
         // Changing this value breaks the deserialization of instances that were serialized

@@ -138,22 +138,22 @@ namespace com.draravan.jopt.member.unit.EdgeConnections
 			return matrix[fromId][toId];
 		}
 
-		public virtual INodeEdgeConnector a() => connector;
+		public virtual INodeEdgeConnector GetConnector() => connector;
 
-		public virtual void a(double[][] darr)
+		public virtual void SetPrimaryMatrix(double[][] darr)
 		{
 			distanceMatrix = darr;
 		}
 
-		public virtual bool b() => distanceMatrix != null;
+		public virtual bool IsInitialized() => distanceMatrix != null;
 
-		public virtual void b(double[][] darr)
+		public virtual void SetSecondaryMatrix(double[][] darr)
 		{
 			timeMatrix = darr;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual void a(IEntityArranger iea) {
+		public virtual void SetEntityArranger(IEntityArranger iea) {
 			// Resources, nodes and pillars are merged into one list so links run between every
 			// pair across all three groups.
 			java.util.ArrayList resources = new java.util.ArrayList((java.util.Collection)iea.getResourcesSet());
@@ -167,7 +167,7 @@ namespace com.draravan.jopt.member.unit.EdgeConnections
       }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual void a(IEntity ie)
+		public virtual void SetEntity(IEntity ie)
 		{
 			int hasDistanceMatrix = 0;
 			if (distanceMatrix != null)

@@ -61,7 +61,7 @@ namespace com.draravan.jopt.member.unit.hours
 		}
 
 		[System.Obsolete]
-		protected internal AbstractDutyHours(LocalDateTime begin, LocalDateTime end) : this(begin.atZone(ZoneId.systemDefault()), end.atZone(ZoneId.systemDefault()))
+		protected internal AbstractDutyHours(LocalDateTime begin, LocalDateTime end) : this(ZonedDateTime.ofLocal(begin, ZoneId.systemDefault(), null), ZonedDateTime.ofLocal(end, ZoneId.systemDefault(), null))
 		{
 		}
 

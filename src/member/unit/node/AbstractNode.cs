@@ -1227,6 +1227,17 @@ namespace com.draravan.jopt.member.unit.node
 			}
 		}
 
+		// Removes every hard resource constraint; soft ones stay. The resource ids of the removed
+		// constraints are recorded before they are dropped.
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public virtual void detachResourceConstraints()
+		{
+			List list = (List)((Collection)getConstraints()).stream().filter((Predicate)(object)new ResourceConstraintFilter()).filter((Predicate)(object)new HardConstraintFilter()).map((Function)(object)new ResourceConstraintCaster())
+				.collect(Collectors.toList());
+			invokeDetachedResourceConstraints(list);
+			getConstraints().removeAll((Collection)list);
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void detachResourceConstraints(string str)
 		{

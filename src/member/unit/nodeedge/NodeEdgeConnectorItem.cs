@@ -7,7 +7,6 @@ using com.draravan.jopt.member.unit.resource;
 using IKVM.Attributes;
 using IKVM.Runtime;
 using ikvm.@internal;
-using ikvm.lang;
 using java.io;
 using java.lang;
 using java.time;

@@ -237,7 +237,7 @@ namespace com.draravan.jopt.member.unit.resource
         }
 
         // This routes .NET IComparable through the same id ordering.
-        int System.IComparable.CompareTo(object obj)
+        int global::System.IComparable.CompareTo(object obj)
         {
             return this.compareTo(obj);
         }
@@ -531,6 +531,43 @@ namespace com.draravan.jopt.member.unit.resource
         {
             // The live map is returned, so callers' changes affect this resource directly.
             return this.qualifications;
+        }
+
+        // Qualifications are keyed by class. A type or expertise qualification is merged into the
+        // one already held (types not yet listed are added); the first one of its class is taken
+        // over as an own copy, so later changes to the argument do not reach this resource.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual void addQualification(IQualification iq)
+        {
+            if (iq == null)
+                return;
+            Class key = global::java.lang.Object.instancehelper_getClass(iq);
+            object existing = this.qualifications.get((object)key);
+            if (iq is TypeQualification typeQualification)
+            {
+                if (existing == null)
+                {
+                    TypeQualification own = new TypeQualification();
+                    ((Iterable)typeQualification.getTypes()).forEach(new AbstractBasicCapacityResource.AddTypeConsumer(own));
+                    this.qualifications.put((object)key, (object)own);
+                }
+                else
+                    ((Iterable)typeQualification.getTypes()).forEach(new AbstractBasicCapacityResource.AddTypeIfAbsentConsumer((TypeQualification)existing));
+                return;
+            }
+            if (iq is TypeWithExpertiseQualification expertiseQualification)
+            {
+                if (existing == null)
+                {
+                    TypeWithExpertiseQualification own = new TypeWithExpertiseQualification();
+                    ((Iterable)expertiseQualification.getTypes()).forEach(new AbstractBasicCapacityResource.AddExpertiseConsumer(own));
+                    this.qualifications.put((object)key, (object)own);
+                }
+                else
+                    ((Iterable)expertiseQualification.getTypes()).forEach(new AbstractBasicCapacityResource.AddExpertiseIfAbsentConsumer((TypeWithExpertiseQualification)existing));
+                return;
+            }
+            this.qualifications.put((object)key, (object)iq);
         }
 
         [Obsolete]

@@ -598,6 +598,20 @@ internal bool hasPendingChange = false;
 			return !object.ReferenceEquals(k.getRoute(i), j);
 		}
 
+/// <summary>
+/// True when route m, other than master route i, holds any of the elements j, k or l that the slave
+/// route had and the master lacks, whichever list of m holds them.
+/// </summary>
+[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Synthetic)] private static bool NeedsRedistribution(com.draravan.jopt.member.bucket.route.ILogicEntityRoute i, java.util.List j, java.util.List k, java.util.List l, com.draravan.jopt.member.bucket.route.ILogicEntityRoute m) {
+			if (object.ReferenceEquals(i, m)) {
+				return false;
+			}
+			java.util.HashSet n = new java.util.HashSet((java.util.Collection) m.getRouteOptimizableElements());
+			n.addAll((java.util.Collection) m.getRouteNoneOptimizableElements());
+			n.addAll((java.util.Collection) m.getRoutePillars());
+			return !java.util.Collections.disjoint(n, j) || !java.util.Collections.disjoint(n, k) || !java.util.Collections.disjoint(n, l);
+		}
+
 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)][global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Synthetic)] private static bool HasMissingElements(com.draravan.jopt.member.bucket.entity.IEntity i, com.draravan.jopt.member.bucket.entity.IEntity j) {
 			java.util.List k = com.draravan.jopt.util.EntityRouting.EntityRouteUtil.ElementsOnlyInFirst(i, j);
 			return (!k.isEmpty());

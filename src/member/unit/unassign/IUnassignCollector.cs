@@ -9,6 +9,6 @@ namespace com.draravan.jopt.member.unit.unassign
 	public interface IUnassignCollector
 	{
 		[global::IKVM.Attributes.SignatureAttribute("(Ljava/util/Collection<Lcom/draravan/jopt/member/unit/node/INode;>;)\u0056")]
-		new void Collect(global::java.util.Collection nodes);
+		new void addInvalidNodes(global::java.util.Collection nodes);
 	}
 }

@@ -29,7 +29,7 @@ namespace com.draravan.jopt.member.unit.unassign
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
 		[global::IKVM.Attributes.Signature("(Ljava/util/Collection<Lcom/draravan/jopt/member/unit/node/INode;>;)V")]
-		public virtual void AddNodes(Collection c)
+		public virtual void addInvalidNodes(Collection c)
 		{
 			nodesToUnassign.addAll(c);
 		}

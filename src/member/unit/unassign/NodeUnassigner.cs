@@ -418,6 +418,23 @@ namespace com.draravan.jopt.member.unit.unassign {
                 global::java.util.stream.Collectors.toList());
         }
 
+        /// <summary>
+        /// The nodes connected by relations to any of the given elements, transitively, without the
+        /// given elements themselves. Elements that are not nodes are skipped.
+        /// </summary>
+        [Signature(
+            "(Ljava/util/List<Lcom/draravan/jopt/member/unit/IOptimizationElement;>;Z)Ljava/util/List<Lcom/draravan/jopt/member/unit/node/INode;>;")]
+        public static global::java.util.List extractConnectedNodes(global::java.util.List l, bool b) {
+            global::java.lang.Class nodeType = global::ikvm.@internal.ClassLiteral<com.draravan.jopt.member.unit.node.INode>.Value;
+            return (global::java.util.List)((global::java.util.Collection)l).stream().filter(
+                    (global::java.util.function.Predicate)new InstanceOfPredicate(nodeType)).map(
+                    (global::java.util.function.Function)new CastToNodeFunction(nodeType)).map(
+                    (global::java.util.function.Function)new ConnectedNodesFunction(b)).flatMap(
+                    (global::java.util.function.Function)new SetToStreamFunction()).filter(
+                    (global::java.util.function.Predicate)new NotInListPredicate(l)).distinct().collect(
+                    global::java.util.stream.Collectors.toList());
+        }
+
         [Signature(
             "(Lcom/draravan/jopt/member/unit/node/INode;Ljava/util/Set<Lcom/draravan/jopt/member/unit/node/INode;>;Z)Ljava/util/Set<Lcom/draravan/jopt/member/unit/node/INode;>;")]
         public static global::java.util.Set extractConnectedNodes(

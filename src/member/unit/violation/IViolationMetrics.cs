@@ -55,7 +55,7 @@ namespace com.draravan.jopt.member.unit.violation
 		/// </summary>
 		new bool IsFlagged();
 
-		new int CountA();
+		new int NumViolations();
 
 		new int CountB();
 

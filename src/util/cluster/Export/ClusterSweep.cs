@@ -12,7 +12,7 @@ namespace com.draravan.jopt.util.cluster.Export
     /// Demo that clusters elements using long-valued duty costs over a precomputed ascending list
     /// of radii.
     /// </summary>
-    public class ClusterSweep : @object
+    public class ClusterSweep : java.lang.Object
     {
         private const int MinimumPoints = 1;
 

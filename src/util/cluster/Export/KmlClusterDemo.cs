@@ -15,7 +15,7 @@ namespace com.draravan.jopt.util.cluster.Export
     /// Demo that clusters elements by distance in metres, widening the radius by a fixed step until
     /// no noise remains or the loop limit is reached.
     /// </summary>
-    public class KmlClusterDemo : @object
+    public class KmlClusterDemo : java.lang.Object
     {
         private const int MINIMUM_POINTS = 1;
 

@@ -26,8 +26,8 @@ namespace com.draravan.jopt.util.cluster.Metrics
         /// </summary>
         private static java.lang.Long ComputeDutyCost(com.draravan.jopt.util.cluster.Clusters.ICluster k, com.draravan.jopt.util.cluster.Clusters.ICluster l)
         {
-            java.util.List firstHours = ((com.draravan.jopt.member.unit.IOptimizationElement)k.b()).getDutyHours();
-            java.util.List secondHours = ((com.draravan.jopt.member.unit.IOptimizationElement)l.b()).getDutyHours();
+            java.util.List firstHours = ((com.draravan.jopt.member.unit.IOptimizationElement)k.GetElement()).getDutyHours();
+            java.util.List secondHours = ((com.draravan.jopt.member.unit.IOptimizationElement)l.GetElement()).getDutyHours();
             com.draravan.jopt.member.unit.hours.IDutyHours firstStart = (com.draravan.jopt.member.unit.hours.IDutyHours)firstHours.get(0);
             com.draravan.jopt.member.unit.hours.IDutyHours firstEnd = (com.draravan.jopt.member.unit.hours.IDutyHours)firstHours.get(firstHours.size() - 1);
             com.draravan.jopt.member.unit.hours.IDutyHours secondEnd = (com.draravan.jopt.member.unit.hours.IDutyHours)secondHours.get(secondHours.size() - 1);
@@ -108,7 +108,7 @@ namespace com.draravan.jopt.util.cluster.Metrics
         {
             // Flat-earth distance between the representative elements of both clusters, given as
             // longitude and then latitude for each.
-            double num = (double)com.draravan.jopt.member.unit.nodeedge.NodeEdgeConnector.distancePlacePlaceFlatEarth(((com.draravan.jopt.member.unit.IOptimizationElement)k.b()).getLongitude(), ((com.draravan.jopt.member.unit.IOptimizationElement)k.b()).getLatitude(), ((com.draravan.jopt.member.unit.IOptimizationElement)l.b()).getLongitude(), ((com.draravan.jopt.member.unit.IOptimizationElement)l.b()).getLatitude());
+            double num = (double)com.draravan.jopt.member.unit.nodeedge.NodeEdgeConnector.distancePlacePlaceFlatEarth(((com.draravan.jopt.member.unit.IOptimizationElement)k.GetElement()).getLongitude(), ((com.draravan.jopt.member.unit.IOptimizationElement)k.GetElement()).getLatitude(), ((com.draravan.jopt.member.unit.IOptimizationElement)l.GetElement()).getLongitude(), ((com.draravan.jopt.member.unit.IOptimizationElement)l.GetElement()).getLatitude());
             return tec.units.ri.quantity.Quantities.getQuantity((java.lang.Number)java.lang.Double.valueOf(num), tec.units.ri.unit.Units.METRE);
         }
 
@@ -123,6 +123,21 @@ namespace com.draravan.jopt.util.cluster.Metrics
 
         private ClusterMetrics()
         {
+        }
+
+        static ClusterMetrics()
+        {
+            distancePairOrder = new DistancePairComparer();
+            longPairOrder = new LongPairComparer();
+            elementDistanceCost = new DistanceFunction();
+            // The typed views of the flat-earth distance all check for a Quantity result.
+            elementDistance = new DistanceFunctionAdapter(elementDistanceCost);
+            nodeDistance = new DistanceFunctionAdapter(elementDistanceCost);
+            resourceDistance = new DistanceFunctionAdapter(elementDistanceCost);
+            distanceLessOrEqual = new DistanceLessOrEqualPredicate();
+            longLessOrEqual = new LongLessOrEqualPredicate();
+            elementDutyCost = new DutyCostFunction();
+            dutyCost = new LongFunctionAdapter(elementDutyCost);
         }
 
         public static java.util.Comparator DistancePairOrder

@@ -16,8 +16,8 @@ namespace com.draravan.jopt.util.cluster.Metrics
             // Distance comes first so the penalty is added onto it; the result stays a quantity in
             // the distance unit.
             javax.measure.Quantity distance = (javax.measure.Quantity)com.draravan.jopt.util.cluster.Metrics.ClusterMetrics.elementDistanceCost.apply(d, e);
-            com.draravan.jopt.member.unit.IOptimizationElement first = (com.draravan.jopt.member.unit.IOptimizationElement)d.b();
-            com.draravan.jopt.member.unit.IOptimizationElement second = (com.draravan.jopt.member.unit.IOptimizationElement)e.b();
+            com.draravan.jopt.member.unit.IOptimizationElement first = (com.draravan.jopt.member.unit.IOptimizationElement)d.GetElement();
+            com.draravan.jopt.member.unit.IOptimizationElement second = (com.draravan.jopt.member.unit.IOptimizationElement)e.GetElement();
             // Each group's duty hours are merged into one window before the overlap check, so gaps
             // inside a group's hours do not count as non-overlap.
             com.draravan.jopt.member.unit.hours.TimeWindow window = com.draravan.jopt.util.EntityRouting2.EntityRouteHelper.MergeTimeWindows(first.getDutyHours());
@@ -30,6 +30,12 @@ namespace com.draravan.jopt.util.cluster.Metrics
 
         public PenaltyFunctions()
         {
+        }
+
+        static PenaltyFunctions()
+        {
+            overlapPenalty = new OverlapPenaltyFunction();
+            dutyPenalty = new DutyPenaltyFunctionAdapter(overlapPenalty);
         }
 
         public static java.util.function.BiFunction PenaltyFunction

@@ -7,7 +7,7 @@ namespace com.draravan.jopt.util.cluster.clustering
     /// Base for clustering algorithms that take their distance and neighbour tests from one shared
     /// pair relation.
     /// </summary>
-    public abstract class ClusterAlgorithm : @object
+    public abstract class ClusterAlgorithm : java.lang.Object
     {
         private PairRelation relation;
 

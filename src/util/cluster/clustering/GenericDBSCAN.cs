@@ -4,6 +4,7 @@ using com.draravan.jopt.util.cluster.Metrics;
 using org.apache.commons.lang3.tuple;
 using org.apache.commons.math3.exception;
 using org.apache.commons.math3.util;
+using Pair = org.apache.commons.lang3.tuple.Pair;
 
 namespace com.draravan.jopt.util.cluster.clustering
 {

@@ -9,7 +9,7 @@ namespace com.draravan.jopt.util.cluster.clustering
     /// Runs density-based clustering once per radius in a fixed list, feeding each round's clusters
     /// and noise into the next so elements left as noise can join clusters at larger radii.
     /// </summary>
-    public class IterativeClusterer : @object
+    public class IterativeClusterer : java.lang.Object
     {
         private int minimumPoints;
 

@@ -180,6 +180,29 @@ public partial class EntityModifier : object
 	}
 
 	/// <summary>
+	/// A visit put in front of an element on a route must be scheduled directly before it. The
+	/// copy is assessed with details; when the two are adjacent in arrival order it is returned as
+	/// is, otherwise adjustOffset corrects it (or gives empty).
+	/// </summary>
+	private static Optional getOffsetCorrectedEntity(IEntity entity, IEntityCostAssessor entityCostAssessor, ILogicEntityRoute route, int routeIndex, IOptimizationElement moved, Optional afterElement)
+	{
+		ArrayList sourceElements = new ArrayList();
+		sourceElements.add(moved);
+		afterElement.ifPresent(new ElementListCollector(sourceElements));
+		List detailPairs = getAbsoluteInterDetailIndices(entityCostAssessor, entity, route, sourceElements);
+		if (MOVELEMENT_IS_BEFORE_TESTER.test(detailPairs))
+		{
+			return Optional.of(entity);
+		}
+		if (detailPairs.size() != 2)
+		{
+			errorlogger.debug("Route " + routeIndex + " has no detail for the moved or the after element.");
+			return Optional.empty();
+		}
+		return adjustOffset(entity, route, (Pair)detailPairs.get(0), (Pair)detailPairs.get(1));
+	}
+
+	/// <summary>
 	/// Swaps two optimizable visits, which may sit on the same route or on different routes, and
 	/// keeps each one's index.
 	/// </summary>

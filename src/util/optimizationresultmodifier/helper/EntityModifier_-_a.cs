@@ -17,6 +17,23 @@ public partial class EntityModifier
 		IQuadFunction AndThen(Function p0);
 
 		/// <summary>
+		/// Applies the function, then hands its result to nextFunction.
+		/// </summary>
+		internal static object ApplyComposed(IQuadFunction function, Function nextFunction, object first, object second, object third, object fourth)
+		{
+			return nextFunction.apply(function.apply(first, second, third, fourth));
+		}
+
+		/// <summary>
+		/// Backs AndThen: a null follow-up function is rejected at once, as in java.util.function.
+		/// </summary>
+		internal static IQuadFunction Compose(IQuadFunction function, Function after)
+		{
+			java.util.Objects.requireNonNull(after);
+			return new ComposedQuadFunction(function, after);
+		}
+
+		/// <summary>
 		/// Chains the inner four-argument function with a one-argument function. Further AndThen
 		/// calls keep wrapping it.
 		/// </summary>

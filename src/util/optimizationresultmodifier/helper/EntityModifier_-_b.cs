@@ -17,6 +17,23 @@ public partial class EntityModifier
 		IPentaFunction AndThen(Function p0);
 
 		/// <summary>
+		/// Applies the function, then hands its result to nextFunction.
+		/// </summary>
+		internal static object ApplyComposed(IPentaFunction function, Function nextFunction, object first, object second, object third, object fourth, object fifth)
+		{
+			return nextFunction.apply(function.apply(first, second, third, fourth, fifth));
+		}
+
+		/// <summary>
+		/// Backs AndThen: a null follow-up function is rejected at once, as in java.util.function.
+		/// </summary>
+		internal static IPentaFunction Compose(IPentaFunction function, Function after)
+		{
+			java.util.Objects.requireNonNull(after);
+			return new ComposedPentaFunction(function, after);
+		}
+
+		/// <summary>
 		/// Chains the inner five-argument function with a one-argument function. Application goes
 		/// through ApplyComposed with all five arguments.
 		/// </summary>

@@ -17,6 +17,23 @@ public partial class EntityModifier
 		ITriFunction AndThen(Function p0);
 
 		/// <summary>
+		/// Applies the function, then hands its result to nextFunction.
+		/// </summary>
+		internal static object ApplyComposed(ITriFunction function, Function nextFunction, object first, object second, object third)
+		{
+			return nextFunction.apply(function.apply(first, second, third));
+		}
+
+		/// <summary>
+		/// Backs AndThen: a null follow-up function is rejected at once, as in java.util.function.
+		/// </summary>
+		internal static ITriFunction Compose(ITriFunction function, Function after)
+		{
+			java.util.Objects.requireNonNull(after);
+			return new ComposedTriFunction(function, after);
+		}
+
+		/// <summary>
 		/// Holds the inner function and the next one, and delegates application to ApplyComposed.
 		/// </summary>
 		internal sealed class ComposedTriFunction : ITriFunction

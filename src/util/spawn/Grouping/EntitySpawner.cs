@@ -85,7 +85,7 @@ public abstract class EntitySpawner : java.lang.Object
 	{
 		var logicEntityRoute = new com.draravan.jopt.member.bucket.route.LogicEntityRoute();
 		logicEntityRoute.setRouteId(routeId);
-		logicEntityRoute.setIsUnassessed(isUnassessed: true);
+		logicEntityRoute.setIsUnassessed(true);
 		logicEntityRoute.setCurrentVisitingResource(resource, dutyHourIndex);
 		logicEntityRoute.setRouteStart(resource);
 		logicEntityRoute.setRouteTermination(resource);
@@ -108,7 +108,7 @@ public abstract class EntitySpawner : java.lang.Object
 	{
 		var logicEntityRoute = new com.draravan.jopt.member.bucket.route.LogicEntityRoute();
 		logicEntityRoute.setRouteId(routeIdBase + dutyHourIndex);
-		logicEntityRoute.setIsUnassessed(isUnassessed: true);
+		logicEntityRoute.setIsUnassessed(true);
 		logicEntityRoute.setCurrentVisitingResource(resource, dutyHourIndex);
 		logicEntityRoute.setRouteStart(resource);
 		logicEntityRoute.setRouteTermination(resource);
@@ -139,7 +139,7 @@ public abstract class EntitySpawner : java.lang.Object
 	{
 		var logicEntityRoute = new com.draravan.jopt.member.bucket.route.LogicEntityRoute();
 		logicEntityRoute.setRouteId(routeIdBase + dutyHourIndex);
-		logicEntityRoute.setIsUnassessed(isUnassessed: true);
+		logicEntityRoute.setIsUnassessed(true);
 		logicEntityRoute.setCurrentVisitingResource(resource, dutyHourIndex);
 		logicEntityRoute.setRouteStart(resource);
 		logicEntityRoute.setRouteTermination(resource);
@@ -168,7 +168,7 @@ public abstract class EntitySpawner : java.lang.Object
 		{
 			optimization.setNodeConnector(
 				new com.draravan.jopt.member.unit.nodeedge.NodeEdgeConnector(
-					new com.draravan.jopt.member.unit.nodeedge.backupconnector.DefaultFlatEarthAverageSpeedBackupElementConnector(isUndirected: true)
+					new com.draravan.jopt.member.unit.nodeedge.backupconnector.DefaultFlatEarthAverageSpeedBackupElementConnector(true)
 				)
 			);
 		}
@@ -222,7 +222,7 @@ public abstract class EntitySpawner : java.lang.Object
 	)
 	{
 		var logicEntityRoute = new com.draravan.jopt.member.bucket.route.LogicEntityRoute();
-		logicEntityRoute.setIsUnassessed(isUnassessed: true);
+		logicEntityRoute.setIsUnassessed(true);
 		logicEntityRoute.setCurrentVisitingResource(resource, dutyHourIndex);
 		logicEntityRoute.setRouteStart(resource);
 		logicEntityRoute.setRouteTermination(resource);
@@ -435,7 +435,7 @@ public abstract class EntitySpawner : java.lang.Object
 	)
 	{
 		var logicEntityRoute = new com.draravan.jopt.member.bucket.route.LogicEntityRoute();
-		logicEntityRoute.setIsUnassessed(isUnassessed: true);
+		logicEntityRoute.setIsUnassessed(true);
 		logicEntityRoute.setCurrentVisitingResource(res, dutyHourIndex);
 		logicEntityRoute.setRouteStart(res);
 		logicEntityRoute.setRouteTermination(res);
@@ -794,7 +794,6 @@ public abstract class EntitySpawner : java.lang.Object
 			return java.util.function.Consumer.__DefaultMethods.andThen(this, _val);
 		}
 
-		[SpecialName]
 		internal PairCollector(EntitySpawner spawner, java.util.List entities)
 		{
 			this.spawner = spawner;
@@ -827,7 +826,6 @@ public abstract class EntitySpawner : java.lang.Object
 			return java.util.function.Function.__DefaultMethods.andThen(this, _val);
 		}
 
-		[SpecialName]
 		internal OptimizationMapper(EntitySpawner spawner, com.draravan.jopt.util.spawn.enums.IOptimizationType optimizationType, com.draravan.jopt.util.spawn.enums.ISchemeType schemeType, com.draravan.jopt.assessment.costassessor.IEntityCostAssessor costAssessor)
 		{
 			this.spawner = spawner;
@@ -855,7 +853,6 @@ public abstract class EntitySpawner : java.lang.Object
 			return java.util.function.Consumer.__DefaultMethods.andThen(this, _val);
 		}
 
-		[SpecialName]
 		internal ElementAdder(com.draravan.jopt.framework.body.Optimization optimization)
 		{
 			this.optimization = optimization;
@@ -881,7 +878,6 @@ public abstract class EntitySpawner : java.lang.Object
 			return java.util.function.IntConsumer.__DefaultMethods.andThen(this, _val);
 		}
 
-		[SpecialName]
 		internal ChunkRouteBuilder(java.util.List resources, java.util.concurrent.ConcurrentLinkedQueue queue, int chunkSize, com.draravan.jopt.member.bucket.entity.IEntity entity)
 		{
 			this.resources = resources;
@@ -913,7 +909,6 @@ public abstract class EntitySpawner : java.lang.Object
 			return java.util.function.IntConsumer.__DefaultMethods.andThen(this, _val);
 		}
 
-		[SpecialName]
 		internal RouteQueueFiller(com.draravan.jopt.member.bucket.route.ILogicEntityRoute route, java.util.concurrent.ConcurrentLinkedQueue queue)
 		{
 			this.route = route;
@@ -937,7 +932,6 @@ public abstract class EntitySpawner : java.lang.Object
 			return java.util.function.IntConsumer.__DefaultMethods.andThen(this, _val);
 		}
 
-		[SpecialName]
 		internal EntityRouteBuilder(java.util.List resources, java.util.concurrent.ConcurrentLinkedQueue queue, int chunkSize, com.draravan.jopt.member.bucket.entity.IEntity entity)
 		{
 			this.resources = resources;
@@ -965,7 +959,6 @@ public abstract class EntitySpawner : java.lang.Object
 			return java.util.function.IntConsumer.__DefaultMethods.andThen(this, _val);
 		}
 
-		[SpecialName]
 		internal RouteElementFiller(com.draravan.jopt.member.bucket.route.ILogicEntityRoute route, java.util.concurrent.ConcurrentLinkedQueue queue)
 		{
 			this.route = route;
@@ -992,7 +985,6 @@ public abstract class EntitySpawner : java.lang.Object
 			return java.util.function.Consumer.__DefaultMethods.andThen(this, _val);
 		}
 
-		[SpecialName]
 		internal ResourceDistributor(java.util.concurrent.atomic.AtomicInteger counter, int elementsPerResource, java.util.concurrent.ConcurrentLinkedQueue queue, com.draravan.jopt.member.bucket.entity.IEntity entity)
 		{
 			this.counter = counter;
@@ -1030,7 +1022,6 @@ public abstract class EntitySpawner : java.lang.Object
 			return java.util.function.Function.__DefaultMethods.andThen(this, _val);
 		}
 
-		[SpecialName]
 		internal GroupKeyMapper(java.util.concurrent.atomic.AtomicInteger counter, int groupCount)
 		{
 			this.counter = counter;
@@ -1054,7 +1045,6 @@ public abstract class EntitySpawner : java.lang.Object
 			return java.util.function.IntConsumer.__DefaultMethods.andThen(this, _val);
 		}
 
-		[SpecialName]
 		internal GroupRouteBuilder(java.util.List resources, java.util.ArrayList groups, java.util.concurrent.ConcurrentLinkedQueue queue, com.draravan.jopt.member.bucket.entity.IEntity entity)
 		{
 			this.resources = resources;
@@ -1085,7 +1075,6 @@ public abstract class EntitySpawner : java.lang.Object
 			return java.util.function.Consumer.__DefaultMethods.andThen(this, _val);
 		}
 
-		[SpecialName]
 		internal ResourceAllocator(java.util.concurrent.atomic.AtomicInteger counter, int elementsPerResource, java.util.concurrent.ConcurrentLinkedQueue queue, com.draravan.jopt.member.bucket.entity.IEntity entity)
 		{
 			this.counter = counter;
@@ -1113,7 +1102,6 @@ public abstract class EntitySpawner : java.lang.Object
 			return java.util.function.IntConsumer.__DefaultMethods.andThen(this, _val);
 		}
 
-		[SpecialName]
 		internal QueueItemAdder(java.util.List target, java.util.concurrent.ConcurrentLinkedQueue queue)
 		{
 			this.target = target;
@@ -1137,7 +1125,6 @@ public abstract class EntitySpawner : java.lang.Object
 			return java.util.function.IntConsumer.__DefaultMethods.andThen(this, _val);
 		}
 
-		[SpecialName]
 		internal ResourceRouteBuilder(int routeIdBase, com.draravan.jopt.member.unit.resource.IResource resource, java.util.List elements, int step, java.util.concurrent.ConcurrentLinkedQueue queue, com.draravan.jopt.member.bucket.entity.IEntity entity)
 		{
 			this.routeIdBase = routeIdBase;
@@ -1169,7 +1156,6 @@ public abstract class EntitySpawner : java.lang.Object
 			return java.util.function.IntConsumer.__DefaultMethods.andThen(this, _val);
 		}
 
-		[SpecialName]
 		internal SampledElementMover(int offset, int step, java.util.List source, java.util.List target, java.util.concurrent.ConcurrentLinkedQueue queue)
 		{
 			this.offset = offset;
@@ -1208,7 +1194,6 @@ public abstract class EntitySpawner : java.lang.Object
 			return java.util.function.Function.__DefaultMethods.andThen(this, _val);
 		}
 
-		[SpecialName]
 		internal GroupIndexMapper(java.util.concurrent.atomic.AtomicInteger counter, int groupCount)
 		{
 			this.counter = counter;
@@ -1232,7 +1217,6 @@ public abstract class EntitySpawner : java.lang.Object
 			return java.util.function.IntConsumer.__DefaultMethods.andThen(this, _val);
 		}
 
-		[SpecialName]
 		internal GroupedRouteBuilder(int routeId, com.draravan.jopt.member.unit.resource.IResource resource, java.util.ArrayList groups, java.util.concurrent.ConcurrentLinkedQueue queue, com.draravan.jopt.member.bucket.entity.IEntity entity)
 		{
 			this.routeId = routeId;
@@ -1262,7 +1246,6 @@ public abstract class EntitySpawner : java.lang.Object
 			return java.util.function.IntConsumer.__DefaultMethods.andThen(this, _val);
 		}
 
-		[SpecialName]
 		internal QueueItemCollector(java.util.List target, java.util.concurrent.ConcurrentLinkedQueue queue)
 		{
 			this.target = target;
@@ -1286,7 +1269,6 @@ public abstract class EntitySpawner : java.lang.Object
 			return java.util.function.IntConsumer.__DefaultMethods.andThen(this, _val);
 		}
 
-		[SpecialName]
 		internal ResourceRangeRouteBuilder(int routeIdBase, com.draravan.jopt.member.unit.resource.IResource resource, java.util.List elements, int step, com.draravan.jopt.member.bucket.entity.IEntity entity)
 		{
 			this.routeIdBase = routeIdBase;
@@ -1316,7 +1298,6 @@ public abstract class EntitySpawner : java.lang.Object
 			return java.util.function.IntConsumer.__DefaultMethods.andThen(this, _val);
 		}
 
-		[SpecialName]
 		internal SampledElementAdder(int offset, int step, java.util.List target, java.util.List source)
 		{
 			this.offset = offset;
@@ -1344,7 +1325,6 @@ public abstract class EntitySpawner : java.lang.Object
 			return java.util.function.IntConsumer.__DefaultMethods.andThen(this, _val);
 		}
 
-		[SpecialName]
 		internal ResourceQueueRouteBuilder(com.draravan.jopt.member.unit.resource.IResource resource, int elementCount, java.util.concurrent.ConcurrentLinkedQueue queue, com.draravan.jopt.member.bucket.entity.IEntity entity)
 		{
 			this.resource = resource;
@@ -1372,7 +1352,6 @@ public abstract class EntitySpawner : java.lang.Object
 			return java.util.function.IntConsumer.__DefaultMethods.andThen(this, _val);
 		}
 
-		[SpecialName]
 		internal QueueRouteFiller(java.util.concurrent.ConcurrentLinkedQueue queue, com.draravan.jopt.member.bucket.route.ILogicEntityRoute route)
 		{
 			this.queue = queue;
@@ -1396,7 +1375,6 @@ public abstract class EntitySpawner : java.lang.Object
 			return java.util.function.IntConsumer.__DefaultMethods.andThen(this, _val);
 		}
 
-		[SpecialName]
 		internal QueueRouteBuilder(com.draravan.jopt.member.unit.resource.IResource resource, int elementCount, java.util.concurrent.ConcurrentLinkedQueue queue, com.draravan.jopt.member.bucket.entity.IEntity entity)
 		{
 			this.resource = resource;
@@ -1424,7 +1402,6 @@ public abstract class EntitySpawner : java.lang.Object
 			return java.util.function.IntConsumer.__DefaultMethods.andThen(this, _val);
 		}
 
-		[SpecialName]
 		internal QueueRouteElementFiller(java.util.concurrent.ConcurrentLinkedQueue queue, com.draravan.jopt.member.bucket.route.ILogicEntityRoute route)
 		{
 			this.queue = queue;

@@ -50,7 +50,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel.JointV
 		public virtual IEntityRestrictionResult invokeRestriction(Optional o, ILogicEntityRoute iler, IEntityCostAssessor ieca, bool b)
 		{
 			// Charged on every call, whether or not the route is scheduled.
-			double num = (double) iler.getRouteClusterController().a(this.GetPropertyProvider());
+			double num = (double) iler.getRouteClusterController().Score(this.GetPropertyProvider());
 			iler.getRouteCostAndViolationController().addCost(num);
 			iler.getRouteCostAndViolationController().setCostMisc(iler.getRouteCostAndViolationController().getCostMisc() + num);
 			// An empty result: this restriction reports no violations, it only adds cost.

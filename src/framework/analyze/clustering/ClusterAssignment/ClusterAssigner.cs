@@ -115,6 +115,66 @@ namespace com.draravan.jopt.framework.analyze.clustering.ClusterAssignment
             return elements;
         }
 
+        /// <summary>
+        /// When some node has a preferred day, the first passes open only its preferred day and
+        /// then the neighbouring days, and the last pass opens all of them.
+        /// </summary>
+        private const int PreferredDayPasses = 3;
+
+        /// <summary>
+        /// Cuts the resources into sectors around the node centre; each sector becomes a cluster
+        /// with its own deputy. The nodes (pillars included, each once) are then offered to all
+        /// clusters, most important first, over the preferred-day passes, within the lower and
+        /// upper limit (or 100 percent each when limits are off). Nodes no cluster took are
+        /// force-realized; those that still fail stay in GetElements and are marked implausible.
+        /// </summary>
+        public virtual List PlanClusters(IEntityCostAssessor assessor, ClusterCog resourceCog, ClusterCog nodeCog, List resources, List nodes, List pillars)
+        {
+            java.lang.Class resourceType = ikvm.@internal.ClassLiteral<IResource>.Value;
+            java.lang.Class nodeType = ikvm.@internal.ClassLiteral<INode>.Value;
+            ArrayList clusters = new ArrayList();
+            Iterator sectors = BuildSectors(resources, resourceCog, nodeCog).iterator();
+            while (sectors.hasNext())
+            {
+                AngularSector sector = (AngularSector)sectors.next();
+                NodeCluster cluster = new NodeCluster();
+                // The deputy reads the resources and the local centre, so both are set first.
+                cluster.setResources((List)sector.GetElements().stream().filter(new InstancePredicate(resourceType))
+                                                 .map(new ResourceCaster(resourceType)).collect(Collectors.toList()));
+                cluster.setGlobalResourceClusterCOG(sector.GetOriginCog());
+                cluster.setLocalResourceClusterCOG(sector.GetEndCog());
+                cluster.setGlobalNodeClusterCOG(nodeCog);
+                cluster.setDeputyResource(new global::com.draravan.jopt.framework.analyze.clustering.cluster.DeputyClusters.DeputyCluster(cluster, java.lang.Integer.toString(clusters.size())));
+                clusters.add(cluster);
+            }
+            LinkedHashSet candidates = new LinkedHashSet(nodes);
+            candidates.addAll(pillars);
+            List nodeList = (List)candidates.stream().filter(new InstancePredicate(nodeType)).map(new NodeCaster(nodeType))
+                                            .collect(Collectors.toList());
+            int passes = nodeList.stream().anyMatch(new PreferredDayPredicate()) ? PreferredDayPasses : 1;
+            double firstLimit = useLimits ? lowerLimit : 100.0;
+            double secondLimit = useLimits ? upperLimit : 100.0;
+            List pending = nodeList;
+            for (int pass = 0; pass < passes && !pending.isEmpty(); pass++)
+            {
+                Collections.sort(pending, importanceComparer);
+                pending.forEach(new ElementAssigner(pass, passes));
+                pending = AssignToClusters(assessor, clusters, pending, firstLimit, secondLimit, clusterCandidates, pendingCandidates);
+                // Settled claims are done; only the rejected stops carry over to the next pass.
+                clusterCandidates.clear();
+            }
+            RealizeElements(assessor, pendingCandidates);
+            pendingCandidates.clear();
+            if (!elements.isEmpty())
+            {
+                List ids = (List)elements.stream().map(new ImplausibilityBooster()).map(new IdMapper()).collect(Collectors.toList());
+                logger.debug("Not realized: " + ids);
+            }
+            nodeList.forEach(new DutyHoursResetter());
+            clusters.forEach(new ClusterLogger());
+            return clusters;
+        }
+
         private IClusterSource GetClusterSource()
         {
             return clusterSource;
@@ -848,6 +908,17 @@ namespace com.draravan.jopt.framework.analyze.clustering.ClusterAssignment
                 ((IOptimizationElement)node).getLongitude(), ((IOptimizationElement)node).getLatitude(),
                 element.getLongitude(), element.getLatitude());
             return distance < radius;
+        }
+
+        /// <summary>
+        /// True when the candidate's cluster already holds a joint-visit node closer than radius
+        /// to the element.
+        /// </summary>
+        private static bool IsWithinRadius(IOptimizationElement element, double radius, ClusterCandidate candidate)
+        {
+            java.lang.Class nodeType = ikvm.@internal.ClassLiteral<INode>.Value;
+            return candidate.GetCluster().getNodes().stream().filter(new InstancePredicate(nodeType)).map(new NodeCaster(nodeType))
+                            .filter(new JointVisitNodeFilter()).anyMatch(new NearbyNodeFilter(element, radius));
         }
 
         private static void ActivateDutyHours(int index, int count, IOptimizationElement element)

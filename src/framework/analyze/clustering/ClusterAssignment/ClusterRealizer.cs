@@ -617,6 +617,15 @@ namespace com.draravan.jopt.framework.analyze.clustering.ClusterAssignment
 			return num < this.clusterSource.GetPropertyProvider().getPropertyProviderHelper().getJointVisitDurationMaxRadiusMeter();
 		}
 
+		/// <summary>
+		/// True when the candidate's cluster already holds a joint-visit node within the joint
+		/// visit radius of the element.
+		/// </summary>
+		private bool IsJointVisitCandidate(IOptimizationElement element, ClusterCandidate candidate)
+		{
+			return ClusterCandidate.ClusterOf(candidate).getNodes().stream().filter(new NodeElementPredicate()).map(new NodeCastMapper()).filter(new JointVisitNodePredicate()).anyMatch(new NeighbourWithinRadiusPredicate(this, element));
+		}
+
 		private static bool HasPreferredDay(INode node)
 		{
 			return ((IOptimizationElement) node).getPreferredHoursInteractionController().hasPreferredDay();
@@ -983,6 +992,68 @@ namespace com.draravan.jopt.framework.analyze.clustering.ClusterAssignment
 		}
 
 		public virtual List GetElements() => this.unplacedElements;
+
+		/// <summary>
+		/// When some node has a preferred day, the first passes open only its preferred day and
+		/// then the neighbouring days, and the last pass opens all of them.
+		/// </summary>
+		private const int PreferredDayPasses = 3;
+
+		/// <summary>
+		/// Share of the remaining working time and distance, in percent, that a deputy may hand to
+		/// one more visit while clusters bid.
+		/// </summary>
+		private const double DurationLimit = 80.0;
+
+		private const double DistanceLimit = 200.0;
+
+		/// <summary>
+		/// Cuts the resources into sectors around the node centre; each sector becomes a cluster
+		/// with its own deputy. The nodes (pillars included, each once) are then offered to all
+		/// clusters, most important first, over the preferred-day passes. Nodes no cluster took are
+		/// force-realized; those that still fail stay in GetElements and are marked implausible.
+		/// </summary>
+		[global::IKVM.Attributes.SignatureAttribute("(Lcom/draravan/jopt/assessment/costassessor/IEntityCostAssessor;Lcom/draravan/jopt/framework/analyze/clustering/b/b;Lcom/draravan/jopt/framework/analyze/clustering/b/b;Ljava/util/List<+Lcom/draravan/jopt/member/unit/IOptimizationElement;>;Ljava/util/List<+Lcom/draravan/jopt/member/unit/IOptimizationElement;>;Ljava/util/List<+Lcom/draravan/jopt/member/unit/IOptimizationElement;>;)Ljava/util/List<Lcom/draravan/jopt/framework/analyze/clustering/cluster/IElementsCluster;>;")]
+		public virtual List PlanClusters(IEntityCostAssessor assessor, ClusterCog resourceCog, ClusterCog nodeCog, List resources, List nodes, List pillars)
+		{
+			java.lang.Class resourceType = ikvm.@internal.ClassLiteral<IResource>.Value;
+			java.lang.Class nodeType = ikvm.@internal.ClassLiteral<INode>.Value;
+			ArrayList clusters = new ArrayList();
+			Iterator sectors = this.BuildSectors(resources, resourceCog, nodeCog).iterator();
+			while (sectors.hasNext())
+			{
+				ClusterSector sector = (ClusterSector) sectors.next();
+				NodeCluster cluster = new NodeCluster();
+				// The deputy reads the resources and the local centre, so both are set first.
+				cluster.setResources((List) sector.GetElements().stream().filter(new ElementTypePredicate(resourceType)).map(new ResourceCaster(resourceType)).collect(Collectors.toList()));
+				cluster.setGlobalResourceClusterCOG(sector.GetOriginLocation());
+				cluster.setLocalResourceClusterCOG(sector.GetTargetLocation());
+				cluster.setGlobalNodeClusterCOG(nodeCog);
+				cluster.setDeputyResource(new global::com.draravan.jopt.framework.analyze.clustering.cluster.DeputyClusters.DeputyCluster(cluster, java.lang.Integer.toString(clusters.size())));
+				clusters.add(cluster);
+			}
+			LinkedHashSet candidates = new LinkedHashSet(nodes);
+			candidates.addAll(pillars);
+			List nodeList = (List) candidates.stream().filter(new ElementTypePredicate(nodeType)).map(new NodeCaster(nodeType)).collect(Collectors.toList());
+			int passes = nodeList.stream().anyMatch(new PreferredDayPredicate()) ? PreferredDayPasses : 1;
+			List elements = nodeList;
+			for (int pass = 0; pass < passes && !elements.isEmpty(); pass++)
+			{
+				Collections.sort(elements, nodeImportanceComparer);
+				elements.forEach(new PreferredDutyHoursApplier(pass, passes));
+				elements = this.RealizeElements(assessor, clusters, elements, DurationLimit, DistanceLimit);
+			}
+			this.ForceRealize(assessor, this.realizedByNode);
+			this.realizedByNode.clear();
+			if (!this.unplacedElements.isEmpty())
+			{
+				List ids = (List) this.unplacedElements.stream().filter(new NodePredicate()).map(new ImplausibleNodeMarker()).map(new IdSelector()).collect(Collectors.toList());
+				logger.debug(new java.lang.StringBuilder().append("Not realized: ").append(ids).toString());
+			}
+			nodeList.forEach(new TempActivationResetter());
+			clusters.forEach(new ClusterLogger());
+			return clusters;
+		}
 
 		static ClusterRealizer()
 		{

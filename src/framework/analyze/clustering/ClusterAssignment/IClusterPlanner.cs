@@ -25,5 +25,12 @@ namespace com.draravan.jopt.framework.analyze.clustering.ClusterAssignment
 		/// </summary>
 		[global::IKVM.Attributes.SignatureAttribute("()Ljava/util/List<Lcom/draravan/jopt/member/unit/IOptimizationElement;>;")]
 		global::java.util.List GetElements();
+		
+		/// <summary>
+		/// The same elements as GetElements, under the names the savings algorithms call.
+		/// </summary>
+		global::java.util.List a() => GetElements();
+		
+		global::java.util.List GetUnassignedElements() => GetElements();
 	}
 }

@@ -146,6 +146,10 @@ namespace com.draravan.jopt.framework.analyze.clustering.Entities {
             return clusterAssembler;
         }
 
+        public virtual IClusterPlanner GetClusterPlanner() {
+            return clusterAssembler;
+        }
+
         [Signature("()Ljava/util/List<Lcom/draravan/jopt/member/unit/resource/IResource;>;")]
         public virtual List GetResources() {
             // Flattens every cluster's resource list into one list in cluster order. Throws if no

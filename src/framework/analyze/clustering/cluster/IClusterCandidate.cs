@@ -20,6 +20,11 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster
 		
 		global::com.draravan.jopt.member.unit.IOptimizationElement GetElement();
 		
+		/// <summary>
+		/// The same element as GetElement, under the name the planners call.
+		/// </summary>
+		global::com.draravan.jopt.member.unit.IOptimizationElement Element();
+		
 		global::com.draravan.jopt.member.unit.nodeedge.NodeEdgeConnector.PolarResult GetConnector();
 	}
 }

@@ -180,13 +180,13 @@ namespace com.draravan.jopt.framework.body.scheme.helper {
                 MultiAttemptSavingsAlgorithm.InitializeStatics5();
                 abstractOptimizationAlgorithm = new MultiAttemptSavingsAlgorithm(ios.getCostAssessor(), ios.getOptimization());
             }
-            // Clustered multi-layer maps to HybridSavingsAlgorithm and the reassignment variant
+            // Clustered multi-layer maps to ParallelHybridSavingsAlgorithm and the reassignment variant
             // maps to MultiClusteringHybridSavingsAlgorithm; the constant names do not match the
             // class names, so check here before adding a strategy.
             if (algorithm().equals((object)ConstructionOptimizationAlgorithm.ClusteredMultiLayerSequentialSpaceSavingsInstance))
             {
-                HybridSavingsAlgorithm.NoOp();
-                abstractOptimizationAlgorithm = new HybridSavingsAlgorithm(ios.getCostAssessor(), ios.getOptimization());
+                ParallelHybridSavingsAlgorithm.EnsureStaticInitialized();
+                abstractOptimizationAlgorithm = new ParallelHybridSavingsAlgorithm(ios.getCostAssessor(), ios.getOptimization());
             }
             if (algorithm().equals((object)ConstructionOptimizationAlgorithm.ClusteredSequentialSpaceSavingsWithReassignmentInstance))
             {

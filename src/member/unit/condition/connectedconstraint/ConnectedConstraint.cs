@@ -118,6 +118,23 @@ namespace com.draravan.jopt.member.unit.condition.connectedconstraint
 		}
 
 		/// <summary>
+		/// One result holding the violations and invalid nodes of both; a null result adds nothing.
+		/// </summary>
+		private static com.draravan.jopt.assessment.costassessorrestriction.restrictionresult.IEntityRestrictionResult joinResults(com.draravan.jopt.assessment.costassessorrestriction.restrictionresult.IEntityRestrictionResult erra, com.draravan.jopt.assessment.costassessorrestriction.restrictionresult.IEntityRestrictionResult errb) {
+			com.draravan.jopt.assessment.costassessorrestriction.restrictionresult.EntityRestrictionResult joined = new com.draravan.jopt.assessment.costassessorrestriction.restrictionresult.EntityRestrictionResult();
+			foreach(com.draravan.jopt.assessment.costassessorrestriction.restrictionresult.IEntityRestrictionResult result in new[]{erra, errb}){
+				if(result == null){
+					continue;
+				}
+				joined.addViolations(result.getViolations());
+				for(java.util.Iterator it = result.getInvalidNodes().iterator(); it.hasNext();){
+					joined.addInvalidNode((com.draravan.jopt.member.unit.node.INode) it.next());
+				}
+			}
+			return joined;
+		}
+
+		/// <summary>
 		/// Strictness is not stored here; this call only writes a debug message and changes
 		/// nothing.
 		/// </summary>

@@ -56,6 +56,21 @@ namespace com.draravan.jopt.member.unit.node.geo
 			this.setImportance(importance);
 		}
 
+		/// <summary>
+		/// Forms for a single opening hours, which becomes the only entry of the duty hours.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public TimeWindowGeoNode(string id, double lat, double lon, IOpeningHours openingHours, Duration visitDuration, int importance)
+			: this(id, Position.builder().latitude(lat).longitude(lon).build(), openingHours, visitDuration, importance)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public TimeWindowGeoNode(string id, Position position, IOpeningHours openingHours, Duration visitDuration, int importance)
+			: this(id, position, new ArrayList(Collections.singletonList(openingHours)), visitDuration, importance)
+		{
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public TimeWindowGeoNode()
 		{

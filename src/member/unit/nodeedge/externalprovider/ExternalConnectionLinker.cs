@@ -116,6 +116,28 @@ namespace com.draravan.jopt.member.unit.nodeedge.externalprovider
             return (Map)((Collection)m.entrySet()).stream().collect(Collectors.toMap(new EntryKeyMapper(), new EntryValueMapper()));
         }
 
+        // The value list of an entry as a new list, so the provider gets lists of its own.
+        [Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Synthetic)]
+        private static List CopyEntryValue(java.util.Map.Entry e)
+        {
+            return new ArrayList((Collection)e.getValue());
+        }
+
+        // Keeps in a target list only the cluster's own elements that have a real geo location;
+        // the list is changed in place.
+        [Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Synthetic)]
+        private static void FilterClusterConnections(IElementsCluster c, List l)
+        {
+            for (Iterator iterator = l.iterator(); iterator.hasNext();)
+            {
+                IOptimizationElement element = (IOptimizationElement)iterator.next();
+                if (!element.hasRealGeoLocation() || (!c.getNodes().contains(element) && !c.getResources().contains(element)))
+                {
+                    iterator.remove();
+                }
+            }
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Synthetic)]
         private static void PutResourceNodes(Map m, IElementsCluster c, IResource r)

@@ -71,7 +71,7 @@ namespace com.draravan.jopt.member.unit.pnd.Exchange
             }
             if (!isDummyDepot)
             {
-                ((IJoinedDetailController)route.getJoinedDetailController()).setCurResourceDepot(exchange.a());
+                ((IJoinedDetailController)route.getJoinedDetailController()).setCurResourceDepot(exchange.ResourceDepot());
             }
             // The flexible depot is stored back so the next visit to the same depot id starts from
             // the updated state.

@@ -54,6 +54,13 @@ namespace com.draravan.jopt.member.unit.pnd.load
         }
 
         /// <summary>
+        /// Loads without a priority of their own get the lowest, 1.
+        /// </summary>
+        public LoadBase(string id, int loadValue, bool isRequest, bool isFuzzyVisit) : this(id, loadValue, 1, isRequest, isFuzzyVisit)
+        {
+        }
+
+        /// <summary>
         /// Every derived merge, visited and copy carries this index over, so a load keeps its
         /// search slot through changes.
         /// </summary>

@@ -258,7 +258,7 @@ namespace com.draravan.jopt.member.unit.converter.openlocation
 		{
 			// Decodes the stored code; latitude and longitude are the centre of the decoded area,
 			// so a code that cannot be decoded fails here rather than yielding a position.
-			OpenLocationCode.CodeArea codeArea = OpenLocationCode.decode(ol.code());
+			global::com.google.openlocationcode.OpenLocationCode.CodeArea codeArea = global::com.google.openlocationcode.OpenLocationCode.decode(ol.code());
 			return com.draravan.jopt.config.types.Position.builder().latitude(codeArea.getCenterLatitude()).longitude(codeArea.getCenterLongitude()).build();
 		}
 		
@@ -288,7 +288,7 @@ namespace com.draravan.jopt.member.unit.converter.openlocation
 		{
 			// Encodes with OpenLocationCode's default length, so decoding a code from here gives
 			// back an area and not the exact input point.
-			return OpenLocationCode.encode(p.latitude(), p.longitude());
+			return global::com.google.openlocationcode.OpenLocationCode.encode(p.latitude(), p.longitude());
 		}
 	}
 	

@@ -347,6 +347,50 @@ namespace com.draravan.jopt.member.unit.relation.node2node
         public abstract IEntityRestrictionResult checkRelation(IEntity entity, IPropertyProvider provider, CostAdjuster adjuster, ILogicRouteElementDetailItem detailItem, List list, bool flag);
 
         public abstract bool needsFullJobLevelEvaluation();
+        /// <summary>
+        /// Checks the relation over the whole entity. The details recorded while the routes were
+        /// assessed are used; a node whose details are only found on a route is recorded first.
+        /// When the master or every related node has no details, the relation cannot be judged:
+        /// it costs nothing and the related nodes without details are reported as invalid.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual IEntityRestrictionResult checkRelation(IEntity ie, CostAdjuster ca, IPropertyProvider ipp, bool b)
+        {
+            ArrayList nodes = new ArrayList();
+            nodes.add(getMasterNode());
+            nodes.addAll(getRelatedNodes());
+            Function recorded = new RelationDetailsFunction(ie);
+            Function onRoutes = new ElementDetailsFunction(ie);
+            Consumer record = new AddDetailsConsumer(ie);
+            for (Iterator iterator = nodes.iterator(); iterator.hasNext();)
+            {
+                object node = iterator.next();
+                if (!((Optional)recorded.apply(node)).isPresent())
+                {
+                    ((Optional)onRoutes.apply(node)).ifPresent(record);
+                }
+            }
+            Optional masterDetails = (Optional)recorded.apply(getMasterNode());
+            List relatedDetails = (List)getRelatedNodes().stream().map(recorded).filter(new PresentOptionalPredicate()).map(new OptionalValueFunction()).collect(java.util.stream.Collectors.toList());
+            if (!masterDetails.isPresent() || relatedDetails.isEmpty())
+            {
+                EntityRestrictionResult result = new EntityRestrictionResult();
+                ArrayList missing = new ArrayList();
+                for (Iterator iterator = getRelatedNodes().iterator(); iterator.hasNext();)
+                {
+                    object node = iterator.next();
+                    if (!((Optional)recorded.apply(node)).isPresent())
+                    {
+                        missing.add(node);
+                    }
+                }
+                missing.stream().forEach(new AddInvalidNodeConsumer(result));
+                ie.getRelationshipController().putRelation2CostItem(this, com.draravan.jopt.member.bucket.entity.controller.relationship.RelationCost.Zero());
+                return result;
+            }
+            return checkRelation(ie, ipp, ca, (ILogicRouteElementDetailItem)masterDetails.get(), relatedDetails, b);
+        }
+
 
         public virtual void setMasterNode(INode in_node)
         {

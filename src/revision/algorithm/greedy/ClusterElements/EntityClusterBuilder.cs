@@ -13,6 +13,7 @@ using java.lang;
 using java.util;
 using java.util.function;
 using java.util.stream;
+using ClusterRealizer = com.draravan.jopt.revision.algorithm.greedy.Clustering.ClusterRealizer;
 using System.Runtime.CompilerServices;
 using global::IKVM.Attributes;
 
@@ -105,6 +106,45 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterElements
 		}
 
         /// <summary>
+        /// Clusters the given nodes and resources: the resources sorted by efficiency, the nodes
+        /// split into non-pillars and pillars, and a centroid each for the resources and for all
+        /// nodes go to the planner. The result replaces the earlier clusters.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        [Signature("(Lcom/draravan/jopt/assessment/costassessor/IEntityCostAssessor;Ljava/util/Set<Lcom/draravan/jopt/member/unit/node/INode;>;Ljava/util/Set<Lcom/draravan/jopt/member/unit/resource/IResource;>;)Ljava/util/List<Lcom/draravan/jopt/framework/analyze/clustering/cluster/IElementsCluster;>;")]
+        public virtual java.util.List BuildFromSets(IEntityCostAssessor ieca, Set nodes, Set resources)
+        {
+            if (nodes == null || resources == null)
+            {
+                throw new IllegalStateException("Nodes and resources cannot be null");
+            }
+            if (resources.isEmpty())
+            {
+                throw new IllegalStateException("Resources cannot be empty");
+            }
+            java.util.List resourceList = (java.util.List)((Collection)resources).stream().map(new ResourceIdentityMapper()).collect(Collectors.toList());
+            java.util.List nodeList = (java.util.List)((Collection)nodes).stream().filter(new NonPillarNodePredicate()).map(new ElementCaster(ikvm.@internal.ClassLiteral<IOptimizationElement>.Value)).collect(Collectors.toList());
+            java.util.List pillarList = (java.util.List)((Collection)nodes).stream().filter(new NodeTypePredicate(ikvm.@internal.ClassLiteral<IPillarNode>.Value)).map(new ElementCaster(ikvm.@internal.ClassLiteral<IOptimizationElement>.Value)).collect(Collectors.toList());
+            return BuildFromLists(ieca, resourceList, nodeList, pillarList);
+        }
+
+        /// <summary>
+        /// Sorts the resources by efficiency in place and hands them, the nodes and the pillars
+        /// with one centroid for the resources and one for nodes and pillars to the planner.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        [Signature("(Lcom/draravan/jopt/assessment/costassessor/IEntityCostAssessor;Ljava/util/List<Lcom/draravan/jopt/member/unit/resource/IResource;>;Ljava/util/List<+Lcom/draravan/jopt/member/unit/IOptimizationElement;>;Ljava/util/List<+Lcom/draravan/jopt/member/unit/IOptimizationElement;>;)Ljava/util/List<Lcom/draravan/jopt/framework/analyze/clustering/cluster/IElementsCluster;>;")]
+        public virtual java.util.List BuildFromLists(IEntityCostAssessor ieca, java.util.List resources, java.util.List nodes, java.util.List pillars)
+        {
+            Collections.sort(resources, ResourceComparators.EfficiencyComparatorInstance);
+            ArrayList elements = new ArrayList((Collection)nodes);
+            elements.addAll((Collection)pillars);
+            clusters = GetClusterSource().PlanClusters(ieca, GetCentroidFactory().CreateCentroid(resources), GetCentroidFactory().CreateCentroid(elements), resources, nodes, pillars);
+            clustersBuilt = true;
+            return clusters;
+        }
+
+        /// <summary>
         /// An element counts as high importance only when its importance is above 1, so 0 and 1
         /// both fail; the cast to INode throws for elements that are not nodes.
         /// </summary>
@@ -156,7 +196,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterElements
 			return ClusterSet2;
 		}
 
-        private IClusterPlanner GetClusterPlanner()
+        public virtual IClusterPlanner GetClusterPlanner()
         {
             return ClusterSource;
         }

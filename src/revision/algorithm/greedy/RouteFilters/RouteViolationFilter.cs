@@ -32,7 +32,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.RouteFilters
             if (num5 > 0)
             {
                 double num6 = 50000.0;
-                float num7 = ((IJoinedDetailController)iler.getJoinedDetailController()).getCurDistance();
+                double num7 = ((IJoinedDetailController)iler.getJoinedDetailController()).getCurDistance();
                 double num8 = (double)num7 - (double)iler.getMaxDistanceKilometer() * 1000.0;
                 if (num8 <= num6)
                     num5 = 0;

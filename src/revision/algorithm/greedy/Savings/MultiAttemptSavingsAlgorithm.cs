@@ -1029,6 +1029,117 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 			return "MultiAttemptParallelMultiDimensionalHybridSavingsAlgo";
 		}
 
+		/// <summary>
+		/// Clusters the single source entity (its arranger must be set) and builds the working
+		/// entity: one empty route per resource working hours, resource by resource, with the
+		/// working hours' multi-constraints set up for it. Pillars are dropped first; those that do
+		/// not fit are unassigned in settleRun, as are the elements the clustering left out. Each
+		/// cluster then gets its savings, one single-node route per node and the duty hours of round
+		/// 0.
+		/// </summary>
+		[IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/member/bucket/entity/IEntity;>;)V")]
+		public override void prepareRun(List l)
+		{
+			this.routeFilter = new RouteViolationFilter(this.getAssessor());
+			if (l == null || l.isEmpty())
+			{
+				throw new IllegalArgumentException("Entities can not be empty or null.");
+			}
+			if (l.size() > 1)
+			{
+				throw new IllegalArgumentException("Only one entity can be used as soure at a time.");
+			}
+			IEntity source = (IEntity)l.get(0);
+			if (source.getEntityArranger() == null)
+			{
+				throw new IllegalArgumentException("Underlying EntityArranger can not be null.");
+			}
+			this.SetInitialEntity(source);
+			com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider propertyProvider = this.getOptimization() != null ? this.getOptimization().getPropertyProvider() : new com.draravan.jopt.framework.inputplausibility.properties.DefaultPropertyProvider();
+			com.draravan.jopt.framework.analyze.clustering.Entities.ResourceClusterer clusterer = new com.draravan.jopt.framework.analyze.clustering.Entities.ResourceClusterer(propertyProvider);
+			AbstractOptimizationAlgorithm.streamDebugStatus(this.getAssessor().getPropertyProvider(), Optional.of(logger), StatusCode.AlgoPreparingCode, "Analyizing problem set...");
+			this.SetClusters(clusterer.BuildClusters(this.getAssessor(), source));
+			this.GetClusters().forEach(new ClusterCountLogger(this));
+			this.clusterLeftovers = new ArrayList((Collection)clusterer.GetClusterPlanner().GetElements());
+			this.CollectNodes(new ArrayList((Collection)source.getEntityArranger().getNodesSet()));
+			this.CollectResources(new ArrayList((Collection)clusterer.GetResources()));
+			this.SetPillars(new ArrayList((Collection)source.getEntityArranger().getPillars()));
+			this.hasNode2NodeRelations = this.collectedNodes.stream().anyMatch(new NodeFilter());
+			this.prioritizeJointVisits = this.collectedNodes.stream().anyMatch(new JointVisitFilter());
+			if (propertyProvider.getPropertyProviderHelper().isClusterAutoZoneCode())
+			{
+				AssignClusterZones(this.GetClusters(), this.getAssessor(), propertyProvider.getPropertyProviderHelper().isClusterAutoZoneCodeIsHard());
+			}
+			// Each resource's routes start where the previous resource's working hours end.
+			IEntity entity = new Entity();
+			this.routeIndexOffsetByResource = new HashMap();
+			int offset = 0;
+			Iterator resources = this.collectedResources.iterator();
+			while (resources.hasNext())
+			{
+				IResource resource = (IResource)resources.next();
+				this.routeIndexOffsetByResource.put(resource, Integer.valueOf(offset));
+				offset += ((IOptimizationElement)resource).getDutyHours().size();
+			}
+			this.collectedResources.stream().map(new DutyHourRouteFactory()).flatMap(new ListStreamer()).forEach(new RouteAdder(entity));
+			AssignResourcesToEntity(this.collectedResources, entity);
+			this.SetBestEntity(entity);
+			if (!this.GetPillars().isEmpty())
+			{
+				com.draravan.jopt.framework.firstentitycreation.PillarDroper dropper = new com.draravan.jopt.framework.firstentitycreation.PillarDroper();
+				if (!((com.draravan.jopt.framework.firstentitycreation.IPillarDropper)dropper).dropPillars(entity, this.GetPillars(), this.getAssessor(), com.draravan.jopt.framework.codedefinition.ErrorCodeValidationSetting.builder().build()))
+				{
+					this.pillarsToUnassign = com.draravan.jopt.framework.firstentitycreation.PillarDroper.getNonDroppedPillars(entity, this.GetPillars());
+				}
+			}
+			this.GetClusters().forEach(new IndividualSavingsCalculator(this));
+			this.GetClusters().forEach(new RouteCreator(this));
+			this.GetClusters().forEach(new ClusterRoundApplier(this));
+			// One step merges at most one saving per cluster, so the cap is generous; the rounds
+			// end the run earlier.
+			this.numTotalIterations = 100000;
+		}
+
+		/// <summary>
+		/// Groups the savings between nodes in a node-to-node relation (CollectMergeablePairs) and
+		/// raises each saving of a group by group size × (1000 + both visit minutes), so related
+		/// visits are merged first.
+		/// </summary>
+		private void ApplyRelationSavings(List savings)
+		{
+			ArrayList remaining = new ArrayList(savings);
+			ArrayList groups = new ArrayList();
+			Iterator iterator = savings.iterator();
+			while (iterator.hasNext())
+			{
+				ICandidate saving = (ICandidate)iterator.next();
+				if (!remaining.contains(saving) || !(saving.GetElement() is INode) || !((INode)saving.GetElement()).hasRelations())
+				{
+					continue;
+				}
+				List collected = this.CollectMergeablePairs((INode)saving.GetElement(), new ArrayList(), remaining);
+				remaining.removeAll(collected);
+				if (!collected.isEmpty())
+				{
+					groups.add(collected);
+				}
+			}
+			groups.forEach(new PillarSavingsWeighter(1000));
+		}
+
+		// A node takes part in node-to-node relations.
+		private static bool IsRelatedNode(INode node)
+		{
+			return node.hasRelations();
+		}
+
+		// The resource's duty hours, which for a resource are its working hours.
+		[IKVM.Attributes.Signature("(Lcom/draravan/jopt/member/unit/resource/IResource;)Ljava/util/List<Lcom/draravan/jopt/member/unit/hours/IWorkingHours;>;")]
+		private static List ToWorkingHoursList(IResource resource)
+		{
+			return ((IOptimizationElement)resource).getDutyHours();
+		}
+
 		public override void performSingleStep()
 		{
 			if (this.currentRound < this.maxRounds)

@@ -357,10 +357,10 @@ namespace com.draravan.jopt.revision.algorithm.greedy.SmartConstruction
             this.SetClusters(foundClusters);
             global::com.draravan.jopt.revision.algorithm.AbstractOptimizationAlgorithm.streamDebugStatus(this.getAssessor().getPropertyProvider(), java.util.Optional.of((object)logger), global::com.draravan.jopt.framework.codedefinition.StatusCode.AlgoPreparingCode, new java.lang.StringBuilder().append("Picker found ").append(this.GetClusters().size()).append(" clusters").toString());
             ((java.lang.Iterable)this.GetClusters()).forEach(new ClusterCountLogger(this));
-            if (!((global::com.draravan.jopt.framework.analyze.clustering.Entities.IClusterSource)builder).GetClusterSource().a().isEmpty())
+            if (!((global::com.draravan.jopt.framework.analyze.clustering.Entities.IClusterSource)builder).GetClusterPlanner().a().isEmpty())
             {
-                global::com.draravan.jopt.revision.algorithm.AbstractOptimizationAlgorithm.streamDebugStatus(this.Assessor.getPropertyProvider(), java.util.Optional.of((object)logger), global::com.draravan.jopt.framework.codedefinition.StatusCode.AlgoPreparingCode, new java.lang.StringBuilder().append("Picker found ").append(((global::com.draravan.jopt.framework.analyze.clustering.Entities.IClusterSource)builder).GetClusterSource().a().size()).append(" elements that were not assigned. This elemets will be added to unassigner.").toString());
-                this.unassignedElements = ((global::com.draravan.jopt.framework.analyze.clustering.Entities.IClusterSource)builder).GetClusterSource().a();
+                global::com.draravan.jopt.revision.algorithm.AbstractOptimizationAlgorithm.streamDebugStatus(this.Assessor.getPropertyProvider(), java.util.Optional.of((object)logger), global::com.draravan.jopt.framework.codedefinition.StatusCode.AlgoPreparingCode, new java.lang.StringBuilder().append("Picker found ").append(((global::com.draravan.jopt.framework.analyze.clustering.Entities.IClusterSource)builder).GetClusterPlanner().a().size()).append(" elements that were not assigned. This elemets will be added to unassigner.").toString());
+                this.unassignedElements = ((global::com.draravan.jopt.framework.analyze.clustering.Entities.IClusterSource)builder).GetClusterPlanner().a();
             }
             else
             {
@@ -1135,6 +1135,144 @@ namespace com.draravan.jopt.revision.algorithm.greedy.SmartConstruction
         private void SetClusters(java.util.List clusterList)
         {
             this.clusters = clusterList;
+        }
+
+        /// <summary>
+        /// Clusters the single source entity (its arranger must be set) and builds the working
+        /// entity from the clusters' resources (BuildClusters). Pillars not stripped of resources
+        /// join the clusters' savings. Each cluster then gets its savings, one single-node route
+        /// per node and the duty hours of round 0.
+        /// </summary>
+        [global::IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/member/bucket/entity/IEntity;>;)V")]
+        public override void prepareRun(java.util.List l)
+        {
+            if (l == null || l.isEmpty())
+            {
+                throw new java.lang.IllegalArgumentException("Entities can not be empty or null.");
+            }
+            if (l.size() > 1)
+            {
+                throw new java.lang.IllegalArgumentException("Only one entity can be used as soure at a time.");
+            }
+            global::com.draravan.jopt.member.bucket.entity.IEntity source = (global::com.draravan.jopt.member.bucket.entity.IEntity)l.get(0);
+            if (source.getEntityArranger() == null)
+            {
+                throw new java.lang.IllegalArgumentException("Underlying EntityArranger can not be null.");
+            }
+            this.SetPillars((java.util.List)((java.util.Collection)source.getEntityArranger().getPillars()).stream().filter(new NonNullPillarFilter()).filter(new NoRemovedResourcesFilter()).collect(java.util.stream.Collectors.toList()));
+            this.otherPillars = new java.util.ArrayList((java.util.Collection)this.GetPillars());
+            this.BuildClusters(source);
+            java.lang.Class nodeType = global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.member.unit.node.INode>.Value;
+            java.util.List nodes = (java.util.List)((java.util.Collection)source.getEntityArranger().getNodesSet()).stream().filter(new ElementTypeFilter(nodeType)).map(new NodeCastFunction(nodeType)).collect(java.util.stream.Collectors.toList());
+            this.otherElements = nodes;
+            this.hasNodeRelations = ((java.util.Collection)nodes).stream().anyMatch(new NodeEligibilityFilter());
+            this.jointVisitDurationMode = ((java.util.Collection)nodes).stream().anyMatch(new JointDurationNodeFilter());
+            ((java.lang.Iterable)this.GetClusters()).forEach(new ClusterSavingsConsumer(this));
+            ((java.lang.Iterable)this.GetClusters()).forEach(new ClusterRouteCreator(this));
+            ((java.lang.Iterable)this.GetClusters()).forEach(new ClusterRoundProcessor(this));
+            // One step makes at most one merge pass per cluster; the rounds end the run earlier.
+            this.totalIterations = 100000;
+        }
+
+        /// <summary>
+        /// Clears the rounds' duty-hour activations, then hands the nodes no merge absorbed, the
+        /// elements the clustering left out and the pillars no cluster took to the reassignment,
+        /// and arranges the conditions of the result.
+        /// </summary>
+        public override void settleRun()
+        {
+            ((java.util.Collection)this.GetWorkingEntity().getAllEntityElements()).stream().filter(new ElementTypeFilter(global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.member.unit.node.INode>.Value)).map(new NodeCastFunction(global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.member.unit.node.INode>.Value)).forEach(new DutyHoursResetConsumer());
+            java.util.HashSet leftNodes = new java.util.HashSet();
+            ((java.lang.Iterable)this.GetClusters()).forEach(new LeftNodesCollector(this, leftNodes));
+            leftNodes.addAll((java.util.Collection)this.unassignedElements);
+            this.DistributeUnassigned(leftNodes, this.otherPillars);
+            if (this.getOptimization() != null)
+            {
+                this.conditionArranger.arrangeConditions(this.GetWorkingEntity(), this.getAssessor(), this.getOptimization().getUnassignNodeManager(), this.getOptimization().getPropertyProvider());
+            }
+            else
+            {
+                this.conditionArranger.arrangeConditions(this.GetWorkingEntity(), this.getAssessor(), null, null);
+            }
+        }
+
+        /// <summary>
+        /// Builds the working entity: one empty route per resource working hours, resource by
+        /// resource (routeIndexOffsets keeps where each resource's routes start), with the working
+        /// hours' multi-constraints set up for it.
+        /// </summary>
+        private void PrepareEntity(java.util.List resources)
+        {
+            global::com.draravan.jopt.member.bucket.entity.IEntity entity = new global::com.draravan.jopt.member.bucket.entity.Entity();
+            this.elements = (java.util.List)((java.util.Collection)resources).stream().map(new ElementCastFunction(global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.member.unit.IOptimizationElement>.Value)).collect(java.util.stream.Collectors.toList());
+            this.routeIndexOffsets = new java.util.HashMap();
+            int offset = 0;
+            java.util.Iterator iterator = this.elements.iterator();
+            while (iterator.hasNext())
+            {
+                global::com.draravan.jopt.member.unit.IOptimizationElement element = (global::com.draravan.jopt.member.unit.IOptimizationElement)iterator.next();
+                this.routeIndexOffsets.put(element, java.lang.Integer.valueOf(offset));
+                offset += element.getDutyHours().size();
+            }
+            ((java.util.Collection)this.elements).stream().map(new DutyHourRouteFunction()).flatMap(new ListStreamFunction()).forEach(new AddRouteConsumer(entity));
+            AssignResourcesToEntity(resources, entity);
+            this.SetWorkingEntity(entity);
+        }
+
+        /// <summary>
+        /// The cluster's nodes and the pillars that fit it: an attached pillar belongs to the
+        /// cluster holding its resource; a detached one joins when it has a real location and its
+        /// first duty hours overlap the cluster's resource window. Pillars taken by no cluster are
+        /// remembered for the reassignment.
+        /// </summary>
+        private java.util.List CollectClusterElements(global::com.draravan.jopt.framework.analyze.clustering.cluster.IElementsCluster cluster, java.util.List pillars)
+        {
+            java.util.ArrayList clusterElements = new java.util.ArrayList((java.util.Collection)cluster.getNodes());
+            java.util.List attached = (java.util.List)((java.util.Collection)pillars).stream().filter(new AttachedPillarFilter()).filter(new ClusterOverlapFilter(cluster)).collect(java.util.stream.Collectors.toList());
+            java.util.List detached = (java.util.List)((java.util.Collection)pillars).stream().filter(new DetachedPillarFilter()).filter(new GeoLocationFilter(false)).filter(new ClusterPillarFilter(cluster)).collect(java.util.stream.Collectors.toList());
+            clusterElements.addAll((java.util.Collection)attached);
+            clusterElements.addAll((java.util.Collection)detached);
+            this.otherPillars.removeAll((java.util.Collection)attached);
+            this.otherPillars.removeAll((java.util.Collection)detached);
+            return clusterElements;
+        }
+
+        /// <summary>
+        /// Groups the savings between related nodes (CollectRelatedSavings) and raises every
+        /// saving of a group by size × (1000 + both visit minutes), so related visits merge first.
+        /// </summary>
+        private void GroupRelatedSavings(java.util.List savings)
+        {
+            java.util.ArrayList remaining = new java.util.ArrayList((java.util.Collection)savings);
+            java.util.ArrayList groups = new java.util.ArrayList();
+            java.util.Iterator iterator = savings.iterator();
+            while (iterator.hasNext())
+            {
+                global::com.draravan.jopt.revision.algorithm.greedy.CandidateFactories.ICandidate saving = (global::com.draravan.jopt.revision.algorithm.greedy.CandidateFactories.ICandidate)iterator.next();
+                if (!remaining.contains(saving) || !(saving.GetElement() is global::com.draravan.jopt.member.unit.node.INode node) || !node.hasRelations())
+                {
+                    continue;
+                }
+                java.util.List group = this.CollectRelatedSavings(node, new java.util.ArrayList(), remaining);
+                remaining.removeAll((java.util.Collection)group);
+                if (!group.isEmpty())
+                {
+                    groups.add(group);
+                }
+            }
+            ((java.lang.Iterable)groups).forEach(new SavingsValueConsumer(1000));
+        }
+
+        // A node takes part in node-to-node relations.
+        private static bool IsEligibleNode(global::com.draravan.jopt.member.unit.node.INode node)
+        {
+            return node.hasRelations();
+        }
+
+        // The resource's duty hours, which for a resource are its working hours.
+        private static java.util.List GetResourceWorkingHours(global::com.draravan.jopt.member.unit.resource.IResource resource)
+        {
+            return ((global::com.draravan.jopt.member.unit.IOptimizationElement)resource).getDutyHours();
         }
 
         public override global::com.draravan.jopt.member.bucket.entity.IEntity getCurrentBestEntity()

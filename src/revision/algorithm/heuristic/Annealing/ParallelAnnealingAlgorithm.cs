@@ -196,6 +196,17 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.Annealing
             }
         }
 
+        /// <summary>
+        /// Hands the cost-sorted entities to the inner annealers, cheapest first, one each: every
+        /// annealer resumes from its entity (AssignNextEntity).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        [Signature("(Ljava/util/List<Lcom/draravan/jopt/member/bucket/entity/IEntity;>;)V")]
+        private void DistributeEntities(List entities)
+        {
+            ((Stream)algorithms.stream()).map(new AnnealerCastFunction(global::ikvm.@internal.ClassLiteral<SmartAnnealingAlgorithm>.Value)).forEach(new ChainFinishConsumer(new ArrayList((Collection)entities)));
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Synthetic)]
         private static void PrepareAlgorithm(List entities, IOptimizationAlgorithm algorithm)

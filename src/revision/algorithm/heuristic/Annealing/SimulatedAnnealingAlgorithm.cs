@@ -7,7 +7,6 @@ using java.util.function;
 
 using com.draravan.jopt.assessment.costassessor;
 using com.draravan.jopt.framework.body;
-using com.draravan.jopt.infra.property.provider.helper;
 using com.draravan.jopt.member.bucket.entity;
 using com.draravan.jopt.revision.algorithm.heuristic.helper.operatorselection;
 using com.draravan.jopt.revision.@operator;

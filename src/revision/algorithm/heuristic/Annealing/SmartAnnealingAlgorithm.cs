@@ -9,6 +9,7 @@ using com.draravan.jopt.revision.@operator.a.d;
 using com.draravan.jopt.revision.@operator.a.f;
 using com.draravan.jopt.revision.@operator.c.a;
 using com.draravan.jopt.revision.@operator.c.b;
+using RouteSwapOperator = com.draravan.jopt.revision.@operator.c.b.RouteSwapOperator;
 using com.draravan.jopt.revision.@operator.e;
 using com.google.common.collect;
 using java.util;

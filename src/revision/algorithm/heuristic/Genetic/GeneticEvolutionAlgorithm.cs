@@ -10,6 +10,7 @@ using com.draravan.jopt.revision.@operator.a.d;
 using com.draravan.jopt.revision.@operator.a.f;
 using com.draravan.jopt.revision.@operator.c.a;
 using com.draravan.jopt.revision.@operator.c.b;
+using RouteSwapOperator = com.draravan.jopt.revision.@operator.c.b.RouteSwapOperator;
 using com.google.common.collect;
 using IKVM.Attributes;
 using java.lang;

@@ -149,6 +149,17 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.Genetic
 			return selector.Select(entities, sampleSize);
 		}
 
+		/// <summary>
+		/// One batch of batchSizePerCore offspring bred from the entities with the current
+		/// selectors (the secondary ones after the first generation); each tournament samples
+		/// sampleSizeForSelection entities.
+		/// </summary>
+		private java.util.List c(java.util.List entities)
+		{
+			IEntitySelector entitySelector = !IsSecondaryActive ? primaryEntitySelector : secondaryEntitySelector;
+			return (java.util.List)GenerateStream(entities, entitySelector, GetOperatorSelector(), costAssessor, batchSizePerCore, sampleSizeForSelection, isOperatorReselect, numOperatorReselects).collect(ToArrayListCollector(batchSizePerCore));
+		}
+
 		private java.util.List CreateBatch(java.util.List entities, int index)
 		{
 			return c(entities);

@@ -4,7 +4,6 @@ using com.draravan.jopt.framework.body;
 using com.draravan.jopt.revision.algorithm.poststepmanagment.Calibration;
 using com.draravan.jopt.revision.algorithm.poststepmanagment.Weighting;
 using com.draravan.jopt.revision.algorithm.poststepmanagment.Actions;
-using ikvm.lang;
 using IKVM.Attributes;
 using java.lang;
 using java.time;

@@ -7,7 +7,6 @@ using com.draravan.jopt.revision.algorithm.poststepmanagment.Calibration;
 using com.draravan.jopt.revision.algorithm.poststepmanagment.Weighting;
 using com.draravan.jopt.revision.algorithm.poststepmanagment.Actions;
 using com.google.common.collect;
-using ikvm.lang;
 using IKVM.Attributes;
 using java.lang;
 using java.time;

@@ -33,7 +33,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Calibration
         /// Derived, not an input: it is set once in the constructor and then takes part in
         /// equality, hashing and text like the other fields.
         /// </summary>
-        [System.NonSerialized]
+        [global::System.NonSerialized]
         [Modifiers(Modifiers.Private | Modifiers.Final | Modifiers.Transient)]
         private double deficiteFactor;
 

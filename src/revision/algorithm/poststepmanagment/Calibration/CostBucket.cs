@@ -235,6 +235,9 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Calibration
             private const long InitBitJoinedCostFunction = 2L;
             
             private long initBits;
+
+            // Collects the weight items in the order added; Build freezes them.
+            private ImmutableList.Builder weightItems;
             
             [javax.annotation.Nullable]
             private string name;

@@ -1,6 +1,5 @@
 using System.Runtime.CompilerServices;
 using com.draravan.jopt.framework.inputplausibility.properties;
-using ikvm.lang;
 using IKVM.Attributes;
 using java.lang;
 using java.util.function;

@@ -96,6 +96,12 @@ public abstract partial class CostObjective : java.lang.Object
     /// </summary>
     private static bool IsNotCovered(ImmutableList covered, WeightItem item) => !covered.contains((object)item);
 
+    // An objective worth suggesting covers at least one of the uncovered weights.
+    private static bool IsUncoveredObjective(ImmutableList uncovered, CostBucket objective) => objective.Members().stream().anyMatch(new CoveredByPredicate(uncovered));
+
+    // How many of the uncovered weights the objective covers.
+    private static long CountCoveredWeights(ImmutableList uncovered, CostBucket objective) => objective.Members().stream().filter(new CoveredByPredicate(uncovered)).count();
+
     private static double UnboxValue(java.lang.Double value) => value.doubleValue();
 
     private static Stream Identity(Stream stream) => stream;
@@ -342,6 +348,21 @@ public abstract partial class CostObjective : java.lang.Object
         public Function compose(Function before) => Function.__DefaultMethods.compose(this, before);
 
         public Function andThen(Function after) => Function.__DefaultMethods.andThen(this, after);
+    }
+
+    private sealed class CoveredByPredicate : Predicate
+    {
+        private readonly ImmutableList weights;
+
+        internal CoveredByPredicate(ImmutableList weights) => this.weights = weights;
+
+        public bool test(object item) => weights.contains(item);
+
+        public Predicate @and(Predicate other) => Predicate.__DefaultMethods.and(this, other);
+
+        public Predicate negate() => Predicate.__DefaultMethods.negate(this);
+
+        public Predicate @or(Predicate other) => Predicate.__DefaultMethods.or(this, other);
     }
 
     /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.CompilerServices;
-using java = global::java;
 
 namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Calibration
 {

@@ -17,7 +17,7 @@ using org.apache.commons.math3.util;
 using org.apache.logging.log4j;
 
 
-public abstract class PostStepManagerBase : __WorkaroundBaseClass__.com.draravan.jopt.revision.algorithm.poststepmanagment.d.PostStepAdapter, IPostStepHandler, IPostStepManagerWithFlags, IPostStepManager
+public abstract class PostStepManagerBase : com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepManagerBase2, IPostStepHandler, IPostStepManagerWithFlags, IPostStepManager
 {
 	private Objective objective;
 
@@ -119,7 +119,7 @@ public abstract class PostStepManagerBase : __WorkaroundBaseClass__.com.draravan
 	{
 		// The balance carries the contribution's limit, cost and error, built once and shared by
 		// every member's pair.
-		BalanceItem balance = BalanceItem.NewBuilder().a(contribution.Limit()).e(contribution.Cost()).f(contribution.Error()).a();
+		BalanceItem balance = BalanceItem.NewBuilder().WithAbsoluteDesiredContribution(contribution.Limit()).WithDesiredContribution(contribution.Cost()).WithCurrentContribution(contribution.Error()).Build();
 		return contribution.Items().Members().stream().map(new KeyPairer(balance));
 	}
 
@@ -206,7 +206,7 @@ public abstract class PostStepManagerBase : __WorkaroundBaseClass__.com.draravan
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	public override void ApplyAdjustments(IOptimizationAlgorithm ioa)
+	protected internal override void ApplyAdjustments(IOptimizationAlgorithm ioa)
 	{
 		// Nothing is adjusted without an optimization or a current best entity that has at least
 		// one route, and firstRun stays true so the first-run work is deferred to the next call

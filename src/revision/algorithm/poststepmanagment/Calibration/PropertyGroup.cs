@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using com.draravan.jopt.framework.inputplausibility.properties;
 using com.draravan.jopt.revision.algorithm;
-using ikvm.lang;
 using IKVM.Attributes;
 using java.lang;
 using java.util.function;

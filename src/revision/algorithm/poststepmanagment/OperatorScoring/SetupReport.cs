@@ -19,6 +19,10 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
 		{
 		}
 		
+		public abstract int GetNumRuns();
+
+		public abstract double GetFirstCostEvaluationPoint();
+
 		public abstract double LastPercent();
 		
 		public abstract int SubAlgorithmCount();

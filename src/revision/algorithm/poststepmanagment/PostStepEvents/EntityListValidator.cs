@@ -140,6 +140,11 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents 
 			return !((java.util.List) mapper.apply(entity)).isEmpty();
 		}
 
+		// True when one of the entity's routes holds an element more than once.
+		internal virtual bool a(com.draravan.jopt.member.bucket.entity.IEntity entity) {
+			return entity.getRoutes().stream().anyMatch(new com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents.EntityListValidator.DuplicateRoutePredicate(new com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents.EntityListValidator.DuplicateRouteDetector(this)));
+		}
+
 		static EntityListValidator() {
 			logger = org.apache.logging.log4j.LogManager.getLogger(ikvm.@internal.ClassLiteral<com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents.EntityListValidator>.Value);
 		}

@@ -63,6 +63,33 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents 
 			manager.mpy(entities);
 		}
 
+		/// <summary>
+		/// Checks the entities handed to the post step. A null entity, a null route or a null
+		/// element is reported as an error and ends the check, since every later check reads them.
+		/// Resources whose duty hours do not fit their routes, stay-out links and route order are
+		/// repaired per entity where possible (PlausibilityValidator); the rest is reported, and each
+		/// entity's working-time ratio is checked against the thresholds.
+		/// </summary>
+		[global::IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/member/bucket/entity/IEntity;>;)V")]
+		private void mpy(java.util.List entities) {
+			com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents.EntityListValidator validator = new com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents.EntityListValidator(entities, this.getOptimization());
+			java.util.function.Predicate[] nullChecks = { new EntityValidityPredicate(), new EntityCheckPredicate(), new EntityStatusPredicate() };
+			com.draravan.jopt.framework.codedefinition.ErrorCode[] nullCodes = { com.draravan.jopt.framework.codedefinition.ErrorCode.EntityNullCode, com.draravan.jopt.framework.codedefinition.ErrorCode.EntityRoutesNullCode, com.draravan.jopt.framework.codedefinition.ErrorCode.EntityRoutesNullElementCode };
+			for (int i = 0; i < nullChecks.Length; i++) {
+				if (entities.stream().anyMatch(nullChecks[i])) {
+					validator.ReportError(nullCodes[i]);
+					return;
+				}
+			}
+			validator.ReportErrorIfAnyMapped(com.draravan.jopt.framework.codedefinition.ErrorCode.EntityDutyHoursRouteCountMismatchCode, new EntityGroupFunction());
+			validator.ReportForEachEntity(com.draravan.jopt.framework.codedefinition.ErrorCode.ResourcesIncorrectDutyHoursOrderCode, new EntityKeyFunction());
+			validator.ReportForEachEntity(com.draravan.jopt.framework.codedefinition.WarningCode.EntityCorruptOnsConnectionCode, new EntityLabelFunction());
+			validator.ReportForEachEntity(com.draravan.jopt.framework.codedefinition.ErrorCode.RoutesMismatchDutyHoursCode, new EntityIdFunction());
+			validator.ReportErrorIfAnyMapped(com.draravan.jopt.framework.codedefinition.ErrorCode.EntityWohMixedZoneIdsCode, new EntityNameFunction());
+			validator.ReportWarningIfAnyMatch(com.draravan.jopt.framework.codedefinition.WarningCode.RouteHasNotUniqueElementsCode, null, new ListEntityPredicateAdapter(validator));
+			validator.CollectMappedValues(new EntityValueFunction(), new DoubleValueConsumer(validator));
+		}
+
 		[global::IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/member/bucket/entity/IEntity;>;)V")]
 		public virtual void ProcessEntities(java.util.List entities) {
 			// Hook for subclasses; the base does nothing with the entities. Dispatch calls it

@@ -66,7 +66,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents
 				{
 					return;
 				}
-				InputPlausibilityValidator.FixRouteConnections(entity, list2);
+				InputPlausibilityValidator.LinkRouteGroups(entity, list2);
 				java.util.List list3 = EntityRouteUtil.RouteGroupsWithConflicts(entity);
 				if (!list3.isEmpty())
 				{

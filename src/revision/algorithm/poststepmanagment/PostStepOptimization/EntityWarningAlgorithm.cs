@@ -33,7 +33,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepOptimiz
 			"er/bucket/entity/IEntity;Ljava/util/List<Lcom/draravan/jopt/framework/codedefinitio" +
 			"n/IWarningEvent;>;>;>;)V")]
 		public EntityWarningAlgorithm(global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ieca, global::java.util.Optional o, global::java.util.function.Function f)
-			: base(ieca, (global::com.draravan.jopt.framework.body.IOptimization)o.orElse(null), (global::java.util.function.Function)null)
+			: base(ieca, (global::com.draravan.jopt.framework.body.IOptimization)o.orElse(null), (global::java.time.Duration)null)
 		{
 			// Stored instead of handed to the base, which receives null for its own function
 			// argument.
@@ -44,7 +44,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepOptimiz
 
 		// Intentionally empty: warnings are produced on demand by PairWithWarnings, not applied to
 		// the algorithm.
-		protected internal override void ApplyAdjustments(global::com.draravan.jopt.assessment.pathalgorithm.IOptimizationAlgorithm ioa)
+		protected internal override void ApplyAdjustments(global::com.draravan.jopt.revision.algorithm.IOptimizationAlgorithm ioa)
 		{
 		}
 

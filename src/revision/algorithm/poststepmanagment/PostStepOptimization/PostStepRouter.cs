@@ -189,6 +189,47 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepOptimiz
             }
 
             /// <summary>
+            /// The ids of the given elements that appear in the warned id list.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private java.util.List checkRouteContainsElements(java.util.List warnedIds, java.util.List elements)
+            {
+                return (java.util.List)elements.stream().map(new ElementIdExtractor()).filter(new IdListFilter(warnedIds)).collect(java.util.stream.Collectors.toList());
+            }
+
+            /// <summary>
+            /// Takes the warned elements out of the route: the pillars and the optimizable
+            /// elements whose id is listed. A changed route is marked unassessed.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private static void HandleRouteWarnings(java.util.List warningIds, ILogicEntityRoute route)
+            {
+                java.util.List pillars = (java.util.List)route.getRoutePillars().stream().filter(new PillarMembershipFilter(warningIds)).collect(java.util.stream.Collectors.toList());
+                java.util.ArrayList elements = new java.util.ArrayList();
+                java.util.Iterator iterator = route.getRouteOptimizableElements().iterator();
+                while (iterator.hasNext())
+                {
+                    IOptimizationElement element = (IOptimizationElement)iterator.next();
+                    if (IsListedElement(warningIds, element))
+                    {
+                        elements.add(element);
+                    }
+                }
+                if (!pillars.isEmpty())
+                {
+                    route.removeRoutePillars(pillars);
+                }
+                if (!elements.isEmpty())
+                {
+                    route.removeAllFromOptimizableElements(elements);
+                }
+                if (!pillars.isEmpty() || !elements.isEmpty())
+                {
+                    route.setIsUnassessed(true);
+                }
+            }
+
+            /// <summary>
             /// Matches by id, so an element counts as listed if its id appears in the list even
             /// when it is a different object.
             /// </summary>

@@ -17,7 +17,10 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Weighting
 			"thm/poststepmanagment/d/w;Ljava/util/List<Lcom/draravan/jopt/revision/algorithm/po" +
 			"ststepmanagment/d/j;>;)Ljava/util/function/Function<Ljava/lang/Double;Ljava/lang" +
 			"/Double;>;")]
-		new global::java.util.function.Function CreateWeightFunction(global::com.draravan.jopt.framework.inputplausibility.properties.PropertyProviderHelper pph, global::com.draravan.jopt.revision.algorithm.IOptimizationAlgorithm ioa, global::com.draravan.jopt.revision.algorithm.poststepmanagment.Calibration.WeightItem weightItem, global::java.util.List l);
+		new global::java.util.function.Function CreateWeightFunction(global::com.draravan.jopt.framework.inputplausibility.properties.PropertyProviderHelper pph, global::com.draravan.jopt.revision.algorithm.IOptimizationAlgorithm ioa, global::com.draravan.jopt.revision.algorithm.poststepmanagment.Calibration.WeightItem weightItem, global::java.util.List l) => CreateScaleFunction(pph, ioa, weightItem, l);
+
+		// The same function under its other name; each factory implements one of the two.
+		global::java.util.function.Function CreateScaleFunction(global::com.draravan.jopt.framework.inputplausibility.properties.PropertyProviderHelper pph, global::com.draravan.jopt.revision.algorithm.IOptimizationAlgorithm ioa, global::com.draravan.jopt.revision.algorithm.poststepmanagment.Calibration.WeightItem weightItem, global::java.util.List l) => CreateWeightFunction(pph, ioa, weightItem, l);
 
 		/// <summary>
 		/// Same inputs as CreateWeightFunction, but the function it returns is bounded.

@@ -13,7 +13,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.progress {
 /// scores it and adds it to the working list.
 /// </summary>
 public class NewSolutionPostStepManager : ObservingPostStepManager {
-    private c solutionRequester;
+    private RequestOperator solutionRequester;
 
     public override void Perform(object obj, IOptimizationAlgorithm algorithm) {
         IOptimizationProgress progress = (IOptimizationProgress)obj;
@@ -35,7 +35,7 @@ public class NewSolutionPostStepManager : ObservingPostStepManager {
         }
     }
 
-    public NewSolutionPostStepManager(IEntityCostAssessor costAssessor, IOptimization optimization, c solutionRequester) : base(costAssessor, optimization, optimization.getOptimizationEvents().progressSubject()) {
+    public NewSolutionPostStepManager(IEntityCostAssessor costAssessor, IOptimization optimization, RequestOperator solutionRequester) : base(costAssessor, optimization, optimization.getOptimizationEvents().progressSubject()) {
         this.solutionRequester = solutionRequester;
     }
 
@@ -43,7 +43,7 @@ public class NewSolutionPostStepManager : ObservingPostStepManager {
     /// The filter limits which progress events are stored, so Perform only runs for matching
     /// updates.
     /// </summary>
-    public NewSolutionPostStepManager(IEntityCostAssessor costAssessor, IOptimization optimization, c solutionRequester, Predicate filter) : base(costAssessor, optimization, OptimizationEvents.createBoundSubject(optimization.getOptimizationEvents().progressSubject(), filter)) {
+    public NewSolutionPostStepManager(IEntityCostAssessor costAssessor, IOptimization optimization, RequestOperator solutionRequester, Predicate filter) : base(costAssessor, optimization, OptimizationEvents.createBoundSubject(optimization.getOptimizationEvents().progressSubject(), filter)) {
         this.solutionRequester = solutionRequester;
     }
 }

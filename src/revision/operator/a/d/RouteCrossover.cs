@@ -45,6 +45,50 @@ namespace com.draravan.jopt.revision.@operator.a.d
 					   getAssessor());
 		}
 
+		/// <summary>
+		/// Picks a random route with elements and one of its elements; when that is a node with
+		/// multi-day relations, the related visits are placed by their detail items. Each placement
+		/// holds the route the visit sits in and, as score, the nearest route of this route's
+		/// resource whose hours overlap the visit, searched around this route; visits without one
+		/// are scored again with the routes already taken excluded. For every visit sitting in
+		/// another route than its score, the elements of the two routes are swapped on a partial
+		/// copy, so related visits move onto their resource's days. Without any, the entity comes
+		/// back unchanged.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private com.draravan.jopt.member.bucket.entity.IEntity CrossoverRoutes(com.draravan.jopt.member.bucket.entity.IEntity entity, com.draravan.jopt.assessment.costassessor.IEntityCostAssessor assessor) {
+			int routeIndex = RouteSelection.PickRandomOptimizableRouteIndex(entity, 10);
+			if (routeIndex == -1) {
+				return entity;
+			}
+			com.draravan.jopt.member.bucket.route.ILogicEntityRoute route = entity.getRoute(routeIndex);
+			java.util.List elements = route.getRouteOptimizableElements();
+			object picked = elements.get(nextInt(elements.size()).intValue());
+			if (!(picked is com.draravan.jopt.member.unit.node.INode node) || !node.hasRelations()) {
+				return entity;
+			}
+			java.lang.Class multiDay = ikvm.@internal.ClassLiteral<com.draravan.jopt.member.unit.relation.node2nodes.multiday.Node2NodesMultiDayRelation>.Value;
+			java.util.ArrayList related = new java.util.ArrayList();
+			java.util.Iterator relations = ((java.util.List)((java.util.Collection)node.getNode2NodeRelations()).stream().filter(new RouteCrossover.Node2NodeRelationFilter(multiDay)).map(new RouteCrossover.MultiDayRelationCaster(multiDay)).collect(java.util.stream.Collectors.toList())).iterator();
+			while (relations.hasNext()) {
+				related.addAll(((com.draravan.jopt.member.unit.relation.node2nodes.multiday.Node2NodesMultiDayRelation)relations.next()).getRelatedNodes());
+			}
+			int range = entity.getRouteCount();
+			java.util.List placements = (java.util.List)((java.util.Collection)related).stream().map(new RouteCrossover.RelationshipDetailsProvider(entity.getRelationshipController())).filter(new RouteCrossover.PresentOptionalFilter()).map(new RouteCrossover.OptionalUnwrapper()).map(new RouteCrossover.ElementPlacementMapper(entity, route, range, routeIndex)).filter(DistinctByKey(placementDescriber)).collect(java.util.stream.Collectors.toList());
+			java.util.List taken = (java.util.List)((java.util.Collection)placements).stream().filter(new RouteCrossover.ScoredFilter()).map(new RouteCrossover.PlacementScoreMapper()).collect(java.util.stream.Collectors.toList());
+			((java.util.Collection)placements).stream().filter(new RouteCrossover.UnplacedFilter()).forEach(new RouteCrossover.PlacementScoreAssigner(entity, route, range, routeIndex, taken));
+			com.draravan.jopt.revision.@operator.helper.condition.IConditionWatchdog watchdog = new com.draravan.jopt.revision.@operator.helper.condition.ConditionWatchdog();
+			com.draravan.jopt.member.bucket.entity.IEntity result = entity;
+			java.util.Iterator iterator = placements.iterator();
+			while (iterator.hasNext()) {
+				RouteCrossover.ElementPlacement placement = (RouteCrossover.ElementPlacement)iterator.next();
+				if (placement.RouteIndex >= 0 && placement.Score >= 0 && placement.RouteIndex != placement.Score) {
+					result = SwapRouteElements(watchdog, assessor, result, placement.RouteIndex, placement.Score);
+				}
+			}
+			return result;
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static java.lang.Integer GetRouteIndex(com.draravan.jopt.member.bucket.entity.IEntity entity, com.draravan.jopt.member.bucket.route.ILogicEntityRoute route) {
 			// indexOf gives -1 when the route is not among the entity's routes.
@@ -55,7 +99,7 @@ namespace com.draravan.jopt.revision.@operator.a.d
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static RouteCrossover.ElementPlacement CreatePlacement(com.draravan.jopt.member.bucket.entity.IEntity entity, com.draravan.jopt.member.bucket.route.ILogicEntityRoute route, int lowerBound, int upperBound, com.draravan.jopt.member.bucket.route.controller.detail.ILogicRouteElementDetailItem item) {
-			int score = RouteSelection.a(entity, item, route.getCurrentVisitingResource(), lowerBound, upperBound);
+			int score = RouteSelection.FindNearbySameResourceOverlappingRouteIndex(entity, item, route.getCurrentVisitingResource(), lowerBound, upperBound);
 			int routeIndex = FindRouteIndexOfElement(
 							entity, item);
 			RouteCrossover.ElementPlacement result = new RouteCrossover.ElementPlacement(item, routeIndex, score);

@@ -40,7 +40,7 @@ namespace com.draravan.jopt.revision.@operator.a.e
 	/// </summary>
 	public class RouteExchangeOperator2 : OperatorBase, IOperatorValidator
 	{
-		internal static Logger log = LogManager.getLogger((java.lang.Class) typeof(RouteExchangeOperator2));
+		internal static Logger log = LogManager.getLogger(ikvm.@internal.ClassLiteral<RouteExchangeOperator2>.Value);
 		internal int exchangeWindowSize;
 		internal const int ProbabilityScale = 1000;
 		internal int maxAssignableProbabilityScore;

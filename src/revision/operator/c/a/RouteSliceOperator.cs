@@ -215,6 +215,108 @@ namespace com.draravan.jopt.revision.@operator.c.a
 			return !remainingElements.isEmpty() && remainingElements.removeAll((Collection)route.getRouteOptimizableElements());
 		}
 
+		/// <summary>
+		/// Crosses the first two entities: a slice of MinSliceLength to MaxSliceLength elements is
+		/// cut at the same offset out of each entity's routes, read as one sequence, on partial
+		/// copies. Elements in both slices stay; the others change sides, group by group (a longer
+		/// side's spare groups go to the other side's last group). Other routes still holding an
+		/// arriving element are cloned and lose it first. Elements a route refuses on its hard
+		/// conditions go back to the route they were mapped to. Returns the two copies, or the input
+		/// when there is nothing to cross.
+		/// </summary>
+		private java.util.List applyRevision(java.util.List entities)
+		{
+			IEntity first = (IEntity)entities.get(0);
+			IEntity second = (IEntity)entities.get(1);
+			if ((object)first == second)
+			{
+				return entities;
+			}
+			List firstIndices = (List)IntStream.range(0, first.getRouteCount()).boxed().collect(Collectors.toList());
+			List secondIndices = (List)IntStream.range(0, second.getRouteCount()).boxed().collect(Collectors.toList());
+			int total = java.lang.Math.min(((Collection)firstIndices).stream().map(new EntityRouteGetter(first)).mapToInt(new RouteElementCounter()).sum(), ((Collection)secondIndices).stream().map(new EntityRouteGetter(second)).mapToInt(new RouteElementCounter()).sum());
+			if (total == 0)
+			{
+				return entities;
+			}
+			int sliceLength = java.lang.Math.min(total, MinSliceLength + nextInt(MaxSliceLength - MinSliceLength + 1).intValue());
+			int startOffset = nextInt(total - sliceLength + 1).intValue();
+			SliceResult[] sides = { createSlice(first, conditionWatchdog, getAssessor(), firstIndices, startOffset, sliceLength), createSlice(second, conditionWatchdog, getAssessor(), secondIndices, startOffset, sliceLength) };
+			if (sides[0] == null || sides[1] == null)
+			{
+				return entities;
+			}
+			List[] groups = { SliceResult.GetElementGroups(sides[0]), SliceResult.GetElementGroups(sides[1]) };
+			Iterator leftGroups = groups[0].iterator();
+			while (leftGroups.hasNext())
+			{
+				List left = (List)leftGroups.next();
+				Iterator rightGroups = groups[1].iterator();
+				while (rightGroups.hasNext())
+				{
+					List right = (List)rightGroups.next();
+					left.removeAll(right);
+					right.removeAll(left);
+				}
+			}
+			for (int side = 0; side < 2; side++)
+			{
+				// Routes of this side that hold elements arriving from the other side are cloned
+				// (unless they are slice routes, already copies) and lose those elements.
+				IEntity entity = SliceResult.GetEntity(sides[side]);
+				List affected = SliceResult.GetAffectedRoutes(sides[side]);
+				List holders = getRoutesSharingElements(entity.getRoutes(), (List)((Collection)groups[1 - side]).stream().flatMap(new ListToStreamMapper()).collect(Collectors.toList()));
+				bool holdsSliceRoutes = holders.removeAll(affected);
+				List cleaned = entity.exchangeExistingRoutesWithClones(holders);
+				if (holdsSliceRoutes)
+				{
+					cleaned.addAll(affected);
+				}
+				removeElementGroupsFromRoutes(entity, groups[1 - side], sides[side], cleaned);
+			}
+			int pairs = java.lang.Math.min(groups[0].size(), groups[1].size());
+			for (int i = 0; i < pairs; i++)
+			{
+				ArrayList leftCopy = new ArrayList((List)groups[0].get(i));
+				((List)groups[0].get(i)).addAll((List)groups[1].get(i));
+				((List)groups[1].get(i)).addAll(leftCopy);
+			}
+			for (int side = 0; side < 2; side++)
+			{
+				List longer = groups[side];
+				List shorter = groups[1 - side];
+				for (int i = shorter.size(); i < longer.size(); i++)
+				{
+					((List)shorter.get(shorter.size() - 1)).addAll((List)longer.get(i));
+				}
+			}
+			ArrayList result = new ArrayList(2);
+			for (int side = 0; side < 2; side++)
+			{
+				List affected = SliceResult.GetAffectedRoutes(sides[side]);
+				for (int i = 0; i < affected.size(); i++)
+				{
+					ILogicEntityRoute route = (ILogicEntityRoute)affected.get(i);
+					List group = (List)groups[side].get(i);
+					route.removeAllFromOptimizableElements(group);
+					Iterator refused = conditionWatchdog.auditRoute2Route(getAssessor(), (ILogicEntityRoute)null, route, group).iterator();
+					while (refused.hasNext())
+					{
+						IOptimizationElement element = (IOptimizationElement)refused.next();
+						ILogicEntityRoute origin = (ILogicEntityRoute)SliceResult.GetElementRouteMap(sides[side]).get(element);
+						if (origin != null)
+						{
+							origin.addOptimizableElement(element);
+							origin.setIsUnassessed(true);
+						}
+					}
+					route.addAllToOptimizableElements(group);
+				}
+				result.add(SliceResult.GetEntity(sides[side]));
+			}
+			return result;
+		}
+
 		public override int getNumRequiredEntites()
 		{
 			// At least two entities are required.

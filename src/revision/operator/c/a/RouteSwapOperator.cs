@@ -402,6 +402,15 @@ namespace com.draravan.jopt.revision.@operator.c.a
 			return !a.isEmpty() && a.removeAll(b.getRouteOptimizableElements());
 		}
 
+		/// <summary>
+		/// True when the route holds one of the given elements, so it is affected when they are
+		/// taken out.
+		/// </summary>
+		private static bool IsExcludedRoute(List elements, ILogicEntityRoute route)
+		{
+			return !Collections.disjoint(route.getRouteOptimizableElements(), elements);
+		}
+
 		private static bool IsRouteNonEmpty(ILogicEntityRoute entity)
 		{
 			return !entity.getRouteOptimizableElements().isEmpty();

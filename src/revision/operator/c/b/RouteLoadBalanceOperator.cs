@@ -47,6 +47,52 @@ namespace com.draravan.jopt.revision.@operator.c.b
 
 		}
 
+		/// <summary>
+		/// Moves load from the fullest to the emptiest route (by optimizable element count) when
+		/// they differ by two or more and neither is finalized: on a partial copy of the two, up to
+		/// MAX_OR_OPT_RETRY randomly drawn nodes of the fuller route are offered to the emptier one,
+		/// and the first the watchdog admits is moved. Returns the copy after a move, otherwise the
+		/// entity unchanged.
+		/// </summary>
+		public virtual IEntity twoOpt(IEntity entity)
+		{
+			int routeCount = entity.getRouteCount();
+			if (isStopped || routeCount < 2)
+			{
+				return entity;
+			}
+			Comparator byLoad = Comparator.comparingInt(new RouteElementCounter());
+			List routes = (List)IntStream.range(0, routeCount).boxed().map(new RouteSelector(entity)).collect(Collectors.toList());
+			ILogicEntityRoute fullest = (ILogicEntityRoute)((Collection)routes).stream().max(byLoad).get();
+			ILogicEntityRoute emptiest = (ILogicEntityRoute)((Collection)routes).stream().min(byLoad).get();
+			if (fullest.isFinalized() || emptiest.isFinalized() || fullest.getRouteOptimizableElementCount() - emptiest.getRouteOptimizableElementCount() < 2)
+			{
+				return entity;
+			}
+			int sourceIndex = routes.indexOf(fullest);
+			int targetIndex = routes.indexOf(emptiest);
+			ArrayList pair = new ArrayList(2);
+			pair.add(fullest);
+			pair.add(emptiest);
+			IEntity copy = entity.partialCopy(pair);
+			ILogicEntityRoute source = copy.getRoute(sourceIndex);
+			ILogicEntityRoute target = copy.getRoute(targetIndex);
+			List elements = source.getRouteOptimizableElements();
+			for (int retry = 0; retry < MAX_OR_OPT_RETRY; retry++)
+			{
+				object element = elements.get(nextInt(elements.size()).intValue());
+				if (element is com.draravan.jopt.member.unit.node.INode node && conditionWatchdog.auditRoute2Route(getAssessor(), source, target, node))
+				{
+					source.removeOptimizableElement(node);
+					target.addOptimizableElement(node);
+					source.setIsUnassessed(true);
+					target.setIsUnassessed(true);
+					return copy;
+				}
+			}
+			return entity;
+		}
+
 		public override int getMaxAssignableProbabilityScore()
 		{
 			return this.maxAssignableProbabilityScore;

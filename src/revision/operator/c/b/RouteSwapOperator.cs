@@ -637,6 +637,30 @@ namespace com.draravan.jopt.revision.@operator.c.b{
             return entity;
         }
 
+        /// <summary>
+        /// The block that moves with the element at the index: the element itself and, when it is
+        /// a node using joint visit duration, the joint-visit nodes directly following it, which
+        /// share its visit. An index past the route's elements gives an empty list.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private j22 a(j2 route, int index){
+            j22 elements = route.getRouteOptimizableElements();
+            j11 block = new j11();
+            if (index >= elements.size())
+            {
+                return block;
+            }
+            block.add(elements.get(index));
+            j22 nodes = (j22)((j15)elements.subList(index, elements.size())).stream().filter(new ElementTypeFilter(ikvm.@internal.ClassLiteral<j4>.Value)).map(new ElementNodeCaster(ikvm.@internal.ClassLiteral<j4>.Value)).collect(j23.toList());
+            j17 jointVisit = new JointVisitNodeFilter();
+            // Only a run of joint-visit nodes starting at the element itself forms a block.
+            for (int i = 1; i < nodes.size() && nodes.get(0) == elements.get(index) && jointVisit.test(nodes.get(0)) && jointVisit.test(nodes.get(i)) && nodes.get(i) == elements.get(index + i); i++)
+            {
+                block.add(nodes.get(i));
+            }
+            return block;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static int FindRouteWithElements(com.draravan.jopt.member.bucket.entity.IEntity ie, int i1, int i2){
             int num = 0;

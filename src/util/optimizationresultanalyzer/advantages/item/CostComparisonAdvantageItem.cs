@@ -17,7 +17,6 @@ using Enum = System.Enum;
 using Exception = System.Exception;
 using Object = java.lang.Object;
 using String = java.lang.String;
-using Void = System.Void;
 
 namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 {

@@ -99,7 +99,7 @@ namespace com.fasterxml.jackson.databind
                     if (!seen.Add((root.Module, root.MetadataToken))) continue;
                     var jp = ann<JsonPropertyAttribute>(m);
                     int n = m.GetParameters().Length;
-                    var a = new Accessor { member = m, isExplicit = jp != null, ignored = ann<JsonIgnoreAttribute>(m) != null };
+                    var a = new Accessor { member = m, isExplicit = jp != null, ignored = ann<JsonIgnoreAttribute>(m)?.flag("value", true) == true };
                     if (n == 0 && m.ReturnType != typeof(void))
                     {
                         a.isGetter = true;
@@ -122,7 +122,7 @@ namespace com.fasterxml.jackson.databind
                 {
                     if (f.IsStatic || f.Name.Contains('<')) continue;
                     var jp = ann<JsonPropertyAttribute>(f);
-                    var a = new Accessor { member = f, isField = true, isExplicit = jp != null, ignored = ann<JsonIgnoreAttribute>(f) != null, implicitName = f.Name };
+                    var a = new Accessor { member = f, isField = true, isExplicit = jp != null, ignored = ann<JsonIgnoreAttribute>(f)?.flag("value", true) == true, implicitName = f.Name };
                     if (!a.isExplicit && !a.ignored && !visible(f, fieldVisibility)) continue;
                     a.name = string.IsNullOrEmpty(jp?.value) ? f.Name : jp.value;
                     list.Add(a);

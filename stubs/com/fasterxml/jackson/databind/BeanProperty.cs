@@ -41,6 +41,7 @@ namespace com.fasterxml.jackson.databind
                 else ((FieldInfo)member).SetValue(bean, value);
             }
             catch (TargetInvocationException e) { throw BeanDescription.wrap(e.InnerException, "Problem deserializing property \"" + name + "\""); }
+            catch (ArgumentException e) { throw BeanDescription.wrap(e, "Problem deserializing property \"" + name + "\""); }
         }
     }
 }

@@ -401,6 +401,7 @@ namespace com.fasterxml.jackson.databind
         {
             try { return m is ConstructorInfo c ? c.Invoke(args) : m.Invoke(null, args); }
             catch (TargetInvocationException e) { throw BeanDescription.wrap(e.InnerException, "Cannot construct instance of `" + name(d.type) + "`"); }
+            catch (ArgumentException e) { throw BeanDescription.wrap(e, "Cannot construct instance of `" + name(d.type) + "`"); }
         }
 
         private void unknown(JProperty p, object bean, BeanDescription d)

@@ -421,6 +421,57 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.DeputyClusters
 			return resourceUseCount;
 		}
 
+		[SpecialName]
+		public static void InitializeStatics()
+		{
+		}
+
+		public virtual IElementsCluster GetCluster()
+		{
+			return sourceCluster;
+		}
+
+		public virtual bool TryAddMember(IEntityCostAssessor costAssessor, ClusterMember member, double primaryFactor, double secondaryFactor, bool strict, double tolerance)
+		{
+			return TryAssignMember(costAssessor, member, primaryFactor, secondaryFactor, strict, tolerance);
+		}
+
+		[Obsolete]
+		public virtual void AddMember(ClusterMember member)
+		{
+			OnMemberAssigned(member);
+		}
+
+		public virtual bool a(IEntityCostAssessor costAssessor, ClusterMember member, double primaryFactor, double secondaryFactor, bool strict, double tolerance) => TryAssignMember(costAssessor, member, primaryFactor, secondaryFactor, strict, tolerance);
+
+		public virtual List b(IEntityCostAssessor costAssessor, ClusterMember member, double primaryFactor, double secondaryFactor, bool strict, double tolerance) => PlanAssignments(costAssessor, member, primaryFactor, secondaryFactor, strict, tolerance);
+
+		public virtual IResource b() => GetResource();
+
+		public virtual double c(ClusterMember member) => GetMemberCost(member);
+
+		public virtual bool c() => IsFull();
+
+		public virtual bool d(ClusterMember member) => ContainsMember(member);
+
+		public virtual IResource d() => GetDeputy();
+
+		public virtual int e() => GetNodeCount();
+
+		public virtual int f() => GetResourceCount();
+
+		public virtual void h() => Reset();
+
+		public virtual List k() => GetResources();
+
+		public virtual bool MoveNext() => IsFull();
+
+		public virtual IResource GetVisitingResource() => GetDeputy();
+
+		public virtual int GetWorkingHoursIndex() => GetNodeCount();
+
+		public virtual int GetIterationCount() => GetResourceCount();
+
 		static DeputyCluster()
 		{
 			SlotOrder = new DutySlotComparer();

@@ -65,5 +65,74 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.DeputyClusters
 		/// </summary>
 		[global::IKVM.Attributes.SignatureAttribute("(Lcom/draravan/jopt/assessment/costassessor/IEntityCostAssessor;Lcom/draravan/jopt/framework/analyze/clustering/cluster/a;DDZD)Ljava/util/List<Lcom/draravan/jopt/framework/analyze/clustering/cluster/a/d;>;")]
 		global::java.util.List PlanAssignments(global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor costAssessor, global::com.draravan.jopt.framework.analyze.clustering.cluster.ClusterMember member, global::System.Double limit, global::System.Double threshold, bool strict, global::System.Double tolerance);
+
+		// The planners and savings algorithms reach the deputy through these short names; each
+		// stands for one of the members above.
+		
+		/// <summary>
+		/// TryAddMember.
+		/// </summary>
+		bool a(global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor costAssessor, global::com.draravan.jopt.framework.analyze.clustering.cluster.ClusterMember member, double limit, double threshold, bool strict, double tolerance);
+		
+		/// <summary>
+		/// PlanAssignments.
+		/// </summary>
+		global::java.util.List b(global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor costAssessor, global::com.draravan.jopt.framework.analyze.clustering.cluster.ClusterMember member, double limit, double threshold, bool strict, double tolerance);
+		
+		/// <summary>
+		/// GetResource: the placeholder resource that stands for the whole cluster.
+		/// </summary>
+		global::com.draravan.jopt.member.unit.resource.IResource b();
+		
+		/// <summary>
+		/// GetMemberCost.
+		/// </summary>
+		double c(global::com.draravan.jopt.framework.analyze.clustering.cluster.ClusterMember member);
+		
+		/// <summary>
+		/// IsFull: moves to the next resource and duty period, false once all are used.
+		/// </summary>
+		bool c();
+		
+		/// <summary>
+		/// ContainsMember: releases the member and reports whether it was assigned.
+		/// </summary>
+		bool d(global::com.draravan.jopt.framework.analyze.clustering.cluster.ClusterMember member);
+		
+		/// <summary>
+		/// GetDeputy: the resource the last c() moved to.
+		/// </summary>
+		global::com.draravan.jopt.member.unit.resource.IResource d();
+		
+		/// <summary>
+		/// GetNodeCount: the duty-period index of that resource.
+		/// </summary>
+		int e();
+		
+		/// <summary>
+		/// GetResourceCount.
+		/// </summary>
+		int f();
+		
+		/// <summary>
+		/// Reset.
+		/// </summary>
+		void h();
+		
+		/// <summary>
+		/// GetResources.
+		/// </summary>
+		[global::IKVM.Attributes.SignatureAttribute("()Ljava/util/List<Lcom/draravan/jopt/member/unit/resource/IResource;>;")]
+		global::java.util.List k();
+		
+		// The parallel savings algorithm uses these names for c(), d(), e() and f().
+		
+		bool MoveNext();
+		
+		global::com.draravan.jopt.member.unit.resource.IResource GetVisitingResource();
+		
+		int GetWorkingHoursIndex();
+		
+		int GetIterationCount();
 	}
 }

@@ -122,7 +122,7 @@ namespace com.draravan.jopt.member.bucket.route.controller.detail
 			{
 				// The exchange helper wraps an ExchangeDepots. Only its depot is stored, and the
 				// cast fails if the Optional holds any other type.
-				iNodeDepot = ((global::com.draravan.jopt.member.unit.pnd.loadexchange.ExchangeDepots)obj.get()).getDepot();
+				iNodeDepot = ((global::com.draravan.jopt.member.unit.pnd.loadexchange.ExchangeDepots)obj.get()).NodeDepot();
 			}
 			global::java.util.Optional obj2 = nodeHolder.getNodeDepotBeforeVisit();
 			global::com.draravan.jopt.member.unit.pnd.depot.node.INodeDepot iNodeDepot2 = null;

@@ -89,6 +89,21 @@ namespace com.draravan.jopt.member.bucket.route.controller.detail
             curCapacity = darr;
         }
 
+        /// <summary>
+        /// Full form: the zone is taken from the element's duty hours, and the element, load change,
+        /// depots before and after the visit and the effective position are stored too.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public LogicRouteElementDetailItem(IOptimizationElement ioe, long l1, long l2, long l3, long l4, bool b, long l5, long l6, double d, long l7, long l8, int i1, int i2, string str, com.draravan.jopt.member.bucket.route.controller.detail.ILogicRouteElementDetailItem.ScheduleStatus ilrediss, double[] loadChange, double[] darr, INodeDepot depotBeforeVisit, INodeDepot depotAfterVisit, Position effectivePosition)
+            : this(extractZoneId(ioe), l1, l2, l3, l4, b, l5, l6, d, l7, l8, i1, i2, str, ilrediss, darr)
+        {
+            node = ioe;
+            this.loadChange = loadChange;
+            nodeDepotBeforeVisit = depotBeforeVisit;
+            nodeDepotAfterVisit = depotAfterVisit;
+            this.effectivePosition = effectivePosition;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static global::java.time.ZoneId extractZoneId(IOptimizationElement ioe)
         {

@@ -208,6 +208,34 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.MultiRouteColor
 				.collect(Collectors.toMap(new PairLeftSelector(), new PairRightSelector()));
 		}
 
+		// The summed colour count of the nodes carrying the given colour, paired with the colour;
+		// empty when no node carries it. Nodes without a colour are skipped.
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		[Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Synthetic)]
+		private static Optional a(Set nodes, NodeColorCounter color)
+		{
+			Function caster = new NodeCaster(ikvm.@internal.ClassLiteral<INode>.Value);
+			Predicate colorFilter = new NodeColorMatchFilter(color);
+			ToIntFunction countSelector = new NodeCountSelector();
+			bool found = false;
+			int count = 0;
+			for (Iterator iterator = nodes.iterator(); iterator.hasNext();)
+			{
+				object element = iterator.next();
+				if (!(element is INode) || ((INode)element).getNodeColor() == null)
+				{
+					continue;
+				}
+				INode node = (INode)caster.apply(element);
+				if (colorFilter.test(node))
+				{
+					found = true;
+					count += countSelector.applyAsInt(node);
+				}
+			}
+			return found ? Optional.of(Pair.of(color, java.lang.Integer.valueOf(count))) : Optional.empty();
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Synthetic)]
 		private static bool MatchesColor(NodeColorCounter color, INode node)

@@ -722,6 +722,47 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.multiconstraint
 			return Optional.of(masterItem);
 		}
 
+		// The index view of the given hours view: for each shift, the index of the route driven by
+		// its owner in those hours, ordered by route index. Empty when no shift is found.
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		[Signature("(Lcom/draravan/jopt/member/bucket/entity/IEntity;Lcom/draravan/jopt/member/unit/condition/workinghour/multiconstraint/UniquePairList<Lcom/draravan/jopt/member/unit/hours/IWorkingHours;>;)Ljava/util/Optional<Lcom/draravan/jopt/member/unit/condition/workinghour/multiconstraint/UniquePairList<Ljava/lang/Integer;>;>;")]
+		private static Optional MirrorFromMaster(IEntity entity, UniquePairList master)
+		{
+			List indexPairs = (List)((Collection)master.GetPairs()).stream().map(new PairOverlapMapper(entity)).filter(new PairIsPresentPredicate()).map(new PairToIndexPairMapper()).sorted(new PairIndexComparer()).collect(Collectors.toList());
+			if (indexPairs.isEmpty())
+			{
+				return Optional.empty();
+			}
+			UniquePairList mirror = new UniquePairList(indexMatcher);
+			((Collection)indexPairs).stream().forEach(new MirrorSyncConsumer(mirror));
+			return Optional.of(mirror);
+		}
+
+		// The hours view of the given index view: for each index still holding a route of the same
+		// owner, that route's working hours. Empty when no index is valid any more.
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		[Signature("(Lcom/draravan/jopt/member/bucket/entity/IEntity;Lcom/draravan/jopt/member/unit/condition/workinghour/multiconstraint/UniquePairList<Ljava/lang/Integer;>;)Ljava/util/Optional<Lcom/draravan/jopt/member/unit/condition/workinghour/multiconstraint/UniquePairList<Lcom/draravan/jopt/member/unit/hours/IWorkingHours;>;>;")]
+		private static Optional MasterFromMirror(IEntity entity, UniquePairList mirror)
+		{
+			List hourPairs = (List)((Collection)mirror.GetPairs()).stream().map(new PairRouteMatcher(entity)).filter(new PairOptionalPresentPredicate()).map(new PairRouteHoursMapper()).collect(Collectors.toList());
+			if (hourPairs.isEmpty())
+			{
+				return Optional.empty();
+			}
+			UniquePairList master = new UniquePairList(hoursMatcher);
+			((Collection)hourPairs).stream().forEach(new MirrorSyncConsumer(master));
+			return Optional.of(master);
+		}
+
+		// The index view built from (owner id, route index) pairs; duplicates are dropped.
+		[Signature("(Ljava/util/List<Lorg/apache/commons/lang3/tuple/Pair<Ljava/lang/String;Ljava/lang/Integer;>;>;)Lcom/draravan/jopt/member/unit/condition/workinghour/multiconstraint/UniquePairList<Ljava/lang/Integer;>;")]
+		private static UniquePairList ToMirrorMaster(List l)
+		{
+			UniquePairList mirror = new UniquePairList(indexMatcher);
+			((Collection)l).stream().forEach(new MirrorSyncConsumer(mirror));
+			return mirror;
+		}
+
 		[Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Synthetic)]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static Pair ToRouteIndexPair(IEntity entity, Pair pair)

@@ -27,6 +27,12 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.zone
             this.postCodes = new ArrayList();
         }
 
+        [IKVM.Attributes.HideFromJava]
+        protected AbstractZoneCodeConstraint(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+            ikvm.@internal.Serialization.readObject(this, info);
+        }
+
         public virtual bool hasMembers()
         {
             return (!this.getZoneCodes().isEmpty());

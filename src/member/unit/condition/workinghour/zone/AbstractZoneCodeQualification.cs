@@ -19,6 +19,12 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.zone
             this.extraCodes = new ArrayList();
         }
 
+        [IKVM.Attributes.HideFromJava]
+        protected AbstractZoneCodeQualification(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+            ikvm.@internal.Serialization.readObject(this, info);
+        }
+
         public virtual IZoneCode getCode()
         {
             return this.myCode;

@@ -12,6 +12,10 @@ namespace com.draravan.jopt.member.unit.pnd.load.flexload
         {
         }
 
+        public MixedFlexLoad(string id, int loadValue, bool isRequest, bool isFuzzyVisit) : base(id, loadValue, isRequest, isFuzzyVisit)
+        {
+        }
+
         /// <summary>
         /// Adds the other load's value and truncates it to an int, so 2.7 plus 1.6 gives 4, not
         /// 4.3. The id and flags come from this load, never from the argument.

@@ -24,6 +24,10 @@ namespace com.draravan.jopt.member.unit.pnd.load.flexload
         {
         }
 
+        public RequestFlexLoad(string id, int loadValue, bool isFuzzyVisit) : base(id, loadValue, true, isFuzzyVisit)
+        {
+        }
+
         /// <summary>
         /// The result is always a request load, and the other load's request flag is ignored.
         /// </summary>

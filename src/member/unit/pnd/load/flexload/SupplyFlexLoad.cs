@@ -23,6 +23,10 @@ namespace com.draravan.jopt.member.unit.pnd.load.flexload
         {
         }
 
+        public SupplyFlexLoad(string id, int loadValue, bool isFuzzyVisit) : base(id, loadValue, false, isFuzzyVisit)
+        {
+        }
+
         /// <summary>
         /// The result stays a supply load whatever the other load's type is.
         /// </summary>

@@ -8,6 +8,10 @@ namespace com.draravan.jopt.member.unit.pnd.load.simple
     {
         public const string TYPE_NAME = "SimpleLoad";
 
+        public SimpleLoad(string id, int loadValue, int priority, bool isRequest, bool isFuzzyVisit) : base(id, loadValue, priority, isRequest, isFuzzyVisit)
+        {
+        }
+
         /// <summary>
         /// Sums the values and truncates to an int. The priority and flags of this load win over
         /// the argument's.

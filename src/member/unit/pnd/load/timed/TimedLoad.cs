@@ -13,6 +13,18 @@ namespace com.draravan.jopt.member.unit.pnd.load.timed
         /// </summary>
         private long maxTransportTimeMillis;
 
+        /// <summary>
+        /// The load may stay at most maxTransportTimeMillis on the vehicle; it cannot be negative.
+        /// </summary>
+        public TimedLoad(string id, int loadValue, int priority, long maxTransportTimeMillis, bool isRequest, bool isFuzzyVisit) : base(id, loadValue, priority, isRequest, isFuzzyVisit)
+        {
+            if (maxTransportTimeMillis < 0L)
+            {
+                throw new java.lang.IllegalStateException("Max transport time of load \"" + id + "\" is negative.");
+            }
+            this.maxTransportTimeMillis = maxTransportTimeMillis;
+        }
+
         public virtual long getMaxTransportTimeMillis()
         {
             return maxTransportTimeMillis;

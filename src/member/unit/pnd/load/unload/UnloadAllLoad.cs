@@ -77,7 +77,7 @@ namespace com.draravan.jopt.member.unit.pnd.load.unload
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override string toString()
 		{
-			return DepotReportHelper.FormatLoad((ILoad)this);
+			return DepotReportHelper.DescribeLoad((ILoad)this);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

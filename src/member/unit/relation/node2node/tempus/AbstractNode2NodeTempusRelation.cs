@@ -22,6 +22,11 @@ namespace com.draravan.jopt.member.unit.relation.node2node.tempus
 			this.relatedNodeWorkingStart = true;
 		}
 		
+		[global::IKVM.Attributes.HideFromJava]
+		protected AbstractNode2NodeTempusRelation(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : base(info, context)
+		{
+		}
+		
 		public virtual void setTimeComparisonJuncture(bool isMasterAtStart, bool isRelatedAtStart)
 		{
 			int num = isMasterAtStart ? 1 : 0;

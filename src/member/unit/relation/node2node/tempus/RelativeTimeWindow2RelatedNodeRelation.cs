@@ -27,6 +27,11 @@ namespace com.draravan.jopt.member.unit.relation.node2node.tempus
 			this.maximalDeviationSeconds = maxDeviationSeconds;
 		}
 		
+		[global::IKVM.Attributes.HideFromJava]
+		protected RelativeTimeWindow2RelatedNodeRelation(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : base(info, context)
+		{
+		}
+		
 		/// <summary>
 		/// Approximates e^x by building the upper 32 bits of a double from a linear function of x,
 		/// with the lower bits left zero. Results are coarse, and a large x overflows the long

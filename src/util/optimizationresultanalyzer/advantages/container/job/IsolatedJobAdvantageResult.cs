@@ -532,7 +532,7 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.container
 		}
 
 		[Signature("()Lcom/google/common/collect/ImmutableList<Ljava/lang/String;>;")]
-		public ImmutableList invokedRestrictionIds()
+		public override ImmutableList invokedRestrictionIds()
 		{
 			return invokedRestrictionIdsValue;
 		}

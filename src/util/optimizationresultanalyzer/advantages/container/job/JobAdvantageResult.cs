@@ -50,6 +50,9 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.container
 			// one with an empty Optional. So after baseIdent(Optional.empty()), a second baseIdent
 			// call still throws.
 			private long optBits;
+			private const long OPT_BIT_JOINED_DIFF_ROUTES_SUMMARY = 16L;
+			private const long OPT_BIT_ROUTES_SINGLE_ADVANTAGES_RESULTS = 32L;
+			private const long OPT_BIT_RESTRICTION_ID_SINGLE_ADVANTAGES_MAP = 64L;
 			// Collects the restriction ids across any number of add calls. Duplicates are kept in
 			// call order. The add methods never check optBits, so they may be called repeatedly.
 			private global::com.google.common.collect.ImmutableList.Builder invokedRestrictionIds;
@@ -768,7 +771,7 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.container
 
 		// The returned list cannot be modified, so callers can share it without copying.
 		[global::IKVM.Attributes.Signature("()Lcom/google/common/collect/ImmutableList<Ljava/lang/String;>;")]
-		public global::com.google.common.collect.ImmutableList invokedRestrictionIds()
+		public override global::com.google.common.collect.ImmutableList invokedRestrictionIds()
 		{
 			return invokedRestrictionIdsValue;
 		}

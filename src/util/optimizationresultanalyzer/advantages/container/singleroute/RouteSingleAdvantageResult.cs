@@ -1,9 +1,9 @@
 namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.container.singleroute
 {
 	using java.lang;
-	using CheckReturnValue = javax.annotation.CheckReturnValue;
+	using CheckReturnValue = javax.annotation.CheckReturnValueAttribute;
 	using Nullable = javax.annotation.Nullable;
-	using ParametersAreNonnullByDefault = javax.annotation.ParametersAreNonnullByDefault;
+	using ParametersAreNonnullByDefault = javax.annotation.ParametersAreNonnullByDefaultAttribute;
 	using ILogicEntityRoute = com.draravan.jopt.member.bucket.route.ILogicEntityRoute;
 	using EditorBrowsable = System.ComponentModel.EditorBrowsableAttribute;
 	using EditorBrowsableState = System.ComponentModel.EditorBrowsableState;

@@ -49,7 +49,7 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.zone.zonenumber
                 return Optional.empty();
             }
             ZoneNumberQualification znq = (ZoneNumberQualification) (@in.getQualifications().get(
-                    (java.lang.Class) typeof(ZoneNumberQualification)));
+                    ikvm.@internal.ClassLiteral<ZoneNumberQualification>.Value));
             return Optional.ofNullable(znq);
         }
 

@@ -177,6 +177,30 @@ namespace com.draravan.jopt.member.unit.pnd.depot.resource.simple
 		/// The long argument is passed through as the optimisation timestamp to each capacity
 		/// visit.
 		/// </summary>
+		/// <summary>
+		/// A depot with the same id, capacity limit and factor maps holding the given capacities.
+		/// Its matched load is recomputed from them, and its search array keeps this depot's size
+		/// and the capacities' search indices.
+		/// </summary>
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::IKVM.Attributes.SignatureAttribute("(Ljava/util/List<Lcom/draravan/jopt/member/unit/pnd/capacity/ILoadCapacity;>;)Lcom/draravan/jopt/member/unit/pnd/depot/resource/IResourceDepot;")]
+		public override global::com.draravan.jopt.member.unit.pnd.depot.resource.IResourceDepot createWith(global::java.util.List items)
+		{
+			SimpleResourceDepot depot = new SimpleResourceDepot(this.getDepotId(), this.getMaximalTotalCapacity());
+			depot.setCapacityUnitMap(this.getCapacityUnitMap());
+			depot.setEmptyAtEndOfRouteFactorMap(this.getEmptyAtEndOfRouteFactorMap());
+			depot.getPerKilometerCostFactorMap().putAll(this.getPerKilometerCostFactorMap());
+			if (this.getSearchArraySize() > 0)
+			{
+				depot.addAndUpdate(items, this.getSearchArraySize());
+			}
+			else
+			{
+				((global::com.draravan.jopt.member.unit.pnd.depot.ItemDepot)depot).add(items);
+			}
+			return depot;
+		}
+
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override global::com.draravan.jopt.member.unit.pnd.loadexchange.ExchangeDepots visit(global::com.draravan.jopt.member.unit.pnd.depot.node.INodeDepot ind, global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute iler, long l)
 		{
