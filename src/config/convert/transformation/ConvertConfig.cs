@@ -1001,9 +1001,10 @@ namespace com.draravan.jopt.config.convert.transformation
 			} 
 			else
 			{
-				whlc = null;
+				return null;
 			}
 
+			whlc.setIsHard(c.isHard());
 			return whlc;
 		}
 

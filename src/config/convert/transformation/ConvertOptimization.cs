@@ -565,6 +565,11 @@ namespace com.draravan.jopt.config.convert.transformation {
                             _out = global::com.draravan.jopt.config.types.TypeWithExpertiseConstraint.builder().addAllTypesWithExpertise(typesWithExpertise).costModel(dtewec.getSkillCostingModel()).build();
                         }
                         else {
+                            if ((ic is global::com.draravan.jopt.member.unit.condition.connectedconstraint.ConnectedConstraint)) {
+                                // Both parts are exported first; either failing fails the whole constraint.
+                                global::com.draravan.jopt.member.unit.condition.connectedconstraint.ConnectedConstraint connected = ((global::com.draravan.jopt.member.unit.condition.connectedconstraint.ConnectedConstraint)(ic));
+                                return global::com.draravan.jopt.config.convert.Result.map(ConvertOptimization.toConstraint(connected.getConstraintOne()), ConvertOptimization.toConstraint(connected.getConstraintTwo()), new ConvertOptimization.ConnectedConstraintBuilder(connected.getConenctionType(), ic.isHard()));
+                            }
                             return global::com.draravan.jopt.config.convert.Result.failure((("Unknown IConstraint type in Optimization: " + ic) + ""));
                         }
                     }
@@ -2921,6 +2926,42 @@ namespace com.draravan.jopt.config.convert.transformation {
             [global::System.Runtime.CompilerServices.SpecialName()]
             public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after) {
                 return global::java.util.function.Consumer.__DefaultMethods.andThen(this, after);
+            }
+        }
+        
+        // Curried: takes the first exported part and returns the function taking the second.
+        private sealed class ConnectedConstraintBuilder : global::java.util.function.Function {
+            private readonly global::com.draravan.jopt.member.unit.condition.connectedconstraint.ConnectedConstraint.ConnectionType connectionType;
+            
+            private readonly bool isHard;
+            
+            private readonly global::com.draravan.jopt.config.types.Constraint first;
+            
+            internal ConnectedConstraintBuilder(global::com.draravan.jopt.member.unit.condition.connectedconstraint.ConnectedConstraint.ConnectionType connectionType, bool isHard) : 
+                    this(connectionType, isHard, null) {
+            }
+            
+            private ConnectedConstraintBuilder(global::com.draravan.jopt.member.unit.condition.connectedconstraint.ConnectedConstraint.ConnectionType connectionType, bool isHard, global::com.draravan.jopt.config.types.Constraint first) {
+                this.connectionType = connectionType;
+                this.isHard = isHard;
+                this.first = first;
+            }
+            
+            public object apply(object c) {
+                if (this.first == null) {
+                    return new ConvertOptimization.ConnectedConstraintBuilder(this.connectionType, this.isHard, ((global::com.draravan.jopt.config.types.Constraint)(c)));
+                }
+                return global::com.draravan.jopt.config.types.Constraint.of(this.isHard, global::com.draravan.jopt.config.types.ConnectedConstraint.of(this.first, ((global::com.draravan.jopt.config.types.Constraint)(c)), this.connectionType));
+            }
+            
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            public global::java.util.function.Function compose(global::java.util.function.Function before) {
+                return global::java.util.function.Function.__DefaultMethods.compose(this, before);
+            }
+            
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            public global::java.util.function.Function andThen(global::java.util.function.Function after) {
+                return global::java.util.function.Function.__DefaultMethods.andThen(this, after);
             }
         }
     }

@@ -1,7 +1,5 @@
-using System.Runtime.Serialization;
 using com.draravan.jopt.framework.exception.caught;
 using IKVM.Attributes;
-using ikvm.@internal;
 using java.lang;
 using java.time;
 using java.util;
@@ -15,7 +13,7 @@ namespace com.draravan.jopt.member.unit.hours
 	/// </summary>
 	[System.Serializable]
 	[Implements(new string[] { "java.io.Serializable", "java.lang.Comparable" })]
-	public class TimeWindow : Object, java.io.Serializable.__Interface, Comparable, ISerializable
+	public class TimeWindow : Object, java.io.Serializable.__Interface, Comparable
 	{
 		private const long serialVersionUID = 1L;
 
@@ -133,23 +131,6 @@ namespace com.draravan.jopt.member.unit.hours
 		public override string toString()
 		{
 			return "TimeWindow [" + getBeginZoned() + " - " + getEndZoned() + "]";
-		}
-
-		[System.Security.SecurityCritical]
-		protected virtual void GetObjectData(SerializationInfo info, StreamingContext context)
-		{
-			Serialization.writeObject(this, info);
-		}
-
-		void ISerializable.GetObjectData(SerializationInfo info, StreamingContext context)
-		{
-			GetObjectData(info, context);
-		}
-
-		[HideFromJava]
-		protected TimeWindow(SerializationInfo info, StreamingContext context)
-		{
-			Serialization.readObject(this, info);
 		}
 	}
 }

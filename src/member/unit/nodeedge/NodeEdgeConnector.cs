@@ -364,11 +364,11 @@ namespace com.draravan.jopt.member.unit.nodeedge
 		}
 
 		/// <summary>
-		/// No backup connector is set here. The first lookup that needs one installs the default
-		/// flat-earth average-speed connector.
+		/// The base installs the default flat-earth average-speed backup connector, since the
+		/// backup connector may never be null.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public NodeEdgeConnector() : this((com.draravan.jopt.member.unit.nodeedge.backupconnector.IBackupElementConnector)null)
+		public NodeEdgeConnector() : base()
 		{
 		}
 

@@ -58,6 +58,8 @@ namespace java.util.concurrent
 
 		public CompletableFuture thenApply(Function fn) => Then(d => d.complete(fn.apply(value)));
 
+		public CompletableFuture thenAccept(Consumer action) => Then(d => { action.accept(value); d.complete(null); });
+
 		public CompletableFuture thenCombine(CompletableFuture other, BiFunction fn)
 		{
 			var d = new CompletableFuture();

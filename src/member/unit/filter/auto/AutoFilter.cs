@@ -259,6 +259,159 @@ namespace com.draravan.jopt.member.unit.filter.auto
 		}
 		
 		/// <summary>
+		/// True when any node among the elements carries an auto-filter constraint of class h, so
+		/// the filter for that constraint is switched on for them.
+		/// </summary>
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static bool a(
+			global::java.util.List g, 
+			global::java.lang.Class h) 
+		{
+			global::java.lang.Class nodeType = global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.member.unit.node.INode>.Value;
+			return ((global::java.util.Collection) g).stream().filter(
+				new global::com.draravan.jopt.member.unit.filter.auto.AutoFilter.ElementTypePredicate(nodeType)).map(
+					new global::com.draravan.jopt.member.unit.filter.auto.AutoFilter.ElementToNodeFunction(nodeType)).map(
+						new global::com.draravan.jopt.member.unit.filter.auto.AutoFilter.NodeConstraintFunction(h)).filter(
+							new global::com.draravan.jopt.member.unit.filter.auto.AutoFilter.NonNullPairPredicate()).filter(
+								new global::com.draravan.jopt.member.unit.filter.auto.AutoFilter.PairValuePredicate()).map(
+									new global::com.draravan.jopt.member.unit.filter.auto.AutoFilter.PairCopyFunction()).findFirst().isPresent();
+		}
+		
+		/// <summary>
+		/// The node paired with its first auto-filter constraint of class g, if any. Protected
+		/// nodes give null, because they can never be filtered.
+		/// </summary>
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static global::org.apache.commons.math3.util.Pair b(
+			global::java.lang.Class g, 
+			global::com.draravan.jopt.member.unit.node.INode h) 
+		{
+			if (h.isAutoFilterProtected()) {
+				return null;
+			}
+			return a(g, h);
+		}
+		
+		/// <summary>
+		/// The node paired with its first auto-filter constraint of class g; the Optional is empty
+		/// when the node carries none.
+		/// </summary>
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static global::org.apache.commons.math3.util.Pair a(
+			global::java.lang.Class g, 
+			global::com.draravan.jopt.member.unit.node.INode h) 
+		{
+			global::java.util.Optional constraint = ((global::java.util.Collection) h.getAutoFilterViolationCollector().getAutoFilterNodeConstraints()).stream().filter(
+				new global::com.draravan.jopt.member.unit.filter.auto.AutoFilter.ConstraintTypePredicate(g)).findFirst();
+			return global::org.apache.commons.math3.util.Pair.create(h, constraint);
+		}
+		
+		/// <summary>
+		/// The filter reasons for the nodes among the elements that carry a constraint of class h,
+		/// one per node, in list order.
+		/// </summary>
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static global::java.util.List b(
+			global::java.util.List g, 
+			global::java.lang.Class h) 
+		{
+			global::java.lang.Class nodeType = global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.member.unit.node.INode>.Value;
+			return (global::java.util.List) ((global::java.util.Collection) g).stream().filter(
+				new global::com.draravan.jopt.member.unit.filter.auto.AutoFilter.ElementTypePredicate(nodeType)).map(
+					new global::com.draravan.jopt.member.unit.filter.auto.AutoFilter.ElementToNodeFunction(nodeType)).map(
+						new global::com.draravan.jopt.member.unit.filter.auto.AutoFilter.NodeCastFunction(h)).filter(
+							new global::com.draravan.jopt.member.unit.filter.auto.AutoFilter.PairSecondPredicate()).map(
+								new global::com.draravan.jopt.member.unit.filter.auto.AutoFilter.PairReasonFunction()).collect(
+									global::java.util.stream.Collectors.toList());
+		}
+		
+		/// <summary>
+		/// The stops of the route that item check l reports, in arrival order. The route is
+		/// assessed with element details first; it is skipped when the filter does not apply.
+		/// </summary>
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static global::java.util.List a(
+			global::com.draravan.jopt.member.bucket.entity.IEntity g, 
+			global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute h, 
+			global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor i, 
+			global::java.util.function.ToDoubleFunction j, 
+			global::java.lang.Class k, 
+			global::java.util.function.Predicate l) 
+		{
+			return DetailsMatching(g, h, i, j, k, new global::com.draravan.jopt.member.unit.filter.auto.AutoFilter.DelegatingItemPredicate(l));
+		}
+		
+		/// <summary>
+		/// The stops of the route whose recorded node violations check l accepts, in arrival
+		/// order. The route is assessed with element details first.
+		/// </summary>
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static global::java.util.List b(
+			global::com.draravan.jopt.member.bucket.entity.IEntity g, 
+			global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute h, 
+			global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor i, 
+			global::java.util.function.ToDoubleFunction j, 
+			global::java.lang.Class k, 
+			global::java.util.function.Predicate l) 
+		{
+			return DetailsMatching(g, h, i, j, k, new global::com.draravan.jopt.member.unit.filter.auto.AutoFilter.ViolationMatchPredicate(h, l));
+		}
+		
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static global::java.util.List DetailsMatching(
+			global::com.draravan.jopt.member.bucket.entity.IEntity ie, 
+			global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute iler, 
+			global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor ieca, 
+			global::java.util.function.ToDoubleFunction cost, 
+			global::java.lang.Class constraintClass, 
+			global::java.util.function.Predicate itemCheck) 
+		{
+			if (!IsFilterApplicable(iler, new global::com.draravan.jopt.member.unit.filter.auto.AutoFilter.DelegatingRouteCostFunction(cost), constraintClass)) {
+				return new global::java.util.ArrayList();
+			}
+			iler.setIsUnassessed(true);
+			iler.setRequestElementDetails(true);
+			ie.setIsUnassessed(true);
+			ieca.assess(ie, false);
+			global::java.util.List list = iler.getRouteElementsDetailController().getAsSortedListByArrival();
+			return (global::java.util.List) ((global::java.util.Collection) list).stream().filter(itemCheck).sorted(
+				global::com.draravan.jopt.member.bucket.route.controller.detail.RouteElementComparers.ArrivalTimeOrder).map(
+					new global::com.draravan.jopt.member.unit.filter.auto.AutoFilter.ItemElementFunction()).collect(
+						global::java.util.stream.Collectors.toList());
+		}
+		
+		/// <summary>
+		/// Second pass for working hours and distance: only nodes may be taken out, protected ones
+		/// only in strict mode (m) when protection may be overridden. When joined clusters should
+		/// not be split, the nodes are widened to whole joint-visit groups or their substitutes.
+		/// </summary>
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static global::java.util.List a(
+			global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor g, 
+			global::com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider h, 
+			global::com.draravan.jopt.member.bucket.entity.IEntity i, 
+			global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute j, 
+			global::com.draravan.jopt.member.unit.nodeedge.INodeEdgeConnector k, 
+			global::java.util.List l, 
+			global::java.lang.Class c, 
+			bool m) 
+		{
+			global::java.util.stream.Stream nodes = ((global::java.util.Collection) l).stream().filter(
+				new global::com.draravan.jopt.member.unit.filter.auto.AutoFilter.NodeTypePredicate()).map(
+					new global::com.draravan.jopt.member.unit.filter.auto.AutoFilter.ElementAsNodeFunction());
+			if (!m || !h.getPropertyProviderHelper().isAutoFilterCanDisableNodeProtection()) {
+				nodes = nodes.filter(new global::com.draravan.jopt.member.unit.filter.auto.AutoFilter.UnprotectedNodePredicate());
+			}
+			global::java.util.List list = (global::java.util.List) nodes.collect(global::java.util.stream.Collectors.toList());
+			if (list.isEmpty() || !h.getPropertyProviderHelper().isAutoFilterTryAvoidSplittingJoinedClusters()) {
+				return list;
+			}
+			global::java.util.HashMap routeNodes = new global::java.util.HashMap();
+			routeNodes.put(j, list);
+			return AutoFilterSupport.CollectClusterGroups(g, h, i, routeNodes, list);
+		}
+		
+		/// <summary>
 		/// Wraps a stop's element as a one-element, immutable list. TrimToFeasibleElements uses
 		/// these as removal groups of size one.
 		/// </summary>
@@ -972,8 +1125,8 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			global::java.lang.Class c, 
 			bool b) 
 		{
-			global::com.draravan.jopt.revision.@operator.OperatorBase.SegmentReversal reversal = 
-				new global::com.draravan.jopt.revision.@operator.OperatorBase.SegmentReversal(ieca);
+			global::com.draravan.jopt.revision.@operator.a.SegmentReversal reversal = 
+				new global::com.draravan.jopt.revision.@operator.a.SegmentReversal(ieca);
 			// The route index stays the same in each copy, so the copied route is looked up by
 			// index rather than by reference.
 			int routeIndex = ie.getRoutes().indexOf((object) iler);

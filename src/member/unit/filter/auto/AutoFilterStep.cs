@@ -61,6 +61,86 @@ namespace com.draravan.jopt.member.unit.filter.auto
 		}
 
 		/// <summary>
+		/// Calling this runs the static initializer before the first step is created.
+		/// </summary>
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public static void Noop()
+		{
+		}
+
+		/// <summary>
+		/// The regular pass: every working entity is assessed, then each unprotected, optimizable
+		/// node of the first entity whose auto-filter constraints are in violation state gets a
+		/// reason. Reasons are ordered by quotient, worst first, one per node; their nodes are
+		/// unassigned in one call and the reasons are streamed.
+		/// </summary>
+		private void FilterEntities(IOptimizationAlgorithm ioa)
+		{
+			List entities = ioa.getDistinctEntityWorkingList();
+			if (entities.isEmpty())
+			{
+				return;
+			}
+			((Collection)entities).stream().forEach(new AssessEntityConsumer(this));
+			IEntity entity = (IEntity)entities.get(0);
+			global::com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider provider = this.getAssessor().getPropertyProvider();
+			global::java.lang.Class nodeType = global::ikvm.@internal.ClassLiteral<INode>.Value;
+			List nodes = (List)((Collection)entity.getAllEntityElements()).stream().filter(new ElementTypePredicate(nodeType)).map(new CastToNodeFunction(nodeType)).filter(new ProtectedNodePredicate().negate()).filter(new OptimizableNodePredicate()).collect(Collectors.toList());
+			ArrayList reasons = new ArrayList();
+			for (Iterator nodeIterator = nodes.iterator(); nodeIterator.hasNext();)
+			{
+				INode node = (INode)nodeIterator.next();
+				Optional route = global::com.draravan.jopt.member.unit.relation.node2node.AbstracNode2NodeRelation.getRouteOfElement(entity, node);
+				if (!route.isPresent())
+				{
+					continue;
+				}
+				for (Iterator constraints = node.getAutoFilterViolationCollector().getAutoFilterNodeConstraints().iterator(); constraints.hasNext();)
+				{
+					IAutoFilterNodeConstraint constraint = (IAutoFilterNodeConstraint)constraints.next();
+					if (constraint.isInConstraintState(node, (ILogicEntityRoute)route.get(), entity, provider))
+					{
+						reasons.add(constraint.getFilterReason(node));
+					}
+				}
+			}
+			if (reasons.isEmpty())
+			{
+				return;
+			}
+			Collections.sort(reasons, reasonQuotientComparator);
+			ArrayList filtered = new ArrayList();
+			ArrayList worstReasons = new ArrayList();
+			for (Iterator iterator = reasons.iterator(); iterator.hasNext();)
+			{
+				INodeFilterReason reason = (INodeFilterReason)iterator.next();
+				if (!filtered.contains(reason.getNode()))
+				{
+					filtered.add(reason.getNode());
+					worstReasons.add(reason);
+				}
+			}
+			List unassigned = this.getOptimization().getUnassignNodeManager().unassignNodes(entities, filtered);
+			worstReasons.addAll((Collection)unassigned);
+			this.getOptimization().getPropertyProvider().getAutoFilterStreamer().stream(global::com.draravan.jopt.framework.codedefinition.StatusCode.AutofilterUnassignedCode, worstReasons);
+		}
+
+		/// <summary>
+		/// One auto-filter execution has passed for the protected nodes of the route, so their
+		/// remaining protected executions drop by one.
+		/// </summary>
+		private static void DecrementRouteProtections(ILogicEntityRoute route)
+		{
+			((Collection)route.getRouteOptimizableElements()).stream().filter(new OptimizableNodePredicate()).filter(new ProtectedNodePredicate()).forEach(new DecrementProtectionConsumer());
+		}
+
+		// A copy of the entry's route list, so callers can change it freely.
+		private static List MapEntryValue(Map.Entry entry)
+		{
+			return new ArrayList((Collection)entry.getValue());
+		}
+
+		/// <summary>
 		/// Returns the node stored for this constraint class only when its average violation over
 		/// count occurrences clears a scaled threshold, and returns null on every other path. With
 		/// count 1 or less it never filters by average.

@@ -1386,6 +1386,43 @@ namespace com.draravan.jopt.member.unit.filter.auto
             return (List)m.entrySet().stream().map(new ClusterGroupMapper(l, ieca, ipp, ie)).flatMap(new StreamFlattener()).distinct().collect(Collectors.toList());
         }
 
+        /// <summary>
+        /// For one route entry (route to its nodes to filter), the nodes to take out so that
+        /// joint-visit groups are not split: the route is assessed with element details, grouped,
+        /// and the nodes are expanded through ExpandSubstitutions. Elements of l that are not this
+        /// entry's nodes are left out, as they are filtered through their own entry.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static List CollectEntryGroups(List l, IEntityCostAssessor ieca, IPropertyProvider ipp, IEntity ie, Map.Entry entry)
+        {
+            ILogicEntityRoute route = (ILogicEntityRoute)entry.getKey();
+            List nodes = (List)entry.getValue();
+            route.setIsUnassessed(true);
+            route.setRequestElementDetails(true);
+            ie.setIsUnassessed(true);
+            ieca.assess(ie, false);
+            Optional groups = GetSubstitutionGroups(route, ipp.getPropertyProviderHelper().getJointVisitDurationMaxRadiusMeter());
+            List result = groups.isPresent() ? ExpandSubstitutions(route, (List)groups.get(), nodes) : new ArrayList((Collection)nodes);
+            ArrayList others = new ArrayList((Collection)l);
+            others.removeAll((Collection)nodes);
+            result.removeAll(others);
+            return result;
+        }
+
+        // Adds every node of the group that the list does not hold yet.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void AddGroupNodes(List nodes, RouteStatistics group)
+        {
+            for (Iterator iterator = group.Items().iterator(); iterator.hasNext();)
+            {
+                INode node = GetDetailNode((ILogicRouteElementDetailItem)iterator.next());
+                if (!nodes.contains(node))
+                {
+                    nodes.add(node);
+                }
+            }
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private AutoFilterSupport()
         {

@@ -21,6 +21,11 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 	/// </summary>
 	public class PickySimultaneousSavingsAlgorithm : AbstractOptimizationAlgorithm
 	{
+		// The schemes call this before using the class, so its static state is set up first.
+		public static void InitializeStatics6()
+		{
+		}
+
 		private IRouteFilter routeFilter;
 
 		private const string Title = " PickySimultaneousSpaceSavings";

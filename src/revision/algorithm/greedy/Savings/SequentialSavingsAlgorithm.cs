@@ -33,6 +33,11 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 	/// </summary>
 	public class SequentialSavingsAlgorithm : AbstractOptimizationAlgorithm
 	{
+		// The schemes call this before using the class, so its static state is set up first.
+		public static void Initialize()
+		{
+		}
+
 
 		private IRouteFilter routeFilter;
 

@@ -22,6 +22,11 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 	/// </summary>
 	public class SimultaneousSavingsAlgorithm : AbstractOptimizationAlgorithm
 	{
+		// The schemes call this before using the class, so its static state is set up first.
+		public static void InitializeStatics7()
+		{
+		}
+
 		private IRouteFilter routeFilter;
 
 		private const string Title = "SimultaneousSavings";

@@ -2,6 +2,11 @@ namespace com.draravan.jopt.revision.algorithm.greedy.SmartConstruction
 {
     public partial class SmartConstructionAlgorithm : global::com.draravan.jopt.revision.algorithm.AbstractOptimizationAlgorithm
     {
+        // The schemes call this before using the class, so its static state is set up first.
+        public static void InitializeStatics10()
+        {
+        }
+
         private static global::org.apache.logging.log4j.Logger logger;
         public const string AlgorithmName = "SmartConstructionAlgo";
         private readonly global::com.draravan.jopt.revision.algorithm.greedy.CandidateGeneration.ICandidateGenerator candidateGenerator;

@@ -246,8 +246,11 @@ namespace com.fasterxml.jackson.databind
 
         // ---- declared types ----
 
-        private static bool isContainer(Type t) => t == typeof(java.util.Optional) || typeof(java.util.Collection).IsAssignableFrom(t)
-            || t == typeof(java.lang.Iterable) || typeof(java.util.Map).IsAssignableFrom(t);
+        private static bool isContainer(Type t) => kind(t) != 0;
+
+        // 1: Optional, 2: collection, 3: map, 0: anything else.
+        private static int kind(Type t) => t == typeof(java.util.Optional) ? 1
+            : typeof(java.util.Collection).IsAssignableFrom(t) || t == typeof(java.lang.Iterable) ? 2 : typeof(java.util.Map).IsAssignableFrom(t) ? 3 : 0;
 
         // The declared type of a member: its IKVM generic signature if it has one, else the erased type with the
         // content type of an Optional, collection or map taken from the typed overloads the class itself declares
@@ -285,6 +288,13 @@ namespace com.fasterxml.jackson.databind
             var owners = new List<Type>();
             for (var t = type; t != null; t = t.DeclaringType) { owners.Add(t); owners.AddRange(t.GetNestedTypes(BindingFlags.Public | BindingFlags.NonPublic)); }
             var methods = owners.Distinct().SelectMany(t => t.GetMethods(Declared)).Where(m => names.Contains(m.Name)).ToList();
+            // An overload with a generic signature of the same kind of container says it directly.
+            foreach (var m in methods.Where(m => m.GetParameters().Length == 1))
+            {
+                var sig = m.GetCustomAttribute<IKVM.Attributes.SignatureAttribute>()?.Signature;
+                var p = sig == null ? null : Sig.paramOf(sig, 0);
+                if (p != null && p.args.Length > 0 && kind(p.raw) == kind(erased)) return new JavaType(erased, p.args);
+            }
             if (erased == typeof(java.util.Optional))
             {
                 var ts = methods.Select(m => m.GetParameters()).Where(p => p.Length == 1 && !isContainer(p[0].ParameterType) && !p[0].ParameterType.IsArray)

@@ -15,6 +15,8 @@ namespace com.google.common.collect
         private ImmutableMap(LinkedHashMap map) { this.map = map; }
 
         public static ImmutableMap of() => Empty;
+        public static ImmutableMap of(object k1, object v1, object k2, object v2, object k3, object v3, object k4, object v4)
+            => new Builder().put(k1, v1).put(k2, v2).put(k3, v3).put(k4, v4).build();
         public static Builder builder() => new Builder();
         public static ImmutableMap copyOf(Map map) => map as ImmutableMap ?? new Builder().putAll(map).build();
 

@@ -12,7 +12,7 @@ namespace com.draravan.jopt.member.bucket.route.controller.detail
 {
     [Serializable]
     [Implements(new string[] { "com.draravan.jopt.member.bucket.route.controller.detail.ILogicRouteElementDetailItem" })]
-    public class LogicRouteElementDetailItem : object, com.draravan.jopt.member.bucket.route.controller.detail.ILogicRouteElementDetailItem, java.io.Serializable.__Interface, java.lang.Cloneable.__Interface, ISerializable
+    public class LogicRouteElementDetailItem : java.lang.Object, com.draravan.jopt.member.bucket.route.controller.detail.ILogicRouteElementDetailItem, java.io.Serializable.__Interface, java.lang.Cloneable.__Interface, ISerializable
     {
         private const long serialVersionUID = -8232076551626553193L;
         private long arrivalTime;
@@ -273,7 +273,7 @@ namespace com.draravan.jopt.member.bucket.route.controller.detail
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public virtual string toString()
+        public override string toString()
         {
             global::java.util.Optional optional = global::java.util.Optional.ofNullable(getElement());
             string text = " [min]";
