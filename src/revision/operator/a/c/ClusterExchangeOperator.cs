@@ -28,7 +28,7 @@ namespace com.draravan.jopt.revision.@operator.a.c {
                 return entity;
             }
             com.draravan.jopt.member.bucket.route.ILogicEntityRoute ieq = entity.getRoute(j);
-            if ((ieq.getRouteClusterController().d() == 0)) {
+            if ((ieq.getRouteClusterController().GetLastIndex() == 0)) {
                 return entity;
             }
             int m = this.nextInt(i).intValue();
@@ -36,7 +36,7 @@ namespace com.draravan.jopt.revision.@operator.a.c {
             if (object.ReferenceEquals(ieq, irq)) {
                 return entity;
             }
-            if ((irq.getRouteClusterController().d() == 0)) {
+            if ((irq.getRouteClusterController().GetLastIndex() == 0)) {
                 return entity;
             }
             if ((ieq.isFinalized() 
