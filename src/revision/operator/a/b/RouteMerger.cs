@@ -221,9 +221,10 @@ namespace com.draravan.jopt.revision.@operator.a.b
 		{
 			global::org.locationtech.jts.geom.Geometry intersection = ls1.intersection(ls2);
 			var opt = 1;
-			// The loop has no iteration cap. It stops only when the overlap becomes empty or a
-			// full pass moves no vertex.
-			while (opt != 0 && !intersection.isEmpty()) {
+			var iteration = 0;
+			// The loop is capped at MaxIterations passes, as in ComputeOverlap. It stops earlier
+			// when the overlap becomes empty or a full pass moves no vertex.
+			while (opt != 0 && !intersection.isEmpty() && iteration++ < MaxIterations) {
 				opt = 0;
 
 				for (var i = 0; i < intersection.getNumGeometries(); ++i)
