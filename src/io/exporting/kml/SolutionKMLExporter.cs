@@ -696,8 +696,8 @@ namespace com.draravan.jopt.io.exporting.kml{
 					else
 					{
 						// Without a trip, the previous position is written as a vertex. The
-						// current position becomes lastPosition and is written when the next leg
-						// or the end is emitted.
+						// current position becomes lastPosition and is written by the next leg,
+						// or after the loop for the last stop.
 						writeLatLon(writer, lastPosition, 1e3d);
 					}
 					placeMarks.add((global::System.Object)createPlacemarkPointNode(detail, position, "DefaultNodeStyle", ""));
@@ -707,6 +707,7 @@ namespace com.draravan.jopt.io.exporting.kml{
 				// detail, including those without a position.
 				lastLocationId = locationId;
 			}
+			writeLatLon(writer, lastPosition, 1e3d);
 			global::java.util.Optional endOpt = route.endPosition();
 			if (endOpt.isPresent())
 			{

@@ -70,11 +70,11 @@ namespace com.draravan.jopt.util.optimizationresultmodifier.helper
         }
 
         /// <summary>
-        /// The code returned here is what callers use to tell task kinds apart.
+        /// Matches TASK_SET_START_END_OF_ROUTE.
         /// </summary>
         public override int getTasks()
         {
-            return 5;
+            return 6;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
