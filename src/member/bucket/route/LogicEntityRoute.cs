@@ -1341,7 +1341,7 @@ namespace com.draravan.jopt.member.bucket.route
 
 		public virtual double getTotalRouteDistanceMeter()
 		{
-			return getJoinedDetailController().getCurDistance() + getJoinedDetailController().getTerminationTransitDistance();
+			return getJoinedDetailController().getCurDistance();
 		}
 
 		/// <summary>

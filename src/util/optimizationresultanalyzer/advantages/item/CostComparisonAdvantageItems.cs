@@ -288,7 +288,7 @@ namespace com.draravan.jopt.util.optimizationresultanalyzer.advantages.item
 
 		private static global::java.lang.Double GetServiceHourCost(global::com.draravan.jopt.member.unit.violation.IViolationMetrics metrics)
 		{
-			return global::java.lang.Double.valueOf(metrics.MetricR());
+			return global::java.lang.Double.valueOf(metrics.MetricN2());
 		}
 
 		private static global::java.lang.Double GetNodeFixCost(global::com.draravan.jopt.member.unit.violation.IViolationMetrics metrics)
