@@ -11,6 +11,9 @@ using com.draravan.jopt.member.unit.hours;
 using com.draravan.jopt.member.unit.node.geo;
 using com.draravan.jopt.member.unit.nodeedge;
 using com.draravan.jopt.member.unit.unassign;
+using com.draravan.jopt.revision.algorithm;
+using com.draravan.jopt.revision.algorithm.heuristic.Annealing;
+using com.draravan.jopt.revision.algorithm.heuristic.Genetic;
 using com.draravan.jopt.revision.@operator.a.e;
 using com.draravan.jopt.util.cutter;
 using com.draravan.jopt.util.likelyconnection;
@@ -38,6 +41,27 @@ namespace Example
                 ((ILogicEntityRoute)it.next()).setRequestElementDetails(true);
             Assessor().assess(entity, true);
             return entity;
+        }
+
+        // Runs the annealing and the genetic algorithm of the schemes on the demo entity.
+        internal static int Heuristics()
+        {
+            IEntityCostAssessor assessor = Assessor();
+            IEntity start = DemoEntity();
+            java.lang.System.@out.println("cost before: " + start.getJoinedCost());
+            foreach (var algorithm in new AbstractOptimizationAlgorithm[] { new SimulatedAnnealingAlgorithm(assessor), new GeneticEvolutionAlgorithm(assessor) })
+            {
+                ArrayList entities = new ArrayList();
+                entities.add(DemoEntity());
+                algorithm.init();
+                algorithm.setInitialEntities(entities);
+                algorithm.run();
+                algorithm.forceResortEntityWorkingList();
+                IEntity best = algorithm.getCurrentBestEntity();
+                assessor.assess(best, true);
+                java.lang.System.@out.println(algorithm.GetType().Name + ": " + best.getJoinedCost());
+            }
+            return 0;
         }
 
         // Writes the plan as entity.kml and solution.kml, and as text on the console.

@@ -22,13 +22,14 @@ namespace Example
                 case "cluster": ClusterDemo2.Main(new string[0]); return 0;
                 case "merge": RouteMerger.Main(new string[0]); return 0;
                 case "optimize": return Optimize();
+                case "heuristics": return Jobs.Heuristics();
                 case "export": return Jobs.Export();
                 case "modify": return Jobs.Modify();
                 case "cut": return Jobs.Cut();
                 case "connections": return Jobs.Connections();
                 case "split": return Jobs.Split();
                 default:
-                    Console.Error.WriteLine("usage: dotnet run --project example -- exchange|cluster|merge|optimize|export|modify|cut|connections|split");
+                    Console.Error.WriteLine("usage: dotnet run --project example -- exchange|cluster|merge|optimize|heuristics|export|modify|cut|connections|split");
                     return 2;
             }
         }

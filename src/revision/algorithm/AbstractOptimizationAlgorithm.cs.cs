@@ -428,11 +428,11 @@ namespace com.draravan.jopt.revision.algorithm
 
         [Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Synthetic)]
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static bool HasAssessor(IEntityCostAssessor entityCostAssessor, OperatorBase operatorBase)
+        private static bool HasAssessor(IEntityCostAssessor entityCostAssessor, IOperator iOperator)
         {
             // Compares by reference, so an operator matches only if it holds this exact assessor
             // instance.
-            return (object)operatorBase.getAssessor() == (object)entityCostAssessor;
+            return (object)iOperator.getAssessor() == (object)entityCostAssessor;
         }
 
         [Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Synthetic)]
@@ -1093,7 +1093,7 @@ namespace com.draravan.jopt.revision.algorithm
 
             public bool test(object item)
             {
-                return AbstractOptimizationAlgorithm.HasAssessor((IEntityCostAssessor)assessor, (OperatorBase)item);
+                return AbstractOptimizationAlgorithm.HasAssessor((IEntityCostAssessor)assessor, (IOperator)item);
             }
 
             [SpecialName]

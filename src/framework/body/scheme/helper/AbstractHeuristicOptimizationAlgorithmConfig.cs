@@ -1,3 +1,4 @@
+using com.draravan.jopt.member.unit.unassign;
 using com.draravan.jopt.revision.algorithm;
 using com.draravan.jopt.revision.algorithm.heuristic.Annealing;
 using com.draravan.jopt.revision.algorithm.heuristic.Genetic;
@@ -47,17 +48,27 @@ namespace com.draravan.jopt.framework.body.scheme.helper
 		public virtual java.util.Optional convert(IOptimizationScheme ios)
 		{
 			AbstractOptimizationAlgorithm algo = null;
+			// As in the hand-written schemes, a new unassign step is the provider's invalid-node
+			// bucket and runs after the algorithm's steps.
+			NodeUnassignStep unassignStep = new NodeUnassignStep(ios.getCostAssessor(), ios.getOptimization());
+			ios.getOptimization().getPropertyProvider().setInvalidNodeBucket(unassignStep);
 			if (algorithm() == OptimizationAlgorithmConfig.SimulatedAnnealingInstance)
 			{
+				SmartAnnealingAlgorithm.EnsureInitialized();
 				algo = new SmartAnnealingAlgorithm(ios.getCostAssessor(), ios.getOptimization());
 			}
 			else if (algorithm() == OptimizationAlgorithmConfig.GeneticEvolutionInstance)
 			{
+				GeneticEvolutionAlgorithm.InitializeTypeData();
 				algo = new GeneticEvolutionAlgorithm(ios.getCostAssessor(), ios.getOptimization());
 			}
 			if (algo != null && hasAutoFilter() && ios.getAutoFilter() != null)
 			{
 				algo.addPostStepManager(ios.getAutoFilter());
+			}
+			if (algo != null)
+			{
+				algo.addPostStepManager(unassignStep);
 			}
 			return java.util.Optional.ofNullable(algo);
 		}
