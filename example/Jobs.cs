@@ -34,9 +34,11 @@ namespace Example
         internal static IEntityCostAssessor Assessor() =>
             new EntityCostAssessor(new DefaultPropertyProvider(), new NodeEdgeConnector(), new NodeUnassigner());
 
-        private static IEntity DemoEntity()
+        private static IEntity DemoEntity() => Assessed(RouteExchangeOperator2.CreateDemoEntity());
+
+        // Assesses the entity with the element details of every route.
+        private static IEntity Assessed(IEntity entity)
         {
-            IEntity entity = RouteExchangeOperator2.CreateDemoEntity();
             for (Iterator it = entity.getRoutes().iterator(); it.hasNext();)
                 ((ILogicEntityRoute)it.next()).setRequestElementDetails(true);
             Assessor().assess(entity, true);
@@ -87,7 +89,7 @@ namespace Example
             List tasks = new ArrayList();
             tasks.add(new SetRouteStartTerminationModificationTask("Jack", 0, "John", false));
             tasks.add(new MoveOptimizableNodeModificationTask(Collections.singletonList("Stuttgart"), "Jack", 0, Optional.empty()));
-            java.lang.System.@out.println(EntityModifier.createModifiedCopy(DemoEntity(), Assessor(), tasks));
+            java.lang.System.@out.println(Assessed(EntityModifier.createModifiedCopy(DemoEntity(), Assessor(), tasks)));
             return 0;
         }
 
@@ -135,7 +137,8 @@ namespace Example
             return 0;
         }
 
-        // Splits a 600-minute visit into pieces of at most 120 minutes, tied as a multi-day relation.
+        // Splits a 600-minute visit into chunks that start at 120 minutes and halve each round, all
+        // pieces adding up to 600 minutes, tied as a multi-day relation.
         internal static int Split()
         {
             ArrayList hours = new ArrayList();
