@@ -811,7 +811,7 @@ namespace com.draravan.jopt.assessment.costassessor
             Optional priorRoute = Optional.ofNullable(iler1);
             // Violations are collected only when a node reported an invocation or the assessment
             // is forced; this avoids building violation lists on plain re-scoring.
-            FinishRouteAssessment(priorRoute, iler2, lastGeoElement, (wasInvokedNode == 0 && force == 0 ? 0 : 1) != 0, allPillarsOnlyScheduled != 0);
+            FinishRouteAssessment(priorRoute, iler2, lastGeoElement, (wasInvokedNode == 0 && force == 0 ? 0 : 1) != 0, assessElements == 0);
             return true;
         }
 
@@ -832,9 +832,8 @@ namespace com.draravan.jopt.assessment.costassessor
                 route.getJoinedDetailController().setTerminationTransitTime(transitTime);
             }
 
-            // The clock advances by the termination transit even when that transit is zero or
-            // negative, while the stored transit time is set only when it is positive.
-            route.getJoinedDetailController().addCurAbsoluteClockTime(transitTime);
+            // The clock is advanced by the termination transit through updateRouteTimes, while the
+            // stored transit time is set only when it is positive.
         }
 
         public virtual List GetJobRestrictions()
