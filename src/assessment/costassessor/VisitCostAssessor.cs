@@ -172,7 +172,7 @@ namespace com.draravan.jopt.assessment.costassessor
 						}
 
                         load[dimension] = 0f;
-						loadChange[dimension] = (double) (-(-node.getLoad()[dimension] - deltaUnderOverLoad[dimension]));
+						loadChange[dimension] = (double) (-node.getLoad()[dimension] - deltaUnderOverLoad[dimension]);
 					}
 					else if (load[dimension] > dimensionCapacity)
 					{
@@ -187,7 +187,7 @@ namespace com.draravan.jopt.assessment.costassessor
 							useful = true;
 						}
 						load[dimension] = dimensionCapacity;
-						loadChange[dimension] = (double) (-(-node.getLoad()[dimension] - deltaUnderOverLoad[dimension]));
+						loadChange[dimension] = (double) (-node.getLoad()[dimension] - deltaUnderOverLoad[dimension]);
 					}
 					else if (node.getLoad()[dimension] != 0f)
 					{
@@ -787,7 +787,7 @@ namespace com.draravan.jopt.assessment.costassessor
 						}
 						else if (startOffset >= 0L && transitionTime > maxReduction)
 						{
-							shift = maxReduction - transitionTime;
+							shift = transitionTime - maxReduction;
 						}
 						else if (startOffset < 0L && transitionTime <= maxReduction)
 						{
@@ -970,7 +970,7 @@ namespace com.draravan.jopt.assessment.costassessor
 				}
 				else
 				{
-					data.setLateDeviation(lateDeviation - visitDuration);
+					data.setLateDeviation(data.getLateDeviation() - visitDuration);
 				}
 			}
 			if (data.getIdleTime() > 0L)
