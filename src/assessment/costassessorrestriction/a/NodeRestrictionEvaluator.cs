@@ -176,7 +176,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.a
 			long num = sl2.getRouteTimeMillis();
 			num += inList1.getVisitDurationMillis(sl2);
 			double num2 = num / 1000d;
-			double num3 = connection.getTimeMillis(sl2.getCurrentVisitingResource(), Instant.ofEpochSecond(num)) / 1000d;
+			double num3 = connection.getTimeMillis(sl2.getCurrentVisitingResource(), Instant.ofEpochMilli(num)) / 1000d;
 			num2 = (double)(num2 + num3);
 			double num4 = GetPropertyProvider().getPropertyProviderHelper().getJoptAutoFilterWorkingHoursExceedMargin();
 			// A resource's acceptable overtime replaces the global margin whenever it is zero or
