@@ -62,6 +62,8 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
             // Delay is measured from the departure at this stop, not the arrival. It is capped at
             // maxLateDeviationMillis so the exponential factor stays bounded.
             long delay = holder.getDepartureTime() - endAnchorDeparture;
+            if (delay <= 0L)
+                return 0.0;
             if (delay > this.maxLateDeviationMillis)
                 delay = this.maxLateDeviationMillis;
             // The weight product is cast to int before use, so its fractional part is dropped; a
@@ -220,10 +222,12 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
                     afterEndAnchorCost = this.AfterEndAnchorCost(departure, holder, route);
                 route.getRouteCostAndViolationController().addCost(afterEndAnchorCost);
                 route.getRouteCostAndViolationController().setCostAfterEndAnchor(route.getRouteCostAndViolationController().getCostAfterEndAnchor() + afterEndAnchorCost);
-                // These counters are raised whenever an end anchor departure exists, regardless of
-                // the cost.
-                route.getRouteCostAndViolationController().setNumConstraintViolations(route.getRouteCostAndViolationController().getNumConstraintViolations() + 1);
-                route.getRouteCostAndViolationController().setNumViolationsAterEndAnchor(route.getRouteCostAndViolationController().getNumViolationsAfterEndAnchor() + 1);
+                // These counters are raised only when the after end anchor cost is positive.
+                if (afterEndAnchorCost > 0.0)
+                {
+                    route.getRouteCostAndViolationController().setNumConstraintViolations(route.getRouteCostAndViolationController().getNumConstraintViolations() + 1);
+                    route.getRouteCostAndViolationController().setNumViolationsAterEndAnchor(route.getRouteCostAndViolationController().getNumViolationsAfterEndAnchor() + 1);
+                }
                 if (this.PropertyProvider().getPropertyProviderHelper().isGlobalAutoFilterNecessary())
                 {
                     if (afterEndAnchorCost > 0.0)
