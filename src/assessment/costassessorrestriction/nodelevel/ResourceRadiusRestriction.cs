@@ -72,12 +72,12 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
             Optional maxDistance = Optional.empty();
             Optional maxTime = Optional.empty();
             bool checkFirstNode = false;
-            // The last node also reads the first-node limits from the resource. The first-node
+            // The last node reads the last-node limits from the resource. The first-node
             // branch below runs only when neither limit is present.
             if (isLastNode)
             {
-                maxDistance = iler.getCurrentVisitingResource().getMaxDrivingDistanceFirstNode();
-                maxTime = iler.getCurrentVisitingResource().getMaxDrivingTimeFirstNode();
+                maxDistance = iler.getCurrentVisitingResource().getMaxDrivingDistanceLastNode();
+                maxTime = iler.getCurrentVisitingResource().getMaxDrivingTimeLastNode();
             }
             if (isFirstNode && !maxDistance.isPresent() && !maxTime.isPresent())
             {
