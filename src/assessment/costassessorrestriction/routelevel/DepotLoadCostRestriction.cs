@@ -99,7 +99,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
             // figure on the same controller.
             entityToInsert.getRouteCostAndViolationController().addCost(cost);
             entityToInsert.getRouteCostAndViolationController()
-                .setCostDistance(
+                .setCostCapacity(
                     entityToInsert.getRouteCostAndViolationController().getCostCapacity() + cost);
 
             LastResult = entityRestrictionResult;
