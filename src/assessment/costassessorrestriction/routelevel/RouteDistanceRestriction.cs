@@ -106,7 +106,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
                     1000.0) *
                     (double)this.GetPropertyProvider().getPropertyProviderHelper().getjOptWeightMaxDistanceExceeded() *
                     (double)this.GetPropertyProvider().getPropertyProviderHelper().getjOptWeightRouteDistance() *
-                    (double)this.GetPropertyProvider().getPropertyProviderHelper().getjOptWeightRouteDistance());
+                    (double)this.GetPropertyProvider().getPropertyProviderHelper().getjOptWeightTotalDistance());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
