@@ -157,7 +157,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
 			iler.getRouteCostAndViolationController().setCostRouteTime(iler.getRouteCostAndViolationController().getCostRouteTime() + routeLengthCost + unproductiveCost + vehicleBlockingCost);
 			if (!flag)
 			{
-				iler.getRouteCostAndViolationController().addCost(iler.getRouteCostAndViolationController().getCostMaxRouteTime() + updateValue);
+				iler.getRouteCostAndViolationController().addCost(updateValue);
 				iler.getRouteCostAndViolationController().setCostMaxRouteTime(iler.getRouteCostAndViolationController().getCostMaxRouteTime() + updateValue);
 			}
 		   this.RestrictionResult = eir;
