@@ -120,7 +120,7 @@ namespace com.fasterxml.jackson.datatype.jsr310.ser
 				// nothing is reported.
 				global::com.fasterxml.jackson.databind.jsonFormatVisitors.JsonStringFormatVisitor jsonStringFormatVisitor = jsonFormatVisitorWrapper_0_.expectStringFormat(javaType_0_);
 				if (jsonStringFormatVisitor != null)
-					jsonStringFormatVisitor.format(global::com.fasterxml.jackson.databind.jsonFormatVisitors.JsonValueFormat.YEAR_MONTH);
+					jsonStringFormatVisitor.format(global::com.fasterxml.jackson.databind.jsonFormatVisitors.JsonValueFormat.DATE_TIME);
 			}
 		}
 
