@@ -164,7 +164,7 @@ protected internal static void cleanUpOptimization(jopt.framework.body.IOptimiza
             [MethodImpl(MethodImplOptions.NoInlining)]
             public override java.util.Optional matchEntity(java.util.function.Function f)
             {
-                return java.util.Optional.of(f.apply(myEntity));
+                return java.util.Optional.ofNullable(f.apply(myEntity));
             }
         }
 
@@ -205,7 +205,7 @@ protected internal static void cleanUpOptimization(jopt.framework.body.IOptimiza
             [MethodImpl(MethodImplOptions.NoInlining)]
             public override java.util.Optional matchOptimization(java.util.function.Function f)
             {
-                return java.util.Optional.of(f.apply(opti));
+                return java.util.Optional.ofNullable(f.apply(opti));
             }
 
             [Signature("<T:Ljava/lang/Object;>(Ljava/util/function/Function<Lcom/draravan/jopt/member/bucket/entity/IEntity;TT;>;)Ljava/util/Optional<TT;>;")]
@@ -249,14 +249,14 @@ protected internal static void cleanUpOptimization(jopt.framework.body.IOptimiza
             [MethodImpl(MethodImplOptions.NoInlining)]
             public override java.util.Optional matchOptimization(java.util.function.Function f)
             {
-                return java.util.Optional.of(f.apply(opti));
+                return java.util.Optional.ofNullable(f.apply(opti));
             }
 
             [Signature("<T:Ljava/lang/Object;>(Ljava/util/function/Function<Lcom/draravan/jopt/member/bucket/entity/IEntity;TT;>;)Ljava/util/Optional<TT;>;")]
             [MethodImpl(MethodImplOptions.NoInlining)]
             public override java.util.Optional matchEntity(java.util.function.Function f)
             {
-                return java.util.Optional.of(f.apply(entity));
+                return java.util.Optional.ofNullable(f.apply(entity));
             }
         }
 
