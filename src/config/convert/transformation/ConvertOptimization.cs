@@ -450,7 +450,11 @@ namespace com.draravan.jopt.config.convert.transformation {
         private static global::java.util.stream.Stream StreamElementDetails(global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute lr, global::com.draravan.jopt.member.bucket.route.controller.costandviolation.ILogicRouteCostAndViolationController rcvc, global::com.draravan.jopt.member.unit.IOptimizationElement _in) {
             // Elements for which the detail controller has no details contribute no entry, so the
             // exported details can be fewer than the elements.
-            return ((global::java.util.stream.Stream)(global::java.util.Optional.ofNullable(lr.getRouteElementsDetailController().getElementDetails(_in)).map(new ConvertOptimization.RouteElementDetailMapper(rcvc)).orElse(global::java.util.stream.Stream.empty())));
+            global::com.draravan.jopt.member.bucket.route.controller.detail.ILogicRouteElementDetailController rdc = lr.getRouteElementsDetailController();
+            if (rdc == null) {
+                return global::java.util.stream.Stream.empty();
+            }
+            return ((global::java.util.stream.Stream)(global::java.util.Optional.ofNullable(rdc.getElementDetails(_in)).map(new ConvertOptimization.RouteElementDetailMapper(rcvc)).orElse(global::java.util.stream.Stream.empty())));
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -905,6 +909,9 @@ namespace com.draravan.jopt.config.convert.transformation {
                     global::java.util.List rc = ((global::java.util.List)(gacmimcncc.GetColorsById().values().stream().map(new ConvertOptimization.AbsoluteNodeColorCapacityConverter()).collect(global::java.util.stream.Collectors.toList())));
                     ervc = global::com.draravan.jopt.config.types.AbsoluteNodeColorMultiRouteConstraint.of(h, rc);
                 }
+            }
+            if (ervc == null) {
+                return null;
             }
             // Multi constraints are always exported as soft, whatever the source says.
             return global::com.draravan.jopt.config.types.Constraint.of(false, ervc);
