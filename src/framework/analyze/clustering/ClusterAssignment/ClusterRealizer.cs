@@ -402,7 +402,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.ClusterAssignment
 				// arcLength, the double division yields positive infinity, so nothing is split.
 				double maxAngle = arcLength / (6.283185307179586 * centerAngle / 360.0);
 				ClusterSector current = new ClusterSector(this);
-				double startAngle = 0.0;
+				double startAngle = ((IClusterCandidate) sector.GetItems().get(0)).GetDrivingTime();
 				Iterator iterator = sector.GetItems().iterator();
 				while (iterator.hasNext())
 				{
