@@ -309,9 +309,9 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.DeputyClusters
                 return false;
             }
             INode node = (INode)member.Element();
-            // The same integer division as in IsDurationFeasible is used here, so the amount
-            // removed can be up to one second less than the amount TryAddVisit added.
-            this.usedDuration -= (double)(node.getBaseVisitDurationMillis() / 1000);
+            // The same division as in TryAddVisit is used here, so the amount removed matches
+            // the amount TryAddVisit added.
+            this.usedDuration -= (double)(node.getBaseVisitDurationMillis() / 1000.0);
             this.usedDistance -= (double)member.GetDrivingCost();
             // Values under 0.1 are snapped to zero, so rounding leftovers do not keep the
             // first-visit rule in IsDurationFeasible from applying again.
