@@ -903,6 +903,7 @@ namespace com.draravan.jopt.framework.body
 		public virtual void setInitialEntity(IEntity ie, bool b)
 		{
 			setInitialEntity(ie);
+			tryRenewAutoFilterController = b;
 		}
 
 		public virtual void setUserEntityCoreBuildOptions(Properties p)
