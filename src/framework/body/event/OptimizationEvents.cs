@@ -122,8 +122,8 @@ namespace com.draravan.jopt.framework.body.@event
             // only the last i values that passed the predicate.
             var replaySubject = global::io.reactivex.rxjava3.subjects.ReplaySubject.createWithSize(i);
             // Subscribing pushes everything the source still replays through the filter at once,
-            // then keeps forwarding new values.
-            rs.subscribe(new FilteredConsumer(p, replaySubject));
+            // then keeps forwarding new values, an error or completion.
+            rs.subscribe(new FilteredConsumer(p, replaySubject), new ErrorForwarder(replaySubject), new CompletionForwarder(replaySubject));
             return replaySubject;
         }
 
@@ -144,6 +144,38 @@ namespace com.draravan.jopt.framework.body.@event
             public void accept(object value)
             {
                 forwardIfAccepted(predicate, target, value);
+            }
+        }
+
+        private sealed class ErrorForwarder : global::io.reactivex.rxjava3.functions.Consumer
+        {
+            private readonly global::io.reactivex.rxjava3.subjects.ReplaySubject target;
+
+            internal ErrorForwarder(global::io.reactivex.rxjava3.subjects.ReplaySubject target)
+                : base()
+            {
+                this.target = target;
+            }
+
+            public void accept(object error)
+            {
+                target.onError((global::System.Exception)error);
+            }
+        }
+
+        private sealed class CompletionForwarder : global::io.reactivex.rxjava3.functions.Action
+        {
+            private readonly global::io.reactivex.rxjava3.subjects.ReplaySubject target;
+
+            internal CompletionForwarder(global::io.reactivex.rxjava3.subjects.ReplaySubject target)
+                : base()
+            {
+                this.target = target;
+            }
+
+            public void run()
+            {
+                target.onComplete();
             }
         }
 

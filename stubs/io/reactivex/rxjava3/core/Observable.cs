@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using io.reactivex.rxjava3.disposables;
 using io.reactivex.rxjava3.functions;
+using Action = io.reactivex.rxjava3.functions.Action;
 using Rx = System.Reactive.Linq.Observable;
 
 namespace io.reactivex.rxjava3.core
@@ -45,9 +46,11 @@ namespace io.reactivex.rxjava3.core
 
 		public Disposable subscribe(Consumer onNext) => subscribe(onNext, null);
 
-		public Disposable subscribe(Consumer onNext, Consumer onError)
+		public Disposable subscribe(Consumer onNext, Consumer onError) => subscribe(onNext, onError, null);
+
+		public Disposable subscribe(Consumer onNext, Consumer onError, Action onComplete)
 		{
-			var l = new LambdaObserver(onNext, onError);
+			var l = new LambdaObserver(onNext, onError, onComplete);
 			l.upstream.Disposable = rx.Subscribe(l);
 			return l;
 		}
@@ -80,8 +83,9 @@ namespace io.reactivex.rxjava3.core
 		private sealed class LambdaObserver : RxDisposable, IObserver<object>
 		{
 			private readonly Consumer next, error;
+			private readonly Action complete;
 			private bool done;
-			internal LambdaObserver(Consumer next, Consumer error) { this.next = next; this.error = error; }
+			internal LambdaObserver(Consumer next, Consumer error, Action complete) { this.next = next; this.error = error; this.complete = complete; }
 
 			public void OnNext(object value)
 			{
@@ -102,8 +106,11 @@ namespace io.reactivex.rxjava3.core
 
 			public void OnCompleted()
 			{
+				if (done) return;
 				done = true;
 				upstream.Dispose();
+				try { complete?.run(); }
+				catch (Exception e) { undeliverable(e); }
 			}
 		}
 	}

@@ -1,0 +1,8 @@
+// Stand-in for io.reactivex.rxjava3.functions.Action (RxJava 3).
+namespace io.reactivex.rxjava3.functions
+{
+	public interface Action
+	{
+		void run();
+	}
+}
