@@ -65,6 +65,7 @@ namespace com.draravan.jopt.framework.body.scheme
 			genetic.addPostStepManager(unassignStep);
 			genetic.init();
 			arrayList.add(annealing);
+			arrayList.add(twoOpt);
 			arrayList.add(genetic);
 			return arrayList;
 		}
