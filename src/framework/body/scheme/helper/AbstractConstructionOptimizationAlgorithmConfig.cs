@@ -158,6 +158,7 @@ namespace com.draravan.jopt.framework.body.scheme.helper {
             // Stays null unless one branch below matches; Optional.ofNullable turns that into an
             // empty result instead of a null.
             AbstractOptimizationAlgorithm abstractOptimizationAlgorithm = null;
+            if (algorithm() == null) return Var_util.Optional.empty();
             if (algorithm().equals((object)ConstructionOptimizationAlgorithm.SimultaneousSpaceSavingsInstance))
             {
                 // Each static initializer call comes before the matching constructor so the
