@@ -122,7 +122,7 @@ namespace com.draravan.jopt.framework.codedefinition
             EntityNotEnoughWorkingTimeCode = new ErrorCode("ENTITY_CORRUPT_NOTENOUGHTWORKINGTIME", 18, 1003, "The quotient of necessary visit duration to available working hours is too low => Quotient: ");
             EntityDutyHoursRouteCountMismatchCode = new ErrorCode("ENTITY_CORRUPT_NUM_DUTYHOURS_NOT_FITTING_ROUTECOUNT", 19, 1004, "The number of dutyHours of a resource does not fit to the number of routes. ");
             EntityRoutesNullElementCode = new ErrorCode("ENTITY_CORRUPT_ROUTES_HAVE_NULL_ELEMENT", 20, 1005, "Routes with null element found.");
-            EntityCorrectionFailedCode = new ErrorCode("ENTITY_CORRUPT_CORRECTION_FAILED", 21, 1005, "Routes with null element found.");
+            EntityCorrectionFailedCode = new ErrorCode("ENTITY_CORRUPT_CORRECTION_FAILED", 21, 1005, "Entity correction failed.");
             EntityMultipleAnchorsCode = new ErrorCode("ENTITY_CORRUPT_MULTIPLE_ANCHORS", 22, 1006, "Entity is using same anchor in different routes, or termination/start anchor is found as start/termination anchor.");
             EntityWohMixedZoneIdsCode = new ErrorCode("ENTIY_WOH_MIXED_ZONEIDS", 23, 5100, "One or multiple resources have workingHours with different ZoneIds.");
             ResourcesIncorrectDutyHoursOrderCode = new ErrorCode("RESOURSES_WITH_INCORRECT_DUTY_HOURS_ORDER", 24, 5106, "Resources with incorrect duty hours order");
