@@ -148,9 +148,11 @@ namespace com.draravan.jopt.framework.firstentitycreation
 		{
 			ArrayList arrayList = new ArrayList();
 			ArrayList arrayList2 = new ArrayList();
-			// Only the first entity's routes are audited, but the whole list goes to the
-			// unassigner. An empty list throws IndexOutOfBoundsException.
-			for (Iterator enumerator = ((IEntity)entityList.get(0)).getRoutes().iterator(); enumerator.hasNext(); )
+			// The routes of every entity in the list are audited, and the whole list goes to the
+			// unassigner.
+			for (Iterator entityIterator = entityList.iterator(); entityIterator.hasNext(); )
+			{
+			for (Iterator enumerator = ((IEntity)entityIterator.next()).getRoutes().iterator(); enumerator.hasNext(); )
 			{
 				ILogicEntityRoute logicEntityRoute = (ILogicEntityRoute)enumerator.next();
 				for (Iterator enumerator2 = logicEntityRoute.getRouteOptimizableElements().iterator();
@@ -166,6 +168,7 @@ namespace com.draravan.jopt.framework.firstentitycreation
 						arrayList.add(optimizationElement);
 					}
 				}
+			}
 			}
 			// Without an unassigner nothing is unassigned or streamed, even when violations were
 			// found.
@@ -189,6 +192,10 @@ namespace com.draravan.jopt.framework.firstentitycreation
 			for (Iterator enumerator = ie.getRoutes().iterator(); enumerator.hasNext(); )
 			{
 				ILogicEntityRoute logicEntityRoute = (ILogicEntityRoute)enumerator.next();
+				if (logicEntityRoute.isFinalized())
+				{
+					continue;
+				}
 				ArrayList arrayList2 = new ArrayList();
 				for (Iterator enumerator2 = logicEntityRoute.getRouteOptimizableElements().iterator(); enumerator2.hasNext(); )
 				{
