@@ -16,9 +16,9 @@ private static void InsertAtReassignPoint(com.draravan.jopt.assessment.costasses
 // reassess the entity.
 if (!((java.util.List)((com.draravan.jopt.member.bucket.route.ILogicEntityRoute)lentityroute).getRouteOptimizableElements()).contains((object)(com.draravan.jopt.member.unit.node.INode)inode))
 {
-// Inserts at the stored index only when it lies before the last element; otherwise the node goes
-// to position 0, not the end, so a point recorded as "last" is not placed at the end here.
-if (((com.draravan.jopt.member.bucket.route.ILogicEntityRoute)lentityroute).getRouteOptimizableElementCount() - 1 > ((IReassignPoint)ireassignpoint).getElemetInterRouteIndex())
+// Inserts at the stored index when it lies within the route, including one past the last element;
+// otherwise the node goes to position 0.
+if (((com.draravan.jopt.member.bucket.route.ILogicEntityRoute)lentityroute).getRouteOptimizableElementCount() >= ((IReassignPoint)ireassignpoint).getElemetInterRouteIndex())
 {
 ((com.draravan.jopt.member.bucket.route.ILogicEntityRoute)lentityroute).addOptimizableElement((com.draravan.jopt.member.unit.IOptimizationElement)inode, ((IReassignPoint)ireassignpoint).getElemetInterRouteIndex());
 ((com.draravan.jopt.member.bucket.route.ILogicEntityRoute)lentityroute).setIsUnassessed(true);
