@@ -142,6 +142,12 @@ namespace com.draravan.jopt.framework.inputplausibility
 			Map violatingPillars = FindViolatingNodes(costAssessor, route, route.getRoutePillars());
 			if (violatingElements.isEmpty() && violatingPillars.isEmpty())
 			{
+				Map onlyLatePillars = RemoveLatePillars(entity, route, costAssessor, unassigner, propertyProvider, new HashMap());
+				if (!onlyLatePillars.isEmpty())
+				{
+					entity.setIsUnassessed(true);
+					UnassignViolatingNodes(entity, onlyLatePillars, unassigner, propertyProvider);
+				}
 				return route;
 			}
 			ArrayList elementsToRemove = new ArrayList(violatingElements.keySet());
