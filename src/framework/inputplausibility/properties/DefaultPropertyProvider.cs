@@ -2042,7 +2042,7 @@ namespace com.draravan.jopt.framework.inputplausibility.properties
 			propertyItem.addDescription("Number of maximum iterations that will be performed in 2Opt step.");
 			defaultItems.put((object)propertyItem.getValidatedPropName(), (object)propertyItem);
 			PropertyItems.add((object)propertyItem);
-			propertyItem = new PropertyItem("JOptSmoothing.Max2OptIterations", "Integer.MAX_VALUE");
+			propertyItem = new PropertyItem("JOptSmoothing.Max2OptIterations", Integer.toString(int.MaxValue));
 			propertyItem.setCategoryIdent(10);
 			propertyItem.addKey("JOptSmoothing.Max2OptIterations");
 			propertyItem.addKey("Smoothing.Max2OptIterations");
