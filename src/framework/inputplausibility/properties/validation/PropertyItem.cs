@@ -455,6 +455,12 @@ namespace com.draravan.jopt.framework.inputplausibility.properties.validation
 						num = intMin;
 						setValidatedPropertyValue(String.valueOf(num));
 					}
+					if (num > intMax)
+					{
+						setHasRangeProblemToBig(true);
+						num = intMax;
+						setValidatedPropertyValue(String.valueOf(num));
+					}
 				}
 			}
 			else if (hasDoubleRange)
