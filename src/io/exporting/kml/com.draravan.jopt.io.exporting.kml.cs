@@ -53,9 +53,9 @@ namespace com.draravan.jopt.io.exporting.kml
                 throw new IllegalStateException("The entity in the provided container can not be null.");
             }
             // The writer is flushed but not closed, so the caller keeps ownership of the stream.
-            // Characters are encoded with the platform default charset, even though the header
-            // declares UTF-8.
-            PrintWriter pw = new PrintWriter(os);
+            // Characters are encoded as UTF-8, matching the encoding declared in the header.
+            PrintWriter pw = new PrintWriter(new OutputStreamWriter(os, "UTF-8"));
+            this.placeMarkPoints.clear();
             this.writeHeader(pw);
             Iterator iterator = ie.getRoutes().iterator();
             while (true)
@@ -68,8 +68,7 @@ namespace com.draravan.jopt.io.exporting.kml
                 this.writeRoute(er, pw);
             }
             // Pins gathered from every route are written in one block after the lines. The list is
-            // an instance field and is not emptied in this class, so repeated exports with one
-            // instance append to it.
+            // an instance field and is emptied at the start of each export.
             this.writePlaceMarkPoints(this.getPlaceMarkPoints(), pw);
             this.writeEndDocument(pw);
             // This always returns true. Errors surface only as exceptions, and a PrintWriter does
