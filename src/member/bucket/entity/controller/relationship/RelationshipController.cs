@@ -3,6 +3,7 @@ using com.draravan.jopt.member.unit;
 using com.draravan.jopt.member.unit.relation.node2node;
 using System;
 using System.Runtime.CompilerServices;
+using System.Runtime.Serialization;
 using System.Threading;
 
 
@@ -13,7 +14,7 @@ namespace com.draravan.jopt.member.bucket.entity.controller.relationship
 	/// map, then in the persistent map.
 	/// </summary>
 	[Serializable]
-	public class RelationshipController : java.lang.Object, IRelationshipController, java.io.Serializable.__Interface
+	public class RelationshipController : java.lang.Object, IRelationshipController, java.io.Serializable.__Interface, IDeserializationCallback
 	{
 		private const long serialVersionUID = 6916271604652223849L;
 
@@ -22,8 +23,7 @@ namespace com.draravan.jopt.member.bucket.entity.controller.relationship
 		private double relationShipCost;
 
 		/// <summary>
-		/// Both detail maps are not serialized and are null after deserialization, so detail
-		/// lookups then fail.
+		/// Both detail maps are not serialized and are recreated empty after deserialization.
 		/// </summary>
 		[NonSerialized]
         private java.util.Map node2DetailsMap;
@@ -37,6 +37,12 @@ namespace com.draravan.jopt.member.bucket.entity.controller.relationship
 			// Concurrency level 1 with load factor 0.9, as for the detail maps below.
 			relation2CostMap = new java.util.concurrent.ConcurrentHashMap(16, 0.9f, 1);
 			relationShipCost = 0f;
+			setRelationShipDetailMap(new java.util.concurrent.ConcurrentHashMap(16, 0.9f, 1));
+			setPersistentRelationShipDetailMap(new java.util.concurrent.ConcurrentHashMap(16, 0.9f, 1));
+		}
+
+		public virtual void OnDeserialization(object sender)
+		{
 			setRelationShipDetailMap(new java.util.concurrent.ConcurrentHashMap(16, 0.9f, 1));
 			setPersistentRelationShipDetailMap(new java.util.concurrent.ConcurrentHashMap(16, 0.9f, 1));
 		}
