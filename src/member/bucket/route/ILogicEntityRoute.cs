@@ -41,7 +41,7 @@ namespace com.draravan.jopt.member.bucket.route
 		long getEffectiveRouteStopTime();
 
 		/// <summary>
-		/// When includeSubsequentNodes is true, start and termination are not searched.
+		/// When includeSubsequentNodes is true, the subsequent nodes are searched as well.
 		/// </summary>
 		Optional getElement(string id, bool includeSubsequentNodes);
 

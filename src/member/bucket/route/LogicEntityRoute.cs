@@ -265,19 +265,15 @@ namespace com.draravan.jopt.member.bucket.route
 		public virtual Optional getElement(string elementId, bool includeSubsequentNodes)
 		{
 			bool flag = includeSubsequentNodes;
-			Optional optional = scanListForElement(elementId, getRouteOptimizableElements());
+			Optional optional = scanListForElement(elementId, flag ? getRouteOptimizableElementsIncludingSubsequentNodes() : getRouteOptimizableElements());
 			if (optional.isPresent())
 			{
 				return optional;
 			}
 			List asLst = new ArrayList();
-			// When subsequent nodes are included, start and termination are left out of the search
-			// and only the resource is checked in that step.
-			if (!flag)
-			{
-				asLst.add(getRouteStart());
-				asLst.add(getRouteTermination());
-			}
+			// Start, termination and the resource are checked in this step.
+			asLst.add(getRouteStart());
+			asLst.add(getRouteTermination());
 			asLst.add(getCurrentVisitingResource());
 			optional = scanListForElement(elementId, asLst);
 			if (optional.isPresent())
