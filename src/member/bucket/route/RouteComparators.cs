@@ -474,7 +474,7 @@ namespace com.draravan.jopt.member.bucket.route.controller.JointVisit
 							LastIndex = num4;
 						}
 						this.AddVisitCount(num3);
-						CurrentIndex = CurrentIndex + 1;
+						CurrentIndex = VisitCounts.size() - 1;
 					}
 				}
 			}
