@@ -323,13 +323,13 @@ namespace com.draravan.jopt.member.bucket.route.controller.detail
             val.append(new global::java.lang.StringBuilder().append(" / Duration: ").append(LogicEntityRoute.millisToMinutes(getDurationTime())).append(text).toString());
             val.append(new global::java.lang.StringBuilder().append(" / Driving: ").append(LogicEntityRoute.millisToMinutes(getTransitionTime())).append(text).toString());
             val.append(new global::java.lang.StringBuilder().append(", ").append(LogicEntityRoute.metersToKilometers(getTransitionDistance())).append(" [km]").toString());
-            // This check and the load section cast the element straight to INode, unlike the
+            // This check casts the element straight to INode, unlike the
             // earlier guarded checks, so here the element must be an INode.
             if (IN_DEBUG && optional.isPresent() && !((INode)getElement()).getQualifications().isEmpty())
             {
                 val.append(new global::java.lang.StringBuilder().append(", ").append((object)((INode)getElement()).getQualifications()).toString());
             }
-            if (optional.isPresent())
+            if (optional.isPresent() && (object)getElement() is com.draravan.jopt.member.unit.node.INode)
             {
                 // For unload-all stops the per-slot output is read from loadChange itself, which
                 // must be set before this runs, or iterating it throws.
