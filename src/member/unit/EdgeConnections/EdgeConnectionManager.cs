@@ -117,23 +117,23 @@ namespace com.draravan.jopt.member.unit.EdgeConnections
 		private static double GetMatrixValue(double[][] matrix, int fromId, int toId)
 		{
 			// Returning -1 for a missing table makes the caller skip the link or estimate the
-			// time; out-of-range or negative indexes give 0 instead, so such pairs get a
-			// zero-length link.
+			// time; out-of-range or negative indexes give -1 as well, so such pairs get no
+			// link.
 			if (matrix == null)
 			{
 				return -1;
 			}
 			if (fromId < 0 || toId < 0)
 			{
-				return 0;
+				return -1;
 			}
 			if (matrix.Length <= fromId)
 			{
-				return 0;
+				return -1;
 			}
 			if (matrix[fromId].Length <= toId)
 			{
-				return 0;
+				return -1;
 			}
 			return matrix[fromId][toId];
 		}
