@@ -170,11 +170,11 @@ namespace com.draravan.jopt.member.unit.condition.connectedconstraint
 			if(caseOption==1){
 				return this.getConstraintOne().isSatisfied(ieca,@in,iler);
 			}
-			if(caseOption==0){
+			if(caseOption==2){
 				return this.getConstraintTwo().isSatisfied(ieca,@in,iler);
 			}	
 			
-			// Cases 2 and 3 judge both rules and combine them. With AND, first met and second not
+			// Cases 0 and 3 judge both rules and combine them. With AND, first met and second not
 			// met gives false; with OR it gives true.
 			int isSatisfiedConA = this.getConstraintOne().isSatisfied(ieca,@in,iler) ? 1 : 0;
 			int isSatisfiedConB = this.getConstraintTwo().isSatisfied(ieca,@in,iler) ? 1 : 0;
