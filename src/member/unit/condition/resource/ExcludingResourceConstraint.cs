@@ -95,9 +95,8 @@ namespace com.draravan.jopt.member.unit.condition.resource
 				return entityRestrictionResult;
 			}
 			double num3 = (double)costAdjuster.getAdjustedCost(iler, getNodeTypeMatchCost(ipp, (double)num2), 4);
-			// This reads the unpreferred-resource cost but writes the result into the
-			// preferred-resource cost slot.
-			iler.getRouteCostAndViolationController().setCostPreferredResource(iler.getRouteCostAndViolationController().getCostUnPreferredResource() + num3);
+			// This adds the cost to the unpreferred-resource cost slot.
+			iler.getRouteCostAndViolationController().setCostUnPreferredResource(iler.getRouteCostAndViolationController().getCostUnPreferredResource() + num3);
 			iler.getRouteCostAndViolationController().setNumConstraintViolations(iler.getRouteCostAndViolationController().getNumConstraintViolations() + 1);
 			iler.getRouteCostAndViolationController().setNumViolationsNodeType(iler.getRouteCostAndViolationController().getNumViolationsNodeType() + 1);
 			iler.getRouteCostAndViolationController().addCost(num3);
