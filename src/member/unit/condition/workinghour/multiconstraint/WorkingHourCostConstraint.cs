@@ -925,9 +925,9 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.multiconstraint
 			// Sums the cost half of every pair; an empty list gives 0.0, which is still stored so
 			// the next call subtracts nothing.
 			double cost = ((Collection)l2).stream().mapToDouble(new PairLeftToDouble()).sum();
-			ie.getMultiWorkingHoursConstraintController().putConstraint2CostItem(constraint, cost);
-			// Only positive costs are added to the entity total, although the stored item keeps
-			// the raw sum even if it is negative.
+			ie.getMultiWorkingHoursConstraintController().putConstraint2CostItem(constraint, (cost > 0.0) ? cost : 0.0);
+			// Only positive costs are added to the entity total, and the stored item holds the
+			// same amount, so the next pass subtracts exactly what was added.
 			if (cost > 0.0)
 			{
 				ie.getMultiWorkingHoursConstraintController().addWorkingHourConstraintCost(cost);
