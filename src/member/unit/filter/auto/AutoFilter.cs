@@ -759,7 +759,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 					margin = (double) ((global::com.draravan.jopt.member.unit.resource.IBasicResource) iler.getCurrentVisitingResource()).getAcceptableOverdistanceMeter();
 				}
 			}
-			if (((global::com.draravan.jopt.member.unit.resource.IBasicResource) iler.getCurrentVisitingResource()).getStrictOverdistanceLimitMeter() > -1d) {
+			if (b && ((global::com.draravan.jopt.member.unit.resource.IBasicResource) iler.getCurrentVisitingResource()).getStrictOverdistanceLimitMeter() > -1d) {
 				margin = (double) ((global::com.draravan.jopt.member.unit.resource.IBasicResource) iler.getCurrentVisitingResource()).getStrictOverdistanceLimitMeter();
 			}
 			// Excess distance in meters, with the kilometer limit converted. Example: 112,000 m
