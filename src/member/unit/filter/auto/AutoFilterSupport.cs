@@ -1279,8 +1279,11 @@ namespace com.draravan.jopt.member.unit.filter.auto
             int size = groups.size();
             ArrayList list = new ArrayList(size);
             RouteStatistics current = (RouteStatistics)groups.get(0);
-            // With exactly one input group this loop never runs and nothing is added, so the
-            // result is empty rather than holding that one group.
+            // With exactly one input group the loop below never runs, so that group is added here.
+            if (size == 1)
+            {
+                list.add((object)current);
+            }
             for (int i = 0; i < size - 1; i++)
             {
                 RouteStatistics next = (RouteStatistics)groups.get(i + 1);
