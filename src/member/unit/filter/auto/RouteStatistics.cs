@@ -39,9 +39,10 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			// The caller's list is kept as given, not copied, so the empty list made above is
 			// replaced and later changes show through both references.
 			this.items = items;
-			// The flag is only worked out for a single item, and that item's element must be an
-			// INode or the cast throws. With several items, or none, the flag stays false.
-			if (items.size() == 1)
+			// The flag is only worked out for a single item whose element is an INode.
+			// With several items, none, or a non-node element, the flag stays false.
+			if (items.size() == 1 && IsNode((com.draravan.jopt.member.bucket.route.controller.detail.ILogicRouteElementDetailItem
+				) items.@get(0)))
 			{
 				this.notJointVisit = (((com.draravan.jopt.member.unit.node.INode) ((com.draravan.jopt.member.bucket.route.controller.detail.ILogicRouteElementDetailItem
 					) items.@get(0)).getElement()).isUseJointVisitDuration() ? false : true);
