@@ -17,8 +17,8 @@ namespace com.draravan.jopt.member.unit.hours
 
 		static DutyHoursOrderings()
 		{
-			EndTimeOrder = new BeginTimeComparison();
-			BeginTimeOrder = new EndTimeComparison();
+			EndTimeOrder = new EndTimeComparison();
+			BeginTimeOrder = new BeginTimeComparison();
 		}
 
         /// <summary>
