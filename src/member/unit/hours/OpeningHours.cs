@@ -94,11 +94,11 @@ namespace com.draravan.jopt.member.unit.hours
         {
             // Length of the whole window in milliseconds, e.g. 08:00 to 12:00 gives 14400000.
             var duration = (zonedDateTime2.toInstant().toEpochMilli() - zonedDateTime1.toInstant().toEpochMilli());
-            // A solo access hour is stored as one pair of 14400000 and 0, not as a zero begin
-            // offset with a zero end offset.
+            // A solo access hour is stored as one pair with a zero begin offset and a zero end
+            // offset, so service covers the whole window.
             setServiceHoursOffsets(Collections.singletonList(
                 Pair.of(
-                    Long.valueOf(duration),
+                    Long.valueOf(0L),
                     Long.valueOf(0L))
             ));
             setIsSoloAccessHour(true);
