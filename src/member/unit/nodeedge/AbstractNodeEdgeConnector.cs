@@ -191,9 +191,8 @@ this.separetedTestConnectionProvider = null;
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public virtual bool hasConnectionToOrFrom(string str)
 {
-// Checks column keys only, so it is true when some connection ends at this id; a location that
-// appears only as a source returns false.
-return this.myTalbe.columnKeySet().contains((Object) str);
+// Checks row and column keys, so it is true when some connection starts or ends at this id.
+return this.myTalbe.rowKeySet().contains((Object) str) || this.myTalbe.columnKeySet().contains((Object) str);
 }
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
