@@ -57,7 +57,7 @@ namespace com.draravan.jopt.member.unit.nodeedge.time
 
         /// <summary>
         /// Bounds are month/day pairs with no year. The check compares the month and the day
-        /// separately against each bound.
+        /// together, month first, against each bound.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static global::com.draravan.jopt.member.unit.nodeedge.time.RangeDef.DayMonth of(global::com.draravan.jopt.member.unit.nodeedge.time.DayDef.DayMonth dddm1, global::com.draravan.jopt.member.unit.nodeedge.time.DayDef.DayMonth dddm2)
@@ -191,14 +191,15 @@ namespace com.draravan.jopt.member.unit.nodeedge.time
             }
 
             /// <summary>
-            /// True only when the month lies within [from.month, to.month] and, separately, the day
-            /// of the month lies within [from.day, to.day]. The two fields are never combined into
-            /// one ordinal. A null bound throws NullReferenceException here.
+            /// True only when the month/day pair lies within [from, to], ordered by month and then
+            /// by day. The two fields are combined into one ordinal. A null bound throws
+            /// NullReferenceException here.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             public bool isOn(global::java.time.LocalDateTime a)
             {
-                return (from.day > a.getDayOfMonth() || from.month > a.getMonthValue() || to.day < a.getDayOfMonth() || to.month < a.getMonthValue()) ? false : true;
+                int value = a.getMonthValue() * 32 + a.getDayOfMonth();
+                return (from.month * 32 + from.day > value || to.month * 32 + to.day < value) ? false : true;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -259,14 +260,14 @@ namespace com.draravan.jopt.member.unit.nodeedge.time
             }
 
             /// <summary>
-            /// Each of day, month and year has to lie within its own bound pair. A bound fails as
-            /// soon as any single field is outside its pair. For year(2024), every timestamp in
-            /// 2024 passes, and any other year fails on the year check.
+            /// The date, ordered by year, then month, then day, has to lie within [from, to]. For
+            /// year(2024), every timestamp in 2024 passes, and any other year fails.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             public bool isOn(global::java.time.LocalDateTime a)
             {
-                return (from.day > a.getDayOfMonth() || from.month > a.getMonthValue() || from.year > a.getYear() || to.day < a.getDayOfMonth() || to.month < a.getMonthValue() || to.year < a.getYear()) ? false : true;
+                long value = (long) a.getYear() * 512 + a.getMonthValue() * 32 + a.getDayOfMonth();
+                return ((long) from.year * 512 + from.month * 32 + from.day > value || (long) to.year * 512 + to.month * 32 + to.day < value) ? false : true;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
