@@ -77,7 +77,7 @@ namespace com.draravan.jopt.member.unit.pnd.Exchange
             // the updated state.
             if (nodeDepot.hasFlexLoad())
             {
-                loadController.putFlexLoadNodeDepot(nodeDepot);
+                loadController.putFlexLoadNodeDepot(exchange.NodeDepot());
             }
             return java.util.Optional.of(exchange);
         }
