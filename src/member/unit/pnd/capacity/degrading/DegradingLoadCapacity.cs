@@ -17,7 +17,7 @@ namespace com.draravan.jopt.member.unit.pnd.capacity.degrading
 		(byte)64,
 		"Lcom/fasterxml/jackson/annotation/JsonTypeName;",
 		"value",
-		"SimpleLoadCapacity"
+		"DegradingLoadCapacity"
 	})]
 	public class DegradingLoadCapacity : global::com.draravan.jopt.member.unit.pnd.capacity.AbstractLoadCapacity
 	{
@@ -151,11 +151,11 @@ namespace com.draravan.jopt.member.unit.pnd.capacity.degrading
 			// unchanged.
 			if (!(bool)il.isRequest())
 			{
-				// The value subtracted from the maximum is the maximum minus the per-stop amount.
-				// For example, maximum 10 and per-stop 2 give 8, so the new maximum is 2.
-				degradation = (double)this.getMaximalIndividualLoadCapacity() - this.getCapacityDegradationPerStop();
-				// The maximum minus this value equals the per-stop amount. With per-stop 2 and
-				// minimal 3, 2 <= 3 holds, so degradation is reset to 0 and the maximum stays 10.
+				// The value subtracted from the maximum is the per-stop amount.
+				// For example, maximum 10 and per-stop 2 give a new maximum of 8.
+				degradation = this.getCapacityDegradationPerStop();
+				// If the degraded maximum would reach or fall below the minimal capacity, degradation
+				// is reset to 0. With maximum 10, per-stop 2 and minimal 3, 8 > 3, so the maximum becomes 8.
 				if ((double)this.getMaximalIndividualLoadCapacity() - degradation <= this.getMinimalTotaDegradatedCapacity())
 				{
 					degradation = 0.0;
