@@ -40,10 +40,10 @@ namespace com.draravan.jopt.member.unit.pnd.depot
 			if (optional.isPresent())
 			{
 				var obj = (global::com.draravan.jopt.member.unit.pnd.IPNDItem) optional.get();
-				// The merged item is appended while the existing one stays in the list, and
+				// The merged item takes the existing item's place in the list, and
 				// postAdd receives the incoming item, not the merged one.
 				this.getItems()
-				    .add(obj);
+				    .set(this.getItems().indexOf(ipndItem), obj);
 				this.postAdd(ipndi);
 				return true;
 			}
