@@ -196,8 +196,8 @@ namespace com.draravan.jopt.member.unit.pnd.depot.node
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual INodeDepot partialCopy()
         {
-            // Built from an empty copy plus setItems, bypassing add, so postAdd is not run for
-            // these loads.
+            // Built from an empty copy plus setItems, which adds each load through add, so postAdd
+            // sets the copy's flags from these loads.
             INodeDepot copy = this.createEmptyCopy();
             INodeDepot target = copy;
             // A new list is made, so adding to or removing from the copy does not change this
@@ -205,8 +205,8 @@ namespace com.draravan.jopt.member.unit.pnd.depot.node
             ArrayList depotItems = new ArrayList((Collection)this.getItems());
             target.setItems(depotItems);
             {
-                // Only the flexible flag is carried over; the timed flag on the copy stays false
-                // whatever this depot holds.
+                // Only the flexible flag is carried over; the timed flag on the copy follows the
+                // loads through postAdd.
                 var mapped = this.hasFlexLoad() ? 1 : 0;
                 copy.setHasFlexLoad(mapped != 0);
             }
