@@ -161,9 +161,9 @@ namespace com.draravan.jopt.member.unit.pnd.depot.resource.simple
 					}
 
 					// list2 collects every exchange but is not returned; only exchanges for which
-					// IsEmpty holds are added to the returned list.
+					// IsEmpty does not hold are added to the returned list.
 					list2.add(visitExchange);
-					if (visitExchange.IsEmpty())
+					if (!visitExchange.IsEmpty())
 					{
 						list.add(visitExchange);
 					}
