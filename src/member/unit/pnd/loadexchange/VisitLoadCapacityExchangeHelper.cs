@@ -37,9 +37,9 @@ namespace com.draravan.jopt.member.unit.pnd.loadexchange
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public virtual bool IsEmpty()
 		{
-			// True as soon as any delta is non-zero or maxTime is positive; a maxTime of zero or
+			// False as soon as any delta is non-zero or maxTime is positive; a maxTime of zero or
 			// less counts the same as no limit.
-			return ((CapacityDelta() != 0.0 || this.LoadDelta() != 0.0 || this.TimeDelta() != 0.0 || this.MaxTime() > 0L) ? true : false);
+			return ((CapacityDelta() != 0.0 || this.LoadDelta() != 0.0 || this.TimeDelta() != 0.0 || this.MaxTime() > 0L) ? false : true);
 		}
 		
 		public virtual global::com.draravan.jopt.member.unit.pnd.load.ILoad Load()
