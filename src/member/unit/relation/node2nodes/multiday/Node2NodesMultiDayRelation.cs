@@ -268,15 +268,14 @@ namespace com.draravan.jopt.member.unit.relation.node2nodes.multiday
 				if (combinedDuration < minimumDuration)
 				{
 					long missingDuration = minimumDuration - combinedDuration;
-					// Integer division keeps only whole missing hours. The result is added in
-					// units of hours to a value in milliseconds, so it only shifts the cost by a
-					// few milliseconds per gap-day.
+					// Integer division keeps only whole missing hours. They are converted back to
+					// milliseconds before being added to the cost.
 					missingHours = missingDuration / 1000 / 60 / 60;
 				}
 				long workingDayMillis = 28800000L;
 				// Example: a gap of 16 hours (57,600,000 ms) with 5 missing hours gives 576,000
-				// plus (28,800,000 + 5) * 1, so 29,376,005 ms.
-				costMillis = gapMillis / 100 + (workingDayMillis + missingHours) * gapCostIndex;
+				// plus (28,800,000 + 18,000,000) * 1, so 47,376,000 ms.
+				costMillis = gapMillis / 100 + (workingDayMillis + missingHours * 3600000L) * gapCostIndex;
 			}
 			// Only a skipped working day is a violation. Adjacent days are priced but still
 			// allowed.
