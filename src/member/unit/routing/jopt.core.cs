@@ -510,7 +510,7 @@ internal bool hasPendingChange = false;
 		}
 
 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)][global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Synthetic)] private static void PrependEntity(java.util.List i, com.draravan.jopt.member.bucket.entity.IEntity j, com.draravan.jopt.member.bucket.entity.IEntity k) {
-			i.add(0, j);
+			i.add(0, k);
 		}
 
 /// <summary>
@@ -626,7 +626,7 @@ internal bool hasPendingChange = false;
 		}
 
 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)][global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Synthetic)] private static void PrependMasterEntity(java.util.List i, com.draravan.jopt.member.bucket.entity.IEntity j, com.draravan.jopt.member.bucket.entity.IEntity k) {
-			i.add(0, j);
+			i.add(0, k);
 		}
 
 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)][global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Synthetic)] private static void ApplyElementLockdownTimes(java.util.List i, java.util.Optional j, java.lang.Long k) {
