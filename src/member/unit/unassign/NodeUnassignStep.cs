@@ -47,9 +47,14 @@ namespace com.draravan.jopt.member.unit.unassign
 			{
 				getOptimization().getPropertyProvider().getWarningStreamer().stream(WarningCode.CheckInvalidNodeCode, "Unassigning nodes.");
 				java.util.List l = ioa.getDistinctEntityWorkingList();
-				// A copy is passed so clearing the set below does not empty the list handed over.
-				unassigner.unassignNodes(l, new java.util.ArrayList(nodesToUnassign));
-				nodesToUnassign.clear();
+				java.util.ArrayList nodes;
+				lock (this)
+				{
+					// A copy is taken so clearing the set does not empty the list handed over.
+					nodes = new java.util.ArrayList(nodesToUnassign);
+					nodesToUnassign.clear();
+				}
+				unassigner.unassignNodes(l, nodes);
 			}
 		}
 	}
