@@ -165,7 +165,7 @@ namespace com.draravan.jopt.revision.algorithm
             this.currentProcessStep = 0;
             this.currentProgressInPercentage = 0.0;
             this.desiredOnProgressOutPercentage = 1.0;
-            this.asynchExecutionTask = (List)new ArrayList();
+            this.asynchExecutionTask = (List)new CopyOnWriteArrayList();
             this.setOptimization(io);
             if (ieca == null)
             {
@@ -204,7 +204,8 @@ namespace com.draravan.jopt.revision.algorithm
                 logger.debug("Found task to be executed via AsynchExecution.");
                 logger.debug("Creating thread pool with one thread.");
                 ExecutorService executorService = Executors.newFixedThreadPool(1);
-                foreach (AsyncExecutionTask task in this.asynchExecutionTask)
+                List tasks = (List)new ArrayList((Collection)this.asynchExecutionTask);
+                foreach (AsyncExecutionTask task in tasks)
                 {
                     long timeout = task.GetTimeout();
                     TimeUnit timeUnit = task.GetTimeUnit();
@@ -218,10 +219,10 @@ namespace com.draravan.jopt.revision.algorithm
                     }
                     catch (System.Exception exception) when (exception is java.lang.InterruptedException || exception is ExecutionException || exception is java.util.concurrent.TimeoutException)
                     {
-                        // On a timeout, interrupt or task failure all remaining queued tasks are
-                        // dropped, the handler is told if one is set, and this thread is marked
+                        // On a timeout, interrupt or task failure all remaining tasks of this pass
+                        // are dropped, the handler is told if one is set, and this thread is marked
                         // interrupted.
-                        this.asynchExecutionTask.clear();
+                        this.asynchExecutionTask.removeAll((Collection)tasks);
                         if (this.getUncaughtExceptionHandler() != null)
                         {
                             logger.error(Throwable.instancehelper_getMessage(exception), exception);
@@ -236,9 +237,9 @@ namespace com.draravan.jopt.revision.algorithm
                     }
                 }
                 executorService.shutdown();
-                // The queue is emptied after every pass so each task is submitted to this pool
-                // only once.
-                this.asynchExecutionTask.clear();
+                // The tasks taken for this pass are removed after it, so each task is submitted
+                // to this pool only once.
+                this.asynchExecutionTask.removeAll((Collection)tasks);
             }
         }
 
@@ -781,11 +782,12 @@ namespace com.draravan.jopt.revision.algorithm
             {
                 this.updateOperators((IEntity)((IEntity)this.getInitialEntities().get(0)));
             }
-            // Integer division: fewer than 100 total iterations gives 0, which sends each
+            // Rounded up: fewer than 100 total iterations gives 0, which sends each
             // repetition down the plain per-iteration loop below instead of the 101 percent
-            // slices. With 250 iterations this is 2, so only 202 steps fit in the slices and the
-            // stop check in performSinglePercent never fires.
-            this.singlePercentCount = this.getNumTotalIterations() / 100;
+            // slices. With 250 iterations this is 3, so 303 steps fit in the slices and the
+            // stop check in performSinglePercent ends the run at 250.
+            int totalIterations = this.getNumTotalIterations();
+            this.singlePercentCount = totalIterations < 100 ? 0 : totalIterations / 100 + (totalIterations % 100 == 0 ? 0 : 1);
             // The progress interval is singlePercentCount scaled by the desired output percentage
             // and truncated to int; e.g. 1000 iterations give singlePercentCount 10, and with the
             // default 1.0 the interval is 10 steps. A result of 0 is raised to 1 so the modulo in
@@ -892,8 +894,8 @@ namespace com.draravan.jopt.revision.algorithm
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual void requestAsynchExecution(IOptimization io, Supplier s, string str, Duration d1, Duration d2)
         {
-            // The task is both queued for the step loop and started at once on the common pool, so
-            // it may run twice.
+            // The task is queued for the step loop, which runs its supplier (call); the common
+            // pool runs only its wait for the done event (run), so the supplier runs once.
             AsyncExecutionTask task = new AsyncExecutionTask(this, io, s, str, d1, d2);
             this.asynchExecutionTask.add((object)task);
             this.fRequestAsynchCodeExecute = true;
