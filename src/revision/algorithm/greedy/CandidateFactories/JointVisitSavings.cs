@@ -71,6 +71,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.CandidateFactories
 			// divisor above zero when a leg is 0 m. For legs of 4 m and 3 m and a 5 m link, the
 			// ratio is 2 / 13.
 			double num2 = num / (inci2.getDistanceMeter() * inci1.getDistanceMeter() + 1f);
+			edge.SetWeight(inci3.getDistanceMeter());
 			edge.SetScore(num2);
 			this.SetCandidate(edge);
 			return edge;
