@@ -444,7 +444,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 			{
 				largeProblem = 0;
 			}
-			com.draravan.jopt.revision.algorithm.greedy.util.GreedySearchHelpers.muu(getCurrentBestEntity(), getAssessor(), getOptimization().getUnassignNodeManager(), reassignPointFinder, leftoverElements, largeProblem != 0, false);
+			com.draravan.jopt.revision.algorithm.greedy.util.GreedySearchHelpers.muu(getCurrentBestEntity(), getAssessor(), getOptimization() != null ? getOptimization().getUnassignNodeManager() : null, reassignPointFinder, leftoverElements, largeProblem != 0, false);
 			com.draravan.jopt.revision.algorithm.greedy.util.GreedySearchHelpers.RunTwoOptImprovement(getAssessor(), getCurrentBestEntity(), 100, 100);
 			com.draravan.jopt.revision.algorithm.greedy.util.GreedySearchHelpers.RunTwoOptImprovement(getAssessor(), getCurrentBestEntity(), 100, 100);
 			com.draravan.jopt.revision.algorithm.greedy.util.GreedySearchHelpers.RunTwoOptImprovement(getAssessor(), getCurrentBestEntity(), 100, 100);
@@ -460,7 +460,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 			}
 			// The working entity is replaced by the copy chosen by SelectBestEntityCopy, which
 			// getCurrentBestEntity then returns.
-			this.SetWorkingEntity(com.draravan.jopt.revision.algorithm.greedy.util.GreedySearchHelpers.SelectBestEntityCopy(getCurrentBestEntity(), getAssessor(), getOptimization().getUnassignNodeManager(), reassignPointFinder, largeProblem != 0, false, 100));
+			this.SetWorkingEntity(com.draravan.jopt.revision.algorithm.greedy.util.GreedySearchHelpers.SelectBestEntityCopy(getCurrentBestEntity(), getAssessor(), getOptimization() != null ? getOptimization().getUnassignNodeManager() : null, reassignPointFinder, largeProblem != 0, false, 100));
 		}
 		
 		private com.draravan.jopt.member.bucket.entity.IEntity GetSourceEntity()
@@ -523,10 +523,10 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 				((com.draravan.jopt.member.bucket.route.ILogicEntityRoute) joined).setRouteStart(first.getRouteStart());
 				((com.draravan.jopt.member.bucket.route.ILogicEntityRoute) joined).setRouteTermination(first.getRouteTermination());
 			}
-			((com.draravan.jopt.member.bucket.route.ILogicEntityRoute) joined).addAllToNoneOptimizableElements(second.getRouteNoneOptimizableElements());
 			((com.draravan.jopt.member.bucket.route.ILogicEntityRoute) joined).addAllToNoneOptimizableElements(first.getRouteNoneOptimizableElements());
-			((com.draravan.jopt.member.bucket.route.ILogicEntityRoute) joined).addAllToOptimizableElements(second.getRouteOptimizableElements());
+			((com.draravan.jopt.member.bucket.route.ILogicEntityRoute) joined).addAllToNoneOptimizableElements(second.getRouteNoneOptimizableElements());
 			((com.draravan.jopt.member.bucket.route.ILogicEntityRoute) joined).addAllToOptimizableElements(first.getRouteOptimizableElements());
+			((com.draravan.jopt.member.bucket.route.ILogicEntityRoute) joined).addAllToOptimizableElements(second.getRouteOptimizableElements());
 			return joined;
 		}
 		
