@@ -330,8 +330,8 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 			{
 				num2 = 0;
 			}
-			// getOptimization is dereferenced here without the null check used just below.
-			util.GreedySearchHelpers.ReassignElements(entity, getAssessor(), getOptimization().getUnassignNodeManager(), reassignPointFinder, set, num2 != 0, false);
+			// Without an optimization no unassign node manager is passed, as just below.
+			util.GreedySearchHelpers.ReassignElements(entity, getAssessor(), getOptimization() != null ? getOptimization().getUnassignNodeManager() : null, reassignPointFinder, set, num2 != 0, false);
 			if (getOptimization() != null)
 			{
 				conditionArranger.arrangeConditions(entity, getAssessor(), getOptimization().getUnassignNodeManager(), getOptimization().getPropertyProvider());
