@@ -222,10 +222,11 @@ namespace com.draravan.jopt.revision.algorithm.greedy.SmartConstruction
                                 candidateRoute.setIsUnassessed(true);
                                 if (accepted != 0)
                                 {
-                                    // The multi-constraint check runs against the working entity's
-                                    // route at index offset, which is the resource's first route.
-                                    // It does not use routeIndex.
-                                    satisfied = SatisfiesMultiConstraints(this.GetWorkingEntity(), this.getAssessor(), resource, hoursIndex, offset, this.checkMultiConstraints) ? 1 : 0;
+                                    // The merged elements are placed in the target route first, so
+                                    // the multi-constraint check sees them at routeIndex. They are
+                                    // removed again if the check fails.
+                                    CopyRouteElements(candidateRoute, targetRoute, true);
+                                    satisfied = SatisfiesMultiConstraints(this.GetWorkingEntity(), this.getAssessor(), resource, hoursIndex, routeIndex, this.checkMultiConstraints) ? 1 : 0;
                                     if (satisfied != 0)
                                     {
                                         cluster.getNode2route().remove((object)first);
@@ -234,6 +235,10 @@ namespace com.draravan.jopt.revision.algorithm.greedy.SmartConstruction
                                         merged = 1;
                                         break;
                                     }
+
+                                    targetRoute.clearNoneOptimizableElements();
+                                    targetRoute.clearOptimizableElements();
+                                    targetRoute.setIsUnassessed(true);
                                 }
                                 else if (((global::com.draravan.jopt.member.unit.node.INode)first).getBaseVisitDurationMillis() > durationLimit)
                                 {
@@ -453,7 +458,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.SmartConstruction
         /// Builds a new route from two routes without changing either of them. The resource, start
         /// and end come from second when useSecondResource is true, otherwise from first. Pillar
         /// routes may override the start when their start is not a resource. Elements are added as
-        /// second's followed by first's.
+        /// first's followed by second's.
         /// </summary>
         private global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute MergeRoutes(global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute first, global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute second, bool useSecondResource, bool addFirstPillars, bool addSecondPillars)
         {
@@ -494,10 +499,10 @@ namespace com.draravan.jopt.revision.algorithm.greedy.SmartConstruction
                 }
             }
 
-            ((global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute)route).addAllToNoneOptimizableElements(second.getRouteNoneOptimizableElements());
             ((global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute)route).addAllToNoneOptimizableElements(first.getRouteNoneOptimizableElements());
-            ((global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute)route).addAllToOptimizableElements(second.getRouteOptimizableElements());
+            ((global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute)route).addAllToNoneOptimizableElements(second.getRouteNoneOptimizableElements());
             ((global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute)route).addAllToOptimizableElements(first.getRouteOptimizableElements());
+            ((global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute)route).addAllToOptimizableElements(second.getRouteOptimizableElements());
             return route;
         }
 
@@ -910,6 +915,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.SmartConstruction
                 catch (java.lang.IndexOutOfBoundsException)
                 {
                     logger.warn("TODO FIX ME");
+                    return false;
                 }
 
                 // The ends of the base route are read from its arrival-ordered element list. An
@@ -974,7 +980,16 @@ namespace com.draravan.jopt.revision.algorithm.greedy.SmartConstruction
                                 accepted = this.routeFilter.Accepts(mergedRoute) ? 1 : 0;
                                 if (accepted != 0)
                                 {
-                                    satisfied = SatisfiesMultiConstraints(this.GetWorkingEntity(), this.getAssessor(), resource, hoursIndex, offset, this.checkMultiConstraints) ? 1 : 0;
+                                    // The merge is placed in the base route for the check and the
+                                    // previous elements are put back if it fails.
+                                    global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute previous = baseRoute.copy();
+                                    CopyRouteElements(mergedRoute, baseRoute, true);
+                                    satisfied = SatisfiesMultiConstraints(this.GetWorkingEntity(), this.getAssessor(), resource, hoursIndex, routeIndex, this.checkMultiConstraints) ? 1 : 0;
+                                    if (satisfied == 0)
+                                    {
+                                        CopyRouteElements(previous, baseRoute, true);
+                                        baseRoute.setIsUnassessed(true);
+                                    }
                                     if (satisfied != 0)
                                     {
                                         ((java.util.List)usedSavings).add((object)saving);
@@ -983,6 +998,8 @@ namespace com.draravan.jopt.revision.algorithm.greedy.SmartConstruction
                                         // After each accepted merge, a segment reversal with limit
                                         // ReversalLimit is applied to the route at routeIndex.
                                         reversal.IsAllowed(this.GetWorkingEntity(), routeIndex, ReversalLimit);
+                                        this.getAssessor().assessRouteIgnoreEntity(baseRoute, false, true);
+                                        arrivals = baseRoute.getRouteElementsDetailController().getAsSortedListByArrival();
                                     }
                                 }
                             }
@@ -997,13 +1014,24 @@ namespace com.draravan.jopt.revision.algorithm.greedy.SmartConstruction
                                 mergedRoute.setIsUnassessed(true);
                                 if (accepted != 0)
                                 {
-                                    satisfied = SatisfiesMultiConstraints(this.GetWorkingEntity(), this.getAssessor(), resource, hoursIndex, offset, this.checkMultiConstraints) ? 1 : 0;
+                                    // The merge is placed in the base route for the check and the
+                                    // previous elements are put back if it fails.
+                                    global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute previous = baseRoute.copy();
+                                    CopyRouteElements(mergedRoute, baseRoute, true);
+                                    satisfied = SatisfiesMultiConstraints(this.GetWorkingEntity(), this.getAssessor(), resource, hoursIndex, routeIndex, this.checkMultiConstraints) ? 1 : 0;
+                                    if (satisfied == 0)
+                                    {
+                                        CopyRouteElements(previous, baseRoute, true);
+                                        baseRoute.setIsUnassessed(true);
+                                    }
                                     if (satisfied != 0)
                                     {
                                         ((java.util.List)usedSavings).add((object)saving);
                                         CopyRouteElements(mergedRoute, baseRoute, true);
                                         cluster.getNode2route().remove((object)second);
                                         reversal.IsAllowed(this.GetWorkingEntity(), routeIndex, ReversalLimit);
+                                        this.getAssessor().assessRouteIgnoreEntity(baseRoute, false, true);
+                                        arrivals = baseRoute.getRouteElementsDetailController().getAsSortedListByArrival();
                                     }
                                 }
                             }
