@@ -51,9 +51,9 @@ namespace com.draravan.jopt.revision.algorithm.greedy.b
 		{
 			this.segmentReversalDone = false;
 			this.segmentReversalOperatorDone = false;
-			// The route exchange starts as done, so its branch in performSingleStep is skipped
-			// unless this flag is cleared.
-			this.routeExchangeDone = true;
+			// The route exchange starts as not done, so its branch in performSingleStep runs
+			// until it improves zero routes.
+			this.routeExchangeDone = false;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -188,9 +188,10 @@ namespace com.draravan.jopt.revision.algorithm.greedy.b
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void reset()
 		{
-			// This clears the two segment-reversal flags and the step counter. routeExchangeDone
-			// is left as it is.
+			// This clears the two segment-reversal flags, routeExchangeDone and the step
+			// counter.
 			this.segmentReversalDone = false;
+			this.routeExchangeDone = false;
 			this.segmentReversalOperatorDone = false;
 			this.setCurrentProcessStep(0);
 		}
