@@ -137,12 +137,11 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.Annealing
                 }
                 // Every entity is crossed with the best one, which sits at index 0 because the
                 // working list is cost-sorted. The bound uses the size captured before any
-                // additions. Entities added in earlier rounds are therefore never crossed again,
-                // and the last original entity is also not reached.
+                // additions. Entities added in earlier rounds are therefore never crossed again.
                 int index = 1;
                 while (true)
                 {
-                    if (index >= size - 1)
+                    if (index >= size)
                     {
                         break;
                     }
@@ -155,8 +154,8 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.Annealing
                 }
                 round++;
             }
-            // The result is the originals plus numCrossoverRounds times (size - 2) crossed
-            // entities, sorted by cost. For example, 3 originals give 3 + 10 × 1 = 13 entries,
+            // The result is the originals plus numCrossoverRounds times (size - 1) crossed
+            // entities, sorted by cost. For example, 3 originals give 3 + 10 × 2 = 23 entries,
             // cheapest first.
             return (List)((Stream)entities.stream().sorted(EntityComparators.CostComparator)).collect(Collectors.toList());
         }
@@ -252,8 +251,8 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.Annealing
             int steps = stepsPerRound;
             int remainder;
             // A stepsPerRound of -1 would otherwise make every call a boundary. Taking the
-            // remainder as 0 also keeps the modulo from running on that sentinel.
-            if (steps == -1)
+            // remainder as 0 also keeps the modulo from running on that sentinel or on 0.
+            if (steps == -1 || steps == 0)
             {
                 remainder = 0;
             }
