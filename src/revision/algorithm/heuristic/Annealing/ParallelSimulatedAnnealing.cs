@@ -48,8 +48,8 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.Annealing
 				this.workers.add(item);
 			}
 			// A round is one hundredth of the configured iteration count, so there are about 100
-			// reseeding rounds; integer division turns counts below 100 into 0.
-			this.stepsPerRound = propertyProviderHelper.getJoptNumIterations() / 100;
+			// reseeding rounds; counts below 100 give one step per round.
+			this.stepsPerRound = java.lang.Math.max(1, propertyProviderHelper.getJoptNumIterations() / 100);
 			this.operators = new java.util.ArrayList(2);
 			RouteSliceOperator val = new RouteSliceOperator(ieca);
 			((IOperator)val).setProbabilityScore(2);
@@ -77,14 +77,13 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.Annealing
 			IEntity entity = (IEntity)entityWorkingList.get(0);
 			for (int i = 0; i < this.annealingRounds; i++)
 			{
-				// The upper bound num - 1 means the last original entity is never crossed with the
-				// first; with num == 2 the inner loop does not run at all.
-				for (int j = 1; j < num - 1; j++)
+				// Every original entity after the first is crossed with the first one.
+				for (int j = 1; j < num; j++)
 				{
 					IEntity entity2 = annealEntities(entity, (IEntity)entityWorkingList.get(j));
 					getAssessor().assess(entity2, false);
 					// The list grows while crossing, but num was read before, so only the original
-					// entries are paired with the first one. With 3 workers and 10 rounds, 10
+					// entries are paired with the first one. With 3 workers and 10 rounds, 20
 					// offspring are appended.
 					entityWorkingList.add(entity2);
 				}
@@ -201,8 +200,8 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.Annealing
 		public override void performSingleStep()
 		{
 			// A stepsPerRound of -1 is treated as remainder 0, so every call after the first runs
-			// a round; a stepsPerRound of 0 would throw on the modulo, which happens when the
-			// configured iteration count is below 100.
+			// a round; the constructor keeps stepsPerRound at least 1, so the modulo never
+			// divides by zero.
 			int remainder = (this.stepsPerRound == -1) ? 0 : this.stepCount % this.stepsPerRound;
 			// Step 0 only counts; each round afterwards runs stepsPerRound steps on every worker
 			// in parallel, then crosses and reseeds.
