@@ -268,6 +268,7 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.Annealing
             getAssessor().assess(GetCurrentEntity(), false);
             SetCandidateEntity(GetCurrentEntity().copy());
             SetCurrentCost(GetCurrentEntity().getJoinedCost());
+            bestCost = GetCurrentCost();
         }
 
         public override string getDebugData()
@@ -299,9 +300,9 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.Annealing
             {
                 SetCurrentEntity(GetCandidateEntity());
                 SetCurrentCost(num);
-                // bestCost starts at double.MaxValue and is set only here and in
-                // forceResortEntityWorkingList. Until then, the first non-worse candidate always
-                // becomes the best entity.
+                // bestCost is taken from the start entity in prepareRun and is updated only here
+                // and in forceResortEntityWorkingList, so only a strictly better candidate becomes
+                // the best entity.
                 if (num < bestCost)
                 {
                     bestCost = num;
