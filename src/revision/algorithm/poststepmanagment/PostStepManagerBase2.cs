@@ -99,10 +99,10 @@ public sealed override void perform(com.draravan.jopt.revision.algorithm.IOptimi
     {
         int o = m;
         // Trigger period in steps. Example: 200 steps per percent * limit 5 = every 1000th step.
-        // If the run has under 100 total steps, steps per percent is 0 and the modulo throws.
+        // If the run has under 100 total steps, steps per percent is 0 and every step triggers.
         int p = this.stepsPerPercent * this.limit;
         int q;
-        if (p == -1)
+        if (p == -1 || p == 0)
         {
             q = 0;
         }
