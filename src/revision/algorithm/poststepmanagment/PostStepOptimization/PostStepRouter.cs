@@ -260,7 +260,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepOptimiz
             [MethodImpl(MethodImplOptions.NoInlining)]
             private static bool IsActionRequiredWarning(IWarningEvent warning)
             {
-                return java.lang.Object.instancehelper_getClass(warning).isAssignableFrom(ClassLiteral<ActionRequiredWarning>.Value);
+                return ClassLiteral<ActionRequiredWarning>.Value.isAssignableFrom(java.lang.Object.instancehelper_getClass(warning));
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
