@@ -109,8 +109,8 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.Weighting
         public virtual java.util.function.Function CreateScaleFunction(PropertyProviderHelper pph, IOptimizationAlgorithm ioa, WeightItem f, java.util.List l)
         {
             // Geometric mean of the item ratios, for example 2 and 8 give (2*8)^(1/2) = 4. With an
-            // empty list the exponent 1/0 is infinity and pow(1, infinity) yields NaN.
-            double num = org.apache.commons.math3.util.FastMath.pow(((java.util.Collection)l).stream().map(new ItemWeightReader()).mapToDouble(new WeightValueReader()).reduce(new WeightProductReducer()).orElse(1d), 1d / l.size());
+            // empty list the divisor is taken as 1, so the mean is pow(1, 1) = 1.
+            double num = org.apache.commons.math3.util.FastMath.pow(((java.util.Collection)l).stream().map(new ItemWeightReader()).mapToDouble(new WeightValueReader()).reduce(new WeightProductReducer()).orElse(1d), 1d / System.Math.Max(1, l.size()));
             // A smaller strength flattens the factor further: with strength 0.001 a mean of 4
             // gives about 1.0014.
             double num2 = org.apache.commons.math3.util.FastMath.pow(num, this.strength);
