@@ -77,7 +77,7 @@ namespace com.draravan.jopt.revision.@operator.a
                 {
                     end = elementCount;
                 }
-                if (end - window > start)
+                if (end - window < start)
                 {
                     start = end - window;
                 }
