@@ -49,9 +49,9 @@ namespace com.draravan.jopt.revision.@operator.a.c {
             com.draravan.jopt.member.bucket.entity.IEntity ie2 = entity.partialCopy(arrayList);
             com.draravan.jopt.member.bucket.route.ILogicEntityRoute irq2 = ie2.getRoute(j);
             com.draravan.jopt.member.bucket.route.ILogicEntityRoute irq3 = ie2.getRoute(m);
-            // Only the copy is assessed, but the original entity is still flagged unassessed here,
-            // before any check can reject the move.
-            entity.setIsUnassessed(true);
+            // Only the copy is assessed, so the copy is flagged unassessed here, before any check
+            // can reject the move.
+            ie2.setIsUnassessed(true);
             irq2.setIsUnassessed(true);
             irq2.setRequestElementDetails(true);
             irq3.setIsUnassessed(true);
@@ -138,6 +138,7 @@ namespace com.draravan.jopt.revision.@operator.a.c {
                 // size2 comes from irq3's list before insertion, so the group is placed right
                 // after the chosen group.
                 irq3.addAllToOptimizableElements(size2, rcToAdd);
+                ie2.setIsUnassessed(true);
                 irq2.setIsUnassessed(true);
                 irq3.setIsUnassessed(true);
             }
