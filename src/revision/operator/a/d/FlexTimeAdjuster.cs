@@ -160,9 +160,10 @@ namespace com.draravan.jopt.revision.@operator.a.d
 				{
 					num5 = ((java.lang.Long)additionalRouteStartOffset.get()).longValue();
 				}
-				// Adds to any offset already present. Example: an existing 200 ms plus a 600 ms
-				// shift stores 800 ms.
-				route2.setAdditionalRouteStartOffset(Optional.of((object)java.lang.Long.valueOf(num4 + num5)));
+				// Adds to any offset already present, keeping the total within the flex time.
+				// Example: an existing 200 ms plus a 600 ms shift stores 800 ms if the flex time allows it.
+				long num6 = global::System.Math.Min(num4 + num5, ((java.lang.Long)routeFlexTime.get()).longValue());
+				route2.setAdditionalRouteStartOffset(Optional.of((object)java.lang.Long.valueOf(num6)));
 				entity.setIsUnassessed(true);
 				route2.setIsUnassessed(true);
 				// Starting later can make pillar stops late, so the route is assessed again and
