@@ -80,8 +80,9 @@ namespace com.draravan.jopt.revision.@operator.a.d
 				}
 			}
 			// If the nights-in-row limit reaches the whole duty-hours span minus one, a run of
-			// stays can never exceed it, so no further check is made.
-			if (resource.getMaxStaysOutInRow() >= tmtwi - 1)
+			// stays can never exceed it, so with no total cap and recovery of -1 or 1 no further
+			// check is made.
+			if (resource.getMaxStaysOutInRow() >= tmtwi - 1 && resource.getMaxTotalStaysOut() == -1 && (resource.getMinRecoverHours() == 1 || resource.getMinRecoverHours() == -1))
 			{
 				return false;
 			}
@@ -265,6 +266,7 @@ namespace com.draravan.jopt.revision.@operator.a.d
 			}
 			int cvr_dh_list_size = ((IOptimizationElement)random_route.getCurrentVisitingResource()).getDutyHours().size();
 			// The last duty-hours day has no following route to start from the pillar.
+			tail_flag = 0;
 			if (random_route.getCurrentVisitingResourceWorkingHoursIndex() < cvr_dh_list_size - 1)
 			{
 				tail_flag = 1;
