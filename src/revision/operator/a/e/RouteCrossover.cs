@@ -146,15 +146,26 @@ namespace com.draravan.jopt.revision.@operator.a.e
                 global::java.util.Collections.reverse((global::java.util.List)reverse_enumeration);
             }
 
-            // Swaps run in list order, and each can shift positions in its routes, so the stored
-            // gene indexes of later pairs refer to the layout before any swap.
+            // Swaps run in list order, and each can shift positions in its routes, so the elements
+            // are captured before any swap and their current route and position are looked up
+            // again for each pair.
+            global::java.util.ArrayList left_elements = new global::java.util.ArrayList();
+            global::java.util.ArrayList right_elements = new global::java.util.ArrayList();
+            for (int i = 0; i < ((global::java.util.List)reverse_enumeration).size(); i++)
+            {
+                left_elements.add((object)RouteCrossover.CaptureElement(entity_swapped, (global::com.draravan.jopt.revision.@operator.a.e.GeneLocator)(object)l.get(i)));
+                right_elements.add((object)RouteCrossover.CaptureElement(entity_swapped, (global::com.draravan.jopt.revision.@operator.a.e.GeneLocator)(object)((global::java.util.List)reverse_enumeration).get(i)));
+            }
+
             for (int i = 0; i < ((global::java.util.List)reverse_enumeration).size(); i++)
             {
                 global::com.draravan.jopt.revision.@operator.a.e.GeneLocator left = (global::com.draravan.jopt.revision.@operator.a.e.GeneLocator)(object)l.get(i);
                 global::com.draravan.jopt.revision.@operator.a.e.GeneLocator right = (global::com.draravan.jopt.revision.@operator.a.e.GeneLocator)(object)((global::java.util.List)reverse_enumeration).get(i);
+                int[] left_at = RouteCrossover.LocateElement(entity_swapped, items_1, (global::com.draravan.jopt.member.unit.IOptimizationElement)(object)left_elements.get(i), left);
+                int[] right_at = RouteCrossover.LocateElement(entity_swapped, items_1, (global::com.draravan.jopt.member.unit.IOptimizationElement)(object)right_elements.get(i), right);
                 // Routes are looked up by route index on the copy, so they are the copy's routes,
                 // not the original's.
-                this.ExchangeElements(ieca, entity_swapped, entity_swapped.getRoute(left.GetRouteId()), left.GetGeneIndex(), entity_swapped.getRoute(right.GetRouteId()), right.GetGeneIndex());
+                this.ExchangeElements(ieca, entity_swapped, entity_swapped.getRoute(left_at[0]), left_at[1], entity_swapped.getRoute(right_at[0]), right_at[1]);
             }
 
             return entity_swapped;
@@ -166,6 +177,31 @@ namespace com.draravan.jopt.revision.@operator.a.e
         {
             // Looks up a route of the entity by its route index.
             return g.getRoute(h.intValue());
+        }
+
+        private static global::com.draravan.jopt.member.unit.IOptimizationElement CaptureElement(global::com.draravan.jopt.member.bucket.entity.IEntity h, global::com.draravan.jopt.revision.@operator.a.e.GeneLocator g)
+        {
+            global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute route = h.getRoute(g.GetRouteId());
+            int index = g.GetGeneIndex();
+            return index >= 0 && index < route.getRouteOptimizableElementCount() ? route.getRouteOptimizableElement(index) : null;
+        }
+
+        private static int[] LocateElement(global::com.draravan.jopt.member.bucket.entity.IEntity h, global::java.util.List routeIds, global::com.draravan.jopt.member.unit.IOptimizationElement e, global::com.draravan.jopt.revision.@operator.a.e.GeneLocator fallback)
+        {
+            if ((object)e != null)
+            {
+                for (int r = 0; r < routeIds.size(); r++)
+                {
+                    int routeId = ((global::java.lang.Integer)(object)routeIds.get(r)).intValue();
+                    int index = ((global::java.util.List)h.getRoute(routeId).getRouteOptimizableElements()).indexOf((object)e);
+                    if (index >= 0)
+                    {
+                        return new int[] { routeId, index };
+                    }
+                }
+            }
+
+            return new int[] { fallback.GetRouteId(), fallback.GetGeneIndex() };
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
