@@ -455,7 +455,13 @@ namespace com.draravan.jopt.revision.@operator.a.e
 
 			if (improvedEntity)
 			{
-				ie.exchangeExistingRouteWithExistingRoute(ie.getRoute(routeIndex), neighbourEntity.getRoute(routeIndex));
+				for (int i = 0; i < ie.getRouteCount(); i++)
+				{
+					if (ie.getRoute(i) != neighbourEntity.getRoute(i))
+					{
+						ie.exchangeExistingRouteWithExistingRoute(ie.getRoute(i), neighbourEntity.getRoute(i));
+					}
+				}
 			}
 
 			return improvedEntity;
