@@ -74,7 +74,7 @@ namespace com.draravan.jopt.revision.@operator.c.a
 						// The slice is clipped to the route's own stop count, and val is reduced
 						// by what was taken so the next route supplies only the rest of the
 						// stretch.
-						int num5 = num4 + val - 1;
+						int num5 = num4 + val;
 						if (num5 > routeOptimizableElementCount)
 						{
 							num5 = routeOptimizableElementCount;
@@ -256,8 +256,9 @@ namespace com.draravan.jopt.revision.@operator.c.a
 					List list6 = (List)iterator2.next();
 					// Stops present in both stretches are dropped from both sides, so no stop is
 					// traded for itself; afterwards the two sets of groups share no stop.
+					ArrayList arrayList4 = new ArrayList(list5);
 					list5.removeAll(list6);
-					list6.removeAll(list5);
+					list6.removeAll(arrayList4);
 				}
 			}
 			List list7 = (List)((Collection)list).stream().flatMap(new ListToStreamMapper()).collect(Collectors.toList());
