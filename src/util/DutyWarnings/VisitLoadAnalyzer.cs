@@ -2235,7 +2235,7 @@ namespace com.draravan.jopt.util.DutyWarnings
 				AtomicInteger atomicInteger2 = new AtomicInteger(0);
 				AtomicInteger atomicInteger3 = new AtomicInteger(0);
 				HashMap hashMap2 = new HashMap();
-				((Iterable)t).forEach(new TripleCounter(this, atomicInteger, atomicInteger3, hashMap, hashMap2));
+				((Iterable)t).forEach(new TripleCounter(this, atomicInteger, atomicInteger2, hashMap, hashMap2));
 				// The pair is (summed visit seconds, count). WarnIfHotspot compares these two
 				// values.
 				GetDailyLimits(Owner).put(s, new ImmutablePair(Integer.valueOf(atomicInteger.get()), Integer.valueOf(atomicInteger2.get())));
