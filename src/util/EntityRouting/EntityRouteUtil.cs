@@ -198,7 +198,8 @@ namespace com.draravan.jopt.util.EntityRouting
       if (dutyHoursList1.size() != resourceList2.size())
       {
         ArrayList arrayList = new ArrayList(dutyHoursList1);
-        arrayList.retainAll(resourceList2);
+        for (int index = 0; index < resourceList2.size(); ++index)
+          arrayList.remove(resourceList2.get(index));
         return arrayList;
       }
       return new ArrayList();
@@ -555,14 +556,13 @@ namespace com.draravan.jopt.util.EntityRouting
 
     /// <summary>
     /// Route i of the resource must carry working-hours index i. The range runs over the duty-hours
-    /// count and indexes the routes list. The routes list therefore needs at least as many entries,
-    /// or get() throws.
+    /// count and indexes the routes list. Fewer routes than duty-hours entries count as a mismatch.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     private static bool HasHoursIndexMismatch(List s)
     {
       List dutyHours = ((IOptimizationElement) ((ILogicEntityRoute) s.get(0)).getCurrentVisitingResource()).getDutyHours();
-      return IntStream.range(0, dutyHours.size()).anyMatch(new HoursIndexMismatchFilter(s));
+      return dutyHours.size() > s.size() || IntStream.range(0, dutyHours.size()).anyMatch(new HoursIndexMismatchFilter(s));
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
