@@ -179,8 +179,12 @@ namespace com.draravan.jopt.util.EntityRouting2
 					if (optional.isPresent())
 					{
 						com.draravan.jopt.member.bucket.entity.IEntity ie2 = (com.draravan.jopt.member.bucket.entity.IEntity)optional.get();
-						((Stream)l.stream()).forEach((Consumer)new AddRouteConsumer(ie2));
-						Optional optional2 = ValidateCopy(ie2, o);
+						bool added = true;
+						for (int i = 0; i < l.size() && added; i++)
+						{
+							added = AddRoute(ie2, (com.draravan.jopt.member.bucket.route.ILogicEntityRoute)l.get(i));
+						}
+						Optional optional2 = added ? ValidateCopy(ie2, o) : Optional.empty();
 						if (optional2.isPresent())
 						{
 							com.draravan.jopt.member.bucket.entity.IEntity ie3 = (com.draravan.jopt.member.bucket.entity.IEntity)optional2.get();
@@ -316,6 +320,11 @@ namespace com.draravan.jopt.util.EntityRouting2
 					// Inserting at asInt shifts later duty hours up by one, matching the route
 					// inserted at the same relative position.
 					currentVisitingResource2.getDutyHours().add(asInt, iDutyHours3);
+					for (int i = asInt; i < list.size(); i++)
+					{
+						com.draravan.jopt.member.bucket.route.ILogicEntityRoute later = (com.draravan.jopt.member.bucket.route.ILogicEntityRoute)list.get(i);
+						later.setCurrentVisitingResourceWorkingHoursIndex(later.getCurrentVisitingResourceWorkingHoursIndex() + 1);
+					}
 					ile2.setCurrentVisitingResource(currentVisitingResource2, asInt);
 					result = true;
 				}
