@@ -33,7 +33,7 @@ namespace com.draravan.jopt.util.cluster.Metrics
             com.draravan.jopt.member.unit.hours.IDutyHours secondEnd = (com.draravan.jopt.member.unit.hours.IDutyHours)secondHours.get(secondHours.size() - 1);
             // Coarse check against the bounds of both lists; when they cannot overlap, the
             // pairwise loop is skipped.
-            bool endsBefore = firstEnd.getTimeWindow().getEnd().isBefore(secondEnd.getTimeWindow().getBegin());
+            bool endsBefore = firstEnd.getTimeWindow().getEnd().isBefore(((com.draravan.jopt.member.unit.hours.IDutyHours)secondHours.get(0)).getTimeWindow().getBegin());
             // Compares the first cluster's start with the second cluster's end; the second
             // cluster's start is not used here.
             bool startsAfter = firstStart.getTimeWindow().getBegin().isAfter(secondEnd.getTimeWindow().getEnd());
@@ -62,6 +62,10 @@ namespace com.draravan.jopt.util.cluster.Metrics
                     // ends, none of the later ones can overlap it.
                     if (current.getTimeWindow().getEnd().isBefore(other.getTimeWindow().getBegin()))
                     {
+                        if (i == 0)
+                        {
+                            continue;
+                        }
                         break;
                     }
                     // Both windows can touch, so the correlator computes the exact shared time;
