@@ -107,12 +107,12 @@ namespace com.draravan.jopt.util.cluster.clustering
 		}
 
 		/// <summary>
-		/// Looks only at the nearest neighbour, by comparator order; the caller must pass a
-		/// non-empty list, otherwise get(0) throws.
+		/// Looks only at the nearest neighbour, by comparator order; an empty list matches no
+		/// cluster.
 		/// </summary>
 		private static bool ClusterContainsFirst(java.util.List neighbors, Cluster cluster)
 		{
-			return cluster.ContainsElement((ICluster)neighbors.get(0));
+			return !neighbors.isEmpty() && cluster.ContainsElement((ICluster)neighbors.get(0));
 		}
 
 		/// <summary>
@@ -215,7 +215,7 @@ namespace com.draravan.jopt.util.cluster.clustering
 				}
 				java.util.List neighbors = FindNeighbors(element, elements, comparator);
 				// With minPoints at 0 the neighbour list can be empty here, and then the
-				// containment check below fails on get(0).
+				// containment check below matches no cluster, so a new one is started.
 				if (neighbors.size() >= minPoints)
 				{
 					// An existing cluster is extended only when it already holds this element's
