@@ -43,6 +43,8 @@ namespace com.draravan.jopt.util.costconverger
 
         private java.util.concurrent.TimeUnit onConvergedTimeUnit;
 
+        private volatile bool convergedPending;
+
         /// <summary>
         /// Caller ids whose progress events count, matched case-insensitively. While this list is
         /// empty, no event counts and the run never converges.
@@ -77,6 +79,10 @@ namespace com.draravan.jopt.util.costconverger
             {
                 return false;
             }
+            if (convergedPending)
+            {
+                return false;
+            }
             int num = 0;
             double convergenceCost = getConvergenceCost(progress);
             // The comparison is exact, so any tiny difference in cost resets the count. Example:
@@ -92,11 +98,12 @@ namespace com.draravan.jopt.util.costconverger
                 numCyclesConstantCost++;
                 lasCost = convergenceCost;
             }
-            // Once the threshold is reached, the count is not reset here. Every later equal-cost
-            // event reports convergence again, until awaitConvergedFuture calls init.
+            // Once the threshold is reached, the count is not reset here. Later events are ignored
+            // until awaitConvergedFuture calls init.
             if (numCyclesConstantCost >= numMaxProgressCyclesConstantCost)
             {
                 debuglogger.info("Converged");
+                convergedPending = true;
                 num = 1;
             }
             int num1 = num;
@@ -111,6 +118,7 @@ namespace com.draravan.jopt.util.costconverger
         {
             numCyclesConstantCost = 0;
             lasCost = double.MinValue;
+            convergedPending = false;
         }
 
         [
@@ -163,8 +171,8 @@ namespace com.draravan.jopt.util.costconverger
                 debuglogger.debug("Getting future");
                 java.lang.Runnable runnable =
                     new ConvergedRunnable(this, completableFuture, optimization);
-                // Every converged event starts a new thread. Repeated events before init runs can
-                // therefore start several waiters and call onDone more than once.
+                // Every converged event starts a new thread. Events before init runs do not count
+                // as converged again.
                 new java.lang.Thread(runnable).start();
             }
         }
