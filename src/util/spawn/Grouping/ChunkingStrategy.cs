@@ -220,7 +220,11 @@ namespace com.draravan.jopt.util.spawn.Grouping
             
             // The ratio uses integer division. Example: 12 nodes and 5 resources give a ratio of
             // 2.
-            int ratio = resourceCount != -1 ?   nodeCount / resourceCount : -nodeCount;
+            if (resourceCount == 0)
+            {
+                return groups;
+            }
+            int ratio = global::java.lang.Math.max(1, resourceCount != -1 ?   nodeCount / resourceCount : -nodeCount);
             
             // Each node chunk holds chunkSize times ratio nodes. Example: chunkSize 2 and ratio 2
             // give resource buckets of sizes 2, 2 and 1 under keys 0, 1 and 2, and node buckets of
