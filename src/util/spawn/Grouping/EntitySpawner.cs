@@ -710,7 +710,8 @@ public abstract class EntitySpawner : java.lang.Object
 	}
 
 	/// <summary>
-	/// Strategy 4: deals the elements round-robin into at least 3 groups. The group count is the
+	/// Strategy 4: deals the elements round-robin into at least 3 groups, but never into more groups
+	/// than there are resources. The group count is the
 	/// number of resources, or elements - 1 when there are at least as many resources as elements.
 	/// Example: 4 resources and 10 elements give 4 groups. Group i goes to resource i, and is then
 	/// split over that resource's duty hours.
@@ -721,7 +722,7 @@ public abstract class EntitySpawner : java.lang.Object
 		var concurrentLinkedQueue = new java.util.concurrent.ConcurrentLinkedQueue(l2);
 		var atomicInteger = new java.util.concurrent.atomic.AtomicInteger();
 		int max = l1.size() >= concurrentLinkedQueue.size() ? concurrentLinkedQueue.size() - 1 : l1.size();
-		var num = (max >= 3) ? max : 3;
+		var num = (max >= 3) ? max : java.lang.Math.min(3, l1.size());
 		var set = ((java.util.Map)((java.util.Collection)l2).stream().collect(
 			java.util.stream.Collectors.groupingBy(new GroupKeyMapper(atomicInteger, num))
 		)).entrySet();
