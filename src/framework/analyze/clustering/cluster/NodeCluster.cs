@@ -58,16 +58,16 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster
 		private static com.draravan.jopt.member.unit.hours.TimeWindow ComputeCoarseTimeWindow(global::java.util.List resourceList)
 		{
 			global::java.util.List hours = ((global::java.util.List)(object)((global::java.util.Collection)resourceList).stream().map((global::java.util.function.Function)(object)new global::com.draravan.jopt.framework.analyze.clustering.cluster.NodeCluster.DutyHoursMapper()).flatMap((global::java.util.function.Function)(object)new global::com.draravan.jopt.framework.analyze.clustering.cluster.NodeCluster.ResourceStreamMapper()).collect(global::java.util.stream.Collectors.toList()));
-			// The begin is read from the duty hours with the earliest end, so this sort must come
+			// The begin is read from the duty hours with the earliest begin, so this sort must come
 			// before reading the begin.
-			hours.sort(global::com.draravan.jopt.member.unit.hours.DutyHoursOrderings.EndTimeOrder);
+			hours.sort(global::com.draravan.jopt.member.unit.hours.DutyHoursOrderings.BeginTimeOrder);
 			long begin = ((com.draravan.jopt.member.unit.hours.IDutyHours)(object)((global::java.util.List)hours).@get((int)((int)0))).getTimeWindow().getHoursBeginInMillis();
-			// The zone comes from that same earliest-ending entry. All entries are assumed to
+			// The zone comes from that same earliest-beginning entry. All entries are assumed to
 			// share it.
 			global::java.time.ZoneId zone = ((com.draravan.jopt.member.unit.hours.IDutyHours)(object)((global::java.util.List)hours).@get((int)((int)0))).getTimeWindow().getZoneId();
-			// Re-sorting by begin time means the end is read from the duty hours with the latest
-			// begin. Reading the end before this sort would take it from a different entry.
-			hours.sort(global::com.draravan.jopt.member.unit.hours.DutyHoursOrderings.BeginTimeOrder);
+			// Re-sorting by end time means the end is read from the duty hours with the latest
+			// end. Reading the end before this sort would take it from a different entry.
+			hours.sort(global::com.draravan.jopt.member.unit.hours.DutyHoursOrderings.EndTimeOrder);
 			long end = ((com.draravan.jopt.member.unit.hours.IDutyHours)(object)((global::java.util.List)hours).@get((int)((hours.size() - 1)))).getTimeWindow().getHoursEndInMillis();
 			return new global::com.draravan.jopt.member.unit.hours.TimeWindow(begin, end, zone);
 		}
