@@ -639,9 +639,8 @@ namespace com.draravan.jopt.framework.analyze.clustering.ClusterAssignment
                 double distance = (double)sector.GetDistance();
                 double maxAngle = width / (6.283185307179586 * distance / 360.0);
                 AngularSector current = new AngularSector(this);
-                // Starting from 0, the first group runs from the ring angle. The empty current
-                // sector is skipped when the first member already exceeds maxAngle.
-                double startAngle = 0.0;
+                // The first group runs from its first member's offset, like every later group.
+                double startAngle = (double)((IClusterCandidate)sector.GetClusters().get(0)).GetDrivingTime();
                 Iterator enumerator = sector.GetClusters().iterator();
                 while (enumerator.hasNext())
                 {
