@@ -506,14 +506,13 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Clustering
 				// degrees.
 				double maxDelta = width / (6.283185307179586 * radius / 360.0);
 				global::com.draravan.jopt.revision.algorithm.greedy.Clustering.ClusterRealizer.ClusterSegment current = new global::com.draravan.jopt.revision.algorithm.greedy.Clustering.ClusterRealizer.ClusterSegment(this);
-				double startDelta = 0.0;
+				double startDelta = (double) ((global::com.draravan.jopt.framework.analyze.clustering.cluster.IClusterCandidate) segment.GetElements().@get(0)).GetDrivingTime();
 				global::java.util.Iterator iterator = segment.GetElements().iterator();
 				while (iterator.hasNext())
 				{
 					global::com.draravan.jopt.framework.analyze.clustering.cluster.IClusterCandidate candidate = (global::com.draravan.jopt.framework.analyze.clustering.cluster.IClusterCandidate) iterator.next();
 					// A new arc starts when an element lies more than maxDelta beyond the arc's
-					// starting delta; the first element always passes that test when maxDelta is
-					// below its delta, which is why an empty current is not added.
+					// starting delta, which is the delta of the arc's first element.
 					if ((double) candidate.GetDrivingTime() - startDelta > maxDelta)
 					{
 						if (!current.GetElements().isEmpty())
