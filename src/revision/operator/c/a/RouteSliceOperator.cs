@@ -63,11 +63,10 @@ namespace com.draravan.jopt.revision.@operator.c.a
 						// Every later route starts at 0.
 						fromIndex = startOffset - (elementCount - routeElementCount);
 					}
-					// toIndex is fromIndex + remainingLength - 1, so the first route takes one
-					// element fewer than remainingLength asks for. Example: a route of 30
-					// elements, startOffset 5, sliceLength 12 gives fromIndex 5 and toIndex 16,
-					// which is 11 elements.
-					int toIndex = fromIndex + remainingLength - 1;
+					// toIndex is exclusive, so the route gives remainingLength elements. Example:
+					// a route of 30 elements, startOffset 5, sliceLength 12 gives fromIndex 5 and
+					// toIndex 17, which is 12 elements.
+					int toIndex = fromIndex + remainingLength;
 					if (toIndex > routeElementCount)
 					{
 						toIndex = routeElementCount;
@@ -255,8 +254,9 @@ namespace com.draravan.jopt.revision.@operator.c.a
 				while (rightGroups.hasNext())
 				{
 					List right = (List)rightGroups.next();
+					ArrayList leftBefore = new ArrayList(left);
 					left.removeAll(right);
-					right.removeAll(left);
+					right.removeAll(leftBefore);
 				}
 			}
 			for (int side = 0; side < 2; side++)
