@@ -109,9 +109,8 @@ namespace com.draravan.jopt.member.unit.condition.resource
 			{
 				return 0f;
 			}
-			// The route-distance weight is multiplied in twice. Example with all weights 1: 500 m
-			// over costs 5000.
-			return (double)exceededMeter * 10d * ipp.getPropertyProviderHelper().getjOptWeightResourceLocationDrivingDistance() * ipp.getPropertyProviderHelper().getjOptWeightRouteDistance() * ipp.getPropertyProviderHelper().getjOptWeightRouteDistance();
+			// Example with all weights 1: 500 m over costs 5000.
+			return (double)exceededMeter * 10d * ipp.getPropertyProviderHelper().getjOptWeightResourceLocationDrivingDistance() * ipp.getPropertyProviderHelper().getjOptWeightRouteDistance() * ipp.getPropertyProviderHelper().getjOptWeightTotalDistance();
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
