@@ -769,7 +769,7 @@ namespace com.draravan.jopt.io.exporting.kml{
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public virtual global::System.Boolean export(global::com.draravan.jopt.config.types.Solution? s, global::java.io.OutputStream? os)
 		{
-			global::java.io.PrintWriter writer = new global::java.io.PrintWriter(os);
+			global::java.io.PrintWriter writer = new global::java.io.PrintWriter(new global::java.io.OutputStreamWriter(os, "UTF-8"));
 			writeKmlHeader(s, writer, COLORS);
 			global::java.util.List placeMarks = writeSolution(s, writer, COLORS);
 			writePlaceMarks(placeMarks, writer);
