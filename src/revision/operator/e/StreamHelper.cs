@@ -20,7 +20,7 @@ namespace com.draravan.jopt.revision.@operator.e {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/member/bucket/entity/IEntity;>;Ljava/util/function/Supplier<Lcom/draravan/jopt/member/bucket/entity/IEntity;>;Lcom/draravan/jopt/revision/algorithm/heuristic/helper/operatorselection/IOperatorSelector;Lcom/draravan/jopt/assessment/costassessor/IEntityCostAssessor;ZI)Ljava/util/List<Lcom/draravan/jopt/member/bucket/entity/IEntity;>;")]
-        public static global::java.util.List ncl(global::java.util.List entities, global::java.util.function.Supplier supplier, global::com.draravan.jopt.revision.algorithm.heuristic.helper.operatorselection.IOperatorSelector ios, global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor assessor, bool reselect, int numReselects)
+        public static global::java.util.List createAssessedNeighbours(global::java.util.List entities, global::java.util.function.Supplier supplier, global::com.draravan.jopt.revision.algorithm.heuristic.helper.operatorselection.IOperatorSelector ios, global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor assessor, bool reselect, int numReselects)
         {
             global::java.util.function.IntFunction source = supplier != null ? new global::com.draravan.jopt.revision.@operator.e.StreamHelper.SupplierItemFunction(supplier) : new global::com.draravan.jopt.revision.@operator.e.StreamHelper.ListItemFunction(entities);
             global::java.util.List result;

@@ -291,7 +291,7 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.Annealing
             // current entity at the start of this step.
             Supplier supplier = new EntityListSupplier(singletonList);
             var entity = (IEntity)StreamHelper
-                                  .ncl(singletonList, supplier, operatorSelector, getAssessor(), operatorReselect, numOperatorReselects).get(0);
+                                  .createAssessedNeighbours(singletonList, supplier, operatorSelector, getAssessor(), operatorReselect, numOperatorReselects).get(0);
             SetCandidateEntity(entity);
             double num = GetCandidateEntity().getJoinedCost();
             // Equal cost counts as acceptance, which lets the search move across plateaus instead

@@ -289,7 +289,7 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.Annealing
 				// Builds one neighbour of ie through the operator selector with reselection on and
 				// 3 reselect attempts. The neighbour comes back assessed, so its joined cost can
 				// be compared.
-				IEntity neighbour = (IEntity) StreamHelper.ncl(single, new SingleEntitySupplier(single), ios, iec, true, 3).get(0);
+				IEntity neighbour = (IEntity) StreamHelper.createAssessedNeighbours(single, new SingleEntitySupplier(single), ios, iec, true, 3).get(0);
 				double delta = neighbour.getJoinedCost() - ie.getJoinedCost();
 
 				// Records absolute deltas so that improving and worsening moves both add to the
@@ -567,7 +567,7 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.Annealing
 			SetTemperature(stepTemperature);
 
 			List single = Collections.singletonList(GetCurrentEntity());
-			IEntity candidate = (IEntity) StreamHelper.ncl(single, new FirstEntitySupplier(single), operatorSelector, getAssessor(), operatorReselect, numOperatorReselects).get(0);
+			IEntity candidate = (IEntity) StreamHelper.createAssessedNeighbours(single, new FirstEntitySupplier(single), operatorSelector, getAssessor(), operatorReselect, numOperatorReselects).get(0);
 
 			SetCandidateEntity(candidate);
 

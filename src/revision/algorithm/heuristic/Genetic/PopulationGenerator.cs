@@ -176,7 +176,7 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.Genetic
 
 		private static java.util.List CreateOffspring(java.util.List entities, java.util.function.Supplier selection, IOperatorSelector operatorSelector, IEntityCostAssessor assessor, bool reselect, int numReselects)
 		{
-			return StreamHelper.ncl(entities, selection, operatorSelector, assessor, reselect, numReselects);
+			return StreamHelper.createAssessedNeighbours(entities, selection, operatorSelector, assessor, reselect, numReselects);
 		}
 
 		private static bool AddKey(java.util.Set seenKeys, java.util.function.Function keyExtractor, IEntity entity)
