@@ -20,7 +20,7 @@ public abstract partial class CostObjective : java.lang.Object
         // same evaluated values and buckets are not evaluated again.
         ImmutableList costs = (ImmutableList)EvaluateBuckets(algorithm).collect(ImmutableList.toImmutableList());
 
-        double totalCost = y(costs).mapToDouble(new CostUnboxer()).sum();
+        double totalCost = StreamCosts(costs).mapToDouble(new CostUnboxer()).sum();
         // With a zero total, the current shares would divide by zero, so no contributions are
         // produced at all.
         if (totalCost == 0.0)
@@ -46,7 +46,7 @@ public abstract partial class CostObjective : java.lang.Object
                     new ContributionFactory(totalWeight, totalCost));
     }
 
-    private static Stream y(ImmutableList costs) => costs.stream();
+    private static Stream StreamCosts(ImmutableList costs) => costs.stream();
 
     private static CurrentCostContribution CreateContribution(
       double totalWeight,
