@@ -59,8 +59,8 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents 
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Synthetic)]
 		internal static void InvokePostStep(com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents.OptimizationPostStepManager manager, java.util.List entities) {
 			// Passes the same entity list the callbacks received, so anything a callback changed
-			// in that list is what mpy sees.
-			manager.mpy(entities);
+			// in that list is what ValidateEntities sees.
+			manager.ValidateEntities(entities);
 		}
 
 		/// <summary>
@@ -71,7 +71,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents 
 		/// entity's working-time ratio is checked against the thresholds.
 		/// </summary>
 		[global::IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/member/bucket/entity/IEntity;>;)V")]
-		private void mpy(java.util.List entities) {
+		private void ValidateEntities(java.util.List entities) {
 			com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents.EntityListValidator validator = new com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents.EntityListValidator(entities, this.getOptimization());
 			java.util.function.Predicate[] nullChecks = { new EntityValidityPredicate(), new EntityCheckPredicate(), new EntityStatusPredicate() };
 			com.draravan.jopt.framework.codedefinition.ErrorCode[] nullCodes = { com.draravan.jopt.framework.codedefinition.ErrorCode.EntityNullCode, com.draravan.jopt.framework.codedefinition.ErrorCode.EntityRoutesNullCode, com.draravan.jopt.framework.codedefinition.ErrorCode.EntityRoutesNullElementCode };
@@ -93,7 +93,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents 
 		[global::IKVM.Attributes.Signature("(Ljava/util/List<Lcom/draravan/jopt/member/bucket/entity/IEntity;>;)V")]
 		public virtual void ProcessEntities(java.util.List entities) {
 			// Hook for subclasses; the base does nothing with the entities. Dispatch calls it
-			// last, after every callback and mpy.
+			// last, after every callback and ValidateEntities.
 			return;
 		}
 
@@ -161,7 +161,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents 
 					com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents.OptimizationPostStepManager.GetPostStepBiConsumer(this.postStepManager).accept(entities, this.postStepManager.getOptimization());
 				if (!(com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents.OptimizationPostStepManager.GetOptimizationConsumer(this.postStepManager) is null))
 					com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents.OptimizationPostStepManager.GetOptimizationConsumer(this.postStepManager).accept(this.postStepManager.getOptimization());
-				// mpy and ProcessEntities run whether or not any callback is registered, and only
+				// ValidateEntities and ProcessEntities run whether or not any callback is registered, and only
 				// after both callbacks have returned.
 				com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents.OptimizationPostStepManager.InvokePostStep(this.postStepManager, entities);
 				this.postStepManager.ProcessEntities(entities);
