@@ -141,7 +141,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents 
 		}
 
 		// True when one of the entity's routes holds an element more than once.
-		internal virtual bool a(com.draravan.jopt.member.bucket.entity.IEntity entity) {
+		internal virtual bool HasRouteWithDuplicateElements(com.draravan.jopt.member.bucket.entity.IEntity entity) {
 			return entity.getRoutes().stream().anyMatch(new com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents.EntityListValidator.DuplicateRoutePredicate(new com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents.EntityListValidator.DuplicateRouteDetector(this)));
 		}
 

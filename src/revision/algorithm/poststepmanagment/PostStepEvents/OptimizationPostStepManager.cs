@@ -260,7 +260,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.PostStepEvents 
 			}
 
 			public bool test(object entity) {
-				return this.validator.a((com.draravan.jopt.member.bucket.entity.IEntity) entity);
+				return this.validator.HasRouteWithDuplicateElements((com.draravan.jopt.member.bucket.entity.IEntity) entity);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
