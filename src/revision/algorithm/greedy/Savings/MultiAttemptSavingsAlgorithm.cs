@@ -667,7 +667,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 			{
 				isLargeLeftover = false;
 			}
-			GreedySearchHelpers.muu(this.getCurrentBestEntity(), this.getAssessor(), this.getOptimization().getUnassignNodeManager(), this.reassignPointFinder, s, isLargeLeftover, !this.Assessor.getPropertyProvider().getPropertyProviderHelper().isClusterReassignOrphaned());
+			GreedySearchHelpers.ReassignNodes(this.getCurrentBestEntity(), this.getAssessor(), this.getOptimization().getUnassignNodeManager(), this.reassignPointFinder, s, isLargeLeftover, !this.Assessor.getPropertyProvider().getPropertyProviderHelper().isClusterReassignOrphaned());
 			GreedySearchHelpers.RunTwoOptImprovement(this.getAssessor(), this.getCurrentBestEntity(), 100, 100);
 			GreedySearchHelpers.RunTwoOptImprovement(this.getAssessor(), this.getCurrentBestEntity(), 100, 100);
 			GreedySearchHelpers.RunTwoOptImprovement(this.getAssessor(), this.getCurrentBestEntity(), 100, 100);

@@ -444,7 +444,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 			{
 				largeProblem = 0;
 			}
-			com.draravan.jopt.revision.algorithm.greedy.util.GreedySearchHelpers.muu(getCurrentBestEntity(), getAssessor(), getOptimization() != null ? getOptimization().getUnassignNodeManager() : null, reassignPointFinder, leftoverElements, largeProblem != 0, false);
+			com.draravan.jopt.revision.algorithm.greedy.util.GreedySearchHelpers.ReassignNodes(getCurrentBestEntity(), getAssessor(), getOptimization() != null ? getOptimization().getUnassignNodeManager() : null, reassignPointFinder, leftoverElements, largeProblem != 0, false);
 			com.draravan.jopt.revision.algorithm.greedy.util.GreedySearchHelpers.RunTwoOptImprovement(getAssessor(), getCurrentBestEntity(), 100, 100);
 			com.draravan.jopt.revision.algorithm.greedy.util.GreedySearchHelpers.RunTwoOptImprovement(getAssessor(), getCurrentBestEntity(), 100, 100);
 			com.draravan.jopt.revision.algorithm.greedy.util.GreedySearchHelpers.RunTwoOptImprovement(getAssessor(), getCurrentBestEntity(), 100, 100);
