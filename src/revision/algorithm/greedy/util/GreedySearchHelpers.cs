@@ -200,7 +200,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.util
 					break;
 				}
 				// Each round builds on the result of the one before.
-				b(current, costAssessor, unassigner, finder, firstFlag, secondFlag, reassignParameter);
+				RunReassignmentRound(current, costAssessor, unassigner, finder, firstFlag, secondFlag, reassignParameter);
 				com.draravan.jopt.member.bucket.entity.IEntity roundCopy;
 				// The copy freezes this round's state; later rounds keep changing current, not the
 				// copies.
@@ -244,7 +244,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.util
 		/// those nodes are reinserted where the finder places them.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private static void b(global::com.draravan.jopt.member.bucket.entity.IEntity entity, global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor costAssessor, global::com.draravan.jopt.member.unit.unassign.INodeUnassigner unassigner, global::com.draravan.jopt.framework.firstentitycreation.reassign.ReassignPointFinder finder, bool firstFlag, bool secondFlag, int reassignParameter)
+		private static void RunReassignmentRound(global::com.draravan.jopt.member.bucket.entity.IEntity entity, global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor costAssessor, global::com.draravan.jopt.member.unit.unassign.INodeUnassigner unassigner, global::com.draravan.jopt.framework.firstentitycreation.reassign.ReassignPointFinder finder, bool firstFlag, bool secondFlag, int reassignParameter)
 		{
 			global::java.util.List metrics = (global::java.util.List)((global::java.util.Collection)entity.getRoutes()).stream().map(new RouteToMetricsFunction()).collect(global::java.util.stream.Collectors.toList());
 			double threshold = ((global::java.util.Collection)metrics).stream().mapToDouble(new MetricCostMapper()).average().orElse(0d);
