@@ -75,7 +75,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterConnections
 			}
 			// The node compatibility check runs only when both elements are nodes. Resources skip
 			// it.
-			if (ioe1 is INode && ioe2 is INode && !mun((INode)ioe1, (INode)ioe2, Optional.empty()))
+			if (ioe1 is INode && ioe2 is INode && !CanShareResource((INode)ioe1, (INode)ioe2, Optional.empty()))
 			{
 				return false;
 			}
@@ -102,7 +102,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.ClusterConnections
 		/// (MandatoryResourceConstraint) must share one of them. A given resource must be allowed by
 		/// each node's hard binding and banned (BannedResourceConstraint) by neither.
 		/// </summary>
-		public static bool mun(INode n1, INode n2, Optional resource)
+		public static bool CanShareResource(INode n1, INode n2, Optional resource)
 		{
 			Set mandatory1 = ResourceIds(n1, ClassLiteral<MandatoryResourceConstraint>.Value);
 			Set mandatory2 = ResourceIds(n2, ClassLiteral<MandatoryResourceConstraint>.Value);

@@ -166,7 +166,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.SmartConstruction
                 lastSaving = saving;
                 global::com.draravan.jopt.member.unit.IOptimizationElement first = saving.GetElement();
                 global::com.draravan.jopt.member.unit.IOptimizationElement second = saving.c();
-                if (first is global::com.draravan.jopt.member.unit.node.INode && second is global::com.draravan.jopt.member.unit.node.INode && !global::com.draravan.jopt.revision.algorithm.greedy.ClusterConnections.LikelyConnectionMapper.mun((global::com.draravan.jopt.member.unit.node.INode)first, (global::com.draravan.jopt.member.unit.node.INode)second, java.util.Optional.of((object)resource)))
+                if (first is global::com.draravan.jopt.member.unit.node.INode && second is global::com.draravan.jopt.member.unit.node.INode && !global::com.draravan.jopt.revision.algorithm.greedy.ClusterConnections.LikelyConnectionMapper.CanShareResource((global::com.draravan.jopt.member.unit.node.INode)first, (global::com.draravan.jopt.member.unit.node.INode)second, java.util.Optional.of((object)resource)))
                 {
                     continue;
                 }
