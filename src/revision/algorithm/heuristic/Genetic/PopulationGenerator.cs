@@ -154,7 +154,7 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.Genetic
 		/// selectors (the secondary ones after the first generation); each tournament samples
 		/// sampleSizeForSelection entities.
 		/// </summary>
-		private java.util.List c(java.util.List entities)
+		private java.util.List BreedBatch(java.util.List entities)
 		{
 			IEntitySelector entitySelector = !IsSecondaryActive ? primaryEntitySelector : secondaryEntitySelector;
 			return (java.util.List)GenerateStream(entities, entitySelector, GetOperatorSelector(), costAssessor, batchSizePerCore, sampleSizeForSelection, isOperatorReselect, numOperatorReselects).collect(ToArrayListCollector(batchSizePerCore));
@@ -162,7 +162,7 @@ namespace com.draravan.jopt.revision.algorithm.heuristic.Genetic
 
 		private java.util.List CreateBatch(java.util.List entities, int index)
 		{
-			return c(entities);
+			return BreedBatch(entities);
 		}
 
 		private static java.util.stream.Stream GenerateStream(java.util.List entities, IEntitySelector entitySelector, IOperatorSelector operatorSelector, IEntityCostAssessor assessor, int limit, int sampleSize, bool reselect, int numReselects)
