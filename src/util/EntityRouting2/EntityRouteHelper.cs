@@ -211,7 +211,7 @@ namespace com.draravan.jopt.util.EntityRouting2
 		/// Empty is returned for a null entity, a null or empty list, routes missing from ie, or
 		/// a failed copy.
 		/// </summary>
-		public static Optional iab(IEntityCostAssessor ieca, Optional o, com.draravan.jopt.member.bucket.entity.IEntity ie, List l)
+		public static Optional TryRemoveRoutes(IEntityCostAssessor ieca, Optional o, com.draravan.jopt.member.bucket.entity.IEntity ie, List l)
 		{
 			if (ie == null || l == null || l.isEmpty())
 			{
@@ -362,9 +362,9 @@ namespace com.draravan.jopt.util.EntityRouting2
 
 		public static Pair TryAddRoutesToPair(IEntityCostAssessor ieca, Optional o, com.draravan.jopt.member.bucket.entity.IEntity ie1, com.draravan.jopt.member.bucket.entity.IEntity ie2, List l)
 		{
-			// ie1 goes through iab while ie2 goes through TryAddRoutes with the same inputs; the
+			// ie1 goes through TryRemoveRoutes while ie2 goes through TryAddRoutes with the same inputs; the
 			// results are paired in that order.
-			Optional optional = iab(ieca, o, ie1, l);
+			Optional optional = TryRemoveRoutes(ieca, o, ie1, l);
 			Optional optional2 = TryAddRoutes(ieca, o, ie2, l);
 			return Pair.of(optional, optional2);
 		}
