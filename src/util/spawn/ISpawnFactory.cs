@@ -9,12 +9,12 @@ namespace com.draravan.jopt.util.spawn
 	/// </summary>
 	public interface ISpawnFactory
 	{
-		IOptimization a(IOptimizationType optimizationType);
+		IOptimization CreateOptimization(IOptimizationType optimizationType);
 
 		/// <summary>
 		/// The scheme is created for the given optimization but not yet set on it.
 		/// </summary>
-		IOptimizationScheme a(ISchemeType schemeType, IOptimization optimization);
+		IOptimizationScheme CreateScheme(ISchemeType schemeType, IOptimization optimization);
 
 		/// <summary>
 		/// The shared default factory.

@@ -373,7 +373,7 @@ public partial class OptimizationSpawner : Object
 			Optimization lOptimization = new Optimization();
 			// The scheme is created for this optimization and receives the same cost assessor. It
 			// must be set before the initial entity is added and the run started.
-			IOptimizationScheme lScheme = ISpawnFactory.GetInstance().a(aSchemeType, lOptimization);
+			IOptimizationScheme lScheme = ISpawnFactory.GetInstance().CreateScheme(aSchemeType, lOptimization);
 			lScheme.setCostAssessor(costAssessor);
 			lOptimization.setOptimizationScheme(lScheme);
 			lOptimization.setInitialEntity(lAssessedEntity);

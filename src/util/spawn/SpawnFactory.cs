@@ -15,7 +15,7 @@ namespace com.draravan.jopt.util.spawn
 		/// <summary>
 		/// Only the standard type has an optimization class; any other type is rejected.
 		/// </summary>
-		public virtual IOptimization a(IOptimizationType optimizationType)
+		public virtual IOptimization CreateOptimization(IOptimizationType optimizationType)
 		{
 			if (optimizationType == OPTIMIZATION_TYPE.Optimization)
 			{
@@ -27,7 +27,7 @@ namespace com.draravan.jopt.util.spawn
 		/// <summary>
 		/// A single assessment only scores the initial entity, so it runs without algorithms.
 		/// </summary>
-		public virtual IOptimizationScheme a(ISchemeType schemeType, IOptimization optimization)
+		public virtual IOptimizationScheme CreateScheme(ISchemeType schemeType, IOptimization optimization)
 		{
 			if (schemeType == SCHEME_TYPE.SingleAssessment)
 			{

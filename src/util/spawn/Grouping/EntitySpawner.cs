@@ -240,9 +240,9 @@ public abstract class EntitySpawner : java.lang.Object
 	private com.draravan.jopt.framework.body.IOptimization CreateOptimization(com.draravan.jopt.util.spawn.enums.IOptimizationType optimizationType, com.draravan.jopt.util.spawn.enums.ISchemeType schemeType,
 		com.draravan.jopt.assessment.costassessor.IEntityCostAssessor costAssessor, com.draravan.jopt.member.bucket.entity.IEntity initialEntity)
 	{
-		var optimization = SpawnFactory.a(optimizationType);
+		var optimization = SpawnFactory.CreateOptimization(optimizationType);
 		optimization.setInitialEntity(initialEntity);
-		var optimizationScheme = SpawnFactory.a(schemeType, optimization);
+		var optimizationScheme = SpawnFactory.CreateScheme(schemeType, optimization);
 		optimizationScheme.setCostAssessor(costAssessor);
 		optimization.setOptimizationScheme(optimizationScheme);
 		return optimization;
