@@ -244,16 +244,16 @@ namespace com.draravan.jopt.util.RouteDetails
         [global::System.Runtime.CompilerServices.SpecialName]
         private sealed class NodeRelationFilter : global::java.util.function.Predicate
         {
-            private readonly global::com.draravan.jopt.member.unit.node.INode zwy;
+            private readonly global::com.draravan.jopt.member.unit.node.INode node;
 
             internal NodeRelationFilter(global::com.draravan.jopt.member.unit.node.INode d)
             {
-                this.zwy = d;
+                this.node = d;
             }
 
             public bool test(object d)
             {
-                return global::com.draravan.jopt.util.RouteDetails.RouteElementMerger.IsNodeInRelation(this.zwy, (global::com.draravan.jopt.member.unit.relation.node2node.INode2NodeRelation)d);
+                return global::com.draravan.jopt.util.RouteDetails.RouteElementMerger.IsNodeInRelation(this.node, (global::com.draravan.jopt.member.unit.relation.node2node.INode2NodeRelation)d);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
@@ -279,16 +279,16 @@ namespace com.draravan.jopt.util.RouteDetails
         [global::System.Runtime.CompilerServices.SpecialName]
         private sealed class TypeFilter : global::java.util.function.Predicate
         {
-            private readonly global::java.lang.Class zwz;
+            private readonly global::java.lang.Class relationType;
 
             internal TypeFilter(global::java.lang.Class d)
             {
-                this.zwz = d;
+                this.relationType = d;
             }
 
             public bool test(object d)
             {
-                return this.zwz.isInstance((object)(global::com.draravan.jopt.member.unit.relation.node2node.INode2NodeRelation)d);
+                return this.relationType.isInstance((object)(global::com.draravan.jopt.member.unit.relation.node2node.INode2NodeRelation)d);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
@@ -350,16 +350,16 @@ namespace com.draravan.jopt.util.RouteDetails
             /// This consumer applies the operator to each route only for its side effects. The
             /// returned route is ignored.
             /// </summary>
-            private readonly global::java.util.function.UnaryOperator zxa;
+            private readonly global::java.util.function.UnaryOperator routeOperator;
 
             internal RouteOperatorConsumer(global::java.util.function.UnaryOperator d)
             {
-                this.zxa = d;
+                this.routeOperator = d;
             }
 
             public void accept(object d)
             {
-                ((global::java.util.function.Function)this.zxa).apply((object)(global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute)d);
+                ((global::java.util.function.Function)this.routeOperator).apply((object)(global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute)d);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
@@ -425,16 +425,16 @@ namespace com.draravan.jopt.util.RouteDetails
         [global::System.Runtime.CompilerServices.SpecialName]
         private sealed class RouteDetailSetter : global::java.util.function.Consumer
         {
-            private readonly global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute zxb;
+            private readonly global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute route;
 
             internal RouteDetailSetter(global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute d)
             {
-                this.zxb = d;
+                this.route = d;
             }
 
             public void accept(object d)
             {
-                global::com.draravan.jopt.util.RouteDetails.RouteElementMerger.SetRouteDetail(this.zxb, (global::com.draravan.jopt.member.bucket.route.controller.detail.ILogicRouteElementDetailItem)d);
+                global::com.draravan.jopt.util.RouteDetails.RouteElementMerger.SetRouteDetail(this.route, (global::com.draravan.jopt.member.bucket.route.controller.detail.ILogicRouteElementDetailItem)d);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
