@@ -273,16 +273,16 @@ namespace com.draravan.jopt.util.NodeVisits
         [global::System.Runtime.CompilerServices.SpecialName]
         private sealed class NodeCollector : global::java.util.function.Consumer
         {
-            private readonly global::java.util.List zxc;
+            private readonly global::java.util.List nodes;
 
             internal NodeCollector(global::java.util.List d)
             {
-                this.zxc = d;
+                this.nodes = d;
             }
 
             public void accept(object d)
             {
-                this.zxc.add((object)(global::com.draravan.jopt.member.unit.node.INode)d);
+                this.nodes.add((object)(global::com.draravan.jopt.member.unit.node.INode)d);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
@@ -354,16 +354,16 @@ namespace com.draravan.jopt.util.NodeVisits
         [global::System.Runtime.CompilerServices.SpecialName]
         private sealed class NodeRelationAdder : global::java.util.function.Consumer
         {
-            private readonly global::com.draravan.jopt.member.unit.relation.node2nodes.multiday.Node2NodesMultiDayRelation zxd;
+            private readonly global::com.draravan.jopt.member.unit.relation.node2nodes.multiday.Node2NodesMultiDayRelation relation;
 
             internal NodeRelationAdder(global::com.draravan.jopt.member.unit.relation.node2nodes.multiday.Node2NodesMultiDayRelation d)
             {
-                this.zxd = d;
+                this.relation = d;
             }
 
             public void accept(object d)
             {
-                global::com.draravan.jopt.util.NodeVisits.NodeVisitSplitter.AddRelationToNode(this.zxd, (global::com.draravan.jopt.member.unit.node.INode)d);
+                global::com.draravan.jopt.util.NodeVisits.NodeVisitSplitter.AddRelationToNode(this.relation, (global::com.draravan.jopt.member.unit.node.INode)d);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName]
