@@ -568,7 +568,7 @@ namespace com.draravan.jopt.revision.@operator.c.b{
                     num6 += 2;
                 }
             }
-            java.util.List list = this.a(route, 0);
+            java.util.List list = this.GetMoveBlock(route, 0);
             // Nothing to move, so the input entity is returned unchanged.
             if (list.isEmpty())
             {
@@ -643,7 +643,7 @@ namespace com.draravan.jopt.revision.@operator.c.b{
         /// share its visit. An index past the route's elements gives an empty list.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private j22 a(j2 route, int index){
+        private j22 GetMoveBlock(j2 route, int index){
             j22 elements = route.getRouteOptimizableElements();
             j11 block = new j11();
             if (index >= elements.size())
