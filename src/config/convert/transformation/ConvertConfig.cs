@@ -811,29 +811,29 @@ namespace com.draravan.jopt.config.convert.transformation
 				Optional radiusMeters = tmp.maxRadiusDistance();
 				Optional radiusTime = tmp.maxRadiusTime();
 
-				ResourceLocationConstraint a;
+				ResourceLocationConstraint locationConstraint;
 
 				// If both radius limits are present, both are applied. If only one is present, the
 				// matching constructor is used. With neither, the constraint fails instead of
 				// being built without a limit.
 				if (radiusMeters.isPresent() && radiusTime.isPresent())
 				{
-					a = new ResourceLocationConstraint((javax.measure.Quantity) radiusMeters.get(), (java.time.Duration) radiusTime.get());
+					locationConstraint = new ResourceLocationConstraint((javax.measure.Quantity) radiusMeters.get(), (java.time.Duration) radiusTime.get());
 				} 
 				else if (radiusMeters.isPresent())
 				{
-					a = new ResourceLocationConstraint((javax.measure.Quantity) radiusMeters.get());
+					locationConstraint = new ResourceLocationConstraint((javax.measure.Quantity) radiusMeters.get());
 				} 
 				else if (radiusTime.isPresent())
 				{
-					a = new ResourceLocationConstraint((java.time.Duration) radiusTime.get());
+					locationConstraint = new ResourceLocationConstraint((java.time.Duration) radiusTime.get());
 				} 
 				else
 				{
 					return Result.failure("No valid parameters as argument found: " + c);
 				}
 
-				rlc = a;
+				rlc = locationConstraint;
 
 			} 
 			else
@@ -1062,7 +1062,7 @@ namespace com.draravan.jopt.config.convert.transformation
 		// Applies the settings every node type shares, and adds the converted qualifications and
 		// constraints.
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private static INode mbz(INode node, com.draravan.jopt.config.types.Node n, List qualifications, List constraints)
+		private static INode completeNode(INode node, com.draravan.jopt.config.types.Node n, List qualifications, List constraints)
 		{
 			node.setFirstNodeInRouteImportance(n.priorityFirst());
 			node.setLastNodeInRouteImportance(n.priorityLast());
@@ -1090,7 +1090,7 @@ namespace com.draravan.jopt.config.convert.transformation
 		// Applies the optional resource settings of the config, and adds the converted
 		// qualifications and resource level constraints.
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private static IResource mct(IResource resource, com.draravan.jopt.config.types.Resource r, List qualifications, List constraints)
+		private static IResource completeResource(IResource resource, com.draravan.jopt.config.types.Resource r, List qualifications, List constraints)
 		{
 			// Empty lists keep the resource's own capacities and loads.
 			if (!r.capacity().isEmpty())
@@ -1239,27 +1239,27 @@ namespace com.draravan.jopt.config.convert.transformation
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private static void mdi(WorkingHours wh, List nodeColorCapacities)
+		private static void addNodeColorCapacities(WorkingHours wh, List nodeColorCapacities)
 		{
 			nodeColorCapacities.stream().map(new NodeColorCapacityItemConverter()).forEach(new NodeColorCapacityAdder(wh));
 		}
 
 		// Constraint types that are no working hours constraints convert to null and are skipped.
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private static void mdj(WorkingHours wh, List constraints)
+		private static void addWorkingHoursLevelConstraints(WorkingHours wh, List constraints)
 		{
 			constraints.stream().map(new WorkingHoursConstraintConverter()).filter(new NonNullPredicate()).forEach(new WorkingHoursLevelConstraintAdder(wh));
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private static void mdk(WorkingHours wh, List constraints)
+		private static void addMultiWorkingHoursConstraints(WorkingHours wh, List constraints)
 		{
 			constraints.stream().map(new MultiWorkingHoursConstraintConverter()).filter(new NonNullPredicate()).forEach(new WorkingHoursConstraintAdder(wh));
 		}
 
 		// A qualification that fails to convert is left out instead of failing the working hours.
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private static void mdm(WorkingHours wh, List qualifications)
+		private static void addWorkingHoursQualifications(WorkingHours wh, List qualifications)
 		{
 			qualifications.stream().map(new QualificationConverter()).map(new ResultOptionConverter()).filter(new PresentOptionalPredicate()).map(new OptionalQualificationUnwrapper()).forEach(new WorkingHoursQualificationAdder(wh));
 		}
@@ -1267,7 +1267,7 @@ namespace com.draravan.jopt.config.convert.transformation
 		// Builds the route of the given resource and working hours from the route config; the
 		// element ids are resolved in the setup cache.
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private static ILogicEntityRoute mdq(com.draravan.jopt.config.types.Route r, IResource resource, Integer workingHoursIndex, SetupCache cache, List details)
+		private static ILogicEntityRoute toLogicEntityRoute(com.draravan.jopt.config.types.Route r, IResource resource, Integer workingHoursIndex, SetupCache cache, List details)
 		{
 			OptimizationElementLookup lookup = new OptimizationElementLookup(cache.elementEntries);
 			LogicEntityRoute route = new LogicEntityRoute();
@@ -1290,7 +1290,7 @@ namespace com.draravan.jopt.config.convert.transformation
 
 		// The entity holds the routes in the order of the solution.
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private static IEntity mdt(List routes)
+		private static IEntity toEntityFromRoutes(List routes)
 		{
 			IEntity entity = new Entity();
 			routes.forEach(new EntityRouteAdder(entity));
@@ -1345,7 +1345,7 @@ namespace com.draravan.jopt.config.convert.transformation
 		// Fills the given optimization with everything converted from the config. Called once per
 		// optimization by the consumer that toOptimization returns.
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private static void mdr(List nodes, Map nodeMap, Map resourceMap, List relations, List connectors, Optional entity, com.draravan.jopt.config.types.OptimizationConfig config, Consumer extension, IOptimization io)
+		private static void fillOptimization(List nodes, Map nodeMap, Map resourceMap, List relations, List connectors, Optional entity, com.draravan.jopt.config.types.OptimizationConfig config, Consumer extension, IOptimization io)
 		{
 			// Resources go in config order, as the map does not keep it.
 			config.resources().stream().map(new ResourceConfigIdSelector()).map(new OptimizationElementLookup(resourceMap)).forEach(new ResourceElementAdder(io));
@@ -2282,7 +2282,7 @@ namespace com.draravan.jopt.config.convert.transformation
 		{
 			public object apply(object value)
 			{
-				return mdt((List) value);
+				return toEntityFromRoutes((List) value);
 			}
 
 			public Function compose(Function before)
@@ -2378,7 +2378,7 @@ namespace com.draravan.jopt.config.convert.transformation
 
 			public object apply(object value)
 			{
-				return mdq(routeConfig, resource, workingHoursIndex, cache, (List) value);
+				return toLogicEntityRoute(routeConfig, resource, workingHoursIndex, cache, (List) value);
 			}
 
 			public Function compose(Function before)
@@ -2656,7 +2656,7 @@ namespace com.draravan.jopt.config.convert.transformation
 
 			public void accept(object value)
 			{
-				mdi(workingHours, (List) value);
+				addNodeColorCapacities(workingHours, (List) value);
 			}
 
 			public Consumer andThen(Consumer after)
@@ -2676,7 +2676,7 @@ namespace com.draravan.jopt.config.convert.transformation
 
 			public void accept(object value)
 			{
-				mdj(workingHours, (List) value);
+				addWorkingHoursLevelConstraints(workingHours, (List) value);
 			}
 
 			public Consumer andThen(Consumer after)
@@ -2696,7 +2696,7 @@ namespace com.draravan.jopt.config.convert.transformation
 
 			public void accept(object value)
 			{
-				mdk(workingHours, (List) value);
+				addMultiWorkingHoursConstraints(workingHours, (List) value);
 			}
 
 			public Consumer andThen(Consumer after)
@@ -2716,7 +2716,7 @@ namespace com.draravan.jopt.config.convert.transformation
 
 			public void accept(object value)
 			{
-				mdm(workingHours, (List) value);
+				addWorkingHoursQualifications(workingHours, (List) value);
 			}
 
 			public Consumer andThen(Consumer after)
@@ -2991,7 +2991,7 @@ namespace com.draravan.jopt.config.convert.transformation
 
 			public object apply(object value)
 			{
-				return mct(resource, resourceConfig, connectors, (List) value);
+				return completeResource(resource, resourceConfig, connectors, (List) value);
 			}
 
 			public Function compose(Function before)
@@ -3512,7 +3512,7 @@ namespace com.draravan.jopt.config.convert.transformation
 
 			public object apply(object value)
 			{
-				return mbz(node, nodeConfig, connectors, (List) value);
+				return completeNode(node, nodeConfig, connectors, (List) value);
 			}
 
 			public Function compose(Function before)
@@ -4150,7 +4150,7 @@ namespace com.draravan.jopt.config.convert.transformation
 
 			public void accept(object value)
 			{
-				mdr(nodes, nodeMap, resourceMap, relations, connectors, entity, config, extension, (IOptimization) value);
+				fillOptimization(nodes, nodeMap, resourceMap, relations, connectors, entity, config, extension, (IOptimization) value);
 			}
 
 			public Consumer andThen(Consumer after)
