@@ -947,7 +947,7 @@ namespace com.draravan.jopt.config.convert.transformation {
         // Assembles the node config from the node, its exported type, qualifications and
         // constraints.
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static global::com.draravan.jopt.config.types.Node lzk(global::com.draravan.jopt.member.unit.node.INode n, global::com.draravan.jopt.config.types.NodeType nt, global::java.util.List qualifications, global::java.util.List constraints) {
+        private static global::com.draravan.jopt.config.types.Node buildNewNode(global::com.draravan.jopt.member.unit.node.INode n, global::com.draravan.jopt.config.types.NodeType nt, global::java.util.List qualifications, global::java.util.List constraints) {
             global::com.draravan.jopt.member.unit.IOptimizationElement oe = ((global::com.draravan.jopt.member.unit.IOptimizationElement)(n));
             global::com.draravan.jopt.member.unit.color.INodeColor color = n.getNodeColor();
             global::java.util.List openingHours = ConvertOptimization.toOpeningHours(((global::java.util.List)(((global::java.util.Collection)(oe.getDutyHours())).stream().map(new ConvertOptimization.DutyToOpeningHoursCaster(ikvm.@internal.ClassLiteral<global::com.draravan.jopt.member.unit.hours.IOpeningHours>.Value)).collect(global::java.util.stream.Collectors.toList()))));
@@ -2466,7 +2466,7 @@ namespace com.draravan.jopt.config.convert.transformation {
             }
             
             public object apply(object constraints) {
-                return ConvertOptimization.lzk(this.node, this.nodeType, this.qualifications, ((global::java.util.List)(constraints)));
+                return ConvertOptimization.buildNewNode(this.node, this.nodeType, this.qualifications, ((global::java.util.List)(constraints)));
             }
             
             [global::System.Runtime.CompilerServices.SpecialName()]
