@@ -21,7 +21,7 @@ namespace com.draravan.jopt.framework.Combinators {
         global::com.draravan.jopt.framework.Combinators.ITriFunction AndThen(global::java.util.function.Function after);
 
         // The body of the default AndThen: after is applied to the function's result.
-        public static global::com.draravan.jopt.framework.Combinators.ITriFunction heq(global::com.draravan.jopt.framework.Combinators.ITriFunction function, global::java.util.function.Function after)
+        public static global::com.draravan.jopt.framework.Combinators.ITriFunction DefaultAndThen(global::com.draravan.jopt.framework.Combinators.ITriFunction function, global::java.util.function.Function after)
         {
             global::java.util.Objects.requireNonNull(after);
             return new ComposedTriFunction(function, after);
@@ -35,7 +35,7 @@ namespace com.draravan.jopt.framework.Combinators {
 
             public object apply(object first, object second, object third) => after.apply(function.apply(first, second, third));
 
-            public global::com.draravan.jopt.framework.Combinators.ITriFunction AndThen(global::java.util.function.Function next) => heq(this, next);
+            public global::com.draravan.jopt.framework.Combinators.ITriFunction AndThen(global::java.util.function.Function next) => DefaultAndThen(this, next);
         }
     }
 }

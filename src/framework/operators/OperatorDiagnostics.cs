@@ -830,7 +830,7 @@ namespace com.draravan.jopt.framework.operators
 
 			public ITriFunction AndThen(Function s)
 			{
-				return ITriFunction.heq(this, s);
+				return ITriFunction.DefaultAndThen(this, s);
 			}
 		}
 

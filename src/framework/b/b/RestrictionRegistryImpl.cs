@@ -1754,7 +1754,7 @@ namespace com.draravan.jopt.framework.b.b {
             }
             
             public com.draravan.jopt.framework.Combinators.ITriFunction AndThen(java.util.function.Function after) {
-                return com.draravan.jopt.framework.Combinators.ITriFunction.heq(this, after);
+                return com.draravan.jopt.framework.Combinators.ITriFunction.DefaultAndThen(this, after);
             }
         }
         
