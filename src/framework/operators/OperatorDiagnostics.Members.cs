@@ -17,10 +17,10 @@ namespace com.draravan.jopt.framework.operators
 	/// </summary>
 	public partial class OperatorDiagnostics
 	{
-		private static ITriFunction hec;
-		private static BiPredicate hed;
-		private static Predicate hee;
-		private static BiPredicate hef, heg, heh, hei, hej, hek, hel, hem, hen, heo, o, p, q, r;
+		private static ITriFunction findOperatorFunction;
+		private static BiPredicate operatorTypeUnusedCheck;
+		private static Predicate positiveScoreCheck;
+		private static BiPredicate anyResourceAvailableForStayCheck, anyStayNodeCheck, anyHighImportanceNodeCheck, anyOptionalNodeCheck, anyPillarNodeCheck, anyUnattachedPillarCheck, anyNodeUsesJointVisitDurationCheck, tryUsedCluster2OptCheck, tryUsedClusterInsertionCheck, performanceModeOffCheck, anyNodeHasRelationsCheck, anyResourceHasFlexTimeCheck, anyNodeMayReduceFlexTimeCheck, anyNodeHasFlexLoadDepotCheck;
 
 		// The rule registered for SegmentReversalOperator: cluster 2-opt is tried and some node
 		// uses joint visit duration.
@@ -28,7 +28,7 @@ namespace com.draravan.jopt.framework.operators
 		{
 			get
 			{
-				return hem.and(hel);
+				return tryUsedCluster2OptCheck.and(anyNodeUsesJointVisitDurationCheck);
 			}
 		}
 
@@ -43,99 +43,99 @@ namespace com.draravan.jopt.framework.operators
 		}
 
 		// Some node uses joint visit duration (RouteRelocateOperator and the cluster operators).
-		private static bool d(List s, IPropertyProvider t)
+		private static bool AnyNodeUsesJointVisitDuration(List s, IPropertyProvider t)
 		{
 			return Nodes(s).anyMatch(new JointVisitDurationPredicate());
 		}
 
 		// Some node's depot has flexible load (LoadShifter).
-		private static bool e(List s, IPropertyProvider t)
+		private static bool AnyNodeHasFlexLoadDepot(List s, IPropertyProvider t)
 		{
 			return Nodes(s).anyMatch(new FlexLoadDepotPredicate());
 		}
 
 		// Some node may be moved to reduce flex time (FlexTimeAdjuster).
-		private static bool f(List s, IPropertyProvider t)
+		private static bool AnyNodeMayReduceFlexTime(List s, IPropertyProvider t)
 		{
 			return Nodes(s).anyMatch(new ReduceFlexTimePredicate());
 		}
 
 		// Some resource has flex time (FlexTimeAdjuster).
-		private static bool g(List s, IPropertyProvider t)
+		private static bool AnyResourceHasFlexTime(List s, IPropertyProvider t)
 		{
 			return Resources(s).anyMatch(new FlexTimePredicate());
 		}
 
 		// Some node has node relations (InducedIdleOperator, RouteCrossover).
-		private static bool h(List s, IPropertyProvider t)
+		private static bool AnyNodeHasRelations(List s, IPropertyProvider t)
 		{
 			return Nodes(s).anyMatch(new HasRelationsPredicate());
 		}
 
 		// Some pillar is not attached to a resource (PillarRelocationOperator).
-		private static bool i(List s, IPropertyProvider t)
+		private static bool AnyUnattachedPillar(List s, IPropertyProvider t)
 		{
 			return Nodes(s).anyMatch(new UnattachedPillarPredicate());
 		}
 
 		// Some node is a pillar (PillarRelocationOperator, PillarOffsetAdjuster).
-		private static bool j(List s, IPropertyProvider t)
+		private static bool AnyPillarNode(List s, IPropertyProvider t)
 		{
 			return Nodes(s).anyMatch(new PillarNodePredicate());
 		}
 
 		// Some node is optional (RouteMutation).
-		private static bool k(List s, IPropertyProvider t)
+		private static bool AnyOptionalNode(List s, IPropertyProvider t)
 		{
 			return Nodes(s).anyMatch(new OptionalNodePredicate());
 		}
 
 		// Some node has an importance above 1 (RouteSwapOperator in namespace c.b).
-		private static bool l(List s, IPropertyProvider t)
+		private static bool AnyHighImportanceNode(List s, IPropertyProvider t)
 		{
 			return Nodes(s).anyMatch(new HighImportancePredicate());
 		}
 
 		// Some node is a stay node (StayOutMutator).
-		private static bool m(List s, IPropertyProvider t)
+		private static bool AnyStayNode(List s, IPropertyProvider t)
 		{
 			return Nodes(s).anyMatch(new StayNodePredicate());
 		}
 
 		// Some resource has duty hours available for a stay (StayOutMutator).
-		private static bool n(List s, IPropertyProvider t)
+		private static bool AnyResourceAvailableForStay(List s, IPropertyProvider t)
 		{
 			return Resources(s).map(new DutyHoursFunction()).anyMatch(new AvailableDutyHoursListPredicate());
 		}
 
 		private sealed partial class ClassInstancePredicate
 		{
-			private readonly Class zqw;
+			private readonly Class elementType;
 		}
 
 		private sealed partial class NodeCastFunction
 		{
-			private readonly Class zqx;
+			private readonly Class nodeType;
 		}
 
 		private sealed partial class ResourceCastFunction
 		{
-			private readonly Class zqy;
+			private readonly Class resourceType;
 		}
 
 		private sealed partial class OperatorTypePredicate
 		{
-			private readonly Class zqz;
+			private readonly Class operatorType;
 		}
 
 		private sealed partial class OperatorAssignablePredicate
 		{
-			private readonly Class zra;
+			private readonly Class operatorType;
 		}
 
 		private sealed partial class OperatorOfClassPredicate
 		{
-			private readonly Class zrb;
+			private readonly Class operatorType;
 		}
 	}
 }

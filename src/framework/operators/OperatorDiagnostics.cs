@@ -185,28 +185,28 @@ namespace com.draravan.jopt.framework.operators
 		/// are distinct types from different namespaces and must both stay fully qualified.
 		/// </summary>
 		public OperatorDiagnostics()
-			: base(hec, hed, hee)
+			: base(findOperatorFunction, operatorTypeUnusedCheck, positiveScoreCheck)
 		{
-			Register(ClassLiteral<com.draravan.jopt.revision.@operator.c.b.RouteSwapOperator>.Value, heh.and(heo));
-			Register(ClassLiteral<StayOutMutator>.Value, hef.and(heg));
-			Register(ClassLiteral<RouteMutation>.Value, hei);
-			Register(ClassLiteral<PillarRelocationOperator>.Value, hej.and(hek));
-			Register(ClassLiteral<PillarOffsetAdjuster>.Value, hej);
-			Register(ClassLiteral<InducedIdleOperator>.Value, o);
-			Register(ClassLiteral<LoadShifter>.Value, r);
-			Register(ClassLiteral<SegmentReversalOperator>.Value, hem.and(hel));
-			Register(ClassLiteral<ClusterExchangeOperator>.Value, hen.and(hel));
-			Register(ClassLiteral<RouteCrossover>.Value, o);
-			Register(ClassLiteral<FlexTimeAdjuster>.Value, p.and(q));
-			Register(ClassLiteral<RouteRelocateOperator>.Value, hel);
-			Register(ClassLiteral<SegmentReversal>.Value, heo);
-			Register(ClassLiteral<com.draravan.jopt.revision.@operator.c.a.RouteSwapOperator>.Value, heo);
-			Register(ClassLiteral<RouteSliceOperator>.Value, heo);
-			Register(ClassLiteral<RouteLoadBalanceOperator>.Value, heo);
-			Register(ClassLiteral<ElementSwap>.Value, heo);
-			Register(ClassLiteral<ExchangeOperator>.Value, heo);
-			Register(ClassLiteral<RouteShuffle>.Value, heo);
-			Register(ClassLiteral<SegmentExchange>.Value, heo);
+			Register(ClassLiteral<com.draravan.jopt.revision.@operator.c.b.RouteSwapOperator>.Value, anyHighImportanceNodeCheck.and(performanceModeOffCheck));
+			Register(ClassLiteral<StayOutMutator>.Value, anyResourceAvailableForStayCheck.and(anyStayNodeCheck));
+			Register(ClassLiteral<RouteMutation>.Value, anyOptionalNodeCheck);
+			Register(ClassLiteral<PillarRelocationOperator>.Value, anyPillarNodeCheck.and(anyUnattachedPillarCheck));
+			Register(ClassLiteral<PillarOffsetAdjuster>.Value, anyPillarNodeCheck);
+			Register(ClassLiteral<InducedIdleOperator>.Value, anyNodeHasRelationsCheck);
+			Register(ClassLiteral<LoadShifter>.Value, anyNodeHasFlexLoadDepotCheck);
+			Register(ClassLiteral<SegmentReversalOperator>.Value, tryUsedCluster2OptCheck.and(anyNodeUsesJointVisitDurationCheck));
+			Register(ClassLiteral<ClusterExchangeOperator>.Value, tryUsedClusterInsertionCheck.and(anyNodeUsesJointVisitDurationCheck));
+			Register(ClassLiteral<RouteCrossover>.Value, anyNodeHasRelationsCheck);
+			Register(ClassLiteral<FlexTimeAdjuster>.Value, anyResourceHasFlexTimeCheck.and(anyNodeMayReduceFlexTimeCheck));
+			Register(ClassLiteral<RouteRelocateOperator>.Value, anyNodeUsesJointVisitDurationCheck);
+			Register(ClassLiteral<SegmentReversal>.Value, performanceModeOffCheck);
+			Register(ClassLiteral<com.draravan.jopt.revision.@operator.c.a.RouteSwapOperator>.Value, performanceModeOffCheck);
+			Register(ClassLiteral<RouteSliceOperator>.Value, performanceModeOffCheck);
+			Register(ClassLiteral<RouteLoadBalanceOperator>.Value, performanceModeOffCheck);
+			Register(ClassLiteral<ElementSwap>.Value, performanceModeOffCheck);
+			Register(ClassLiteral<ExchangeOperator>.Value, performanceModeOffCheck);
+			Register(ClassLiteral<RouteShuffle>.Value, performanceModeOffCheck);
+			Register(ClassLiteral<SegmentExchange>.Value, performanceModeOffCheck);
 		}
 
 		/// <summary>
@@ -246,23 +246,23 @@ namespace com.draravan.jopt.framework.operators
 			// Called before the fields are assigned; moving it after the assignments would change
 			// the order in which shared state is set up.
 			EntityFilter.ResetState();
-			hec = new FindOperatorCostFunction();
-			hed = new OperatorTypeUnusedPredicate();
-			hee = new PositiveScoreOperatorPredicate();
-			hef = new PerformanceModeCheckPredicate();
-			heg = new PerformanceModeSecondPredicate();
-			heh = new PropertyFlagPredicateL();
-			hei = new PropertyFlagPredicateK();
-			hej = new PropertyFlagPredicateJ();
-			hek = new PropertyFlagPredicateI();
-			o = new PropertyFlagPredicateH();
-			p = new PropertyFlagPredicateG();
-			q = new PropertyFlagPredicateF();
-			r = new PropertyFlagPredicateE();
-			hel = new PropertyFlagPredicateD();
-			hem = new PropertyFlagPredicateC();
-			hen = new PropertyFlagPredicateB();
-			heo = new PropertyFlagPredicateA();
+			findOperatorFunction = new FindOperatorCostFunction();
+			operatorTypeUnusedCheck = new OperatorTypeUnusedPredicate();
+			positiveScoreCheck = new PositiveScoreOperatorPredicate();
+			anyResourceAvailableForStayCheck = new PerformanceModeCheckPredicate();
+			anyStayNodeCheck = new PerformanceModeSecondPredicate();
+			anyHighImportanceNodeCheck = new PropertyFlagPredicateL();
+			anyOptionalNodeCheck = new PropertyFlagPredicateK();
+			anyPillarNodeCheck = new PropertyFlagPredicateJ();
+			anyUnattachedPillarCheck = new PropertyFlagPredicateI();
+			anyNodeHasRelationsCheck = new PropertyFlagPredicateH();
+			anyResourceHasFlexTimeCheck = new PropertyFlagPredicateG();
+			anyNodeMayReduceFlexTimeCheck = new PropertyFlagPredicateF();
+			anyNodeHasFlexLoadDepotCheck = new PropertyFlagPredicateE();
+			anyNodeUsesJointVisitDurationCheck = new PropertyFlagPredicateD();
+			tryUsedCluster2OptCheck = new PropertyFlagPredicateC();
+			tryUsedClusterInsertionCheck = new PropertyFlagPredicateB();
+			performanceModeOffCheck = new PropertyFlagPredicateA();
 		}
 
 		/// <summary>
@@ -273,7 +273,7 @@ namespace com.draravan.jopt.framework.operators
 		{
 			get
 			{
-				return hel;
+				return anyNodeUsesJointVisitDurationCheck;
 			}
 		}
 
@@ -281,7 +281,7 @@ namespace com.draravan.jopt.framework.operators
 		{
 			get
 			{
-				return hem;
+				return tryUsedCluster2OptCheck;
 			}
 		}
 
@@ -289,7 +289,7 @@ namespace com.draravan.jopt.framework.operators
 		{
 			get
 			{
-				return hen;
+				return tryUsedClusterInsertionCheck;
 			}
 		}
 
@@ -301,7 +301,7 @@ namespace com.draravan.jopt.framework.operators
 		{
 			get
 			{
-				return heo;
+				return performanceModeOffCheck;
 			}
 		}
 
@@ -309,12 +309,12 @@ namespace com.draravan.jopt.framework.operators
 		{
 			internal ClassInstancePredicate(Class s)
 			{
-				zqw = s;
+				elementType = s;
 			}
 
 			public bool test(object s)
 			{
-				return zqw.isInstance((IOptimizationElement)s);
+				return elementType.isInstance((IOptimizationElement)s);
 			}
 
 			public Predicate and(Predicate s)
@@ -337,12 +337,12 @@ namespace com.draravan.jopt.framework.operators
 		{
 			internal NodeCastFunction(Class s)
 			{
-				zqx = s;
+				nodeType = s;
 			}
 
 			public object apply(object s)
 			{
-				return (INode)zqx.cast((IOptimizationElement)s);
+				return (INode)nodeType.cast((IOptimizationElement)s);
 			}
 
 			public Function compose(Function s)
@@ -441,12 +441,12 @@ namespace com.draravan.jopt.framework.operators
 		{
 			internal ResourceCastFunction(Class s)
 			{
-				zqy = s;
+				resourceType = s;
 			}
 
 			public object apply(object s)
 			{
-				return (IResource)zqy.cast((IOptimizationElement)s);
+				return (IResource)resourceType.cast((IOptimizationElement)s);
 			}
 
 			public Function compose(Function s)
@@ -733,12 +733,12 @@ namespace com.draravan.jopt.framework.operators
 		{
 			internal OperatorTypePredicate(Class s)
 			{
-				zqz = s;
+				operatorType = s;
 			}
 
 			public bool test(object s)
 			{
-				return OperatorDiagnostics.MatchesOperatorType(zqz, (IOperator)s);
+				return OperatorDiagnostics.MatchesOperatorType(operatorType, (IOperator)s);
 			}
 
 			public Predicate and(Predicate s)
@@ -761,12 +761,12 @@ namespace com.draravan.jopt.framework.operators
 		{
 			internal OperatorAssignablePredicate(Class s)
 			{
-				zra = s;
+				operatorType = s;
 			}
 
 			public bool test(object s)
 			{
-				return OperatorDiagnostics.IsOperatorAssignable(zra, (IOperator)s);
+				return OperatorDiagnostics.IsOperatorAssignable(operatorType, (IOperator)s);
 			}
 
 			public Predicate and(Predicate s)
@@ -789,12 +789,12 @@ namespace com.draravan.jopt.framework.operators
 		{
 			internal OperatorOfClassPredicate(Class s)
 			{
-				zrb = s;
+				operatorType = s;
 			}
 
 			public bool test(object s)
 			{
-				return OperatorDiagnostics.IsOperatorOfClass(zrb, (IOperator)s);
+				return OperatorDiagnostics.IsOperatorOfClass(operatorType, (IOperator)s);
 			}
 
 			public Predicate and(Predicate s)
@@ -899,7 +899,7 @@ namespace com.draravan.jopt.framework.operators
 
 			public bool test(object s, object t)
 			{
-				return OperatorDiagnostics.n((List)s, (IPropertyProvider)t);
+				return OperatorDiagnostics.AnyResourceAvailableForStay((List)s, (IPropertyProvider)t);
 			}
 
 			public BiPredicate and(BiPredicate s)
@@ -926,7 +926,7 @@ namespace com.draravan.jopt.framework.operators
 
 			public bool test(object s, object t)
 			{
-				return OperatorDiagnostics.m((List)s, (IPropertyProvider)t);
+				return OperatorDiagnostics.AnyStayNode((List)s, (IPropertyProvider)t);
 			}
 
 			public BiPredicate and(BiPredicate s)
@@ -953,7 +953,7 @@ namespace com.draravan.jopt.framework.operators
 
 			public bool test(object s, object t)
 			{
-				return OperatorDiagnostics.l((List)s, (IPropertyProvider)t);
+				return OperatorDiagnostics.AnyHighImportanceNode((List)s, (IPropertyProvider)t);
 			}
 
 			public BiPredicate and(BiPredicate s)
@@ -980,7 +980,7 @@ namespace com.draravan.jopt.framework.operators
 
 			public bool test(object s, object t)
 			{
-				return OperatorDiagnostics.k((List)s, (IPropertyProvider)t);
+				return OperatorDiagnostics.AnyOptionalNode((List)s, (IPropertyProvider)t);
 			}
 
 			public BiPredicate and(BiPredicate s)
@@ -1007,7 +1007,7 @@ namespace com.draravan.jopt.framework.operators
 
 			public bool test(object s, object t)
 			{
-				return OperatorDiagnostics.j((List)s, (IPropertyProvider)t);
+				return OperatorDiagnostics.AnyPillarNode((List)s, (IPropertyProvider)t);
 			}
 
 			public BiPredicate and(BiPredicate s)
@@ -1034,7 +1034,7 @@ namespace com.draravan.jopt.framework.operators
 
 			public bool test(object s, object t)
 			{
-				return OperatorDiagnostics.i((List)s, (IPropertyProvider)t);
+				return OperatorDiagnostics.AnyUnattachedPillar((List)s, (IPropertyProvider)t);
 			}
 
 			public BiPredicate and(BiPredicate s)
@@ -1061,7 +1061,7 @@ namespace com.draravan.jopt.framework.operators
 
 			public bool test(object s, object t)
 			{
-				return OperatorDiagnostics.h((List)s, (IPropertyProvider)t);
+				return OperatorDiagnostics.AnyNodeHasRelations((List)s, (IPropertyProvider)t);
 			}
 
 			public BiPredicate and(BiPredicate s)
@@ -1088,7 +1088,7 @@ namespace com.draravan.jopt.framework.operators
 
 			public bool test(object s, object t)
 			{
-				return OperatorDiagnostics.g((List)s, (IPropertyProvider)t);
+				return OperatorDiagnostics.AnyResourceHasFlexTime((List)s, (IPropertyProvider)t);
 			}
 
 			public BiPredicate and(BiPredicate s)
@@ -1115,7 +1115,7 @@ namespace com.draravan.jopt.framework.operators
 
 			public bool test(object s, object t)
 			{
-				return OperatorDiagnostics.f((List)s, (IPropertyProvider)t);
+				return OperatorDiagnostics.AnyNodeMayReduceFlexTime((List)s, (IPropertyProvider)t);
 			}
 
 			public BiPredicate and(BiPredicate s)
@@ -1142,7 +1142,7 @@ namespace com.draravan.jopt.framework.operators
 
 			public bool test(object s, object t)
 			{
-				return OperatorDiagnostics.e((List)s, (IPropertyProvider)t);
+				return OperatorDiagnostics.AnyNodeHasFlexLoadDepot((List)s, (IPropertyProvider)t);
 			}
 
 			public BiPredicate and(BiPredicate s)
@@ -1169,7 +1169,7 @@ namespace com.draravan.jopt.framework.operators
 
 			public bool test(object s, object t)
 			{
-				return OperatorDiagnostics.d((List)s, (IPropertyProvider)t);
+				return OperatorDiagnostics.AnyNodeUsesJointVisitDuration((List)s, (IPropertyProvider)t);
 			}
 
 			public BiPredicate and(BiPredicate s)
