@@ -26,7 +26,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.Centroids
 		/// Mean distance of the elements from the centre in metres; the planners use it as ring
 		/// width.
 		/// </summary>
-		public virtual double a()
+		public virtual double GetMeanDistance()
 		{
 			return meanDistance;
 		}
@@ -44,12 +44,12 @@ namespace com.draravan.jopt.framework.analyze.clustering.Centroids
 			return maxDistance;
 		}
 
-		public virtual double g()
+		public virtual double GetLatitude()
 		{
 			return latitude;
 		}
 
-		public virtual double h()
+		public virtual double GetLongitude()
 		{
 			return longitude;
 		}

@@ -474,11 +474,11 @@ namespace com.draravan.jopt.framework.analyze.clustering.ClusterAssignment
             ClusterCog firstLocalCog = first.GetCluster().getLocalResourceClusterCOG();
             ClusterCog secondLocalCog = second.GetCluster().getLocalResourceClusterCOG();
             NodeEdgeConnector.PolarResult globalOffset = NodeEdgeConnector.distancePlacePlaceFlatEarthPolar(
-                globalNodeCog.h(), globalNodeCog.g(), globalResourceCog.h(), globalResourceCog.g());
+                globalNodeCog.GetLongitude(), globalNodeCog.GetLatitude(), globalResourceCog.GetLongitude(), globalResourceCog.GetLatitude());
             NodeEdgeConnector.PolarResult firstOffset = NodeEdgeConnector.distancePlacePlaceFlatEarthPolar(
-                globalNodeCog.h(), globalNodeCog.g(), firstLocalCog.h(), firstLocalCog.g());
+                globalNodeCog.GetLongitude(), globalNodeCog.GetLatitude(), firstLocalCog.GetLongitude(), firstLocalCog.GetLatitude());
             NodeEdgeConnector.PolarResult secondOffset = NodeEdgeConnector.distancePlacePlaceFlatEarthPolar(
-                globalNodeCog.h(), globalNodeCog.g(), secondLocalCog.h(), secondLocalCog.g());
+                globalNodeCog.GetLongitude(), globalNodeCog.GetLatitude(), secondLocalCog.GetLongitude(), secondLocalCog.GetLatitude());
             double firstShift = (double)(globalOffset.distanceMeters - firstOffset.distanceMeters);
             double secondShift = (double)(globalOffset.distanceMeters - secondOffset.distanceMeters);
             firstCost = firstCost + weight * firstShift;
@@ -513,7 +513,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.ClusterAssignment
         {
             NodeEdgeConnector.PolarResult polar = NodeEdgeConnector.distancePlacePlaceFlatEarthPolar(
                 element.getLongitude(), element.getLatitude(),
-                cluster.getLocalResourceClusterCOG().h(), cluster.getLocalResourceClusterCOG().g());
+                cluster.getLocalResourceClusterCOG().GetLongitude(), cluster.getLocalResourceClusterCOG().GetLatitude());
             members.add(new ClusterMember(element, polar));
         }
 
@@ -529,14 +529,14 @@ namespace com.draravan.jopt.framework.analyze.clustering.ClusterAssignment
         /// </summary>
         private List BuildSectors(List elementList, ClusterCog origin, ClusterCog center)
         {
-            double width = (double)center.a();
+            double width = (double)center.GetMeanDistance();
             List members = new ArrayList();
             Iterator enumerator = elementList.iterator();
             while (enumerator.hasNext())
             {
                 IOptimizationElement element = (IOptimizationElement)enumerator.next();
                 NodeEdgeConnector.PolarResult polar = NodeEdgeConnector.distancePlacePlaceFlatEarthPolar(
-                    center.h(), center.g(), element.getLongitude(), element.getLatitude());
+                    center.GetLongitude(), center.GetLatitude(), element.getLongitude(), element.getLatitude());
                 members.add(new ClusterMember(element, polar));
             }
             if (members.isEmpty())

@@ -533,7 +533,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.ClusterAssignment
 		/// </summary>
 		private static void AddMember(IElementsCluster cluster, List members, IOptimizationElement element)
 		{
-			NodeEdgeConnector.PolarResult polar = NodeEdgeConnector.distancePlacePlaceFlatEarthPolar(element.getLongitude(), element.getLatitude(), cluster.getLocalResourceClusterCOG().h(), cluster.getLocalResourceClusterCOG().g());
+			NodeEdgeConnector.PolarResult polar = NodeEdgeConnector.distancePlacePlaceFlatEarthPolar(element.getLongitude(), element.getLatitude(), cluster.getLocalResourceClusterCOG().GetLongitude(), cluster.getLocalResourceClusterCOG().GetLatitude());
 			members.add(new ClusterMember(element, polar));
 		}
 
@@ -707,13 +707,13 @@ namespace com.draravan.jopt.framework.analyze.clustering.ClusterAssignment
 		/// </summary>
 		private List BuildSectors(List data, ClusterCog origin, ClusterCog reference)
 		{
-			double sectorWidth = reference.a();
+			double sectorWidth = reference.GetMeanDistance();
 			ArrayList members = new ArrayList();
 			Iterator dataIterator = data.iterator();
 			while (dataIterator.hasNext())
 			{
 				IOptimizationElement current = (IOptimizationElement) dataIterator.next();
-				NodeEdgeConnector.PolarResult polarDistance = NodeEdgeConnector.distancePlacePlaceFlatEarthPolar(reference.h(), reference.g(), current.getLongitude(), current.getLatitude());
+				NodeEdgeConnector.PolarResult polarDistance = NodeEdgeConnector.distancePlacePlaceFlatEarthPolar(reference.GetLongitude(), reference.GetLatitude(), current.getLongitude(), current.getLatitude());
 				members.add(new ClusterMember(current, polarDistance));
 			}
 			if (members.isEmpty())

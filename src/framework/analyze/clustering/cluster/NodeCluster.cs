@@ -221,7 +221,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster
 			// current node count. For example, a() + b() = 880 gives 880 / 44 = 20, and 5 nodes
 			// give 100. The global node centroid must be set first, or this throws. An empty
 			// cluster yields 0.
-			return (getGlobalNodeClusterCOG().a() + getGlobalNodeClusterCOG().b()) / (global::System.Convert.ToDouble((int)44 * (1.00D)) / 1D) * (global::System.Convert.ToDouble(getNodes().size()) / 1D);
+			return (getGlobalNodeClusterCOG().GetMeanDistance() + getGlobalNodeClusterCOG().b()) / (global::System.Convert.ToDouble((int)44 * (1.00D)) / 1D) * (global::System.Convert.ToDouble(getNodes().size()) / 1D);
 		}
 		
 		[global::IKVM.Attributes.SignatureAttribute("()Ljava/util/Map<Lcom/draravan/jopt/member/unit/IOptimizationElement;Lcom/draravan/jopt/member/bucket/route/ILogicEntityRoute;>;")]

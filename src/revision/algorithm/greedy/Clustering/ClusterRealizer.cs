@@ -308,7 +308,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Clustering
 		{
 			// Polar offset of the element from this cluster's local centre of gravity, the basis
 			// for distance ordering in RealizeForCluster.
-			global::com.draravan.jopt.member.unit.nodeedge.NodeEdgeConnector.PolarResult polar = global::com.draravan.jopt.member.unit.nodeedge.NodeEdgeConnector.distancePlacePlaceFlatEarthPolar(element.getLongitude(), element.getLatitude(), cluster.getLocalResourceClusterCOG().h(), cluster.getLocalResourceClusterCOG().g());
+			global::com.draravan.jopt.member.unit.nodeedge.NodeEdgeConnector.PolarResult polar = global::com.draravan.jopt.member.unit.nodeedge.NodeEdgeConnector.distancePlacePlaceFlatEarthPolar(element.getLongitude(), element.getLatitude(), cluster.getLocalResourceClusterCOG().GetLongitude(), cluster.getLocalResourceClusterCOG().GetLatitude());
 			// Joint-visit nodes get their distance divided by the size of their group, so a group
 			// visited together ranks as near as a single visit. For example 6000 m in a group of 3
 			// counts as 2000 m; the bearing is kept.
@@ -660,7 +660,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Clustering
 		private global::java.util.List BuildSegments(global::java.util.List elements, global::com.draravan.jopt.framework.analyze.clustering.Centroids.ClusterCog origin, global::com.draravan.jopt.framework.analyze.clustering.Centroids.ClusterCog center)
 		{
 			// The same width sets the ring thickness here and the arc length in SplitByAngle.
-			double width = (double) center.a();
+			double width = (double) center.GetMeanDistance();
 			var members = new global::java.util.ArrayList();
 			global::java.util.Iterator elementIterator = elements.iterator();
 			while (elementIterator.hasNext())
@@ -668,7 +668,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Clustering
 				global::com.draravan.jopt.member.unit.IOptimizationElement element = (global::com.draravan.jopt.member.unit.IOptimizationElement) elementIterator.next();
 				// The offset is measured from the centre to the element, the opposite direction of
 				// AddClusterMember.
-				global::com.draravan.jopt.member.unit.nodeedge.NodeEdgeConnector.PolarResult polar = global::com.draravan.jopt.member.unit.nodeedge.NodeEdgeConnector.distancePlacePlaceFlatEarthPolar(center.h(), center.g(), element.getLongitude(), element.getLatitude());
+				global::com.draravan.jopt.member.unit.nodeedge.NodeEdgeConnector.PolarResult polar = global::com.draravan.jopt.member.unit.nodeedge.NodeEdgeConnector.distancePlacePlaceFlatEarthPolar(center.GetLongitude(), center.GetLatitude(), element.getLongitude(), element.getLatitude());
 				members.add(new global::com.draravan.jopt.framework.analyze.clustering.cluster.ClusterMember(element, polar));
 			}
 			if (members.isEmpty())

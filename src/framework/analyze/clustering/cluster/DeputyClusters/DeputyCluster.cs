@@ -265,7 +265,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.DeputyClusters
 			// and zero capacity as set below. It serves as a named placeholder and not as a
 			// schedulable resource.
 			arrayList.add(new WorkingHours(ZonedDateTime.of(1989, Month.FEBRUARY.getValue(), 19, 9, 30, 0, 0, ZoneId.of("Europe/Berlin")), ZonedDateTime.of(1989, Month.FEBRUARY.getValue(), 19, 10, 30, 0, 0, ZoneId.of("Europe/Berlin"))));
-			deputyResource = new CapacityResource(new java.lang.StringBuilder().append("Deputy").append(this.label).toString(), cluster.getLocalResourceClusterCOG().g(), cluster.getLocalResourceClusterCOG().h(), Duration.ofSeconds(0L), Quantities.getQuantity((Number)java.lang.Integer.valueOf(0), MetricPrefix.KILO(Units.METRE)), arrayList);
+			deputyResource = new CapacityResource(new java.lang.StringBuilder().append("Deputy").append(this.label).toString(), cluster.getLocalResourceClusterCOG().GetLatitude(), cluster.getLocalResourceClusterCOG().GetLongitude(), Duration.ofSeconds(0L), Quantities.getQuantity((Number)java.lang.Integer.valueOf(0), MetricPrefix.KILO(Units.METRE)), arrayList);
 		}
 
 		/// <summary>
