@@ -21,7 +21,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.DeputyClusters
 		/// Resources for which the hard constraints of node and resource are met in at least one
 		/// duty period, in list order.
 		/// </summary>
-		public static java.util.List a(IEntityCostAssessor costAssessor, java.util.List resources, INode node)
+		public static java.util.List GetFeasibleResources(IEntityCostAssessor costAssessor, java.util.List resources, INode node)
 		{
 			java.util.ArrayList result = new java.util.ArrayList();
 			for (java.util.Iterator it = resources.iterator(); it.hasNext();)
@@ -43,7 +43,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.DeputyClusters
 		/// Maps each resource to its duty periods that overlap one of the node's duty hours. A
 		/// resource without such a period is left out; keys keep the list order.
 		/// </summary>
-		public static java.util.Map a(java.util.List resources, INode node)
+		public static java.util.Map GetOverlappingDutyHours(java.util.List resources, INode node)
 		{
 			java.util.LinkedHashMap map = new java.util.LinkedHashMap();
 			for (java.util.Iterator it = resources.iterator(); it.hasNext();)

@@ -171,7 +171,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.DeputyClusters
 		public virtual List PlanAssignments(IEntityCostAssessor costAssessor, ClusterMember member, double primaryFactor, double secondaryFactor, bool strict, double tolerance)
 		{
 			INode node = (INode)member.Element();
-			List list = ClusterCandidates.a(costAssessor, GetResources(), node);
+			List list = ClusterCandidates.GetFeasibleResources(costAssessor, GetResources(), node);
 			if (list.isEmpty())
 			{
 				return new ArrayList();
@@ -181,7 +181,7 @@ namespace com.draravan.jopt.framework.analyze.clustering.cluster.DeputyClusters
 			// yields entries. A member can therefore carry these flags and still get an empty
 			// result.
 			member.SetPrimary(true);
-			Map map = ClusterCandidates.a(list, node);
+			Map map = ClusterCandidates.GetOverlappingDutyHours(list, node);
 			if (map.keySet().isEmpty())
 			{
 				return new ArrayList();
