@@ -93,7 +93,7 @@ namespace Core.Tests
             IEntityCostAssessor assessor = JobTests.NewAssessor();
             assessor.assess(entity, true);
 
-            new ReassignPointFinder().a(entity, (INode)north.get(2), assessor, null, false, false);
+            new ReassignPointFinder().ReassignNode(entity, (INode)north.get(2), assessor, null, false, false);
 
             List elements = entity.getRoute(0).getRouteOptimizableElements();
             Assert.Equal(3, elements.size());

@@ -40,7 +40,7 @@ namespace com.draravan.jopt.framework.firstentitycreation.reassign
         private void ReassignNode(global::com.draravan.jopt.member.bucket.entity.IEntity entity, global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor costAssessor, global::com.draravan.jopt.member.unit.unassign.INodeUnassigner unassigner, global::com.draravan.jopt.member.unit.node.INode node)
 		{
 			// Both boolean flags are passed as false for every node reassigned through this class.
-			pointFinder.a(entity, node, costAssessor, unassigner, false, false);
+			pointFinder.ReassignNode(entity, node, costAssessor, unassigner, false, false);
 
 		}
 

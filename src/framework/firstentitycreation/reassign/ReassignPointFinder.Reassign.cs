@@ -19,7 +19,7 @@ namespace com.draravan.jopt.framework.firstentitycreation.reassign
 		/// valid. A pillar is dropped by the pillar dropper instead. A node that finds no place is
 		/// handed to the unassigner; one that is placed leaves its unassigned list.
 		/// </summary>
-		public virtual void a(IEntity ie, INode node, IEntityCostAssessor ieca, INodeUnassigner inu, bool largeProblem, bool forceInsertion)
+		public virtual void ReassignNode(IEntity ie, INode node, IEntityCostAssessor ieca, INodeUnassigner inu, bool largeProblem, bool forceInsertion)
 		{
 			bool placed;
 			if (node is IPillarNode)

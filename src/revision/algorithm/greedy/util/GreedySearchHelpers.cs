@@ -69,7 +69,7 @@ namespace com.draravan.jopt.revision.algorithm.greedy.util
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Synthetic)]
 		private static void ReassignNode(global::com.draravan.jopt.framework.firstentitycreation.reassign.ReassignPointFinder finder, global::com.draravan.jopt.member.bucket.entity.IEntity entity, global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor costAssessor, global::com.draravan.jopt.member.unit.unassign.INodeUnassigner unassigner, bool firstFlag, bool secondFlag, global::com.draravan.jopt.member.unit.node.INode node)
 		{
-			finder.a(entity, node, costAssessor, unassigner, firstFlag, secondFlag);
+			finder.ReassignNode(entity, node, costAssessor, unassigner, firstFlag, secondFlag);
 		}
 
 		/// <summary>
