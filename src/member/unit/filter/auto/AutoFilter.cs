@@ -254,8 +254,8 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			}
 			// Both the optimizable elements and the route pillars are checked against the
 			// constraint class. Either one is enough to apply the filter.
-			return a(g.getRouteOptimizableElements(), i) || 
-					a(g.getRoutePillars(), i);
+			return HasNodeWithConstraint(g.getRouteOptimizableElements(), i) || 
+					HasNodeWithConstraint(g.getRoutePillars(), i);
 		}
 		
 		/// <summary>
@@ -263,7 +263,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 		/// the filter for that constraint is switched on for them.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private static bool a(
+		private static bool HasNodeWithConstraint(
 			global::java.util.List g, 
 			global::java.lang.Class h) 
 		{
@@ -282,14 +282,14 @@ namespace com.draravan.jopt.member.unit.filter.auto
 		/// nodes give null, because they can never be filtered.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private static global::org.apache.commons.math3.util.Pair b(
+		private static global::org.apache.commons.math3.util.Pair FindUnprotectedNodeConstraint(
 			global::java.lang.Class g, 
 			global::com.draravan.jopt.member.unit.node.INode h) 
 		{
 			if (h.isAutoFilterProtected()) {
 				return null;
 			}
-			return a(g, h);
+			return FindNodeConstraint(g, h);
 		}
 		
 		/// <summary>
@@ -297,7 +297,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 		/// when the node carries none.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private static global::org.apache.commons.math3.util.Pair a(
+		private static global::org.apache.commons.math3.util.Pair FindNodeConstraint(
 			global::java.lang.Class g, 
 			global::com.draravan.jopt.member.unit.node.INode h) 
 		{
@@ -311,7 +311,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 		/// one per node, in list order.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private static global::java.util.List b(
+		private static global::java.util.List CollectFilterReasons(
 			global::java.util.List g, 
 			global::java.lang.Class h) 
 		{
@@ -330,7 +330,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 		/// assessed with element details first; it is skipped when the filter does not apply.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private static global::java.util.List a(
+		private static global::java.util.List DetailsMatchingItemCheck(
 			global::com.draravan.jopt.member.bucket.entity.IEntity g, 
 			global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute h, 
 			global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor i, 
@@ -346,7 +346,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 		/// order. The route is assessed with element details first.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private static global::java.util.List b(
+		private static global::java.util.List DetailsMatchingViolations(
 			global::com.draravan.jopt.member.bucket.entity.IEntity g, 
 			global::com.draravan.jopt.member.bucket.route.ILogicEntityRoute h, 
 			global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor i, 
@@ -386,7 +386,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 		/// not be split, the nodes are widened to whole joint-visit groups or their substitutes.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private static global::java.util.List a(
+		private static global::java.util.List SelectRemovableNodes(
 			global::com.draravan.jopt.assessment.costassessor.IEntityCostAssessor g, 
 			global::com.draravan.jopt.framework.inputplausibility.properties.IPropertyProvider h, 
 			global::com.draravan.jopt.member.bucket.entity.IEntity i, 
@@ -719,7 +719,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			global::java.lang.Class constraintClass = global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.member.unit.filter.auto.filternodeconstraint.CapacityOverloadAutoFilterConstraint>.Value;
 			global::java.util.function.ToDoubleFunction costFunction = new global::com.draravan.jopt.member.unit.filter.auto.AutoFilter.CapacityOverloadFunction();
 			global::java.util.function.Predicate violationCheck = new global::com.draravan.jopt.member.unit.filter.auto.AutoFilter.ViolationListPredicate();
-			return b(ie, iler, ieca, costFunction, constraintClass, violationCheck);
+			return DetailsMatchingViolations(ie, iler, ieca, costFunction, constraintClass, violationCheck);
 		}
 		
 		/// <summary>
@@ -892,7 +892,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			global::java.lang.Class constraintClass = global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.member.unit.filter.auto.filternodeconstraint.LateAutoFilterConstraint>.Value;
 			global::java.util.function.ToDoubleFunction costFunction = new global::com.draravan.jopt.member.unit.filter.auto.AutoFilter.LateCostFunction();
 			global::java.util.function.Predicate deviationCheck = new global::com.draravan.jopt.member.unit.filter.auto.AutoFilter.LateDeviationPredicate(ipp);
-			return a(ie, iler, ieca, costFunction, constraintClass, deviationCheck);
+			return DetailsMatchingItemCheck(ie, iler, ieca, costFunction, constraintClass, deviationCheck);
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -955,7 +955,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			global::java.lang.Class constraintClass = global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.member.unit.filter.auto.filternodeconstraint.EarlyAutoFilterConstraint>.Value;
 			global::java.util.function.ToDoubleFunction costFunction = new global::com.draravan.jopt.member.unit.filter.auto.AutoFilter.EarlyCostFunction();
 			global::java.util.function.Predicate deviationCheck = new global::com.draravan.jopt.member.unit.filter.auto.AutoFilter.EarlyDeviationPredicate(ipp);
-			return a(ie, iler, ieca, costFunction, constraintClass, deviationCheck);
+			return DetailsMatchingItemCheck(ie, iler, ieca, costFunction, constraintClass, deviationCheck);
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1053,8 +1053,8 @@ namespace com.draravan.jopt.member.unit.filter.auto
 				// Force mode (true) is used for working hours and distance, so removals use the
 				// strict resource limits.
 				global::java.util.List list = GetWorkingHoursExceededElements(ie, iler, ipp, ieca, inec, true);
-				list = a(ieca, ipp, ie, iler, inec, list, c, true);
-				global::java.util.List reasons = b(list, 
+				list = SelectRemovableNodes(ieca, ipp, ie, iler, inec, list, c, true);
+				global::java.util.List reasons = CollectFilterReasons(list, 
 						global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.member.unit.filter.auto.filternodeconstraint.WorkingHoursExceededAutoFilterConstraint>.Value);
 				return global::java.util.Optional.of((object) global::org.apache.commons.math3.util.Pair.create(list, reasons));
 			} 
@@ -1063,8 +1063,8 @@ namespace com.draravan.jopt.member.unit.filter.auto
 				(object) global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.member.unit.filter.auto.filternodeconstraint.MaximalDistanceExceededAutoFilterConstraint>.Value)) 
 			{
 				global::java.util.List list = GetMaximalDistanceExceededElements(ie, iler, ipp, ieca, inec, true);
-				list = a(ieca, ipp, ie, iler, inec, list, c, true);
-				global::java.util.List reasons = b(list, 
+				list = SelectRemovableNodes(ieca, ipp, ie, iler, inec, list, c, true);
+				global::java.util.List reasons = CollectFilterReasons(list, 
 						global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.member.unit.filter.auto.filternodeconstraint.MaximalDistanceExceededAutoFilterConstraint>.Value);
 				return global::java.util.Optional.of((object) global::org.apache.commons.math3.util.Pair.create(list, reasons));
 			} 
@@ -1074,7 +1074,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 				// After-end-pillar, late, early and capacity use their list as found, without the
 				// second pass that working hours and distance get.
 				global::java.util.List list = GetAfterEndPillarElements(ie, iler, ipp, ieca, inec);
-				global::java.util.List reasons = b(list, 
+				global::java.util.List reasons = CollectFilterReasons(list, 
 						global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.member.unit.filter.auto.filternodeconstraint.AfterEndPillarAutoFilterConstraint>.Value);
 				return global::java.util.Optional.of((object) global::org.apache.commons.math3.util.Pair.create(list, reasons));
 			} 
@@ -1082,7 +1082,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 				(object) global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.member.unit.filter.auto.filternodeconstraint.LateAutoFilterConstraint>.Value))
 			{
 				global::java.util.List list = GetLateElements(ie, iler, ipp, ieca, inec);
-				global::java.util.List reasons = b(list, 
+				global::java.util.List reasons = CollectFilterReasons(list, 
 						global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.member.unit.filter.auto.filternodeconstraint.LateAutoFilterConstraint>.Value);
 				return global::java.util.Optional.of((object) global::org.apache.commons.math3.util.Pair.create(list, reasons));
 			} 
@@ -1090,7 +1090,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 				(object) global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.member.unit.filter.auto.filternodeconstraint.EarlyAutoFilterConstraint>.Value)) 
 			{
 				global::java.util.List list = GetEarlyElements(ie, iler, ipp, ieca, inec);
-				global::java.util.List reasons = b(list, 
+				global::java.util.List reasons = CollectFilterReasons(list, 
 						global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.member.unit.filter.auto.filternodeconstraint.EarlyAutoFilterConstraint>.Value);
 				return global::java.util.Optional.of((object) global::org.apache.commons.math3.util.Pair.create(list, reasons));
 			} 
@@ -1098,7 +1098,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 				(object) global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.member.unit.filter.auto.filternodeconstraint.CapacityOverloadAutoFilterConstraint>.Value)) 
 			{
 				global::java.util.List list = GetCapacityOverloadElements(ie, iler, ipp, ieca, inec);
-				global::java.util.List reasons = b(list, 
+				global::java.util.List reasons = CollectFilterReasons(list, 
 						global::ikvm.@internal.ClassLiteral<global::com.draravan.jopt.member.unit.filter.auto.filternodeconstraint.CapacityOverloadAutoFilterConstraint>.Value);
 				return global::java.util.Optional.of((object) global::org.apache.commons.math3.util.Pair.create(list, reasons));
 			}
@@ -1371,7 +1371,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			
 			public object apply(object g) {
 				return 
-					global::com.draravan.jopt.member.unit.filter.auto.AutoFilter.b(
+					global::com.draravan.jopt.member.unit.filter.auto.AutoFilter.FindUnprotectedNodeConstraint(
 						constraintType, (global::com.draravan.jopt.member.unit.node.INode)g);
 			}
 			
@@ -1492,7 +1492,7 @@ namespace com.draravan.jopt.member.unit.filter.auto
 			}
 			
 			public object apply(object g) {
-				return global::com.draravan.jopt.member.unit.filter.auto.AutoFilter.a(
+				return global::com.draravan.jopt.member.unit.filter.auto.AutoFilter.FindNodeConstraint(
 					constraintType, (global::com.draravan.jopt.member.unit.node.INode)g);
 			}
 			
