@@ -212,7 +212,7 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.MultiRouteColor
 		// empty when no node carries it. Nodes without a colour are skipped.
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Synthetic)]
-		private static Optional a(Set nodes, NodeColorCounter color)
+		private static Optional CountNodesWithColor(Set nodes, NodeColorCounter color)
 		{
 			Function caster = new NodeCaster(ikvm.@internal.ClassLiteral<INode>.Value);
 			Predicate colorFilter = new NodeColorMatchFilter(color);
@@ -897,7 +897,7 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.MultiRouteColor
 
 			public object apply(object h)
 			{
-				return a(this.nodes, (NodeColorCounter)h);
+				return CountNodesWithColor(this.nodes, (NodeColorCounter)h);
 			}
 
 			[System.Runtime.CompilerServices.SpecialName]
