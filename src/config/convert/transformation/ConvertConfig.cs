@@ -567,15 +567,15 @@ namespace com.draravan.jopt.config.convert.transformation
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private static Result applyNodeConstraints(com.draravan.jopt.config.types.Node nodeConfig, INode node, List connectors)
+		private static Result applyNodeConstraints(com.draravan.jopt.config.types.Node nodeConfig, INode node, List qualifications)
 		{
-			return Result.sequence(nodeConfig.constraints().stream().map(new ConstraintConverter())).map(new NodeConstraintsMapper(node, nodeConfig, connectors));
+			return Result.sequence(nodeConfig.constraints().stream().map(new ConstraintConverter())).map(new NodeConstraintsMapper(node, nodeConfig, qualifications));
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private static Result applyResourceConstraints(com.draravan.jopt.config.types.Resource resourceConfig, IResource resource, List connectors)
+		private static Result applyResourceConstraints(com.draravan.jopt.config.types.Resource resourceConfig, IResource resource, List qualifications)
 		{
-			return Result.sequence(resourceConfig.constraints().stream().map(new ResourceLevelConstraintConverter())).map(new ResourceConstraintsMapper(resource, resourceConfig, connectors));
+			return Result.sequence(resourceConfig.constraints().stream().map(new ResourceLevelConstraintConverter())).map(new ResourceConstraintsMapper(resource, resourceConfig, qualifications));
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -2980,18 +2980,18 @@ namespace com.draravan.jopt.config.convert.transformation
 		{
 			private readonly IResource resource;
 			private readonly com.draravan.jopt.config.types.Resource resourceConfig;
-			private readonly List connectors;
+			private readonly List qualifications;
 
-			internal ResourceConstraintsMapper(IResource resource, com.draravan.jopt.config.types.Resource resourceConfig, List connectors)
+			internal ResourceConstraintsMapper(IResource resource, com.draravan.jopt.config.types.Resource resourceConfig, List qualifications)
 			{
 				this.resource = resource;
 				this.resourceConfig = resourceConfig;
-				this.connectors = connectors;
+				this.qualifications = qualifications;
 			}
 
 			public object apply(object value)
 			{
-				return completeResource(resource, resourceConfig, connectors, (List) value);
+				return completeResource(resource, resourceConfig, qualifications, (List) value);
 			}
 
 			public Function compose(Function before)
@@ -3501,18 +3501,18 @@ namespace com.draravan.jopt.config.convert.transformation
 		{
 			private readonly INode node;
 			private readonly com.draravan.jopt.config.types.Node nodeConfig;
-			private readonly List connectors;
+			private readonly List qualifications;
 
-			internal NodeConstraintsMapper(INode node, com.draravan.jopt.config.types.Node nodeConfig, List connectors)
+			internal NodeConstraintsMapper(INode node, com.draravan.jopt.config.types.Node nodeConfig, List qualifications)
 			{
 				this.node = node;
 				this.nodeConfig = nodeConfig;
-				this.connectors = connectors;
+				this.qualifications = qualifications;
 			}
 
 			public object apply(object value)
 			{
-				return completeNode(node, nodeConfig, connectors, (List) value);
+				return completeNode(node, nodeConfig, qualifications, (List) value);
 			}
 
 			public Function compose(Function before)
