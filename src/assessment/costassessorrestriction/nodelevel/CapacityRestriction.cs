@@ -91,7 +91,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
                         underloadCost += cost;
                         if (collectViolations)
                         {
-                            IViolation violation = ViolationFactory.igf.copy();
+                            IViolation violation = ViolationFactory.CapacityUnderload.copy();
                             violation.setValue(" Underload of " + java.lang.String.valueOf(curDeltaUnderOverLoad[loadIndex]) + " for load index: " + loadIndex, java.lang.String.valueOf(curDeltaUnderOverLoad[loadIndex]));
                             violations.add(violation);
                         }
@@ -104,7 +104,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
                         route.getRouteCostAndViolationController().setNumViolationsRouteCapacity(route.getRouteCostAndViolationController().getNumViolationsRouteCapacity() + 1);
                         if (collectViolations)
                         {
-                            IViolation violation = ViolationFactory.ige.copy();
+                            IViolation violation = ViolationFactory.CapacityOverload.copy();
                             violation.setValue(" Overload of " + java.lang.String.valueOf(curDeltaUnderOverLoad[loadIndex]) + " for load index: " + loadIndex, java.lang.String.valueOf(curDeltaUnderOverLoad[loadIndex]));
                             violations.add(violation);
                         }

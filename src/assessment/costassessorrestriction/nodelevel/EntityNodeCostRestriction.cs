@@ -170,7 +170,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
                 earlyCost = this.EarlyCost(node, holder, route);
                 if (createViolations)
                 {
-                    IViolation violation = ViolationFactory.igd.copy();
+                    IViolation violation = ViolationFactory.TimeWindowEarly.copy();
                     // Early deviation takes precedence in the note. If both it and the idle time
                     // are zero, the violation is added without a value.
                     if (holder.getEarlyDeviation() != 0L)
@@ -196,7 +196,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
                 lateCost = this.LateCost(node, holder.getLateDeviation(), holder.getChoosenOpeningHoursIndex(), route);
                 if (createViolations)
                 {
-                    IViolation violation = ViolationFactory.iga.copy();
+                    IViolation violation = ViolationFactory.TimeWindowLate.copy();
                     double minutes = (double)(holder.getLateDeviation() / 1000.0 / 60.0);
                     violation.setValue(" Late time [min]: " + java.lang.String.valueOf(minutes), java.lang.String.valueOf(minutes));
                     violations.add(violation);
@@ -237,7 +237,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
                 }
                 if (createViolations && afterEndAnchorCost > 0.0)
                 {
-                    IViolation violation = ViolationFactory.igc.copy();
+                    IViolation violation = ViolationFactory.TimeWindowArrivalAfterEndAnchor.copy();
                     // The reported minutes use the arrival time, while the cost uses the departure
                     // time, so the two figures differ by the stay at the stop.
                     double minutes = (double)(arrivalDelay / 1000.0 / 60.0);
@@ -414,7 +414,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
                 route.getRouteCostAndViolationController().setNumViolationsMissedServiceHours(route.getRouteCostAndViolationController().getNumViolationsMissedServiceHours() + 1);
                 if (createViolations)
                 {
-                    IViolation violation = ViolationFactory.igb.copy();
+                    IViolation violation = ViolationFactory.TimeWindowOutsideServiceHours.copy();
                     double minutes = (double)(timeBeforeWindowMillis / 1000.0 / 60.0);
                     violation.setValue(" Arrival before service hours start [min]: " + java.lang.String.valueOf(minutes), java.lang.String.valueOf(minutes));
                     violations.add(violation);
@@ -431,7 +431,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
                 route.getRouteCostAndViolationController().setNumViolationsMissedServiceHours(route.getRouteCostAndViolationController().getNumViolationsMissedServiceHours() + 1);
                 if (createViolations)
                 {
-                    IViolation violation = ViolationFactory.igb.copy();
+                    IViolation violation = ViolationFactory.TimeWindowOutsideServiceHours.copy();
                     double minutes = (double)(timeAfterWindowMillis / 1000.0 / 60.0);
                     violation.setValue(" Departure after service hours end [min]: " + java.lang.String.valueOf(minutes), java.lang.String.valueOf(minutes));
                     violations.add(violation);

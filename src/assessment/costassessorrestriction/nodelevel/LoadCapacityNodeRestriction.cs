@@ -88,7 +88,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
 				iler.getRouteCostAndViolationController().addCost(num2);
 				if (num != 0)
 				{
-					IViolation violation = ViolationFactory.ige.copy();
+					IViolation violation = ViolationFactory.CapacityOverload.copy();
 					violation.setValue(" Overload of id \"" + vlceh.Load().getId() + "\" with reason: " + VisitLoadCapacityExchangeHelper.ExchangeCode.overloadCode + "  overload value: " + String.valueOf(vlceh.CapacityDelta()), String.valueOf(vlceh.CapacityDelta()));
 					arrayList.add(violation);
 				}
@@ -105,7 +105,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
 				iler.getRouteCostAndViolationController().addCost(num3);
 				if (num != 0)
 				{
-					IViolation violation2 = ViolationFactory.ige.copy();
+					IViolation violation2 = ViolationFactory.CapacityOverload.copy();
 					violation2.setValue(" Total Overload of id \"" + vlceh.Load().getId() + "\" with reason: " + VisitLoadCapacityExchangeHelper.ExchangeCode.totalOverloadCode + "  overload value: " + String.valueOf(vlceh.TimeDelta()), String.valueOf(vlceh.TimeDelta()));
 					arrayList.add(violation2);
 				}
@@ -126,7 +126,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
 				iler.getRouteCostAndViolationController().addCost(num4);
 				if (num != 0)
 				{
-					IViolation violation3 = ViolationFactory.igf.copy();
+					IViolation violation3 = ViolationFactory.CapacityUnderload.copy();
 					// The reason lists every exchange code of the helper rather than one fixed
 					// code.
 					violation3.setValue(" Underload of id \"" + vlceh.Load().getId() + "\" with reason: " + vlceh.ExchangeCodes() + "  underload value: " + String.valueOf(vlceh.LoadDelta()), String.valueOf(vlceh.LoadDelta()));
@@ -141,7 +141,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
 				iler.getRouteCostAndViolationController().addCost(num5);
 				if (num != 0)
 				{
-					IViolation violation4 = ViolationFactory.igg.copy();
+					IViolation violation4 = ViolationFactory.CapacityMaxTransportTimeExceeded.copy();
 					// Milliseconds become minutes rounded to two decimals, e.g. 90000 gives 1.5;
 					// the raw millisecond value is kept as the second field.
 					double num6 = Math.round(vlceh.MaxTime() / 1000.0 / 60.0 * 100.0) / 100.0;

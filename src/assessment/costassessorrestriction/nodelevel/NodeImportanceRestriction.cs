@@ -91,14 +91,14 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
                     iler.getRouteCostAndViolationController().setNumConstraintViolations(iler.getRouteCostAndViolationController().getNumConstraintViolations() + 1);
                     iler.getRouteCostAndViolationController().setNumViolationsNodeType(iler.getRouteCostAndViolationController().getNumViolationsNodeType() + 1);
                     if (b)
-                        violations.add(ViolationFactory.ifx.copy());
+                        violations.add(ViolationFactory.NodeImportanceNotFirstNode.copy());
                 }
                 if (lastNodeCost > 0.0)
                 {
                     iler.getRouteCostAndViolationController().setNumConstraintViolations(iler.getRouteCostAndViolationController().getNumConstraintViolations() + 1);
                     iler.getRouteCostAndViolationController().setNumViolationsNodeType(iler.getRouteCostAndViolationController().getNumViolationsNodeType() + 1);
                     if (b)
-                        violations.add(ViolationFactory.ify.copy());
+                        violations.add(ViolationFactory.NodeImportanceNotLastNode.copy());
                 }
                 // The same sum goes to the route total and to the node-type cost, so the two stay
                 // in step.

@@ -143,7 +143,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
 
 				if (createViolation)
 				{
-					violation = ViolationFactory.igq.copy();
+					violation = ViolationFactory.ColorCapacityExceeded.copy();
 					// The message shows used and allowed values both as percentages and minutes.
 					// The second argument is the excess in minutes: in the example above, 0.25 × 8
 					// h × 60 = 120 min.

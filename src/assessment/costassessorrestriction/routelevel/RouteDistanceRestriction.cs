@@ -140,7 +140,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
                 num3 = this.CostAdjuster.getAdjustedCost(iler, num3, 2);
                 if (num != 0)
                 {
-                    violation = ViolationFactory.ifu.copy();
+                    violation = ViolationFactory.RouteOverdistance.copy();
                     // Excess in kilometres. With 105000 m and a 100 km limit this is 5.0.
                     double num4 =
                         (((IJoinedDetailController)iler.getJoinedDetailController())

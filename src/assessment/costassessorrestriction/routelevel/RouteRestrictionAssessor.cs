@@ -113,11 +113,11 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
 					}
 				  if (ioe is IPillarNode && ((IPillarNode) ioe).isOverwritingRouteTermination())
 					{
-						iv = ViolationFactory.ifs.copy();
+						iv = ViolationFactory.RouteOvertimeAfterEndAnchor.copy();
 					}
 					else
 					{
-						iv = ViolationFactory.ifr.copy();
+						iv = ViolationFactory.RouteOvertime.copy();
 					}
 
 					// Overtime in hours, reported both as text and as the raw value.

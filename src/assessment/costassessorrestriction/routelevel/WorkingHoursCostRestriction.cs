@@ -252,7 +252,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.routelevel
                 // null violation is passed to addViolation.
                 if (overrideProvider)
                 {
-                    violation = ViolationFactory.ifr.copy();
+                    violation = ViolationFactory.RouteOvertime.copy();
                     var value = routeHours - maxWorkingHours;
                     violation.setValue(" Overtime [h]: " + String.valueOf(value), String.valueOf(value));
                 }

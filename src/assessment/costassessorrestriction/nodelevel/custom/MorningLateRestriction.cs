@@ -80,7 +80,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel.custom
                 iler.getRouteCostAndViolationController().setNumViolationsNodeTimewindowLate(iler.getRouteCostAndViolationController().getNumViolationsNodeTimewindowLate() + 1);
                 if (b && lateCost > 0.0)
                 {
-                    violation = ViolationFactory.iga.copy();
+                    violation = ViolationFactory.TimeWindowLate.copy();
                     double lateMinutes = lateDuration.getSeconds() / 60.0;
                     violation.setValue(" Late M Violation time [min]: " + java.lang.String.valueOf(lateMinutes), java.lang.String.valueOf(lateMinutes));
                 }

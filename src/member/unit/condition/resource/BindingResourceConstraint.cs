@@ -105,7 +105,7 @@ namespace com.draravan.jopt.member.unit.condition.resource
 				}
 				if (num != 0)
 				{
-					IViolation violation = ViolationFactory.ifw.copy();
+					IViolation violation = ViolationFactory.ConstraintNotSatisfied.copy();
 					((IEntityRestrictionResult)entityRestrictionResult).addViolation(violation);
 				}
 				return entityRestrictionResult;

@@ -108,7 +108,7 @@ namespace com.draravan.jopt.member.unit.condition.resource
 			// counters are updated either way.
 			if (num != 0)
 			{
-				IViolation violation = ViolationFactory.ifw.copy();
+				IViolation violation = ViolationFactory.ConstraintNotSatisfied.copy();
 				((IEntityRestrictionResult)entityRestrictionResult).addViolation(violation);
 			}
 			return entityRestrictionResult;

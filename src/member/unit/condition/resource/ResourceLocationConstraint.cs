@@ -72,7 +72,7 @@ namespace com.draravan.jopt.member.unit.condition.resource
 			// distance cost would be nonzero (given positive weights).
 			if (withViolations && exceededMeter > 1f)
 			{
-				iv1 = ViolationFactory.ifv.copy();
+				iv1 = ViolationFactory.RadiusMaxDistanceExceeded.copy();
 				// Example: exceededMeter 2500 is reported as 2.5 km.
 				double km = (double)(exceededMeter / 1000d);
 				iv1.setValue(str1 + java.lang.String.valueOf(km), java.lang.String.valueOf(km));
@@ -89,7 +89,7 @@ namespace com.draravan.jopt.member.unit.condition.resource
 			// minutes.
 			if (withViolations && exceededMillis > 1000L)
 			{
-				iv2 = ViolationFactory.ift.copy();
+				iv2 = ViolationFactory.RadiusMaxTimeExceeded.copy();
 				double minutes = (double)(exceededMillis / 1000d / 60d);
 				iv2.setValue(str2 + java.lang.String.valueOf(minutes), java.lang.String.valueOf(minutes));
 			}

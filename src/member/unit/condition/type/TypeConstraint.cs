@@ -117,7 +117,7 @@ namespace com.draravan.jopt.member.unit.condition.type
 				}
 				if (withViolations)
 				{
-					IViolation i2 = ViolationFactory.ifw.copy();
+					IViolation i2 = ViolationFactory.ConstraintNotSatisfied.copy();
 					err.addViolation(i2);
 				}
 				// Returns early so the per-type charges below are not added on top.
@@ -148,7 +148,7 @@ namespace com.draravan.jopt.member.unit.condition.type
 			}
 			if (withViolations && violated)
 			{
-				IViolation i3 = ViolationFactory.ifw.copy();
+				IViolation i3 = ViolationFactory.ConstraintNotSatisfied.copy();
 				err.addViolation(i3);
 			}
 			// A match is recorded too, so the auto filter can weigh violations against successes.

@@ -238,7 +238,7 @@ namespace com.draravan.jopt.member.unit.condition.typewithexpertise {
                     iNode.getAutoFilterViolationCollector().increaseConditionViolation();
                 }
                 if (flag != 0) {
-                    violation = ViolationFactory.ifw.copy();
+                    violation = ViolationFactory.ConstraintNotSatisfied.copy();
                     ((IEntityRestrictionResult)restrictionResult).addViolation(violation);
                 }
                 return restrictionResult;
@@ -284,7 +284,7 @@ namespace com.draravan.jopt.member.unit.condition.typewithexpertise {
                 iNode.getAutoFilterViolationCollector().increaseConditionViolation();
             }
             if (flag != 0 && violationPenalized != 0) {
-                violation = ViolationFactory.ifw.copy();
+                violation = ViolationFactory.ConstraintNotSatisfied.copy();
                 ((IEntityRestrictionResult)restrictionResult).addViolation(violation);
             }
             // The auto filter hears a no-violation result only when no type was violated. The

@@ -127,7 +127,7 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.MultiRouteColor
 			{
 				// Each violation gets its own copy, so setting the message does not alter the
 				// shared prototype.
-				v = ViolationFactory.igq.copy();
+				v = ViolationFactory.ColorCapacityExceeded.copy();
 				v.setValue(violationMessagePrefix + colorIdentifier + " : " 
 				           + java.lang.String.valueOf(missingUnits) + " [#],  Limit [min, max, actual]:  [" + minimumColorNodeCount 
 				           + ", " + maximumColorNodeCount 

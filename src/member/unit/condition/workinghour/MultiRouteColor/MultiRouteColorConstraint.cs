@@ -84,7 +84,7 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.MultiRouteColor
 			// truncation. Without the flag, the cost is still returned.
 			if (violationFlag != 0 && d9 > 0.0)
 			{
-				iViolation = ViolationFactory.igq.copy();
+				iViolation = ViolationFactory.ColorCapacityExceeded.copy();
 				// The text shows the overrun and the limit in percent and in minutes. Example:
 				// 0.05 of 40 h is 5 [%] and 0.05·40·60 = 120 [min], with a limit of 10 [%] and 240
 				// [min]. The second argument holds only the overrun minutes.

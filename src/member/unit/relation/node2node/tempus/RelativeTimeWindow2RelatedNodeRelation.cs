@@ -160,7 +160,7 @@ namespace com.draravan.jopt.member.unit.relation.node2node.tempus
 				}
 				if (num != 0)
 				{
-					com.draravan.jopt.member.unit.violation.IViolation iViolation = com.draravan.jopt.member.unit.violation.ViolationFactory.igh.copy();
+					com.draravan.jopt.member.unit.violation.IViolation iViolation = com.draravan.jopt.member.unit.violation.ViolationFactory.RelativeTimeWindowDeviation.copy();
 					java.util.ArrayList arrayList2 = new java.util.ArrayList(2);
 					((java.util.List) arrayList2).add(getMasterNode());
 					((java.util.List) arrayList2).addAll((java.util.Collection) getRelatedNodes());
@@ -216,7 +216,7 @@ namespace com.draravan.jopt.member.unit.relation.node2node.tempus
 				}
 				if (num != 0)
 				{
-					com.draravan.jopt.member.unit.violation.IViolation iViolation = com.draravan.jopt.member.unit.violation.ViolationFactory.igh.copy();
+					com.draravan.jopt.member.unit.violation.IViolation iViolation = com.draravan.jopt.member.unit.violation.ViolationFactory.RelativeTimeWindowDeviation.copy();
 					java.util.ArrayList arrayList2 = new java.util.ArrayList(2);
 					((java.util.List) arrayList2).add(getMasterNode());
 					((java.util.List) arrayList2).addAll((java.util.Collection) getRelatedNodes());

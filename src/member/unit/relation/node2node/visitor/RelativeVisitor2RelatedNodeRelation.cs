@@ -162,7 +162,7 @@ namespace com.draravan.jopt.member.unit.relation.node2node.visitor
 				invokeViolatingCasesForVisitors(ie, ilredi, logicRouteElementDetailItem, ipp, cost);
 				if (num != 0)
 				{
-					com.draravan.jopt.member.unit.violation.IViolation iViolation = com.draravan.jopt.member.unit.violation.ViolationFactory.igi.copy();
+					com.draravan.jopt.member.unit.violation.IViolation iViolation = com.draravan.jopt.member.unit.violation.ViolationFactory.VisitorDifferentButSameRequired.copy();
 					java.util.ArrayList arrayList2 = new java.util.ArrayList(2);
 					((java.util.List) arrayList2).add(getMasterNode());
 					((java.util.List) arrayList2).addAll((java.util.Collection) getRelatedNodes());
@@ -179,7 +179,7 @@ namespace com.draravan.jopt.member.unit.relation.node2node.visitor
 				invokeViolatingCasesForVisitors(ie, ilredi, logicRouteElementDetailItem, ipp, cost);
 				if (num != 0)
 				{
-					com.draravan.jopt.member.unit.violation.IViolation iViolation = com.draravan.jopt.member.unit.violation.ViolationFactory.igj.copy();
+					com.draravan.jopt.member.unit.violation.IViolation iViolation = com.draravan.jopt.member.unit.violation.ViolationFactory.RouteDifferentButSameRequired.copy();
 					java.util.ArrayList arrayList2 = new java.util.ArrayList(2);
 					((java.util.List) arrayList2).add(getMasterNode());
 					((java.util.List) arrayList2).addAll((java.util.Collection) getRelatedNodes());
@@ -196,7 +196,7 @@ namespace com.draravan.jopt.member.unit.relation.node2node.visitor
 				invokeViolatingCasesForVisitors(ie, ilredi, logicRouteElementDetailItem, ipp, cost);
 				if (num != 0)
 				{
-					com.draravan.jopt.member.unit.violation.IViolation iViolation = com.draravan.jopt.member.unit.violation.ViolationFactory.igk.copy();
+					com.draravan.jopt.member.unit.violation.IViolation iViolation = com.draravan.jopt.member.unit.violation.ViolationFactory.VisitorSameButDifferentRequired.copy();
 					java.util.ArrayList arrayList2 = new java.util.ArrayList(2);
 					((java.util.List) arrayList2).add(getMasterNode());
 					((java.util.List) arrayList2).addAll((java.util.Collection) getRelatedNodes());
@@ -213,7 +213,7 @@ namespace com.draravan.jopt.member.unit.relation.node2node.visitor
 				invokeViolatingCasesForVisitors(ie, ilredi, logicRouteElementDetailItem, ipp, cost);
 				if (num != 0)
 				{
-					com.draravan.jopt.member.unit.violation.IViolation iViolation = com.draravan.jopt.member.unit.violation.ViolationFactory.igl.copy();
+					com.draravan.jopt.member.unit.violation.IViolation iViolation = com.draravan.jopt.member.unit.violation.ViolationFactory.RouteSameButDifferentRequired.copy();
 					java.util.ArrayList arrayList2 = new java.util.ArrayList(2);
 					((java.util.List) arrayList2).add(getMasterNode());
 					((java.util.List) arrayList2).addAll((java.util.Collection) getRelatedNodes());

@@ -580,15 +580,15 @@ namespace com.draravan.jopt.member.unit.relation.node2nodes.multiday
 				}
 				if (HasGapViolation)
 				{
-					violations.add(ViolationFactory.igm.copy());
+					violations.add(ViolationFactory.MultiDayGapExceeded.copy());
 				}
 				if (HasDayViolation)
 				{
-					violations.add(ViolationFactory.igj.copy());
+					violations.add(ViolationFactory.RouteDifferentButSameRequired.copy());
 				}
 				if (HasOverlapViolation)
 				{
-					violations.add(ViolationFactory.ign.copy());
+					violations.add(ViolationFactory.MultiDayOverlap.copy());
 				}
 				return violations;
 			}

@@ -330,7 +330,7 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.zone.ukpostcode
 			{
 				// A violation object is built only when the caller asks for one. The cost is
 				// booked either way.
-				iViolation = ViolationFactory.ifw.copy();
+				iViolation = ViolationFactory.ConstraintNotSatisfied.copy();
 				iViolation.setValue(" POSTCODE-MISMATCH AREA. DELTA: 2147483647", String.valueOf(int.MaxValue));
 			}
 			return Optional.ofNullable(iViolation);
@@ -349,7 +349,7 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.zone.ukpostcode
 			route.getRouteCostAndViolationController().addCost(num3);
 			if (num != 0)
 			{
-				iViolation = ViolationFactory.ifw.copy();
+				iViolation = ViolationFactory.ConstraintNotSatisfied.copy();
 				iViolation.setValue(new StringBuilder().append(" POSTCODE-MISMATCH DISTRICT. DELTA (bound): ").append(@delta).toString(), String.valueOf(@delta));
 			}
 			return Optional.ofNullable(iViolation);
@@ -368,7 +368,7 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.zone.ukpostcode
 			route.getRouteCostAndViolationController().addCost(num3);
 			if (num != 0)
 			{
-				iViolation = ViolationFactory.ifw.copy();
+				iViolation = ViolationFactory.ConstraintNotSatisfied.copy();
 				iViolation.setValue(new StringBuilder().append(" POSTCODE-MISMATCH SECTOR. DELTA (bound): ").append(@delta).toString(), String.valueOf(@delta));
 			}
 			return Optional.ofNullable(iViolation);
@@ -387,7 +387,7 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.zone.ukpostcode
 			route.getRouteCostAndViolationController().addCost(num3);
 			if (num != 0)
 			{
-				iViolation = ViolationFactory.ifw.copy();
+				iViolation = ViolationFactory.ConstraintNotSatisfied.copy();
 				// This unit-level violation reuses the sector message text.
 				iViolation.setValue(" POSTCODE-MISMATCH SECTOR. UNIT: 2147483647", String.valueOf(int.MaxValue));
 			}

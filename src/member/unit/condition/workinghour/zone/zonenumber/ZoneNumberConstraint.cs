@@ -147,7 +147,7 @@ namespace com.draravan.jopt.member.unit.condition.workinghour.zone.zonenumber
                     IViolation iv;
                     // Each violation is a copy of a shared template, so setting its value leaves
                     // the template unchanged.
-                    iv = com.draravan.jopt.member.unit.violation.ViolationFactory.ifw.copy();
+                    iv = com.draravan.jopt.member.unit.violation.ViolationFactory.ConstraintNotSatisfied.copy();
                     iv.setValue(" POSTCODE-MISMATCH ZONENUMBER: " + delta, java.lang.String.valueOf(delta));
                     z = Optional.ofNullable(iv);
                 }
