@@ -249,20 +249,20 @@ namespace com.draravan.jopt.framework.operators
 			findOperatorFunction = new FindOperatorCostFunction();
 			operatorTypeUnusedCheck = new OperatorTypeUnusedPredicate();
 			positiveScoreCheck = new PositiveScoreOperatorPredicate();
-			anyResourceAvailableForStayCheck = new PerformanceModeCheckPredicate();
-			anyStayNodeCheck = new PerformanceModeSecondPredicate();
-			anyHighImportanceNodeCheck = new PropertyFlagPredicateL();
-			anyOptionalNodeCheck = new PropertyFlagPredicateK();
-			anyPillarNodeCheck = new PropertyFlagPredicateJ();
-			anyUnattachedPillarCheck = new PropertyFlagPredicateI();
-			anyNodeHasRelationsCheck = new PropertyFlagPredicateH();
-			anyResourceHasFlexTimeCheck = new PropertyFlagPredicateG();
-			anyNodeMayReduceFlexTimeCheck = new PropertyFlagPredicateF();
-			anyNodeHasFlexLoadDepotCheck = new PropertyFlagPredicateE();
-			anyNodeUsesJointVisitDurationCheck = new PropertyFlagPredicateD();
-			tryUsedCluster2OptCheck = new PropertyFlagPredicateC();
-			tryUsedClusterInsertionCheck = new PropertyFlagPredicateB();
-			performanceModeOffCheck = new PropertyFlagPredicateA();
+			anyResourceAvailableForStayCheck = new AnyResourceAvailableForStayPredicate();
+			anyStayNodeCheck = new AnyStayNodePredicate();
+			anyHighImportanceNodeCheck = new AnyHighImportanceNodePredicate();
+			anyOptionalNodeCheck = new AnyOptionalNodePredicate();
+			anyPillarNodeCheck = new AnyPillarNodePredicate();
+			anyUnattachedPillarCheck = new AnyUnattachedPillarPredicate();
+			anyNodeHasRelationsCheck = new AnyNodeHasRelationsPredicate();
+			anyResourceHasFlexTimeCheck = new AnyResourceHasFlexTimePredicate();
+			anyNodeMayReduceFlexTimeCheck = new AnyNodeMayReduceFlexTimePredicate();
+			anyNodeHasFlexLoadDepotCheck = new AnyNodeHasFlexLoadDepotPredicate();
+			anyNodeUsesJointVisitDurationCheck = new AnyNodeUsesJointVisitDurationPredicate();
+			tryUsedCluster2OptCheck = new TryUsedCluster2OptPredicate();
+			tryUsedClusterInsertionCheck = new TryUsedClusterInsertionPredicate();
+			performanceModeOffCheck = new PerformanceModeOffPredicate();
 		}
 
 		/// <summary>
@@ -891,9 +891,9 @@ namespace com.draravan.jopt.framework.operators
 			}
 		}
 
-		private sealed class PerformanceModeCheckPredicate : BiPredicate
+		private sealed class AnyResourceAvailableForStayPredicate : BiPredicate
 		{
-			internal PerformanceModeCheckPredicate()
+			internal AnyResourceAvailableForStayPredicate()
 			{
 			}
 
@@ -918,9 +918,9 @@ namespace com.draravan.jopt.framework.operators
 			}
 		}
 
-		private sealed class PerformanceModeSecondPredicate : BiPredicate
+		private sealed class AnyStayNodePredicate : BiPredicate
 		{
-			internal PerformanceModeSecondPredicate()
+			internal AnyStayNodePredicate()
 			{
 			}
 
@@ -945,9 +945,9 @@ namespace com.draravan.jopt.framework.operators
 			}
 		}
 
-		private sealed class PropertyFlagPredicateL : BiPredicate
+		private sealed class AnyHighImportanceNodePredicate : BiPredicate
 		{
-			internal PropertyFlagPredicateL()
+			internal AnyHighImportanceNodePredicate()
 			{
 			}
 
@@ -972,9 +972,9 @@ namespace com.draravan.jopt.framework.operators
 			}
 		}
 
-		private sealed class PropertyFlagPredicateK : BiPredicate
+		private sealed class AnyOptionalNodePredicate : BiPredicate
 		{
-			internal PropertyFlagPredicateK()
+			internal AnyOptionalNodePredicate()
 			{
 			}
 
@@ -999,9 +999,9 @@ namespace com.draravan.jopt.framework.operators
 			}
 		}
 
-		private sealed class PropertyFlagPredicateJ : BiPredicate
+		private sealed class AnyPillarNodePredicate : BiPredicate
 		{
-			internal PropertyFlagPredicateJ()
+			internal AnyPillarNodePredicate()
 			{
 			}
 
@@ -1026,9 +1026,9 @@ namespace com.draravan.jopt.framework.operators
 			}
 		}
 
-		private sealed class PropertyFlagPredicateI : BiPredicate
+		private sealed class AnyUnattachedPillarPredicate : BiPredicate
 		{
-			internal PropertyFlagPredicateI()
+			internal AnyUnattachedPillarPredicate()
 			{
 			}
 
@@ -1053,9 +1053,9 @@ namespace com.draravan.jopt.framework.operators
 			}
 		}
 
-		private sealed class PropertyFlagPredicateH : BiPredicate
+		private sealed class AnyNodeHasRelationsPredicate : BiPredicate
 		{
-			internal PropertyFlagPredicateH()
+			internal AnyNodeHasRelationsPredicate()
 			{
 			}
 
@@ -1080,9 +1080,9 @@ namespace com.draravan.jopt.framework.operators
 			}
 		}
 
-		private sealed class PropertyFlagPredicateG : BiPredicate
+		private sealed class AnyResourceHasFlexTimePredicate : BiPredicate
 		{
-			internal PropertyFlagPredicateG()
+			internal AnyResourceHasFlexTimePredicate()
 			{
 			}
 
@@ -1107,9 +1107,9 @@ namespace com.draravan.jopt.framework.operators
 			}
 		}
 
-		private sealed class PropertyFlagPredicateF : BiPredicate
+		private sealed class AnyNodeMayReduceFlexTimePredicate : BiPredicate
 		{
-			internal PropertyFlagPredicateF()
+			internal AnyNodeMayReduceFlexTimePredicate()
 			{
 			}
 
@@ -1134,9 +1134,9 @@ namespace com.draravan.jopt.framework.operators
 			}
 		}
 
-		private sealed class PropertyFlagPredicateE : BiPredicate
+		private sealed class AnyNodeHasFlexLoadDepotPredicate : BiPredicate
 		{
-			internal PropertyFlagPredicateE()
+			internal AnyNodeHasFlexLoadDepotPredicate()
 			{
 			}
 
@@ -1161,9 +1161,9 @@ namespace com.draravan.jopt.framework.operators
 			}
 		}
 
-		private sealed class PropertyFlagPredicateD : BiPredicate
+		private sealed class AnyNodeUsesJointVisitDurationPredicate : BiPredicate
 		{
-			internal PropertyFlagPredicateD()
+			internal AnyNodeUsesJointVisitDurationPredicate()
 			{
 			}
 
@@ -1188,9 +1188,9 @@ namespace com.draravan.jopt.framework.operators
 			}
 		}
 
-		private sealed class PropertyFlagPredicateC : BiPredicate
+		private sealed class TryUsedCluster2OptPredicate : BiPredicate
 		{
-			internal PropertyFlagPredicateC()
+			internal TryUsedCluster2OptPredicate()
 			{
 			}
 
@@ -1215,9 +1215,9 @@ namespace com.draravan.jopt.framework.operators
 			}
 		}
 
-		private sealed class PropertyFlagPredicateB : BiPredicate
+		private sealed class TryUsedClusterInsertionPredicate : BiPredicate
 		{
-			internal PropertyFlagPredicateB()
+			internal TryUsedClusterInsertionPredicate()
 			{
 			}
 
@@ -1242,9 +1242,9 @@ namespace com.draravan.jopt.framework.operators
 			}
 		}
 
-		private sealed class PropertyFlagPredicateA : BiPredicate
+		private sealed class PerformanceModeOffPredicate : BiPredicate
 		{
-			internal PropertyFlagPredicateA()
+			internal PerformanceModeOffPredicate()
 			{
 			}
 
