@@ -105,7 +105,7 @@ namespace com.draravan.jopt.framework.operators
 		// Some resource has duty hours available for a stay (StayOutMutator).
 		private static bool AnyResourceAvailableForStay(List s, IPropertyProvider t)
 		{
-			return Resources(s).map(new DutyHoursFunction()).anyMatch(new AvailableDutyHoursListPredicate());
+			return Resources(s).map(new DutyHoursFunction()).anyMatch(new DutyHoursAvailableForStayPredicate());
 		}
 
 		private sealed partial class ClassInstancePredicate

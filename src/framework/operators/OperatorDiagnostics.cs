@@ -110,9 +110,9 @@ namespace com.draravan.jopt.framework.operators
 		/// <summary>
 		/// An empty duty-hours list gives false, because anyMatch is false on an empty stream.
 		/// </summary>
-		private static bool HasAvailableDutyHours(List s)
+		private static bool HasDutyHoursAvailableForStay(List s)
 		{
-			return s.stream().anyMatch(new AvailableDutyHoursPredicate());
+			return s.stream().anyMatch(new AvailableForStayPredicate());
 		}
 
 		/// <summary>
@@ -648,15 +648,15 @@ namespace com.draravan.jopt.framework.operators
 		/// Works on a resource's duty-hours list; used after DutyHoursFunction maps a resource to
 		/// that list.
 		/// </summary>
-		private sealed class AvailableDutyHoursListPredicate : Predicate
+		private sealed class DutyHoursAvailableForStayPredicate : Predicate
 		{
-			internal AvailableDutyHoursListPredicate()
+			internal DutyHoursAvailableForStayPredicate()
 			{
 			}
 
 			public bool test(object s)
 			{
-				return OperatorDiagnostics.HasAvailableDutyHours((List)s);
+				return OperatorDiagnostics.HasDutyHoursAvailableForStay((List)s);
 			}
 
 			public Predicate and(Predicate s)
@@ -675,9 +675,9 @@ namespace com.draravan.jopt.framework.operators
 			}
 		}
 
-		private sealed class AvailableDutyHoursPredicate : Predicate
+		private sealed class AvailableForStayPredicate : Predicate
 		{
-			internal AvailableDutyHoursPredicate()
+			internal AvailableForStayPredicate()
 			{
 			}
 
