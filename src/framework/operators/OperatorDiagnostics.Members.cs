@@ -133,7 +133,7 @@ namespace com.draravan.jopt.framework.operators
 			private readonly Class operatorType;
 		}
 
-		private sealed partial class OperatorOfClassPredicate
+		private sealed partial class OperatorClassMatchPredicate
 		{
 			private readonly Class operatorType;
 		}

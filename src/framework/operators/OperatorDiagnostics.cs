@@ -104,7 +104,7 @@ namespace com.draravan.jopt.framework.operators
 		/// </summary>
 		private static Optional FindOperator(Class s, List t, IEntityCostAssessor u)
 		{
-			return t.stream().filter(new OperatorOfClassPredicate(s)).findFirst();
+			return t.stream().filter(new OperatorClassMatchPredicate(s)).findFirst();
 		}
 
 		/// <summary>
@@ -168,7 +168,7 @@ namespace com.draravan.jopt.framework.operators
 			return s.getImportance() > 1;
 		}
 
-		private static bool IsOperatorOfClass(Class s, IOperator t)
+		private static bool MatchesOperatorClass(Class s, IOperator t)
 		{
 			return Object.instancehelper_getClass(t).isAssignableFrom(s);
 		}
@@ -785,16 +785,16 @@ namespace com.draravan.jopt.framework.operators
 			}
 		}
 
-		private sealed partial class OperatorOfClassPredicate : Predicate
+		private sealed partial class OperatorClassMatchPredicate : Predicate
 		{
-			internal OperatorOfClassPredicate(Class s)
+			internal OperatorClassMatchPredicate(Class s)
 			{
 				operatorType = s;
 			}
 
 			public bool test(object s)
 			{
-				return OperatorDiagnostics.IsOperatorOfClass(operatorType, (IOperator)s);
+				return OperatorDiagnostics.MatchesOperatorClass(operatorType, (IOperator)s);
 			}
 
 			public Predicate and(Predicate s)
