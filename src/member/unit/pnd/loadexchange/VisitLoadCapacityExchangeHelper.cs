@@ -296,18 +296,18 @@ namespace com.draravan.jopt.member.unit.converter.openlocation
 	[global::javax.annotation.CheckReturnValue()]
 	public sealed class OpenLocation : global::com.draravan.jopt.member.unit.converter.openlocation.OpenLocationBase
 	{
-		private string isc;
+		private string codeValue;
 		
 		public override string code()
 		{
-			return isc;
+			return codeValue;
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private OpenLocation(OpenLocation original, string codeValue)
 		{
 			
-			this.isc = codeValue;
+			this.codeValue = codeValue;
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -317,7 +317,7 @@ namespace com.draravan.jopt.member.unit.converter.openlocation
 			// The public path rejects null here; the two-argument constructor used by withCode and
 			// the builder stores the value as given, and relies on its callers to have checked it
 			// already.
-			this.isc = ((string) global::java.util.Objects.requireNonNull((object) codeValue, "code"));
+			this.codeValue = ((string) global::java.util.Objects.requireNonNull((object) codeValue, "code"));
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -329,7 +329,7 @@ namespace com.draravan.jopt.member.unit.converter.openlocation
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private bool equalTo(int synthetic, OpenLocation another)
 		{
-			return global::System.String.Equals(isc, another.isc);
+			return global::System.String.Equals(codeValue, another.codeValue);
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -342,11 +342,11 @@ namespace com.draravan.jopt.member.unit.converter.openlocation
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public OpenLocation withCode(string str)
 		{
-			// Null is rejected before the comparison, so isc.Equals never sees a null argument.
+			// Null is rejected before the comparison, so codeValue.Equals never sees a null argument.
 			string newValue = ((string) global::java.util.Objects.requireNonNull((object) str, "code"));
 			// Returns this instance unchanged when the code is the same, so callers cannot count
 			// on getting a new object.
-			if (isc.Equals(newValue))
+			if (codeValue.Equals(newValue))
 			{
 				return this;
 			}
@@ -371,14 +371,14 @@ namespace com.draravan.jopt.member.unit.converter.openlocation
 			// Worked example: 5381 + (5381 << 5) is 5381 * 33 = 177573, so the result is 177573
 			// plus the code's string hash, with int overflow wrapping.
 			int h = 5381;
-			h += (h << 5) + global::java.lang.String.instancehelper_hashCode(isc);
+			h += (h << 5) + global::java.lang.String.instancehelper_hashCode(codeValue);
 			return h;
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override string toString()
 		{
-			return global::com.google.common.@base.MoreObjects.toStringHelper("OpenLocation").omitNullValues().@add("code", (object) isc).ToString();
+			return global::com.google.common.@base.MoreObjects.toStringHelper("OpenLocation").omitNullValues().@add("code", (object) codeValue).ToString();
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -433,7 +433,7 @@ namespace com.draravan.jopt.member.unit.converter.openlocation
 			private const long INIT_BIT_CODE = 1L;
 			private long initBits;
 			[global::javax.annotation.Nullable()]
-			private string isf;
+			private string codeValue;
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			internal Builder(OpenLocation.AccessMarker marker) : this()
@@ -447,7 +447,7 @@ namespace com.draravan.jopt.member.unit.converter.openlocation
 				this.checkRequiredAttributes();
 				// Builds through the marker constructor and then Finish, so the instance passes
 				// check() like one from of or withCode.
-				return OpenLocation.Finish(new OpenLocation((OpenLocation) null, isf, (OpenLocation.AccessMarker) null));
+				return OpenLocation.Finish(new OpenLocation((OpenLocation) null, codeValue, (OpenLocation.AccessMarker) null));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -456,7 +456,7 @@ namespace com.draravan.jopt.member.unit.converter.openlocation
 				// The builder is strict: a second call to code throws IllegalStateException
 				// instead of overwriting the first value.
 				OpenLocation.Builder.checkNotIsSet(this.codeIsSet(), "code");
-				isf = ((string) global::java.util.Objects.requireNonNull((object) str, "code"));
+				codeValue = ((string) global::java.util.Objects.requireNonNull((object) str, "code"));
 				// -2L is every bit except bit 1, so this clears only the code flag and marks code
 				// as given.
 				initBits &= -2L;
