@@ -26,13 +26,13 @@ namespace com.draravan.jopt.config.types
 		})]
 		internal sealed partial class Json : AbstractOptimizationConfig.AbstractRouteTrip
 		{
-			internal java.util.List lwd;
+			internal java.util.List tripsValue;
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal Json()
 			{
 				// Defaults to an empty list, so JSON without "trips" yields an empty route.
-				this.lwd = ImmutableList.of();
+				this.tripsValue = ImmutableList.of();
 			}
 
 			[Signature("(Ljava/util/List<Lcom/draravan/jopt/config/types/ResourceTrip;>;)V")]
@@ -61,8 +61,8 @@ namespace com.draravan.jopt.config.types
 			})]
 			public void setTrips(java.util.List a)
 			{
-				// Stored as given; a JSON null makes lwd null, which fromJson treats as empty.
-				this.lwd = a;
+				// Stored as given; a JSON null makes tripsValue null, which fromJson treats as empty.
+				this.tripsValue = a;
 			}
 
 			[Signature("()Ljava/util/List<Lcom/draravan/jopt/config/types/ResourceTrip;>;")]

@@ -13,7 +13,7 @@ namespace com.draravan.jopt.config.types
 	[javax.annotation.CheckReturnValue(new object[] { (byte)64, "Ljavax/annotation/CheckReturnValue;" })]
 	public sealed partial class RouteTrip : AbstractOptimizationConfig.AbstractRouteTrip
 	{
-		private readonly ImmutableList lbc;
+		private readonly ImmutableList tripsValue;
 
 		// Routes Builder.build to the private constructor; the marker value is never read, so null
 		// is passed.
@@ -30,7 +30,7 @@ namespace com.draravan.jopt.config.types
 		{
 			// The list is stored without copying, so it must already be an ImmutableList nothing
 			// else changes; original is not read.
-			this.lbc = tripsList;
+			this.tripsValue = tripsList;
 		}
 
 		[Signature("(Ljava/lang/Iterable<+Lcom/draravan/jopt/config/types/ResourceTrip;>;)V")]
@@ -39,7 +39,7 @@ namespace com.draravan.jopt.config.types
 		{
 			// Copies the input, so later changes to it do not reach this route; ImmutableList
 			// rejects null elements.
-			this.lbc = ImmutableList.copyOf(tripsIterable);
+			this.tripsValue = ImmutableList.copyOf(tripsIterable);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -52,7 +52,7 @@ namespace com.draravan.jopt.config.types
 		private bool equalTo(int synthetic, RouteTrip another)
 		{
 			// Order-sensitive list equality: the same trips in a different order are not equal.
-			return this.lbc.equals(another.lbc) ? true : false;
+			return this.tripsValue.equals(another.tripsValue) ? true : false;
 		}
 
 		[Signature("(Ljava/lang/Iterable<+Lcom/draravan/jopt/config/types/ResourceTrip;>;)Lcom/draravan/jopt/config/types/RouteTrip;")]
@@ -88,7 +88,7 @@ namespace com.draravan.jopt.config.types
 		})]
 		public override ImmutableList trips()
 		{
-			return this.lbc;
+			return this.tripsValue;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -105,7 +105,7 @@ namespace com.draravan.jopt.config.types
 		{
 			// The same list instance means nothing changes, so this route is returned instead of a
 			// copy.
-			if ((object)this.lbc == (object)i)
+			if ((object)this.tripsValue == (object)i)
 			{
 				return this;
 			}
@@ -138,7 +138,7 @@ namespace com.draravan.jopt.config.types
 			// 5381 + (5381 << 5) is 5381 * 33 = 177573, so the result is 177573 plus the list
 			// hash.
 			int num = 5381;
-			num += (num << 5) + this.lbc.hashCode();
+			num += (num << 5) + this.tripsValue.hashCode();
 			return num;
 		}
 
@@ -146,7 +146,7 @@ namespace com.draravan.jopt.config.types
 		public override string toString()
 		{
 			return MoreObjects.toStringHelper("RouteTrip").omitNullValues()
-				.add("trips", (object)this.lbc).toString();
+				.add("trips", (object)this.tripsValue).toString();
 		}
 
 		[Obsolete]
@@ -167,11 +167,11 @@ namespace com.draravan.jopt.config.types
 		internal static RouteTrip fromJson(RouteTrip.Json a)
 		{
 			RouteTrip.Builder builder = RouteTrip.builder();
-			// A JSON null for "trips" leaves lwd null; it then yields an empty route instead of a
+			// A JSON null for "trips" leaves tripsValue null; it then yields an empty route instead of a
 			// failure.
-			if (a.lwd != null)
+			if (a.tripsValue != null)
 			{
-				builder.addAllTrips(a.lwd);
+				builder.addAllTrips(a.tripsValue);
 			}
 			return builder.build();
 		}
