@@ -23,9 +23,9 @@ namespace com.draravan.jopt.config.types
 	public sealed partial class TypeWithExpertiseConstraint : AbstractOptimizationConfig.AbstractTypeWithExpertiseConstraint
 	{
 		private TypeWithExpertiseConstraint.InitShim initShim;
-		private readonly ImmutableList jnz;
-		private readonly SkillWithExpertiseCostModel joa;
-		private readonly string joc;
+		private readonly ImmutableList typesWithExpertiseValue;
+		private readonly SkillWithExpertiseCostModel costModelValue;
+		private readonly string typeNameValue;
 
 
 		[Modifiers(Modifiers.Synthetic | Modifiers.Static)]
@@ -49,7 +49,7 @@ namespace com.draravan.jopt.config.types
             // and a mutual dependency is reported as a cycle instead of recursing forever.
             initShim = new TypeWithExpertiseConstraint.InitShim(this, null);
             System.Threading.Thread.MemoryBarrier();
-			jnz = TypeWithExpertiseConstraint.Builder.GetTypesBuilder(a).build();
+			typesWithExpertiseValue = TypeWithExpertiseConstraint.Builder.GetTypesBuilder(a).build();
 			if (TypeWithExpertiseConstraint.Builder.HasCostModel(a))
 			{
                 initShim.costModel(TypeWithExpertiseConstraint.Builder.GetCostModelValue(a));
@@ -60,8 +60,8 @@ namespace com.draravan.jopt.config.types
 			}
             // Both fields are read through the shim: a value set on the builder is returned as is,
             // otherwise the base default is computed once and must be non-null.
-            joa = initShim.costModel();
-            joc = initShim.typeName();
+            costModelValue = initShim.costModel();
+            typeNameValue = initShim.typeName();
             // Clearing the shim switches the accessors to the plain fields; the barrier publishes
             // the final field values before the instance can be seen by another thread.
             initShim = null;
@@ -74,9 +74,9 @@ namespace com.draravan.jopt.config.types
             // Every argument is already resolved here, so the shim is never consulted and is
             // discarded at once; callers pass the current fields of an existing instance.
             initShim = new TypeWithExpertiseConstraint.InitShim(this, null);
-            jnz = a;
-            joa = b;
-            joc = c;
+            typesWithExpertiseValue = a;
+            costModelValue = b;
+            typeNameValue = c;
             initShim = null;
             System.Threading.Thread.MemoryBarrier();
 		}
@@ -88,9 +88,9 @@ namespace com.draravan.jopt.config.types
             System.Threading.Thread.MemoryBarrier();
 			// The list is copied, so later changes to the passed iterable do not affect this
 			// instance; only the types are given, so both attributes come from the base defaults.
-			jnz = ImmutableList.copyOf(a);
-            joa = initShim.costModel();
-            joc = initShim.typeName();
+			typesWithExpertiseValue = ImmutableList.copyOf(a);
+            costModelValue = initShim.costModel();
+            typeNameValue = initShim.typeName();
             initShim = null;
             System.Threading.Thread.MemoryBarrier();
 		}
@@ -104,7 +104,7 @@ namespace com.draravan.jopt.config.types
 		{
 			// The cost model and type name are compared without null checks; construction through
 			// the shim guarantees both are non-null.
-			return ((!jnz.equals(b.jnz) || !joa.equals(b.joa)) || !java.lang.String.instancehelper_equals(joc, b.joc) ? 0 : 1) != 0;
+			return ((!typesWithExpertiseValue.equals(b.typesWithExpertiseValue) || !costModelValue.equals(b.costModelValue)) || !java.lang.String.instancehelper_equals(typeNameValue, b.typeNameValue) ? 0 : 1) != 0;
 		}
 
 		[Signature("(Ljava/lang/Iterable<+Lcom/draravan/jopt/config/types/TypeWithExpertise;>;)Lcom/draravan/jopt/config/types/TypeWithExpertiseConstraint;")]
@@ -118,7 +118,7 @@ namespace com.draravan.jopt.config.types
 		[DynamicAnnotation(new object[] { (byte)64, "Lio/swagger/v3/oas/annotations/media/Schema;", "description", "The types with expertise", "name", "typesWithExpertise", "requiredMode", new object[] { (byte)101, "Lio/swagger/v3/oas/annotations/media/Schema$RequiredMode;", "REQUIRED" } })]
         public override ImmutableList typesWithExpertise()
 		{
-			return jnz;
+			return typesWithExpertiseValue;
 		}
 
 		private static TypeWithExpertiseConstraint validate(TypeWithExpertiseConstraint a)
@@ -134,7 +134,7 @@ namespace com.draravan.jopt.config.types
 			TypeWithExpertiseConstraint.InitShim initShim = this.initShim;
 			// While the constructor is still running, the shim answers, which lets base defaults
 			// read this attribute before the field is assigned.
-			return (object)initShim == null ? this.joa : initShim.costModel();
+			return (object)initShim == null ? this.costModelValue : initShim.costModel();
 		}
 
 		[JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "typeName" })]
@@ -143,25 +143,25 @@ namespace com.draravan.jopt.config.types
 		public override string typeName()
 		{
 			TypeWithExpertiseConstraint.InitShim initShim = this.initShim;
-			return (object)initShim == null ? this.joc : initShim.typeName();
+			return (object)initShim == null ? this.typeNameValue : initShim.typeName();
 		}
 
 		public TypeWithExpertiseConstraint withTypesWithExpertise(params TypeWithExpertise[] twearr)
 		{
 			ImmutableList typesWithExpertise = ImmutableList.copyOf(twearr);
-			return TypeWithExpertiseConstraint.validate(new TypeWithExpertiseConstraint( typesWithExpertise,  joa,  joc));
+			return TypeWithExpertiseConstraint.validate(new TypeWithExpertiseConstraint( typesWithExpertise,  costModelValue,  typeNameValue));
 		}
 
 		[Signature("(Ljava/lang/Iterable<+Lcom/draravan/jopt/config/types/TypeWithExpertise;>;)Lcom/draravan/jopt/config/types/TypeWithExpertiseConstraint;")]
 		public TypeWithExpertiseConstraint withTypesWithExpertise(Iterable i)
 		{
 			// Reference identity only: an equal but distinct list still produces a new instance.
-			if ((object)jnz == (object)i)
+			if ((object)typesWithExpertiseValue == (object)i)
 			{
 				return this;
 			}
 			ImmutableList typesWithExpertise = ImmutableList.copyOf(i);
-			return TypeWithExpertiseConstraint.validate(new TypeWithExpertiseConstraint( typesWithExpertise,  joa,  joc));
+			return TypeWithExpertiseConstraint.validate(new TypeWithExpertiseConstraint( typesWithExpertise,  costModelValue,  typeNameValue));
 		}
 
 		public TypeWithExpertiseConstraint withCostModel(SkillWithExpertiseCostModel twecswecm)
@@ -169,21 +169,21 @@ namespace com.draravan.jopt.config.types
 			SkillWithExpertiseCostModel skillWithExpertiseCostModel = (SkillWithExpertiseCostModel)Objects.requireNonNull(twecswecm, "costModel");
 			// Reference identity, so an equal but distinct cost model yields a new instance; the
 			// type name below uses value equality instead.
-			if ((object)joa == (object)skillWithExpertiseCostModel)
+			if ((object)costModelValue == (object)skillWithExpertiseCostModel)
 			{
 				return this;
 			}
-			return TypeWithExpertiseConstraint.validate(new TypeWithExpertiseConstraint( jnz,  skillWithExpertiseCostModel,  joc));
+			return TypeWithExpertiseConstraint.validate(new TypeWithExpertiseConstraint( typesWithExpertiseValue,  skillWithExpertiseCostModel,  typeNameValue));
 		}
 
 		public TypeWithExpertiseConstraint withTypeName(string str)
 		{
 			string typeName = (string)Objects.requireNonNull(str, "typeName");
-			if (java.lang.String.instancehelper_equals(joc, typeName))
+			if (java.lang.String.instancehelper_equals(typeNameValue, typeName))
 			{
 				return this;
 			}
-			return TypeWithExpertiseConstraint.validate(new TypeWithExpertiseConstraint( jnz,  joa,  typeName));
+			return TypeWithExpertiseConstraint.validate(new TypeWithExpertiseConstraint( typesWithExpertiseValue,  costModelValue,  typeName));
 		}
 
 		public override bool equals([javax.annotation.Nullable(new object[] { (byte)64, "Ljavax/annotation/Nullable;" })]
@@ -202,15 +202,15 @@ namespace com.draravan.jopt.config.types
 			// a first part hash of 0 the value becomes 5381 + 172192 = 177573. Overflow wraps
 			// silently.
 			int num = 5381;
-			num += (num << 5) + jnz.hashCode();
-			num += (num << 5) + joa.hashCode();
-			num += (num << 5) + java.lang.String.instancehelper_hashCode(joc);
+			num += (num << 5) + typesWithExpertiseValue.hashCode();
+			num += (num << 5) + costModelValue.hashCode();
+			num += (num << 5) + java.lang.String.instancehelper_hashCode(typeNameValue);
 			return num;
 		}
 
 		public override string toString()
 		{
-			return MoreObjects.toStringHelper("TypeWithExpertiseConstraint").omitNullValues().@add("typesWithExpertise", jnz).@add("costModel", joa).@add("typeName", joc).toString();
+			return MoreObjects.toStringHelper("TypeWithExpertiseConstraint").omitNullValues().@add("typesWithExpertise", typesWithExpertiseValue).@add("costModel", costModelValue).@add("typeName", typeNameValue).toString();
 		}
 
 		[JsonCreator(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonCreator;", "mode", new object[] { (byte)101, "Lcom/fasterxml/jackson/annotation/JsonCreator+Mode, jopt/core-7/5/2-j8-SNAPSHOT-with-dep-pg-legacy, Version=0/0/0/0, Culture=neutral, PublicKeyToken=null;", "DELEGATING" } })]
@@ -221,19 +221,19 @@ namespace com.draravan.jopt.config.types
 			TypeWithExpertiseConstraint.Builder builder = TypeWithExpertiseConstraint.builder();
 			// Jackson leaves the list as the empty list from the Json constructor unless the
 			// property is present; an explicit JSON null is skipped here, yielding an empty list.
-			if (null != a.jxm)
+			if (null != a.typesWithExpertiseValue)
 			{
-				builder.addAllTypesWithExpertise(a.jxm);
+				builder.addAllTypesWithExpertise(a.typesWithExpertiseValue);
 			}
 			// An absent or null cost model leaves the builder unset, so the base default is used
 			// during construction.
 			if (a.costModelIsSet)
 			{
-				builder.costModel(a.jxn);
+				builder.costModel(a.costModelValue);
 			}
 			if (a.typeNameIsSet)
 			{
-				builder.typeName(a.jxo);
+				builder.typeName(a.typeNameValue);
 			}
 			return builder.build();
 		}
@@ -293,11 +293,11 @@ namespace com.draravan.jopt.config.types
 		[InnerClass(null, Modifiers.Private | Modifiers.Final)]
 		internal sealed partial class InitShim : Object
 		{
-			private readonly TypeWithExpertiseConstraint joj;
+			private readonly TypeWithExpertiseConstraint owner;
 			private byte costModelBuildStage;
 			private byte typeNameBuildStage;
-			private SkillWithExpertiseCostModel joh;
-			private string joi;
+			private SkillWithExpertiseCostModel costModelValue;
+			private string typeNameValue;
 
 			/// <summary>
 			/// Stage values: 0 means not yet resolved, -1 means resolution in progress, 1 means
@@ -305,7 +305,7 @@ namespace com.draravan.jopt.config.types
 			/// </summary>
 			private InitShim(TypeWithExpertiseConstraint a)
 			{
-                this.joj = a;
+                this.owner = a;
 				this.costModelBuildStage = 0;
 				this.typeNameBuildStage = 0;
 			}
@@ -342,10 +342,10 @@ namespace com.draravan.jopt.config.types
 					this.costModelBuildStage = unchecked((byte) - 1);
 					// A base default returning null fails here with the attribute name as the
 					// message.
-					this.joh = (SkillWithExpertiseCostModel)Objects.requireNonNull(TypeWithExpertiseConstraint.ReadCostModel(joj), "costModel");
+					this.costModelValue = (SkillWithExpertiseCostModel)Objects.requireNonNull(TypeWithExpertiseConstraint.ReadCostModel(owner), "costModel");
 					this.costModelBuildStage = 1;
 				}
-				return this.joh;
+				return this.costModelValue;
 			}
 
 			/// <summary>
@@ -354,7 +354,7 @@ namespace com.draravan.jopt.config.types
 			/// </summary>
 			internal void costModel(SkillWithExpertiseCostModel a)
 			{
-				this.joh = a;
+				this.costModelValue = a;
 				this.costModelBuildStage = 1;
 			}
 
@@ -369,15 +369,15 @@ namespace com.draravan.jopt.config.types
 				{
 					// Same in-progress marking as for the cost model, for cycle detection.
 					this.typeNameBuildStage = unchecked((byte) - 1);
-					this.joi = (string)Objects.requireNonNull(TypeWithExpertiseConstraint.ReadTypeName(joj), "typeName");
+					this.typeNameValue = (string)Objects.requireNonNull(TypeWithExpertiseConstraint.ReadTypeName(owner), "typeName");
 					this.typeNameBuildStage = 1;
 				}
-				return this.joi;
+				return this.typeNameValue;
 			}
 
 			internal void typeName(string a)
 			{
-				this.joi = a;
+				this.typeNameValue = a;
 				this.typeNameBuildStage = 1;
 			}
 
@@ -398,32 +398,32 @@ namespace com.draravan.jopt.config.types
 		[JsonAutoDetect(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonAutoDetect;", "fieldVisibility", new object[] { (byte)101, "Lcom/fasterxml/jackson/annotation/JsonAutoDetect+Visibility, jopt/core-7/5/2-j8-SNAPSHOT-with-dep-pg-legacy, Version=0/0/0/0, Culture=neutral, PublicKeyToken=null;", "NONE" } })]
 		internal sealed partial class Json : AbstractOptimizationConfig.AbstractTypeWithExpertiseConstraint
         {
-            internal List jxm;
-            internal SkillWithExpertiseCostModel jxn;
+            internal List typesWithExpertiseValue;
+            internal SkillWithExpertiseCostModel costModelValue;
             internal bool costModelIsSet;
-            internal string jxo;
+            internal string typeNameValue;
             internal bool typeNameIsSet;
 
             // Starts with an empty list so a missing typesWithExpertise property produces an empty
             // constraint instead of null.
             internal  Json() : base()
             {
-				this.jxm = ImmutableList.of();
+				this.typesWithExpertiseValue = ImmutableList.of();
 			}
 
 			[Signature("(Ljava/util/List<Lcom/draravan/jopt/config/types/TypeWithExpertise;>;)V")]
 			[JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "typesWithExpertise" })]
 			[DynamicAnnotation(new object[] { (byte)64, "Lio/swagger/v3/oas/annotations/media/Schema;", "description", "The types with expertise", "name", "typesWithExpertise", "requiredMode", new object[] { (byte)101, "Lio/swagger/v3/oas/annotations/media/Schema$RequiredMode;", "REQUIRED" } })]
-			public void setTypesWithExpertise(List jxm)
+			public void setTypesWithExpertise(List typesWithExpertise)
 			{
-                this.jxm = jxm;
+                this.typesWithExpertiseValue = typesWithExpertise;
             }
 
 			[JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "costModel" })]
 			[DynamicAnnotation(new object[] { (byte)64, "Lio/swagger/v3/oas/annotations/media/Schema;", "description", "The cost model for matching the expertise.", "name", "costModel", "requiredMode", new object[] { (byte)101, "Lio/swagger/v3/oas/annotations/media/Schema$RequiredMode;", "NOT_REQUIRED" } })]
 			public void setCostModel(SkillWithExpertiseCostModel twwecswecm)
 			{
-				this.jxn = twwecswecm;
+				this.costModelValue = twwecswecm;
 				// A JSON null counts as not set, so the default cost model applies rather than a
 				// null value.
 				this.costModelIsSet = !(null == (object)twwecswecm);
@@ -431,11 +431,11 @@ namespace com.draravan.jopt.config.types
 
 			[DynamicAnnotation(new object[] { (byte)64, "Lio/swagger/v3/oas/annotations/media/Schema;", "description", "The typeName of the object", "name", "typeName", "requiredMode", new object[] { (byte)101, "Lio/swagger/v3/oas/annotations/media/Schema$RequiredMode;", "REQUIRED" }, "defaultValue", "TypeWithExpertise", "example", "TypeWithExpertise" })]
 			[JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "typeName" })]
-			public void setTypeName(string jxo)
+			public void setTypeName(string typeName)
 			{
-				this.jxo = jxo;
+				this.typeNameValue = typeName;
 				// A JSON null type name counts as not set, falling back to the base default.
-				this.typeNameIsSet = !(null == jxo);
+				this.typeNameIsSet = !(null == typeName);
 			}
 
 			[Signature("()Ljava/util/List<Lcom/draravan/jopt/config/types/TypeWithExpertise;>;")]
@@ -474,8 +474,8 @@ namespace com.draravan.jopt.config.types
 		public sealed partial class Builder : Object
 		{
 			private ImmutableList.Builder typesWithExpertise;
-			private SkillWithExpertiseCostModel lwv;
-			private string lww;
+			private SkillWithExpertiseCostModel costModelValue;
+			private string typeNameValue;
 			private long optBits;
 
 			[Modifiers(Modifiers.Synthetic)]
@@ -500,7 +500,7 @@ namespace com.draravan.jopt.config.types
 			[Modifiers(Modifiers.Synthetic | Modifiers.Static)]
 			internal static SkillWithExpertiseCostModel GetCostModelValue(TypeWithExpertiseConstraint.Builder a)
 			{
-				return a.lwv;
+				return a.costModelValue;
 			}
 
 			[Modifiers(Modifiers.Synthetic | Modifiers.Static)]
@@ -512,7 +512,7 @@ namespace com.draravan.jopt.config.types
 			[Modifiers(Modifiers.Synthetic | Modifiers.Static)]
 			internal static string GetTypeNameValue(TypeWithExpertiseConstraint.Builder a)
 			{
-				return a.lww;
+				return a.typeNameValue;
 			}
 
 
@@ -537,7 +537,7 @@ namespace com.draravan.jopt.config.types
 				// The builder is strict: setting the cost model a second time throws
 				// IllegalStateException even with the same value.
 				checkNotIsSet(costModelIsSet(), "costModel");
-				this.lwv = (SkillWithExpertiseCostModel)Objects.requireNonNull(twecswecm, "costModel");
+				this.costModelValue = (SkillWithExpertiseCostModel)Objects.requireNonNull(twecswecm, "costModel");
 				// Bit 1 records that the cost model was set; bit 2 is used for the type name.
 				this.optBits |= 1L;
 				return this;
@@ -586,7 +586,7 @@ namespace com.draravan.jopt.config.types
 			{
 				// Strict as well: a second call throws IllegalStateException.
 				checkNotIsSet(typeNameIsSet(), "typeName");
-				this.lww = (string)Objects.requireNonNull(str, "typeName");
+				this.typeNameValue = (string)Objects.requireNonNull(str, "typeName");
 				this.optBits |= 2L;
 				return this;
 			}
