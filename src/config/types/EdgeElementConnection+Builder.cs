@@ -53,7 +53,7 @@ namespace com.draravan.jopt.config.types
 			private global::com.draravan.jopt.config.types.Position toPositionValue;
 
 			[global::javax.annotation.Nullable]
-			private global::com.draravan.jopt.config.types.ConnectionByTime knd;
+			private global::com.draravan.jopt.config.types.ConnectionByTime connectionByTimeValue;
 
 			[global::javax.annotation.Nullable]
 			private string typeNameValue;
@@ -85,7 +85,7 @@ namespace com.draravan.jopt.config.types
 
 			internal static global::com.draravan.jopt.config.types.ConnectionByTime ReadConnectionByTime(global::com.draravan.jopt.config.types.EdgeElementConnection.Builder builder)
 			{
-				return builder.knd;
+				return builder.connectionByTimeValue;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -117,7 +117,7 @@ namespace com.draravan.jopt.config.types
 				// Strict builder: setting the same attribute twice throws instead of overwriting.
 				checkNotIsSet(this.connectionByTimeIsSet(), "connectionByTime");
 				// An empty Optional stores null but still marks the attribute as set.
-				this.knd = (global::com.draravan.jopt.config.types.ConnectionByTime)o.orElse(null);
+				this.connectionByTimeValue = (global::com.draravan.jopt.config.types.ConnectionByTime)o.orElse(null);
 				this.optBits |= 8L;
 				return this;
 			}
@@ -264,7 +264,7 @@ namespace com.draravan.jopt.config.types
 			public global::com.draravan.jopt.config.types.EdgeElementConnection.Builder connectionByTime(global::com.draravan.jopt.config.types.ConnectionByTime cbt)
 			{
 				checkNotIsSet(connectionByTimeIsSet(), "connectionByTime");
-				this.knd = (global::com.draravan.jopt.config.types.ConnectionByTime)global::java.util.Objects.requireNonNull(cbt, "connectionByTime");
+				this.connectionByTimeValue = (global::com.draravan.jopt.config.types.ConnectionByTime)global::java.util.Objects.requireNonNull(cbt, "connectionByTime");
 				optBits |= 8L;
 				return this;
 			}

@@ -188,7 +188,7 @@ namespace com.draravan.jopt.config.types
 		private readonly global::com.draravan.jopt.config.types.Position toPositionValue;
 
 		[javax.annotation.Nullable]
-		private readonly global::com.draravan.jopt.config.types.ConnectionByTime jqp;
+		private readonly global::com.draravan.jopt.config.types.ConnectionByTime connectionByTimeValue;
 
 		// Never null: it is either checked by the builder or taken from base.typeName() through
 		// requireNonNull.
@@ -203,7 +203,7 @@ namespace com.draravan.jopt.config.types
 			this.timeValue = global::com.draravan.jopt.config.types.EdgeElementConnection.Builder.ReadTime(builder);
 			this.fromPositionValue = global::com.draravan.jopt.config.types.EdgeElementConnection.Builder.ReadFromPosition(builder);
 			this.toPositionValue = global::com.draravan.jopt.config.types.EdgeElementConnection.Builder.ReadToPosition(builder);
-			this.jqp = global::com.draravan.jopt.config.types.EdgeElementConnection.Builder.ReadConnectionByTime(builder);
+			this.connectionByTimeValue = global::com.draravan.jopt.config.types.EdgeElementConnection.Builder.ReadConnectionByTime(builder);
 			// An explicitly set type name wins. Otherwise base.typeName() supplies the default,
 			// and a null default throws NullPointerException with the message "typeName".
 			this.typeNameValue = global::com.draravan.jopt.config.types.EdgeElementConnection.Builder.ReadTypeNameIsSet(builder) ? global::com.draravan.jopt.config.types.EdgeElementConnection.Builder.ReadTypeName(builder) : (string)global::java.util.Objects.requireNonNull(base.typeName(), "typeName");
@@ -219,7 +219,7 @@ namespace com.draravan.jopt.config.types
 			this.timeValue = d;
 			this.fromPositionValue = p1;
 			this.toPositionValue = p2;
-			this.jqp = cbt;
+			this.connectionByTimeValue = cbt;
 			this.typeNameValue = str;
 		}
 
@@ -233,7 +233,7 @@ namespace com.draravan.jopt.config.types
 			this.timeValue = (global::java.time.Duration)o1.orElse(null);
 			this.fromPositionValue = (global::com.draravan.jopt.config.types.Position)o2.orElse(null);
 			this.toPositionValue = (global::com.draravan.jopt.config.types.Position)o3.orElse(null);
-			this.jqp = (global::com.draravan.jopt.config.types.ConnectionByTime)o4.orElse(null);
+			this.connectionByTimeValue = (global::com.draravan.jopt.config.types.ConnectionByTime)o4.orElse(null);
 			this.typeNameValue = (string)global::java.util.Objects.requireNonNull(base.typeName(), "typeName");
 		}
 
@@ -251,7 +251,7 @@ namespace com.draravan.jopt.config.types
 		private bool equalTo(int _, EdgeElementConnection o)
 		{
 			// Optional attributes compare null-safely, so two absent values count as equal.
-			return global::java.lang.Object.instancehelper_equals(this.distanceValue, o.distanceValue) && global::java.util.Objects.equals(this.timeValue, o.timeValue) && global::java.util.Objects.equals(this.fromPositionValue, o.fromPositionValue) && global::java.util.Objects.equals(this.toPositionValue, o.toPositionValue) && global::java.util.Objects.equals(this.jqp, o.jqp) && this.typeNameValue.Equals(o.typeNameValue);
+			return global::java.lang.Object.instancehelper_equals(this.distanceValue, o.distanceValue) && global::java.util.Objects.equals(this.timeValue, o.timeValue) && global::java.util.Objects.equals(this.fromPositionValue, o.fromPositionValue) && global::java.util.Objects.equals(this.toPositionValue, o.toPositionValue) && global::java.util.Objects.equals(this.connectionByTimeValue, o.connectionByTimeValue) && this.typeNameValue.Equals(o.typeNameValue);
 		}
 
 		[global::IKVM.Attributes.Signature("()Ljavax/measure/Quantity<Ljavax/measure/quantity/Length;>;")]
@@ -297,7 +297,7 @@ namespace com.draravan.jopt.config.types
 		[global::IKVM.Attributes.DynamicAnnotation(new object[] { (byte)64, "Lio/swagger/v3/oas/annotations/media/Schema;", "description", "The connectionByTime defines an extension to the connection. For example, on Monday morning we need 2 hours to path a connection, whereas on Sunday morning we only need 1 hour.", "name", "connectionByTime", "requiredMode", new object[] { (byte)101, "Lio/swagger/v3/oas/annotations/media/Schema$RequiredMode;", "NOT_REQUIRED" } })]
 		public override global::java.util.Optional connectionByTime()
 		{
-			return global::java.util.Optional.ofNullable(this.jqp);
+			return global::java.util.Optional.ofNullable(this.connectionByTimeValue);
 		}
 
 		[global::com.fasterxml.jackson.annotation.JsonProperty(new object[] { (byte)64, "Lcom/fasterxml/jackson/annotation/JsonProperty;", "value", "typeName" })]
@@ -317,7 +317,7 @@ namespace com.draravan.jopt.config.types
 				return this;
 			}
 			global::javax.measure.Quantity quantity = (global::javax.measure.Quantity)global::java.util.Objects.requireNonNull(q, "distance");
-			return new global::com.draravan.jopt.config.types.EdgeElementConnection(quantity, this.timeValue, this.fromPositionValue, this.toPositionValue, this.jqp, this.typeNameValue);
+			return new global::com.draravan.jopt.config.types.EdgeElementConnection(quantity, this.timeValue, this.fromPositionValue, this.toPositionValue, this.connectionByTimeValue, this.typeNameValue);
 		}
 
 		// Rejects null. To clear the time, use the Optional overload with an empty Optional.
@@ -329,7 +329,7 @@ namespace com.draravan.jopt.config.types
 			{
 				return this;
 			}
-			return new global::com.draravan.jopt.config.types.EdgeElementConnection(this.distanceValue, duration, this.fromPositionValue, this.toPositionValue, this.jqp, this.typeNameValue);
+			return new global::com.draravan.jopt.config.types.EdgeElementConnection(this.distanceValue, duration, this.fromPositionValue, this.toPositionValue, this.connectionByTimeValue, this.typeNameValue);
 		}
 
 		// An empty Optional clears the time, giving a new instance unless the time was already
@@ -345,7 +345,7 @@ namespace com.draravan.jopt.config.types
 			{
 				return this;
 			}
-			return new global::com.draravan.jopt.config.types.EdgeElementConnection(this.distanceValue, duration, this.fromPositionValue, this.toPositionValue, this.jqp, this.typeNameValue);
+			return new global::com.draravan.jopt.config.types.EdgeElementConnection(this.distanceValue, duration, this.fromPositionValue, this.toPositionValue, this.connectionByTimeValue, this.typeNameValue);
 		}
 
 		// Rejects null. To clear the position, use the Optional overload.
@@ -357,7 +357,7 @@ namespace com.draravan.jopt.config.types
 			{
 				return this;
 			}
-			return new global::com.draravan.jopt.config.types.EdgeElementConnection(this.distanceValue, this.timeValue, position, this.toPositionValue, this.jqp, this.typeNameValue);
+			return new global::com.draravan.jopt.config.types.EdgeElementConnection(this.distanceValue, this.timeValue, position, this.toPositionValue, this.connectionByTimeValue, this.typeNameValue);
 		}
 
 		// An empty Optional clears fromPosition.
@@ -370,7 +370,7 @@ namespace com.draravan.jopt.config.types
 			{
 				return this;
 			}
-			return new global::com.draravan.jopt.config.types.EdgeElementConnection(this.distanceValue, this.timeValue, position, this.toPositionValue, this.jqp, this.typeNameValue);
+			return new global::com.draravan.jopt.config.types.EdgeElementConnection(this.distanceValue, this.timeValue, position, this.toPositionValue, this.connectionByTimeValue, this.typeNameValue);
 		}
 
 		// Rejects null. To clear the position, use the Optional overload.
@@ -382,7 +382,7 @@ namespace com.draravan.jopt.config.types
 			{
 				return this;
 			}
-			return new global::com.draravan.jopt.config.types.EdgeElementConnection(this.distanceValue, this.timeValue, this.fromPositionValue, position, this.jqp, this.typeNameValue);
+			return new global::com.draravan.jopt.config.types.EdgeElementConnection(this.distanceValue, this.timeValue, this.fromPositionValue, position, this.connectionByTimeValue, this.typeNameValue);
 		}
 
 		// An empty Optional clears toPosition.
@@ -395,7 +395,7 @@ namespace com.draravan.jopt.config.types
 			{
 				return this;
 			}
-			return new global::com.draravan.jopt.config.types.EdgeElementConnection(this.distanceValue, this.timeValue, this.fromPositionValue, position, this.jqp, this.typeNameValue);
+			return new global::com.draravan.jopt.config.types.EdgeElementConnection(this.distanceValue, this.timeValue, this.fromPositionValue, position, this.connectionByTimeValue, this.typeNameValue);
 		}
 
 		// Rejects null. To clear the value, use the Optional overload.
@@ -403,7 +403,7 @@ namespace com.draravan.jopt.config.types
 		public EdgeElementConnection withConnectionByTime(global::com.draravan.jopt.config.types.ConnectionByTime cbt)
 		{
 			global::com.draravan.jopt.config.types.ConnectionByTime connectionByTime = (global::com.draravan.jopt.config.types.ConnectionByTime)global::java.util.Objects.requireNonNull(cbt, "connectionByTime");
-			if (ReferenceEquals(this.jqp, connectionByTime))
+			if (ReferenceEquals(this.connectionByTimeValue, connectionByTime))
 			{
 				return this;
 			}
@@ -416,7 +416,7 @@ namespace com.draravan.jopt.config.types
 		public EdgeElementConnection withConnectionByTime(global::java.util.Optional o)
 		{
 			global::com.draravan.jopt.config.types.ConnectionByTime connectionByTime = (global::com.draravan.jopt.config.types.ConnectionByTime)o.orElse(null);
-			if (ReferenceEquals(this.jqp, connectionByTime))
+			if (ReferenceEquals(this.connectionByTimeValue, connectionByTime))
 			{
 				return this;
 			}
@@ -433,7 +433,7 @@ namespace com.draravan.jopt.config.types
 			{
 				return this;
 			}
-			return new global::com.draravan.jopt.config.types.EdgeElementConnection(this.distanceValue, this.timeValue, this.fromPositionValue, this.toPositionValue, this.jqp, s);
+			return new global::com.draravan.jopt.config.types.EdgeElementConnection(this.distanceValue, this.timeValue, this.fromPositionValue, this.toPositionValue, this.connectionByTimeValue, s);
 		}
 
 		// Only another EdgeElementConnection can be equal. Subclasses of the abstract base that
@@ -460,7 +460,7 @@ namespace com.draravan.jopt.config.types
 			num += (num << 5) + global::java.util.Objects.hashCode(this.timeValue);
 			num += (num << 5) + global::java.util.Objects.hashCode(this.fromPositionValue);
 			num += (num << 5) + global::java.util.Objects.hashCode(this.toPositionValue);
-			num += (num << 5) + global::java.util.Objects.hashCode(this.jqp);
+			num += (num << 5) + global::java.util.Objects.hashCode(this.connectionByTimeValue);
 			return num + (num << 5) + global::java.lang.String.instancehelper_hashCode(this.typeNameValue);
 		}
 
@@ -468,7 +468,7 @@ namespace com.draravan.jopt.config.types
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override string toString()
 		{
-			return global::com.google.common.@base.MoreObjects.toStringHelper("EdgeElementConnection").omitNullValues().add("distance", this.distanceValue).add("time", this.timeValue).add("fromPosition", this.fromPositionValue).add("toPosition", this.toPositionValue).add("connectionByTime", this.jqp).add("typeName", this.typeNameValue)
+			return global::com.google.common.@base.MoreObjects.toStringHelper("EdgeElementConnection").omitNullValues().add("distance", this.distanceValue).add("time", this.timeValue).add("fromPosition", this.fromPositionValue).add("toPosition", this.toPositionValue).add("connectionByTime", this.connectionByTimeValue).add("typeName", this.typeNameValue)
 				.toString();
 		}
 
