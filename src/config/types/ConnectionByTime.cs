@@ -29,9 +29,9 @@ namespace com.draravan.jopt.config.types
     [CheckReturnValue]
     public sealed partial class ConnectionByTime : Config.AbstractConnectionByTime
     {
-        private readonly ImmutableList kjx;
-        private readonly long[] kjy;
-        private readonly double[] kjz;
+        private readonly ImmutableList timeDefinitionsValue;
+        private readonly long[] timeMillisValue;
+        private readonly double[] distanceMetersValue;
 
         /// <summary>
         /// This constructor stores the given values without copying them. Callers must pass an
@@ -42,9 +42,9 @@ namespace com.draravan.jopt.config.types
         [MethodImpl(MethodImplOptions.NoInlining)]
         private ConnectionByTime(ConnectionByTime original, ImmutableList timeDefinitions, long[] timeMillis, double[] distanceMeters) 
             {
-            this.kjx = timeDefinitions;
-            this.kjy = timeMillis;
-		    this.kjz = distanceMeters;
+            this.timeDefinitionsValue = timeDefinitions;
+            this.timeMillisValue = timeMillis;
+		    this.distanceMetersValue = distanceMeters;
 		}
         /// <summary>
         /// Copies the list and clones both arrays, so later changes to the caller's inputs cannot
@@ -53,9 +53,9 @@ namespace com.draravan.jopt.config.types
         [MethodImpl(MethodImplOptions.NoInlining)]
         private ConnectionByTime(java.lang.Iterable timeDefinitions, long[] timeMillis, double[] distanceMeters)
             {
-			this.kjx = ImmutableList.copyOf(timeDefinitions);
-			this.kjy = timeMillis.Clone() as long[];
-			this.kjz = distanceMeters.Clone() as double[];
+			this.timeDefinitionsValue = ImmutableList.copyOf(timeDefinitions);
+			this.timeMillisValue = timeMillis.Clone() as long[];
+			this.distanceMetersValue = distanceMeters.Clone() as double[];
 		}
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace com.draravan.jopt.config.types
             // The arrays are compared by content with Arrays.equals, not by reference. Two
             // instances built from equal but distinct arrays are therefore equal. The first
             // argument is ignored.
-            return kjx.Equals(another.kjx) && Arrays.equals(kjy, another.kjy) && Arrays.equals(kjz, another.kjz);
+            return timeDefinitionsValue.Equals(another.timeDefinitionsValue) && Arrays.equals(timeMillisValue, another.timeMillisValue) && Arrays.equals(distanceMetersValue, another.distanceMetersValue);
         }
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace com.draravan.jopt.config.types
         [JsonProperty("timeDefinitions")]
         public override IList timeDefinitions()
         {
-            return kjx;
+            return timeDefinitionsValue;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -126,7 +126,7 @@ namespace com.draravan.jopt.config.types
             {
 			// Returns a clone so callers cannot change the stored array. Each call allocates a new
 			// copy.
-			return kjy.Clone() as long[];
+			return timeMillisValue.Clone() as long[];
 		}
 
         /// <summary>
@@ -137,7 +137,7 @@ namespace com.draravan.jopt.config.types
         public override double[] distanceMeters()
             {
 			// Returns a clone for the same reason as timeMillis.
-			return kjz.Clone() as double[];
+			return distanceMetersValue.Clone() as double[];
 		}
 
         /// <summary>
@@ -149,7 +149,7 @@ namespace com.draravan.jopt.config.types
         public ConnectionByTime withTimeDefinitions(params DateDef[] value)
         {
 			ImmutableList newValue = ImmutableList.copyOf(value);
-			return validate(new ConnectionByTime(this, newValue, kjy, kjz));
+			return validate(new ConnectionByTime(this, newValue, timeMillisValue, distanceMetersValue));
 		}
 
 		/// <summary>
@@ -168,12 +168,12 @@ namespace com.draravan.jopt.config.types
         {
 			// This is a reference check only. An equal but distinct iterable still produces a copy
 			// that is then validated.
-			if (kjx == value)
+			if (timeDefinitionsValue == value)
             {
                 return this;
             }
 			ImmutableList newValue = ImmutableList.copyOf(value);
-			return validate(new ConnectionByTime(this, newValue, kjy, kjz));
+			return validate(new ConnectionByTime(this, newValue, timeMillisValue, distanceMetersValue));
 		}
 
         /// <summary>
@@ -185,10 +185,10 @@ namespace com.draravan.jopt.config.types
         public ConnectionByTime withTimeMillis(params long[] value)
         {
 			// The clone is taken before it is stored, so later changes to the caller's array do
-			// not affect the new instance. Sharing kjx and kjz with this instance is fine because
+			// not affect the new instance. Sharing timeDefinitionsValue and distanceMetersValue with this instance is fine because
 			// neither is ever changed.
 			long[] newValue = value.Clone() as long[];
-			return validate(new ConnectionByTime(this, kjx, newValue, kjz));
+			return validate(new ConnectionByTime(this, timeDefinitionsValue, newValue, distanceMetersValue));
 		}
 
         /// <summary>
@@ -200,7 +200,7 @@ namespace com.draravan.jopt.config.types
         public ConnectionByTime withDistanceMeters(params double[] value)
         {
 			double[] newValue = value.Clone() as double[];
-			return validate(new ConnectionByTime(this, kjx, kjy, newValue));
+			return validate(new ConnectionByTime(this, timeDefinitionsValue, timeMillisValue, newValue));
 		}
 
 		/// <summary>
@@ -228,9 +228,9 @@ namespace com.draravan.jopt.config.types
             // using int arithmetic that wraps on overflow. The parts are hashed in the same fields
             // and order that equalTo compares, so equal instances hash alike.
             int h = 5381;
-            h += (h << 5) + kjx.GetHashCode();
-            h += (h << 5) + Arrays.hashCode(kjy);
-            h += (h << 5) + Arrays.hashCode(kjz);
+            h += (h << 5) + timeDefinitionsValue.GetHashCode();
+            h += (h << 5) + Arrays.hashCode(timeMillisValue);
+            h += (h << 5) + Arrays.hashCode(distanceMetersValue);
             return h;
 		}
 
@@ -243,7 +243,7 @@ namespace com.draravan.jopt.config.types
         {
             // The arrays are turned into text with Arrays.toString, so the output shows element
             // values and not array identity.
-            return MoreObjects.toStringHelper("ConnectionByTime").omitNullValues().add("timeDefinitions", kjx).add("timeMillis", Arrays.toString(kjy)).add("distanceMeters", Arrays.toString(kjz)).ToString();
+            return MoreObjects.toStringHelper("ConnectionByTime").omitNullValues().add("timeDefinitions", timeDefinitionsValue).add("timeMillis", Arrays.toString(timeMillisValue)).add("distanceMeters", Arrays.toString(distanceMetersValue)).ToString();
 		}
 
         // code to create from "json" object (actually (de-) serializable representation) 
@@ -256,17 +256,17 @@ namespace com.draravan.jopt.config.types
             // A JSON property that is absent or null is skipped. A missing timeMillis or
             // distanceMeters therefore leaves the builder's required bit set, and build throws
             // IllegalStateException naming that field.
-            if (json.kkb != null)
+            if (json.timeDefinitionsValue != null)
             {
-                builder.addAllTimeDefinitions(json.kkb);
+                builder.addAllTimeDefinitions(json.timeDefinitionsValue);
             }
-            if (json.kkc != null)
+            if (json.timeMillisValue != null)
             {
-                builder.timeMillis(json.kkc);
+                builder.timeMillis(json.timeMillisValue);
             }
-            if (json.kkd != null)
+            if (json.distanceMetersValue != null)
             {
-                builder.distanceMeters(json.kkd);
+                builder.distanceMeters(json.distanceMetersValue);
             }
             return builder.build();
         }
@@ -302,34 +302,34 @@ namespace com.draravan.jopt.config.types
         [JsonAutoDetect(fieldVisibility = com.fasterxml.jackson.annotation.JsonAutoDetect.Visibility.__Enum.NONE)]
         internal sealed partial class Json : Config.AbstractConnectionByTime
         {
-            internal IList kkb;
-            internal long[] kkc;
-            internal double[] kkd;
+            internal IList timeDefinitionsValue;
+            internal long[] timeMillisValue;
+            internal double[] distanceMetersValue;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal Json()
             {
                 // Defaults to an empty list, so JSON with no timeDefinitions yields an empty list.
                 // An explicit null is skipped in fromJson.
-                this.kkb = ImmutableList.of();
+                this.timeDefinitionsValue = ImmutableList.of();
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             [JsonProperty("timeDefinitions")]
             public void setTimeDefinitions(IList value)
             {
-                this.kkb = value;
+                this.timeDefinitionsValue = value;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             [JsonProperty("timeMillis")]
             public void setTimeMillis(long[] larr)
             {
-                this.kkc = larr;
+                this.timeMillisValue = larr;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             [JsonProperty("distanceMeters")]
             public void setDistanceMeters(double[] darr)
             {
-                this.kkd = darr;
+                this.distanceMetersValue = darr;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             public override IList timeDefinitions()
@@ -353,14 +353,14 @@ namespace com.draravan.jopt.config.types
         public sealed partial class Builder
         {
             private long initBits;
-            private ImmutableList.Builder lwg;
-            private long[] lwh;
-            private double[] lwi;
+            private ImmutableList.Builder timeDefinitionsBuilder;
+            private long[] timeMillisValue;
+            private double[] distanceMetersValue;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             public Builder addAllTimeDefinitions(java.lang.Iterable value)
             {
-                lwg.addAll(value);
+                timeDefinitionsBuilder.addAll(value);
                 return this;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -375,15 +375,15 @@ namespace com.draravan.jopt.config.types
                     throw new java.lang.IllegalStateException(message);
                 }
                 // The builder's arrays are stored without another copy. This works because the
-                // setters already cloned them. lwg.build() takes a snapshot, so the builder can
+                // setters already cloned them. timeDefinitionsBuilder.build() takes a snapshot, so the builder can
                 // still be used after building.
-                return ConnectionByTime.validate(new ConnectionByTime(null, this.lwg.build(), this.lwh, this.lwi));
+                return ConnectionByTime.validate(new ConnectionByTime(null, this.timeDefinitionsBuilder.build(), this.timeMillisValue, this.distanceMetersValue));
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             [JsonProperty("distanceMeters")]
             public Builder distanceMeters(params double[] darr)
             {
-                this.lwi = darr.Clone() as double[];
+                this.distanceMetersValue = darr.Clone() as double[];
                 // -3L clears only bit 2 (distanceMeters). Example: 3 & -3 = 1, which leaves the
                 // timeMillis bit pending.
                 this.initBits &= -3L;
@@ -407,7 +407,7 @@ namespace com.draravan.jopt.config.types
             [JsonProperty("timeMillis")]
             public Builder timeMillis(params long[] larr)
             {
-                this.lwh = larr.Clone() as long[];
+                this.timeMillisValue = larr.Clone() as long[];
                 // -2L clears only bit 1 (timeMillis). Example: 3 & -2 = 2, which leaves the
                 // distanceMeters bit pending. Setting the same array twice is harmless.
                 this.initBits &= -2L;
@@ -418,7 +418,7 @@ namespace com.draravan.jopt.config.types
                 // Starts with both required bits set (binary 11). Each array setter clears its own
                 // bit, and build refuses to run until the value is 0.
                 this.initBits = 3L;
-                this.lwg = ImmutableList.builder();
+                this.timeDefinitionsBuilder = ImmutableList.builder();
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             private string formatRequiredAttributesMessage() {
@@ -453,7 +453,7 @@ namespace com.draravan.jopt.config.types
             /// <returns> {@code this} builder for use in a chained invocation </returns>
             [MethodImpl(MethodImplOptions.NoInlining)]
             public Builder addTimeDefinitions(DateDef dd) {
-                lwg.add(dd);
+                timeDefinitionsBuilder.add(dd);
                 return this;
             }
 
@@ -464,7 +464,7 @@ namespace com.draravan.jopt.config.types
             /// <returns> {@code this} builder for use in a chained invocation </returns>
             [MethodImpl(MethodImplOptions.NoInlining)]
             public Builder addTimeDefinitions(params DateDef[] ddarr) {
-                lwg.add(ddarr);
+                timeDefinitionsBuilder.add(ddarr);
                 return this;
             }
 
@@ -478,7 +478,7 @@ namespace com.draravan.jopt.config.types
             public Builder timeDefinitions(java.lang.Iterable elements) {
                 // Replaces the list builder, so earlier added definitions are dropped, and then
                 // adds the given elements.
-                this.lwg = ImmutableList.builder();
+                this.timeDefinitionsBuilder = ImmutableList.builder();
                 return this.addAllTimeDefinitions(elements);
             }
         }
