@@ -25,7 +25,7 @@ namespace com.draravan.jopt.config.serialize
 	public partial class ConfigSerialization : java.lang.Object
 	{
 		// The one mapper every method of this class uses; built in the static constructor.
-		private static readonly ObjectMapper iwc;
+		private static readonly ObjectMapper mapper;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
@@ -40,7 +40,7 @@ namespace com.draravan.jopt.config.serialize
 		/// </summary>
 		public static ObjectMapper objectMapper()
 		{
-			return iwc;
+			return mapper;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -157,7 +157,7 @@ namespace com.draravan.jopt.config.serialize
 		/// </summary>
 		static ConfigSerialization()
 		{
-			iwc = new ObjectMapper().registerModule(new GuavaModule()).registerModule(new ParameterNamesModule()).registerModule(new Jdk8Module()).registerModule(new JavaTimeModule()).registerModule(new QuantityJacksonModule()).registerModule(GenericBackwardsCompatibilityDeserializer.asModule()).addHandler(new BackwardsCompatibilityErrorHandler()).configure(SerializationFeature.WRITE_DATES_AS_TIMESTAMPS, false).setSerializationInclusion(JsonInclude.Include.NON_NULL).setSerializationInclusion(JsonInclude.Include.NON_ABSENT).configure(JsonGenerator.Feature.WRITE_BIGDECIMAL_AS_PLAIN, true);
+			mapper = new ObjectMapper().registerModule(new GuavaModule()).registerModule(new ParameterNamesModule()).registerModule(new Jdk8Module()).registerModule(new JavaTimeModule()).registerModule(new QuantityJacksonModule()).registerModule(GenericBackwardsCompatibilityDeserializer.asModule()).addHandler(new BackwardsCompatibilityErrorHandler()).configure(SerializationFeature.WRITE_DATES_AS_TIMESTAMPS, false).setSerializationInclusion(JsonInclude.Include.NON_NULL).setSerializationInclusion(JsonInclude.Include.NON_ABSENT).configure(JsonGenerator.Feature.WRITE_BIGDECIMAL_AS_PLAIN, true);
 		}
 	}
 }
