@@ -88,12 +88,12 @@ namespace com.draravan.jopt.framework.body.scheme.helper {
                 }
             }
             [Modifiers(Modifiers.Private | Modifiers.Final)]
-            private static ConstructionOptimizationAlgorithm[] hij;
+            private static ConstructionOptimizationAlgorithm[] allValues;
 
             /// <summary>
-            /// Ordinals 0 to 6 follow declaration order, and hij lists the constants in that same
+            /// Ordinals 0 to 6 follow declaration order, and allValues lists the constants in that same
             /// order, so values() returns them by ordinal. A new constant needs a field, a
-            /// property, a line here and an entry in hij, or values() and valueOf() will not see
+            /// property, a line here and an entry in allValues, or values() and valueOf() will not see
             /// it.
             /// </summary>
             static ConstructionOptimizationAlgorithm() {
@@ -104,7 +104,7 @@ namespace com.draravan.jopt.framework.body.scheme.helper {
                 ClusteredSequentialSpaceSavingsWithReassignmentInstance = new ConstructionOptimizationAlgorithm("CLUSTERED_SEQUENTIAL_SPACE_SAVINGS_WITH_REASSIGNMENT_ALGO", 4);
                 FullAssignmentBasedInstance = new ConstructionOptimizationAlgorithm("FULL_ASSIGNMENT_BASED_ALGO", 5);
                 ClusteredMultiLayerSequentialSpaceSavingsInstance = new ConstructionOptimizationAlgorithm("CLUSTERED_MULTI_LAYER_SEQUENTIAL_SPACE_SAVINGS_ALGO", 6);
-                hij = new ConstructionOptimizationAlgorithm[]{SimultaneousSpaceSavingsInstance, PickySimultaneousSpaceSavingsInstance, SequentialSpaceSavingsInstance, ClusteredSequentialSpaceSavingsInstance, ClusteredSequentialSpaceSavingsWithReassignmentInstance, FullAssignmentBasedInstance, ClusteredMultiLayerSequentialSpaceSavingsInstance};
+                allValues = new ConstructionOptimizationAlgorithm[]{SimultaneousSpaceSavingsInstance, PickySimultaneousSpaceSavingsInstance, SequentialSpaceSavingsInstance, ClusteredSequentialSpaceSavingsInstance, ClusteredSequentialSpaceSavingsWithReassignmentInstance, FullAssignmentBasedInstance, ClusteredMultiLayerSequentialSpaceSavingsInstance};
             }
 
             /// <summary>
@@ -128,7 +128,7 @@ namespace com.draravan.jopt.framework.body.scheme.helper {
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             public static ConstructionOptimizationAlgorithm[] values() {
-                return (ConstructionOptimizationAlgorithm[])hij.Clone();
+                return (ConstructionOptimizationAlgorithm[])allValues.Clone();
             }
 
             /// <summary>
