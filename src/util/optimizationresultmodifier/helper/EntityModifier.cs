@@ -396,14 +396,14 @@ public partial class EntityModifier : object
 		route.removeRoutePillars(new ArrayList(Collections.singletonList(pillarNode)));
 		route.setIsUnassessed(true);
 		ArrayList optimizableElements = new ArrayList(route.getRouteOptimizableElements());
-		// The elements are re-added only when a map is produced. If the calculation gives empty,
-		// the source route keeps no optimizable elements.
+		// The elements are put back whatever the result is, so a source route left without
+		// pillars (empty result) keeps its optimizable elements.
 		route.removeAllFromOptimizableElements(optimizableElements);
 		Optional arrivalsMap = PillarDroper.calcEffectiveLatestsPillarArrivalsMap(route, entityCostAssessor);
+		route.addAllToOptimizableElements(optimizableElements);
 		if (arrivalsMap.isPresent())
 		{
 			route.setEffectivePillarLatestArrivalMap((Map)arrivalsMap.get());
-			route.addAllToOptimizableElements(optimizableElements);
 			route.setIsUnassessed(true);
 		}
 		return pillarNode;
@@ -644,10 +644,10 @@ public partial class EntityModifier : object
 			ArrayList optimizableElements = new ArrayList(sourceRoute.getRouteOptimizableElements());
 			sourceRoute.removeAllFromOptimizableElements(optimizableElements);
 			Optional arrivalsMap = PillarDroper.calcEffectiveLatestsPillarArrivalsMap(sourceRoute, entityCostAssessor);
+			sourceRoute.addAllToOptimizableElements(optimizableElements);
 			if (arrivalsMap.isPresent())
 			{
 				sourceRoute.setEffectivePillarLatestArrivalMap((Map)arrivalsMap.get());
-				sourceRoute.addAllToOptimizableElements(optimizableElements);
 			}
 			sourceRoute.setIsUnassessed(true);
 			movedIsPillar = true;

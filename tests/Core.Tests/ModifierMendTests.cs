@@ -1,0 +1,46 @@
+using System.Linq;
+using com.draravan.jopt.member.bucket.entity;
+using com.draravan.jopt.member.bucket.route;
+using com.draravan.jopt.member.unit;
+using com.draravan.jopt.member.unit.hours;
+using com.draravan.jopt.member.unit.node.geo;
+using com.draravan.jopt.revision.@operator.a.e;
+using com.draravan.jopt.util.optimizationresultmodifier.helper;
+using java.time;
+using java.util;
+using Xunit;
+
+namespace Core.Tests
+{
+    // Moving pillars with the result modifier.
+    public class ModifierMendTests
+    {
+        private static readonly ZoneId Berlin = ZoneId.of("Europe/Berlin");
+
+        // The demo entity with one pillar on Jack's first route, open on May 6 from 'from' to 'to'.
+        private static IEntity DemoWithPillar(double lat, double lon, int from, int to)
+        {
+            IEntity entity = RouteExchangeOperator2.CreateDemoEntity();
+            var hours = new OpeningHours(ZonedDateTime.of(2020, 5, 6, from, 0, 0, 0, Berlin), ZonedDateTime.of(2020, 5, 6, to, 0, 0, 0, Berlin));
+            entity.getRoute(0).addRoutePillar(new PillarTimeWindowGeoNode("Pillar", lat, lon, hours, Duration.ofMinutes(30)));
+            return entity;
+        }
+
+        private static IEntity MovePillar(IEntity entity, string resId) =>
+            EntityModifier.createModifiedCopy(entity, JobTests.NewAssessor(), Collections.singletonList(
+                new MovePillarNodeModificationTask(Collections.singletonList("Pillar"), resId, 0, Optional.empty())));
+
+        private static string[] Ids(List elements) =>
+            elements.toArray().Cast<IOptimizationElement>().Select(e => e.getId()).ToArray();
+
+        [Fact]
+        public void MovingTheOnlyPillarAwayKeepsTheSourceRoutesVisits()
+        {
+            IEntity modified = MovePillar(DemoWithPillar(50.9333, 6.95, 8, 17), "John");
+
+            Assert.Contains("Pillar", Ids(modified.getRoute(2).getRoutePillars()));
+            Assert.Empty(modified.getRoute(0).getRoutePillars().toArray());
+            Assert.Equal(new[] { "Koeln", "Dueren", "Essen" }, Ids(modified.getRoute(0).getRouteOptimizableElements()));
+        }
+    }
+}
