@@ -42,5 +42,17 @@ namespace Core.Tests
             Assert.Empty(modified.getRoute(0).getRoutePillars().toArray());
             Assert.Equal(new[] { "Koeln", "Dueren", "Essen" }, Ids(modified.getRoute(0).getRouteOptimizableElements()));
         }
+
+        [Fact]
+        public void APillarTheTargetRouteCannotReachInTimeIsNotMovedAndNoVisitIsLost()
+        {
+            // Berlin cannot be reached from Aachen by 9:00.
+            IEntity modified = MovePillar(DemoWithPillar(52.52, 13.405, 8, 9), "John");
+
+            Assert.Contains("Pillar", Ids(modified.getRoute(0).getRoutePillars()));
+            Assert.Empty(modified.getRoute(2).getRoutePillars().toArray());
+            Assert.Equal(new[] { "Stuttgart", "Nuernberg", "Heilbronn" }, Ids(modified.getRoute(2).getRouteOptimizableElements()));
+            Assert.Equal(new[] { "Koeln", "Dueren", "Essen" }, Ids(modified.getRoute(0).getRouteOptimizableElements()));
+        }
     }
 }

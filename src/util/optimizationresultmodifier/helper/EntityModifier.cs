@@ -584,7 +584,8 @@ public partial class EntityModifier : object
 		}
 		ArrayList optimizableElements = new ArrayList(route.getRouteOptimizableElements());
 		// The target map is computed with the optimizable elements removed, and they are restored
-		// only if a map is produced. Otherwise the target route is left without them.
+		// only if a map is produced. Otherwise a pillar of the target route cannot be reached in
+		// time and the move fails.
 		route.removeAllFromOptimizableElements(optimizableElements);
 		Optional arrivalsMap = PillarDroper.calcEffectiveLatestsPillarArrivalsMap(route, entityCostAssessor);
 		if (arrivalsMap.isPresent())
@@ -592,6 +593,11 @@ public partial class EntityModifier : object
 			route.setEffectivePillarLatestArrivalMap((Map)arrivalsMap.get());
 			route.addAllToOptimizableElements(optimizableElements);
 			route.setIsUnassessed(true);
+		}
+		else
+		{
+			errorlogger.debug("Pillars of the target route cannot be reached in time.");
+			return Optional.empty();
 		}
 		entityCopy.setIsUnassessed(true);
 		return Optional.of(entityCopy);
