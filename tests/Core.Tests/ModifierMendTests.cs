@@ -4,6 +4,7 @@ using com.draravan.jopt.member.bucket.route;
 using com.draravan.jopt.member.unit;
 using com.draravan.jopt.member.unit.hours;
 using com.draravan.jopt.member.unit.node.geo;
+using com.draravan.jopt.member.unit.routing;
 using com.draravan.jopt.revision.@operator.a.e;
 using com.draravan.jopt.util.optimizationresultmodifier.helper;
 using java.time;
@@ -12,7 +13,7 @@ using Xunit;
 
 namespace Core.Tests
 {
-    // Moving pillars with the result modifier.
+    // Moving pillars with the result modifier, and syncing a variant with a master route.
     public class ModifierMendTests
     {
         private static readonly ZoneId Berlin = ZoneId.of("Europe/Berlin");
@@ -53,6 +54,27 @@ namespace Core.Tests
             Assert.Empty(modified.getRoute(2).getRoutePillars().toArray());
             Assert.Equal(new[] { "Stuttgart", "Nuernberg", "Heilbronn" }, Ids(modified.getRoute(2).getRouteOptimizableElements()));
             Assert.Equal(new[] { "Koeln", "Dueren", "Essen" }, Ids(modified.getRoute(0).getRouteOptimizableElements()));
+        }
+
+        [Fact]
+        public void SyncingAMasterRouteTakesItsFixedElementsOffTheVariantsOtherRoutes()
+        {
+            IEntity master = RouteExchangeOperator2.CreateDemoEntity();
+            IEntity variant = master.copy();
+            // In the master, Koeln has been fixed on John's route; the variant still plans it on Jack's.
+            IOptimizationElement koeln = (IOptimizationElement)master.getRoute(0).getRouteOptimizableElements().get(0);
+            master.getRoute(0).removeOptimizableElement(koeln);
+            master.getRoute(2).addAllToNoneOptimizableElements(Collections.singletonList(koeln));
+            ArrayList entities = new ArrayList();
+            entities.add(master);
+            entities.add(variant);
+
+            new RouteRedistributor().RedistributeRoute(entities, master.getRoute(2), JobTests.NewAssessor(), Optional.empty(), Optional.empty(), true);
+
+            int held = 0;
+            foreach (ILogicEntityRoute r in variant.getRoutes().toArray())
+                held += Ids(r.getRouteOptimizableElements()).Count(id => id == "Koeln") + Ids(r.getRouteNoneOptimizableElements()).Count(id => id == "Koeln");
+            Assert.Equal(1, held);
         }
     }
 }

@@ -524,12 +524,19 @@ internal bool hasPendingChange = false;
 		}
 
 /// <summary>
-/// Only the optimizable and pillar differences are removed here. Each removal that is carried out
-/// marks the route unassessed.
+/// Removes the optimizable, none-optimizable and pillar differences. The none-optimizable ones are
+/// taken out of both element lists, since this route may still hold them as optimizable. Each
+/// removal that is carried out marks the route unassessed.
 /// </summary>
 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)][global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Synthetic)] private static void RemoveElementsFromRoute(java.util.List i, java.util.List j, java.util.List k, com.draravan.jopt.member.bucket.route.ILogicEntityRoute l) {
 			if (!i.isEmpty()) {
 				l.removeAllFromOptimizableElements(i);
+				l.setIsUnassessed(true);
+			}
+
+			if (!j.isEmpty()) {
+				l.removeAllFromOptimizableElements(j);
+				l.getRouteNoneOptimizableElements().removeAll(j);
 				l.setIsUnassessed(true);
 			}
 
