@@ -224,6 +224,7 @@ namespace com.draravan.jopt.assessment.costassessorrestriction.nodelevel
 			List list = vde.ExchangeHelpers();
 			ArrayList violationList = new ArrayList(20);
 			((Collection)list).stream().forEach(new LoadCapacityNodeRestriction.ExchangeConsumer(this, iler, @in, num != 0, violationList));
+			this.EvaluateDepotCost(endh, iler, vde);
 			// With no exchanges, no overload check runs, so the non-violation is recorded here to
 			// keep the auto-filter counts complete.
 			if (list.isEmpty() && this.GetPropertyProvider().getPropertyProviderHelper().isGlobalAutoFilterNecessary())
