@@ -1,5 +1,6 @@
 using com.draravan.jopt.assessment.costassessor;
 using com.draravan.jopt.assessment.costassessorrestriction.nodelevel;
+using com.draravan.jopt.member.bucket.entity;
 using com.draravan.jopt.member.bucket.route;
 using com.draravan.jopt.member.unit.hours;
 using com.draravan.jopt.member.unit.node.geo;
@@ -7,6 +8,7 @@ using com.draravan.jopt.member.unit.pnd.capacity.simple;
 using com.draravan.jopt.member.unit.pnd.depot.resource.simple;
 using com.draravan.jopt.member.unit.pnd.loadexchange;
 using com.draravan.jopt.member.unit.resource;
+using com.draravan.jopt.revision.algorithm.heuristic.Annealing;
 using com.draravan.jopt.revision.@operator.a.e;
 using java.time;
 using java.util;
@@ -14,7 +16,7 @@ using Xunit;
 
 namespace Core.Tests
 {
-    // Depot costs of a node visit.
+    // Depot costs of a node visit and the step count of repeated heuristic runs.
     public class RestrictionMendTests
     {
         private static readonly ZoneId Berlin = ZoneId.of("Europe/Berlin");
@@ -38,6 +40,23 @@ namespace Core.Tests
 
             // 25 km give 2.5 times the default per-kilometer factor 1, priced at Jack's rate.
             Assert.Equal(2.5 * jack.getPerKilometerCost(), route.getRouteCostAndViolationController().getCostCapacity(), 9);
+        }
+
+        [Fact]
+        public void EveryRepetitionPerformsTheConfiguredIterations()
+        {
+            IEntityCostAssessor assessor = JobTests.NewAssessor();
+            assessor.getPropertyProvider().getPropertyProviderHelper().setJoptNumIterations(250);
+            assessor.getPropertyProvider().getPropertyProviderHelper().setJoptNumRep(2);
+            var algorithm = new SimulatedAnnealingAlgorithm(assessor);
+            algorithm.init();
+            IEntity entity = RouteExchangeOperator2.CreateDemoEntity();
+            assessor.assess(entity, true);
+            ArrayList entities = new ArrayList();
+            entities.add(entity);
+            algorithm.setInitialEntities(entities);
+            algorithm.run();
+            Assert.Equal(500, algorithm.getCurrentProcessStep());
         }
     }
 }

@@ -551,9 +551,10 @@ namespace com.draravan.jopt.revision.algorithm
                         // current slice; e.g. percent 42 and step 5 of 10 gives 42.5.
                         this.performProgressRequest(step, steps);
                     }
-                    // Stops the whole run once the global step counter reaches the total, even if
-                    // percent slices remain; performSingleRun then skips the rest via isDone.
-                    if (this.getNumTotalIterations() == this.getCurrentProcessStep())
+                    // Stops the repetition once the global step counter reaches the total of the
+                    // repetitions so far, even if percent slices remain; performSingleRun then
+                    // skips the rest via isDone.
+                    if (this.getNumTotalIterations() * (repetition + 1) == this.getCurrentProcessStep())
                     {
                         this.isDone = true;
                         break;
@@ -785,7 +786,7 @@ namespace com.draravan.jopt.revision.algorithm
             // Rounded up: fewer than 100 total iterations gives 0, which sends each
             // repetition down the plain per-iteration loop below instead of the 101 percent
             // slices. With 250 iterations this is 3, so 303 steps fit in the slices and the
-            // stop check in performSinglePercent ends the run at 250.
+            // stop check in performSinglePercent ends each repetition after 250.
             int totalIterations = this.getNumTotalIterations();
             this.singlePercentCount = totalIterations < 100 ? 0 : totalIterations / 100 + (totalIterations % 100 == 0 ? 0 : 1);
             // The progress interval is singlePercentCount scaled by the desired output percentage
@@ -808,7 +809,6 @@ namespace com.draravan.jopt.revision.algorithm
                     // never on the continuous-mode restarts.
                     this.doInitialPostepManagerRunAfterResumeFromSnapshot();
                 }
-                this.isDone = false;
                 // Cleared before the repetitions so a switch to batch mode during this pass ends
                 // the outer loop after it.
                 this.fIsFirstRun = false;
@@ -817,6 +817,7 @@ namespace com.draravan.jopt.revision.algorithm
                 {
                     this.getAssessor().getPropertyProvider().getStatusStreamer().stream(StatusCode.AlgoStartingCode, this.getTitle());
                     this.setCurrentRepetion(repetition);
+                    this.isDone = false;
                     // Path for fewer than 100 iterations: every step requests progress, since
                     // there is no percent slice to pace the output.
                     if (this.singlePercentCount == 0 && this.getNumTotalIterations() > 0)
