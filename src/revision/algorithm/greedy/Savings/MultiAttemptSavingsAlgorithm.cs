@@ -712,8 +712,8 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 		}
 
 		/// <summary>
-		/// Elements of route2 are added before those of route1, so the merged order is route2 then
-		/// route1; callers choose which route's resource settings the result keeps.
+		/// Elements of route1 are added before those of route2, so the merged order is route1 then
+		/// route2; callers choose which route's resource settings the result keeps.
 		/// </summary>
 		private ILogicEntityRoute MergeRoutes(ILogicEntityRoute route1, ILogicEntityRoute route2, bool useSecondRouteSettings)
 		{
@@ -730,10 +730,10 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 				newRoute.setRouteStart(route1.getRouteStart());
 				newRoute.setRouteTermination(route1.getRouteTermination());
 			}
-			newRoute.addAllToNoneOptimizableElements(route2.getRouteNoneOptimizableElements());
 			newRoute.addAllToNoneOptimizableElements(route1.getRouteNoneOptimizableElements());
-			newRoute.addAllToOptimizableElements(route2.getRouteOptimizableElements());
+			newRoute.addAllToNoneOptimizableElements(route2.getRouteNoneOptimizableElements());
 			newRoute.addAllToOptimizableElements(route1.getRouteOptimizableElements());
+			newRoute.addAllToOptimizableElements(route2.getRouteOptimizableElements());
 			return newRoute;
 		}
 
