@@ -34,5 +34,11 @@ namespace Core.Tests
         {
             AssertMergeKeepsOrder(new MultiAttemptSavingsAlgorithm(JobTests.NewAssessor(), null), "MergeRoutes", true);
         }
+
+        [Fact]
+        public void ParallelHybridMergePutsFirstRouteFirst()
+        {
+            AssertMergeKeepsOrder(new ParallelHybridSavingsAlgorithm(JobTests.NewAssessor(), null), "MergeRoutes", false);
+        }
     }
 }

@@ -485,8 +485,8 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 
         /// <summary>
         /// The new route takes its resource, hours index, start and termination from one input,
-        /// chosen by useSecondResource. Element lists are added with `second`'s elements before
-        /// `first`'s, non-optimizable and optimizable alike. Neither input route is modified.
+        /// chosen by useSecondResource. Element lists are added with `first`'s elements before
+        /// `second`'s, non-optimizable and optimizable alike. Neither input route is modified.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private com.draravan.jopt.member.bucket.route.ILogicEntityRoute MergeRoutes(com.draravan.jopt.member.bucket.route.ILogicEntityRoute first, com.draravan.jopt.member.bucket.route.ILogicEntityRoute second, bool useSecondResource)
@@ -506,10 +506,10 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
                 ((com.draravan.jopt.member.bucket.route.ILogicEntityRoute)merged).setRouteTermination(first.getRouteTermination());
             }
 
-            ((com.draravan.jopt.member.bucket.route.ILogicEntityRoute)merged).addAllToNoneOptimizableElements(second.getRouteNoneOptimizableElements());
             ((com.draravan.jopt.member.bucket.route.ILogicEntityRoute)merged).addAllToNoneOptimizableElements(first.getRouteNoneOptimizableElements());
-            ((com.draravan.jopt.member.bucket.route.ILogicEntityRoute)merged).addAllToOptimizableElements(second.getRouteOptimizableElements());
+            ((com.draravan.jopt.member.bucket.route.ILogicEntityRoute)merged).addAllToNoneOptimizableElements(second.getRouteNoneOptimizableElements());
             ((com.draravan.jopt.member.bucket.route.ILogicEntityRoute)merged).addAllToOptimizableElements(first.getRouteOptimizableElements());
+            ((com.draravan.jopt.member.bucket.route.ILogicEntityRoute)merged).addAllToOptimizableElements(second.getRouteOptimizableElements());
             return merged;
         }
 
