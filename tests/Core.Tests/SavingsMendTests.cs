@@ -40,5 +40,11 @@ namespace Core.Tests
         {
             AssertMergeKeepsOrder(new ParallelHybridSavingsAlgorithm(JobTests.NewAssessor(), null), "MergeRoutes", false);
         }
+
+        [Fact]
+        public void SequentialMergePutsFirstRouteFirst()
+        {
+            AssertMergeKeepsOrder(new SequentialSavingsAlgorithm(JobTests.NewAssessor()), "_mergeRoutes");
+        }
     }
 }

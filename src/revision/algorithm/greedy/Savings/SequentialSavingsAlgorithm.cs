@@ -90,16 +90,16 @@ namespace com.draravan.jopt.revision.algorithm.greedy.Savings
 		}
 
 		/// <summary>
-		/// The merged route takes resource, start and termination from route2, and route2's
-		/// elements come before route1's. Callers pass the route that ends the chain as route1.
+		/// The merged route takes resource, start and termination from route2, and route1's
+		/// elements come before route2's. Callers pass the route that starts the chain as route1.
 		/// </summary>
 		private ILogicEntityRoute _mergeRoutes(ILogicEntityRoute route1, ILogicEntityRoute route2)
 		{
 			ILogicEntityRoute newRoute = new LogicEntityRoute();
 			newRoute.setCurrentVisitingResource(route2.getCurrentVisitingResource(), route2.getCurrentVisitingResourceWorkingHoursIndex());
 			newRoute.setRouteStart(route2.getRouteStart());
-			newRoute.addAllToOptimizableElements(route2.getRouteOptimizableElements());
 			newRoute.addAllToOptimizableElements(route1.getRouteOptimizableElements());
+			newRoute.addAllToOptimizableElements(route2.getRouteOptimizableElements());
 			newRoute.setRouteTermination(route2.getRouteTermination());
 			return newRoute;
 		}
