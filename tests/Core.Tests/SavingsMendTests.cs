@@ -46,5 +46,24 @@ namespace Core.Tests
         {
             AssertMergeKeepsOrder(new SequentialSavingsAlgorithm(JobTests.NewAssessor()), "_mergeRoutes");
         }
+
+        private static List SortByLastCostMean(Comparator comparator)
+        {
+            var props = OperatorProbabilityTunerPropertyItem.Of(0.1, 0.9, 0.5, 0.5, false, false);
+            ArrayList results = new ArrayList();
+            foreach (double mean in new[] { 2.0, 3.0, 1.0 })
+            {
+                results.add(OperatorTuningResult.Create(1, 0.0, 1.0, 1, false, props, new DescriptiveStatistics(new[] { mean }), new DescriptiveStatistics(new[] { mean })));
+            }
+            Collections.sort(results, comparator);
+            return results;
+        }
+
+        [Fact]
+        public void DescendingMeanComparatorPutsLargestMeanFirst()
+        {
+            List sorted = SortByLastCostMean(SetupReport.DescendingMeanComparator);
+            Assert.Equal(3.0, ((OperatorTuningResult)sorted.get(0)).LastCostStatistics().getMean());
+        }
     }
 }
