@@ -65,5 +65,12 @@ namespace Core.Tests
             List sorted = SortByLastCostMean(SetupReport.DescendingMeanComparator);
             Assert.Equal(3.0, ((OperatorTuningResult)sorted.get(0)).LastCostStatistics().getMean());
         }
+
+        [Fact]
+        public void AscendingMeanComparatorPutsSmallestMeanFirst()
+        {
+            List sorted = SortByLastCostMean(SetupReport.AscendingMeanComparator);
+            Assert.Equal(1.0, ((OperatorTuningResult)sorted.get(0)).LastCostStatistics().getMean());
+        }
     }
 }

@@ -191,7 +191,7 @@ namespace com.draravan.jopt.revision.algorithm.poststepmanagment.OperatorScoring
 			/// </summary>
 			public int compare(object first, object second)
 			{
-				return SetupReport.CompareLastCostMeanDescending((OperatorTuningResult)first, (OperatorTuningResult)second);
+				return SetupReport.CompareLastCostMeanAscending((OperatorTuningResult)first, (OperatorTuningResult)second);
 			}
 			
 			[SpecialName]
