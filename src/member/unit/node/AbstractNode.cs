@@ -748,7 +748,6 @@ namespace com.draravan.jopt.member.unit.node
 			if (s != null && !s.isEmpty() && s.size() != dutyHours.size())
 			{
 				ArrayList arrayList = new ArrayList((Collection)s);
-				tempDutyHoursActivationInUse = true;
 				// The indices are sorted so the temporary hours keep the original order. For
 				// example, {2, 0} over three hours yields the hours at 0 and 2, in that order.
 				Collections.sort((List)arrayList);
@@ -762,6 +761,7 @@ namespace com.draravan.jopt.member.unit.node
 					string message = "Setting active duty hours failied";
 					throw new IllegalStateException(message);
 				}
+				tempDutyHoursActivationInUse = true;
 				fakeHours = list;
 				// The preferred-hours controller is re-initialised so that it reads the hours now
 				// returned by getDutyHours.
