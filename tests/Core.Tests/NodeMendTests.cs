@@ -56,5 +56,22 @@ namespace Core.Tests
             Assert.Throws<java.lang.IllegalStateException>(() => node.tempSetActiveDutyHours(beyond));
             Assert.Equal(3, node.getDutyHours().size());
         }
+
+        [Fact]
+        public void DifferentRouteRuleAllowsOneVisitorOnTwoRoutesAndCanBeSwitchedOff()
+        {
+            var first = Node("Koeln", 1, 8, 12);
+            var second = Node("Bonn", 1, 8, 12);
+            foreach (bool forced in new[] { true, false })
+            {
+                var relation = new RelativeVisitor2RelatedNodeRelation();
+                relation.setIsForcedDifferentRoute(forced);
+                var entity = new Entity();
+                ArrayList related = new ArrayList();
+                related.add(Item(second, "Jack", forced ? 1 : 0));
+                relation.checkRelation(entity, new DefaultPropertyProvider(), new EntityCostAdjuster(), Item(first, "Jack", 0), related, false);
+                Assert.Equal(0, entity.getEntityCostAndViolationController().getNumViolationsRelationships());
+            }
+        }
     }
 }

@@ -87,13 +87,14 @@ namespace com.draravan.jopt.member.unit.relation.node2node.visitor
 			this.needsForcedSameRoute = false;
 		}
 		
-		// Passing true also demands a different visitor. Passing false only forbids the same
-		// visitor with the same working-hours index, so two different visitors still satisfy it.
+		// Passing true forbids the same visitor with the same working-hours index, so the same
+		// visitor on another working-hours index and two different visitors satisfy it. Passing
+		// false switches the rule off.
 		public virtual void setIsForcedDifferentRoute(bool forcedDifferentRoute)
 		{
 			int num = forcedDifferentRoute ? 1 : 0;
-			this.needsForcedDifferentVisitor = num != 0;
-			this.needsForcedDifferentRoute = true;
+			this.needsForcedDifferentVisitor = false;
+			this.needsForcedDifferentRoute = num != 0;
 			this.needsForcedSameVisitor = false;
 			this.needsForcedSameRoute = false;
 		}
