@@ -58,6 +58,32 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void DetachingAResourceRecordsItsId()
+        {
+            var node = Node("Koeln", 1, 8, 12);
+            var mandatory = new MandatoryResourceConstraint();
+            mandatory.addResource("Jack", 1);
+            node.addConstraint(mandatory);
+            node.detachResourceConstraints("Jack");
+            Assert.Equal(0, node.getConstraints().size());
+            Assert.Equal(new object[] { "Jack" }, node.getLastKnownAttachedAndRemovedResIds().toArray());
+        }
+
+        [Fact]
+        public void DetachingAResourceFromAPillarRecordsItsId()
+        {
+            var resource = Resource("Jack", 8, 17);
+            var geoPillar = new PillarTimeWindowGeoNode("Koeln", 50.9333, 6.95, new OpeningHours(At(8), At(12)));
+            var eventPillar = new PillarEventNode("Bonn", new OpeningHours(At(8), At(12)));
+            geoPillar.attachResource(resource);
+            eventPillar.attachResource(resource);
+            geoPillar.detachResourceConstraints("Jack");
+            eventPillar.detachResourceConstraints("Jack");
+            Assert.Equal(new object[] { "Jack" }, geoPillar.getLastKnownAttachedAndRemovedResIds().toArray());
+            Assert.Equal(new object[] { "Jack" }, eventPillar.getLastKnownAttachedAndRemovedResIds().toArray());
+        }
+
+        [Fact]
         public void DifferentRouteRuleAllowsOneVisitorOnTwoRoutesAndCanBeSwitchedOff()
         {
             var first = Node("Koeln", 1, 8, 12);

@@ -1249,9 +1249,9 @@ namespace com.draravan.jopt.member.unit.node
 			// constraint. Only constraints left with no resource ids are collected for removal, so
 			// a constraint that still names other resources stays attached but shrinks.
 			List list2 = (List)((Collection)list).stream().filter((Predicate)(object)new ResourceRemovalFilter(str)).collect(Collectors.toList());
-			// The ids of the constraints being removed are recorded before the constraints are
-			// dropped from the node.
-			invokeDetachedResourceConstraints(list2);
+			// The filter has already stripped the ids, so each removed constraint's only id, str,
+			// is recorded before the constraints are dropped from the node.
+			lastKnownAttachedRess.addAll(Collections.nCopies(list2.size(), str));
 			getConstraints().removeAll((Collection)list2);
 		}
 

@@ -280,7 +280,9 @@ namespace com.draravan.jopt.member.unit.node.@event
             // The flag is saved even when the id differs from the attached resource, so it may be
             // saved while the termination override stays on.
             this.lastKnownAsRouteTermination = this.overwritingRouteTermination;
-            invokeDetachedResourceConstraints(emptied);
+            // The filter has already stripped the ids, so each emptied constraint's only id, str,
+            // is recorded.
+            getLastKnownAttachedAndRemovedResIds().addAll(Collections.nCopies(emptied.size(), str));
             getConstraints().removeAll(emptied);
             // Only when the id is the attached resource's is the override cleared and the
             // attachment dropped.

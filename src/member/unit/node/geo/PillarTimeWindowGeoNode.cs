@@ -247,9 +247,9 @@ namespace com.draravan.jopt.member.unit.node.geo
 			// two lines after the setters would make both last-known values always false.
 			this.lastKnownAsRouteTermination = this.overwritingRouteTermination;
 			this.lastKnownAsRouteStart = this.overwritingRouteStart;
-			// Listeners are told about the emptied constraints before those constraints are
-			// removed from the node.
-			this.invokeDetachedResourceConstraints(detached);
+			// The filter has already stripped the ids, so each emptied constraint's only id,
+			// resourceId, is recorded before those constraints are removed from the node.
+			this.getLastKnownAttachedAndRemovedResIds().addAll((global::java.util.Collection) global::java.util.Collections.nCopies(detached.size(), (object) resourceId));
 			this.getConstraints().removeAll((global::java.util.Collection) detached);
 			// Route start and termination roles are dropped only when the detached id is the
 			// attached resource. Calling the setters with false never throws, even though
