@@ -48,6 +48,16 @@ namespace Core.Tests
                 ILogicRouteElementDetailItem.ScheduleStatus.UnknownInstance, null, null, null, null, null);
 
         [Fact]
+        public void AverageImportanceCountsOnlyNodes()
+        {
+            ArrayList items = new ArrayList();
+            items.add(Item(Node("Koeln", 4, 8, 12), "Jack", 0));
+            items.add(Item(Node("Bonn", 2, 8, 12), "Jack", 0));
+            items.add(Item(Resource("Jack", 8, 17), "Jack", 0));
+            Assert.Equal(3.0, new RouteStatistics(0, 0, 0, items).AverageImportance(), 6);
+        }
+
+        [Fact]
         public void FailedDutyHoursActivationKeepsTheOriginalHours()
         {
             var node = Node("Koeln", 1, 8, 10, 11, 13, 14, 16);

@@ -97,17 +97,17 @@ namespace com.draravan.jopt.member.unit.filter.auto
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public virtual double AverageImportance()
 		{
-			// Only items whose element is an INode add to the sum, but the count below is every
-			// item, so other items lower the average. Three items with importances 4 and 2 and one
-			// non-node give 6 / 3 = 2.
+			// Only items whose element is an INode add to the sum and to the count, so other items
+			// leave the average alone. Three items with importances 4 and 2 and one non-node give
+			// 6 / 2 = 3.
 			double total = (double)((global::java.util.Collection)this.Items()).stream().filter(new RouteStatistics.NodeItemPredicate
 				()).mapToDouble(new RouteStatistics.ImportanceSelector()).sum();
-			int count = this.Items().size();
-			if (!this.Items().isEmpty())
+			int count = (int)((global::java.util.Collection)this.Items()).stream().filter(new RouteStatistics.NodeItemPredicate()).count();
+			if (count != 0)
 			{
 				return total / count;
 			}
-			// An empty list returns 0 rather than dividing by zero.
+			// A list without nodes returns 0 rather than dividing by zero.
 			return (float)0.0;
 		}
 
