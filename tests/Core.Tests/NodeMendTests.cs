@@ -48,6 +48,18 @@ namespace Core.Tests
                 ILogicRouteElementDetailItem.ScheduleStatus.UnknownInstance, null, null, null, null, null);
 
         [Fact]
+        public void CoarseClusterWindowSpansAllResourceHours()
+        {
+            ArrayList resources = new ArrayList();
+            resources.add(Resource("Jack", 8, 20));
+            resources.add(Resource("John", 10, 12));
+            var cluster = new NodeCluster();
+            cluster.setResources(resources);
+            Assert.Equal(At(8).toInstant().toEpochMilli(), cluster.getCoarseRessTimeWindow().getHoursBeginInMillis());
+            Assert.Equal(At(20).toInstant().toEpochMilli(), cluster.getCoarseRessTimeWindow().getHoursEndInMillis());
+        }
+
+        [Fact]
         public void AverageImportanceCountsOnlyNodes()
         {
             ArrayList items = new ArrayList();
