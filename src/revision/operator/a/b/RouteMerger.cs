@@ -88,9 +88,9 @@ namespace com.draravan.jopt.revision.@operator.a.b
 		{
 			global::org.locationtech.jts.geom.LineString ls1 = ToLineString(l1);
 			global::org.locationtech.jts.geom.LineString ls2 = ToLineString(l2);
-			// AlignRoutes reassigns only its own parameters, so ls1 and ls2 here still hold the
-			// unmodified routes when intersected below.
-			AlignRoutes(ls1, ls2);
+			// AlignRoutes takes ls1 and ls2 by reference, so the aligned routes are intersected
+			// below.
+			AlignRoutes(ref ls1, ref ls2);
 			global::org.locationtech.jts.geom.Geometry intersection = Intersect(ls1, ls2);
 			if (!intersection.isEmpty())
 			{
@@ -217,7 +217,7 @@ namespace com.draravan.jopt.revision.@operator.a.b
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void AlignRoutes(global::org.locationtech.jts.geom.LineString ls1, global::org.locationtech.jts.geom.LineString ls2)
+		public static void AlignRoutes(ref global::org.locationtech.jts.geom.LineString ls1, ref global::org.locationtech.jts.geom.LineString ls2)
 		{
 			global::org.locationtech.jts.geom.Geometry intersection = ls1.intersection(ls2);
 			var opt = 1;
@@ -271,7 +271,7 @@ namespace com.draravan.jopt.revision.@operator.a.b
 						}
 					}
 				}
-				// The overlap is recomputed from the reassigned local lines. Each pass therefore
+				// The overlap is recomputed from the reassigned lines. Each pass therefore
 				// works on the lines produced by the previous one.
 				intersection = ls1.intersection(ls2);
 				global::java.lang.System.@out.println("Reached");

@@ -1,0 +1,23 @@
+using com.draravan.jopt.revision.@operator.a.b;
+using org.locationtech.jts.geom;
+using Xunit;
+
+namespace Core.Tests
+{
+    // RouteMerger's alignment and overlap passes on small hand-made lines.
+    public class MergerMendTests
+    {
+        private static LineString Line(string wkt) => (LineString)new org.locationtech.jts.io.WKTReader().read(wkt);
+
+        [Fact]
+        public void MergeLinesIntersectsTheAlignedRoutes()
+        {
+            // Aligning moves (1 1) off the first line and (2 1) to the end of the second; the
+            // aligned lines no longer meet, so the merge gives an empty list.
+            var merged = RouteMerger.MergeLines(RouteMerger.ToPositions(Line("LINESTRING (3 4, 0 5, 1 1)")),
+                RouteMerger.ToPositions(Line("LINESTRING (2 1, 0 1, 5 5)")));
+            Assert.NotNull(merged);
+            Assert.True(merged.isEmpty());
+        }
+    }
+}
