@@ -19,5 +19,13 @@ namespace Core.Tests
             Assert.NotNull(merged);
             Assert.True(merged.isEmpty());
         }
+
+        [Fact]
+        public void MergeLinesKeepsTwoPointRoutesWhole()
+        {
+            // Neither straight route can give up a vertex, so the crossing stays and is reported.
+            Assert.Null(RouteMerger.MergeLines(RouteMerger.ToPositions(Line("LINESTRING (0 0, 10 10)")),
+                RouteMerger.ToPositions(Line("LINESTRING (0 10, 10 0)"))));
+        }
     }
 }

@@ -252,6 +252,9 @@ namespace com.draravan.jopt.revision.@operator.a.b
 								.createPoint(c1));
 						double d2 = (double) p.distance(ls2.getFactory()
 								.createPoint(c2));
+						// A line down to two vertices gives none up; a line of one vertex is refused.
+						if ((d1 < d2 ? ls1 : ls2).getNumPoints() <= 2)
+							continue;
 						// A tie (d1 == d2) takes the else branch, so the vertex is moved from the
 						// second line to the first.
 						if (d1 < d2)
