@@ -27,5 +27,32 @@ namespace Core.Tests
             Assert.Null(RouteMerger.MergeLines(RouteMerger.ToPositions(Line("LINESTRING (0 0, 10 10)")),
                 RouteMerger.ToPositions(Line("LINESTRING (0 10, 10 0)"))));
         }
+
+        [Fact]
+        public void ComputeOverlapShrinksASharedStretch()
+        {
+            // Both lines run along (2 0, 8 0); dropping (8 0) from the first leaves only (2 0) shared.
+            RouteMerger.MergeResult result = RouteMerger.ComputeOverlap(Line("LINESTRING (0 0, 2 0, 8 0, 10 5)"),
+                Line("LINESTRING (0 5, 2 0, 8 0, 10 0)"));
+            Assert.Equal(6, result.InitialLength, 9);
+            Assert.Equal(0, result.FinalLength, 9);
+        }
+
+        [Fact]
+        public void ComputeOverlapTakesASelfCrossingRoute()
+        {
+            RouteMerger.MergeResult result = RouteMerger.ComputeOverlap(Line("LINESTRING (0 0, 10 10, 10 0, 0 10)"),
+                Line("LINESTRING (5 -5, 5 20)"));
+            Assert.Equal(0, result.FinalLength, 9);
+        }
+
+        [Fact]
+        public void ComputeOverlapKeepsARoundTripALine()
+        {
+            // Dropping (5 0) from the round trip would leave a line of no length; it stays.
+            RouteMerger.MergeResult result = RouteMerger.ComputeOverlap(Line("LINESTRING (0 0, 5 0, 0 0)"),
+                Line("LINESTRING (0 0, 5 0, 5 5)"));
+            Assert.Equal(5, result.FinalLength, 9);
+        }
     }
 }

@@ -328,31 +328,34 @@ namespace com.draravan.jopt.revision.@operator.a.b
 			{
 				opt = 0;
 
-				for (int j = 0; j < intersection.getNumGeometries(); ++j)
+				// Every vertex of the overlap is tried, of shared stretches as well as of isolated
+				// points.
+				foreach (global::org.locationtech.jts.geom.Coordinate c in intersection.getCoordinates())
 				{
 
-					global::org.locationtech.jts.geom.Geometry g = intersection.getGeometryN(j);
+					global::org.locationtech.jts.geom.Geometry g = intersection.getFactory().createPoint(c);
 
 					if (g is global::org.locationtech.jts.geom.Point) {
 
 						global::org.locationtech.jts.geom.Point p = (global::org.locationtech.jts.geom.Point) g;
 
 						// Every intersection point lies on ls1, so this branch is normally the one
-						// taken. The else branch runs only when this test fails.
-						if (ls1.isWithinDistance(p, 0)) {
+						// taken. The else branch runs only when this test fails or ls1 is down to
+						// two vertices. A p that is no vertex of the line leaves it unchanged.
+						if (ls1.isWithinDistance(p, 0) && ls1.getNumPoints() > 2) {
 
 							global::org.locationtech.jts.geom.LineString nls1 =
-									(global::org.locationtech.jts.geom.LineString)
-											ls1.difference(p);
+									RemoveCoordinate(ls1, p.getCoordinate());
 
 							global::org.locationtech.jts.geom.LineString nls2 = UnionWithPoint(ls2, p);
 
 							global::org.locationtech.jts.geom.Geometry nintersection = nls1.intersection(nls2);
-							// The move is kept only if the overlap length strictly shrinks.
+							// The move is kept only if the overlap length strictly shrinks and the
+							// shortened line keeps a length (a round trip A, B, A gives up no B).
 							// getLength counts only linear overlap, so isolated shared points add
 							// 0. For example, an overlap of 0.004 is replaced only by one of at
 							// most just under 0.004.
-							if (nintersection.getLength() < intersection.getLength()) {
+							if (nls1.getLength() > 0 && nintersection.getLength() < intersection.getLength()) {
 								ls1 = nls1;
 								ls2 = nls2;
 								intersection = nintersection;
@@ -360,15 +363,14 @@ namespace com.draravan.jopt.revision.@operator.a.b
 								break;
 							}
 						}
-						else if (ls2.isWithinDistance(p, 0)) {
+						else if (ls2.isWithinDistance(p, 0) && ls2.getNumPoints() > 2) {
 
 							global::org.locationtech.jts.geom.LineString nls1 = UnionWithPoint(ls1, p);
 							global::org.locationtech.jts.geom.LineString nls2 =
-									(global::org.locationtech.jts.geom.LineString)
-											ls2.difference(p);
+									RemoveCoordinate(ls2, p.getCoordinate());
 
 							global::org.locationtech.jts.geom.Geometry nintersection = nls1.intersection(nls2);
-							if (nintersection.getLength() < intersection.getLength()) {
+							if (nls2.getLength() > 0 && nintersection.getLength() < intersection.getLength()) {
 								ls1 = nls1;
 								ls2 = nls2;
 								intersection = nintersection;
