@@ -54,5 +54,14 @@ namespace Core.Tests
                 Line("LINESTRING (0 0, 5 0, 5 5)"));
             Assert.Equal(5, result.FinalLength, 9);
         }
+
+        [Fact]
+        public void ComputeOverlapHandsBackTheMovedLines()
+        {
+            RouteMerger.MergeResult result = RouteMerger.ComputeOverlap(Line("LINESTRING (0 0, 2 0, 8 0, 10 5)"),
+                Line("LINESTRING (0 5, 2 0, 8 0, 10 0)"));
+            Assert.Equal(3, result.FirstLine.getNumPoints());
+            Assert.Equal(result.FinalLength, result.FirstLine.intersection(result.SecondLine).getLength(), 9);
+        }
     }
 }

@@ -384,8 +384,10 @@ namespace com.draravan.jopt.revision.@operator.a.b
 				++iteration;
 			}
 			// This is the length after the last accepted move. If no move was accepted, it equals
-			// InitialLength.
+			// InitialLength. The lines handed back are the moved ones.
 			stats.FinalLength = (double) intersection.getLength();
+			stats.FirstLine = ls1;
+			stats.SecondLine = ls2;
 
 			return stats;
 
